@@ -1,0 +1,30 @@
+using DORBETRA.Elrerio.Data;
+using DORBETRA.Elrerio.Entities;
+using DORBETRA.Elrerio.Model.LINQExtensions;
+using System.Data.Linq;
+using HLAPIProd;
+using System.Security.Cryptography;
+using HLAPIProd.Helpers;
+
+
+namespace DORBETRA.Elrerio.Model
+{
+    /// <summary>
+    /// Adds no members beyond an empty constructor; everything else comes from ModelBase.
+    /// </summary>
+    public class ModelGeneral:ModelBase
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Generic Constructor
+        /// </summary>
+        public ModelGeneral()
+        {
+
+        }
+
+        #endregion // Constructors
+
+    }
+}

@@ -1,0 +1,329 @@
+using System;
+using System.Linq;
+using System.Data;
+using DORBETRA.Elrerio.Model.LINQExtensions;
+using DORBETRA.Elrerio.Model.Resources.XMLExtensions;
+using DORBETRA.PELROVAN.Model.Resources;
+using DORBETRA.PELROVAN.Model.Resources.XMLExtensions;
+using DORBETRA.PELROVAN.Model.LINQExtensions;
+
+namespace DORBETRA.Elrerio.Model
+{
+    public partial class ModelInterview : ModelBase
+    {
+     
+        /// <summary>
+        /// True only when the person-process row exists and its status code is "ABT"; an unknown id
+        /// gives false.
+        /// </summary>
+        public bool IsOpenProcess(int idPersonaProceso)
+        {
+            bool resultado;
+
+            using (var pkn = new ElrerioDataContext())
+            {
+
+                // The join drops rows whose status is missing, so such a process counts as not
+                // open.
+                var query = from pp in pkn.Persona_Proceso
+                            join ep in pkn.Estatus_Proceso on pp.id_estatus_proceso equals ep.id_estatus_proceso
+                            where
+                            pp.id_persona_proceso == idPersonaProceso
+                            && ep.codigo == "ABT"
+                            select pp;
+
+                if (query.Count() > 0)
+
+                    resultado = true;
+                else
+
+                    resultado = false;
+            }
+
+            return resultado;
+
+        }
+
+        /// <summary>
+        /// Returns one row per distinct person and full name who wrote summary entries for the
+        /// process; an empty result gives a table with no rows.
+        /// </summary>
+        public DataTable GetInterviewsByPersonProcess(int personProcessID)
+        {
+            DataTable table;
+            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            {
+                var q3 = from rpsc in pkn.Resumen_Profesional_Seccion_Caracteristica
+                         join per in pkn.Persona on rpsc.id_persona equals per.id_persona
+                         where rpsc.id_persona_proceso == personProcessID
+                         select new
+                         {
+                             rpsc.id_persona,
+                             nombre = GetFullName
+                               (
+                                per.primer_nombre,
+                                per.segundo_nombre,
+                                per.apellido_paterno,
+                                per.apellido_materno
+                               )
+                         };
+
+                // Distinct runs in memory on the anonymous type, which compares by value, so an
+                // interviewer with several entries for the process appears once. It must follow
+                // ToList because GetFullName cannot be translated to SQL.
+                table = q3.ToList().Distinct().AsDataTable();
+            }
+
+            return table;
+        }
+
+        /// <summary>
+        /// Counts the interviews recorded for the process; zero when there are none.
+        /// </summary>
+        public int ValidateInterview(int personProcessID)
+        {
+            int count;
+            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            {
+                IQueryable<Persona_Proceso_Entrevista> q2 = from q21 in pkn.Persona_Proceso_Entrevista
+                                                            where q21.id_persona_proceso == personProcessID
+                                                            select q21;
+
+                var ir2 = q2.Select(r21 => r21.id_persona_proceso);
+
+                count = ir2.Count();
+                
+            }
+            return count;
+
+
+        }
+
+        /// <summary>
+        /// Overwrites the text of one existing interview note.
+        /// </summary>
+        public void Update_Apuntes(int idApuntesEntrevista, String Apuntes)
+        {
+            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            {
+                // Single throws if no note has this id, or if more than one does, and then nothing
+                // is saved.
+                Apuntes_Entrevista aee = pkn.Apuntes_Entrevista.Where( ae => ae.Id_Apuntes_Entrevista == idApuntesEntrevista).Single();
+                aee.Apuntes = Apuntes;
+                pkn.SubmitChanges();
+            }
+        }
+
+        #region Proposal's Record
+        /// <summary>
+        /// Saves a knowledge entry. With newregister it first creates the section entry for the
+        /// section found by code and links the detail to its new id; otherwise the detail is
+        /// attached to the existing entry id_caract.
+        /// </summary>
+        public void SaveCon(string code, int id_persona_proceso, int interviewer, string text, bool active_bit,
+            DateTime actualizate_date, int id_caract, string teme, string institution, string domain_grade,
+            bool active_bit_sub, bool newregister)
+        {
+            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            {
+                if (newregister)
+                {
+                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    // Takes the first section matching the code; an unknown code leaves the list
+                    // empty and indexing it throws ArgumentOutOfRangeException before anything is
+                    // inserted.
+                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
+                    rp.id_seccion = Id_Seccion;
+                    rp.id_persona_proceso = id_persona_proceso;
+                    rp.id_persona = interviewer;
+                    rp.texto = text;
+                    rp.bit_activo = active_bit;
+                    rp.Fecha_actualizacion = actualizate_date;
+                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    // The generated key is not assigned until SubmitChanges runs, so this value is
+                    // the default; the sub-record below reads rp.id_caracteristica again after
+                    // submitting.
+                    int caract = rp.id_caracteristica;
+                    // Two separate submits without a transaction: if the second fails, the section
+                    // entry stays saved without its knowledge detail.
+                    pkn.SubmitChanges();
+                    Resumen_Profesional_Sub_Conocimientos rps = new Resumen_Profesional_Sub_Conocimientos();
+                    rps.id_caracteristica = rp.id_caracteristica;
+                    rps.tema = teme;
+                    rps.institucion = institution;
+                    rps.grado_dominio = domain_grade;
+                    rps.bit_activo = active_bit_sub;
+                    pkn.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(rps);
+                    pkn.SubmitChanges();
+                }
+                else
+                {
+                    Resumen_Profesional_Sub_Conocimientos rps = new Resumen_Profesional_Sub_Conocimientos();
+                    rps.id_caracteristica = id_caract;
+                    rps.tema = teme;
+                    rps.institucion = institution;
+                    rps.grado_dominio = domain_grade;
+                    rps.bit_activo = active_bit_sub;
+                    pkn.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(rps);
+                    pkn.SubmitChanges();
+                }
+            }
+        }
+        #endregion
+        #region AxperienceRes
+        /// <summary>
+        /// Saves an experience detail. With newregister a new section entry is created first and
+        /// id_caract is ignored; otherwise the detail joins the entry id_caract.
+        /// </summary>
+        public void SaveExp(string code, int id_persona_proceso, int interviewer, string text, bool active_bit,
+        DateTime actualizate_date, int id_caract, string area, string position, string years,
+        string responsabilites, bool active_bit_sub, bool newregister)
+        {
+            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            {
+                int Id_Car = id_caract;
+                if (newregister)
+                {
+                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
+                    rp.id_seccion = Id_Seccion;
+                    rp.id_persona_proceso = id_persona_proceso;
+                    rp.id_persona = interviewer;
+                    rp.texto = text;
+                    rp.bit_activo = active_bit;
+                    rp.Fecha_actualizacion = actualizate_date;
+                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    // Submitting here makes the database generate id_caracteristica, which the
+                    // sub-record needs as its foreign key; inserting both in one submit would
+                    // leave the child pointing at the default value.
+                    pkn.SubmitChanges();
+                    Id_Car = rp.id_caracteristica;
+                }
+                Resumen_Profesional_Sub_Experiencia rps = new Resumen_Profesional_Sub_Experiencia();
+                rps.id_caracteristica = Id_Car;
+                rps.area = area;
+                rps.posicion = position;
+                rps.años = years;
+                rps.responsabilidades = responsabilites;
+                rps.bit_activo = active_bit_sub;
+                pkn.Resumen_Profesional_Sub_Experiencia.InsertOnSubmit(rps);
+                pkn.SubmitChanges();
+            }
+        }
+        #endregion
+        #region FormationRes
+        /// <summary>
+        /// Saves an education detail, creating the section entry first when newregister is set, in
+        /// the same way as SaveExp.
+        /// </summary>
+        public void SaveForm(string code, int id_persona_proceso, int interviewer, string text, bool active_bit,
+            DateTime actualizate_date, int id_caract, string especiality, string intitution, string periode, string title,
+            bool active_bit_sub, bool newregister)
+        {
+            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            {
+                int Id_Car = id_caract;
+                if (newregister)
+                {
+                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
+                    rp.id_seccion = Id_Seccion;
+                    rp.id_persona_proceso = id_persona_proceso;
+                    rp.id_persona = interviewer;
+                    rp.texto = text;
+                    rp.bit_activo = active_bit;
+                    rp.Fecha_actualizacion = actualizate_date;
+                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    pkn.SubmitChanges();
+                    Id_Car = rp.id_caracteristica;
+                }
+                Resumen_Profesional_Sub_Formacion rps = new Resumen_Profesional_Sub_Formacion();
+                rps.id_caracteristica = Id_Car;
+                rps.especialidad = especiality;
+                rps.institucion = intitution;
+                rps.periodo = periode;
+                rps.titulo = title;
+                rps.bit_activo = active_bit_sub;
+                pkn.Resumen_Profesional_Sub_Formacion.InsertOnSubmit(rps);
+                pkn.SubmitChanges();
+            }
+        }
+        #endregion
+        #region BigLogro
+        /// <summary>
+        /// Saves an achievement detail, creating the section entry first when newregister is set,
+        /// in the same way as SaveExp.
+        /// </summary>
+        public void SaveLog(string code, int id_persona_proceso, int interviewer, string text, bool active_bit,
+            DateTime actualizate_date, int id_caract, string description_logre, string indicator, string periode,
+            string place, bool active_bit_sub, bool newregister)
+        {
+            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            {
+                int Id_Car = id_caract;
+                if (newregister)
+                {
+                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
+                    rp.id_seccion = Id_Seccion;
+                    rp.id_persona_proceso = id_persona_proceso;
+                    rp.id_persona = interviewer;
+                    rp.texto = text;
+                    rp.bit_activo = active_bit;
+                    rp.Fecha_actualizacion = actualizate_date;
+                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    pkn.SubmitChanges();
+                    Id_Car = rp.id_caracteristica;
+                }
+                Resumen_Profesional_Sub_Logros rps = new Resumen_Profesional_Sub_Logros();
+                rps.id_caracteristica = Id_Car;
+                rps.descripcion_logro = description_logre;
+                rps.indicador = indicator;
+                rps.periodo = periode;
+                rps.lugar = place;
+                rps.bit_activo = active_bit_sub;
+                pkn.Resumen_Profesional_Sub_Logros.InsertOnSubmit(rps);
+                pkn.SubmitChanges();
+            }
+        }
+        #endregion
+        #region CapacitySection
+        /// <summary>
+        /// Records a skill result for domain id_domain. Here the flag that creates a new section
+        /// entry is named complete; when it is false the result joins the entry id_caract.
+        /// </summary>
+        public void SaveSeccionCaract(string code, int id_persona_proceso, int interviewer, string text, bool active_bit,
+            DateTime actualizate_date, int id_domain, int id_caract, bool complete)
+        {
+            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            {
+                int Id_Car = id_caract;
+                if (complete)
+                {
+                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
+                    rp.id_seccion = Id_Seccion;
+                    rp.id_persona_proceso = id_persona_proceso;
+                    rp.id_persona = interviewer;
+                    rp.texto = text;
+                    rp.bit_activo = active_bit;
+                    rp.Fecha_actualizacion = actualizate_date;
+                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    pkn.SubmitChanges();
+                    Id_Car = rp.id_caracteristica;
+                }
+                Resumen_Profesional_Resultado_Candidato rpr = new Resumen_Profesional_Resultado_Candidato();
+                rpr.id_caracteristica = Id_Car;
+                rpr.id_dominio = id_domain;
+                pkn.Resumen_Profesional_Resultado_Candidato.InsertOnSubmit(rpr);
+                pkn.SubmitChanges();
+            }
+        }
+        #endregion
+    }
+}

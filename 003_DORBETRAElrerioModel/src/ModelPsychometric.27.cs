@@ -1,0 +1,36 @@
+using System;
+using System.Linq;
+using DORBETRA.Elrerio.WebModel;
+
+namespace DORBETRA.Elrerio.Model
+{
+    public partial class ModelPsychometric : ModelBase
+    {
+
+        public int GetIPMEmptyQuestions(long examID)
+        {
+            using (ElrerioDataContext db = new ElrerioDataContext())
+            {
+                var CountAnswers = db.Respuestas_examen_persona.Where(RES => RES.id_examen_persona == examID).Select(RES => RES.id_Respuestas_examen_persona).ToList().Count();
+                // Counts only non-demo questions of questionnaire 15; answers are not filtered by
+                // questionnaire, so the difference assumes every answer row for this exam belongs
+                // to that questionnaire.
+                var CountCuestions = db.Preguntas_prueba.Where(PP => PP.id_cuestionario == 15 && PP.isDemo == false).Select(PP => PP.id_preguntas_prueba).ToList().Count();
+                // Can go negative when answers outnumber questions, e.g. 10 questions and 12
+                // answers gives -2.
+                return CountCuestions - CountAnswers;
+            }
+        }
+
+        public void UpdateExamForInteractive(long examID)
+        {
+            using (ElrerioDataContext db = new ElrerioDataContext())
+            {
+                // Null when no exam matches examID, so the next line throws.
+                var exam = db.Examen_persona.SingleOrDefault(p => p.id_examen_persona == examID);
+                exam.interactive = true;
+                db.SubmitChanges();
+            }
+        }
+    }
+}

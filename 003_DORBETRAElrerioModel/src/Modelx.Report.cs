@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using System.Transactions;
+using System.Net.Mail;
+using DORBETRA.Elrerio.Model.Intermediate;
+using System.Data;
+using DORBETRA.Elrerio.HLAPI;
+using DORBETRA.Elrerio.Model.Helpers;
+namespace DORBETRA.Elrerio.Model
+{
+    public partial class ModelReports : ModelBase
+    {
+        /// <summary>
+        /// Returns the decrypted names of the enabled interview reports (codes EC and EP) for one
+        /// person's process, one per HTML line. Nothing matching gives an empty string.
+        /// </summary>
+        private string GetReportsInterviewByPersonId(int personProcess, int userId)
+        {
+            using (ElrerioDataContext DataBase = new ElrerioDataContext())
+            {
+                #region Toma la informacion de los documentos validados en este proceso
+
+                // Builds one flag string per row. With both reports enabled it is
+                // "EC,True|EP,True|"; with neither it is empty.
+                var enteReportes = from r in DataBase.Persona_Proceso_PeopleInformation_View
+                                   where r.id_persona_proceso == personProcess
+                                   select new { Reportes = (r.ENT_reporte == true ? "EC," + r.ENT_reporte + "|" : string.Empty) + (r.ENP_reporte == true ? "EP," + r.ENP_reporte + "|" : string.Empty) };
+
+                // If the view has no row for this process, FirstOrDefault yields null and reading
+                // Reportes throws. Distinct reduces duplicate view rows to one flag string.
+                string enteReportes2 = enteReportes.Distinct().FirstOrDefault().Reportes;
+
+                DataTable dt = new DataTable();
+                dt.Columns.Add("codigoPrueba");
+                dt.Columns.Add("estaDisponible");
+
+                if (!enteReportes2.Equals(string.Empty))
+                {
+                    // Splitting on '|' leaves a trailing empty piece, which is skipped. Each piece
+                    // then splits into code and flag, e.g. "EC,True" becomes ("EC", "True").
+                    foreach (string dtI in enteReportes2.Split('|'))
+                        if (!dtI.Equals(string.Empty))
+                            dt.Rows.Add(dtI.Split(',')[0], dtI.Split(',')[1]);
+                }
+                #region Unimos por apartes para evitar conflictos con linq to entities
+
+                // The first source is an in-memory DataTable, so this join and every later one run
+                // in memory rather than in SQL. Each joined table is read from the database and
+                // matched locally.
+                var R1 = from REP in dt.AsEnumerable()
+                         join DV in DataBase.Documento_Vinculado on
+                         REP.Field<string>("codigoPrueba") equals DV.codigo
+                         select new { REP, DV };
+
+                var R2 = from a in R1
+                         join PUD in DataBase.Persona_Usuario_documentos on
+                         a.DV.id_documento_vinculado equals PUD.id_documento
+                         select new { a, PUD };
+
+                var R3 = from a in R2
+                         join PU in DataBase.Persona_Usuario on
+                         a.PUD.id_persona_Usuario equals PU.id_persona_Usuario
+                         select new { a, PU };
+
+                var R4 = from a in R3
+                         join PP in DataBase.Persona_Proceso on
+                         a.PU.id_persona_proceso equals PP.id_persona_proceso
+                         select new { a, PP };
+
+                // The nesting of anonymous types grows one level per join, so DV sits at a.a.a.a
+                // here and at a.a.a.a.a in the filter below.
+                var R5 = from a in R4
+                         join TGD in DataBase.Tipo_Grupo_Documento on
+                         a.a.a.a.DV.id_tipo_documento equals TGD.id_tipo_grupo
+                         select new { a, TGD };
+                #endregion
+                var result = R5;
+                // A document is kept only if it belongs to this process and is not mandatory, and
+                // its report's "not applicable" flag is false. EC is checked against the
+                // operational environment flag, EP against the social environment flag. A group id
+                // of -1 or 0 matches any person's group; otherwise the groups must be equal.
+                result = result.Where(a => a.a.a.PU.id_persona_proceso == personProcess &&
+                         ((a.a.a.a.a.REP.Field<string>("codigoPrueba").Equals("EC") && a.a.a.PU.es_no_aplica_entorno_operacional == false) || (a.a.a.a.a.REP.Field<string>("codigoPrueba").Equals("EP") && a.a.a.PU.es_no_aplica_entorno_social == false)) && a.a.a.PU.es_obligatorio == 0 &&
+                         (a.TGD.id_tipo_grupo == -1 || a.TGD.id_tipo_grupo == 0 || a.TGD.id_tipo_grupo == a.a.a.PU.id_tipo_grupo));
+
+                // Decryption happens per row before Distinct, so documents reached through several
+                // users or groups with the same name appear once.
+                var R8 = from a in result
+                         select new { nombre_documento = Decrypt(a.a.a.a.a.DV.nombre_documento) };
+
+                #endregion
+
+                var r = R8.Distinct();
+                string lblDocumentos = string.Empty;
+
+                foreach (var reportes in r)
+                {
+                    // Names are appended as they are, with no HTML encoding, and each is followed
+                    // by a line break, including the last.
+                    lblDocumentos += String.Concat(reportes.nombre_documento, "<br />");
+                }
+
+                return lblDocumentos;
+            };
+        }
+
+        /// <summary>
+        /// Same as the interview variant, but for the single competency report, code RE, gated by
+        /// es_no_aplica_competencias.
+        /// </summary>
+        private string GetReportsCompetencesByPersonId(int personProcess, int userId)
+        {
+            using (ElrerioDataContext DataBase = new ElrerioDataContext())
+            {
+                #region Toma la informacion de los documentos validados en este proceso
+
+                var enteReportes = from r in DataBase.Persona_Proceso_PeopleInformation_View
+                                   where r.id_persona_proceso == personProcess
+                                   select new { Reportes = (r.COMP_reporte == true ? "RE," + r.COMP_reporte + "|" : string.Empty) };
+
+                string enteReportes2 = enteReportes.Distinct().FirstOrDefault().Reportes;
+
+                DataTable dt = new DataTable();
+                dt.Columns.Add("codigoPrueba");
+                dt.Columns.Add("estaDisponible");
+
+                if (!enteReportes2.Equals(string.Empty))
+                {
+                    foreach (string dtI in enteReportes2.Split('|'))
+                        if (!dtI.Equals(string.Empty))
+                            dt.Rows.Add(dtI.Split(',')[0], dtI.Split(',')[1]);
+                }
+                #region Unimos por apartes para evitar conflictos con linq to entities
+
+                var R1 = from REP in dt.AsEnumerable()
+                         join DV in DataBase.Documento_Vinculado on
+                         REP.Field<string>("codigoPrueba") equals DV.codigo
+                         select new { REP, DV };
+
+                var R2 = from a in R1
+                         join PUD in DataBase.Persona_Usuario_documentos on
+                         a.DV.id_documento_vinculado equals PUD.id_documento
+                         select new { a, PUD };
+
+                var R3 = from a in R2
+                         join PU in DataBase.Persona_Usuario on
+                         a.PUD.id_persona_Usuario equals PU.id_persona_Usuario
+                         select new { a, PU };
+
+                var R4 = from a in R3
+                         join PP in DataBase.Persona_Proceso on
+                         a.PU.id_persona_proceso equals PP.id_persona_proceso
+                         select new { a, PP };
+
+                var R5 = from a in R4
+                         join TGD in DataBase.Tipo_Grupo_Documento on
+                         a.a.a.a.DV.id_tipo_documento equals TGD.id_tipo_grupo
+                         select new { a, TGD };
+                #endregion
+                var result = R5;
+                result = result.Where(a => a.a.a.PU.id_persona_proceso == personProcess &&
+                         ((a.a.a.a.a.REP.Field<string>("codigoPrueba").Equals("RE") && a.a.a.PU.es_no_aplica_competencias == false)) && a.a.a.PU.es_obligatorio == 0 &&
+                         (a.TGD.id_tipo_grupo == -1 || a.TGD.id_tipo_grupo == 0 || a.TGD.id_tipo_grupo == a.a.a.PU.id_tipo_grupo));
+
+                var R8 = from a in result
+                         select new { nombre_documento = Decrypt(a.a.a.a.a.DV.nombre_documento) };
+
+                #endregion
+
+                var r = R8.Distinct();
+                string lblDocumentos = string.Empty;
+
+                foreach (var reportes in r)
+                {
+                    lblDocumentos += String.Concat(reportes.nombre_documento, "<br />");
+                }
+
+                return lblDocumentos;
+            };
+        }
+
+    }
+}

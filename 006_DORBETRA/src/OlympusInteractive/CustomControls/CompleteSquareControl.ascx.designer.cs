@@ -1,0 +1,7 @@
+namespace OlympusInteractive.CustomControls
+{
+    public partial class CompleteSquareControl
+    {
+        protected global::System.Web.UI.WebControls.Literal ltlAnswersJS;
+    }
+}

@@ -1,0 +1,21 @@
+namespace ZalviTor.CustomControls
+{
+    public partial class BarsitCaptureTask
+    {
+        protected global::System.Web.UI.WebControls.ImageButton btnUnlock;
+
+        protected global::System.Web.UI.UpdateProgress updPrgSaveSection;
+
+        protected global::System.Web.UI.WebControls.Label lblShortInstruct;
+
+        protected global::System.Web.UI.WebControls.Literal ltlQuestionArea;
+
+        protected global::System.Web.UI.WebControls.DataList dliAnswers;
+
+        protected global::System.Web.UI.UpdatePanel udpSaveSection;
+
+        protected global::System.Web.UI.WebControls.HiddenField hdnSectionID;
+
+        protected global::System.Web.UI.WebControls.HiddenField hdnSectionPos;
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalviTor
+{
+    public partial class WebResource
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using DORBETRA.Olympus.Views;
+using DORBETRA.PsyPlat.Business.BusinessData;
+using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
+using DORBETRA.Olympus.Views.EnterpriseDesign.Delegates;
+using System.Data;
+using DORBETRA.Elrerio.Model;
+using DORBETRA.Elrerio.Model.BusinessData;
+
+namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
+{
+    /// <summary>
+    /// Presenter for spreading competences across organizational levels of the selected companies.
+    /// </summary>
+    public class ModelDistributionbyLevelPresenter : BasePresenter
+    {
+        private bool blnIsPostBack;
+        private IModelDistributionbyLevelView objView;
+        private ModelCompetences objCompetenceComponent;
+        private ModelEnterpriseDesign objBussinesComponent;
+
+        public ModelDistributionbyLevelPresenter(IModelDistributionbyLevelView view, bool isPostBack)
+            : base(view)
+        {
+            objView = view;
+            blnIsPostBack = isPostBack;
+            objCompetenceComponent = new ModelCompetences();
+            objBussinesComponent = new ModelEnterpriseDesign();
+
+            objView.GetTypeCompetence_Active += new GetCompetenceGenericHandler(GetTypeCompetence_Active);
+            objView.GetVariables += new GetVarHandler(GetVariables);
+            objView.CurrentModel += new GetCompetenceGenericHandler(CurrentModel);
+            objView.DistributionSave += new SaveDistributionHandler(DistributionSave);
+        }
+
+        public void Initialize()
+        {
+            // Lists are loaded only on the first request.
+            if (!blnIsPostBack)
+            {
+                BindListCompetence();
+                GetOrganizationalLevel();
+            }
+        }
+        private DataTable GetTypeCompetence_Active()
+        {
+            // The value 1 is passed as the competence type filter.
+            DataTable dt = objCompetenceComponent.GetActiveCompetencesbyType(objView.SelectedCompanies, 1);
+            return dt;
+        }
+        private DataTable GetDescriptorsCompetence(int idNivelOrg)
+        {
+            DataTable dt = objCompetenceComponent.GetDescriptorsType(objView.CompanyID, idNivelOrg);
+            return dt;
+        }
+        private DataTable GetTypeCompetence()
+        {
+            return null;
+        }
+        private DataTable GetVariables(int idNivelOrg)
+        {
+            DataTable dt = objCompetenceComponent.VariablesGetComp(objView.SelectedCompanies, idNivelOrg, 1, true);
+            return dt;
+        }
+        private void GetOrganizationalLevel()
+        {
+            DataTable dtOrgLevel = objBussinesComponent.GetOrganizationalsLevels(objView.SelectedCompanies);
+            objView.OrganizationLevelBind(dtOrgLevel);
+        }
+        private void BindListCompetence()
+        {
+            objView.llenarListCompetences();
+        }
+        public DataTable CurrentModel()
+        {
+            DataTable dt = objCompetenceComponent.GetCurrentModel(objView.SelectedCompanies);
+            return dt;
+        }
+        /// <summary>
+        /// Replaces the central list and each level's list; returns false on any error, including
+        /// parse failures.
+        /// </summary>
+        public bool DistributionSave()
+        {
+            bool blnbandera=false;
+            // strCentrales is a comma list, e.g. "4,7" stores 4 at order 1 and 7 at order 2.
+            string[] arrCentrales = objView.strCentrales.Split(',');
+            // strDistribucion is level blocks split by '#', each "level|id,id", e.g. "2|4,,9#3|5".
+            string[] arrDistribucion = objView.strDistribucion.Split('#');
+            try
+            {
+                int ncate = 0;
+                // Centrals are deleted before reinsertion; an error later leaves the model partly
+                // saved, since no transaction is used here.
+                objCompetenceComponent.DeleteCentralCompetences(objView.idModelo);
+                for (int i = 0; i < arrCentrales.Length; i++)
+                {
+                    ncate = int.Parse(arrCentrales[i].ToString());
+                    objCompetenceComponent.SetCentralCompetences(objView.idModelo, ncate,i+1);
+                }
+                for (int i = 0; i < arrDistribucion.Length; i++)
+                {
+                    string[] arrvalor1 = arrDistribucion[i].Split('|');
+                    int ncatecomp = int.Parse(arrvalor1[0].ToString());
+                    // A block with no '|' throws when index 1 is read, which returns false.
+                    string[] arrvalor2 = arrvalor1[1].Split(',');
+                    objCompetenceComponent.DeleteModelCompetenceLevel(objView.idModelo,ncatecomp);
+                    for (int j = 0; j < arrvalor2.Length; j++)
+                    {
+                        // Empty entries are skipped, but the order still uses j+1, so "4,,9" saves
+                        // 9 at order 3.
+                        if (!arrvalor2[j].ToString().Equals(""))
+                        { 
+                            ncate = int.Parse(arrvalor2[j].ToString());
+                            objCompetenceComponent.SetLevelCompetence(objView.idModelo, ncatecomp, ncate,j+1);
+                        }
+                    }
+                }
+                blnbandera = true;
+            }
+            catch (Exception)
+            {
+                blnbandera = false;
+            }
+            return blnbandera;
+        }
+    }
+}

@@ -1,0 +1,185 @@
+using System;
+using System.Data;
+using MultiLanguage.Utils;
+using DORBETRA.Olympus.Model.Utils;
+using DORBETRA.Olympus.Views.Interactive.Interfaces;
+using DORBETRA.Elrerio.Model;
+using System.Linq;
+using DORBETRA.Olympus.Model.BusinessLogic;
+
+namespace DORBETRA.Olympus.Presenters.Interactive
+{
+    /// <summary>
+    /// <para>PSYCHOMETRIC TESTING<para>
+    /// ExamLetterSelectionPresenter Class.
+    /// </summary>
+    public class ExamLetterSelectionPresenter : InteractiveBasePresenter
+    {
+        /// <summary>
+        /// Presenter for the letter-selection exam, which shows only the questions still missing an
+        /// answer for this exam.
+        /// </summary>
+        private IExamLetterSelection _objMultSelView;
+        private ModelPsychometric objModel;
+
+        public ExamLetterSelectionPresenter(IExamLetterSelection view)
+            : base(view)
+        {
+            _objMultSelView = view;
+            this.InteractiveAutoOpenTask = true;
+            objModel = new ModelPsychometric();
+        }
+
+        #region Conexion BD
+        public bool validateConnection()
+        {
+            bool resp = objModel.validateConn();
+            return resp;
+        }
+        #endregion
+
+        #region "Public Methods"
+
+        /// <param name="hasComp">Has Competencies</param>
+        public void InitializeView(bool hasComp)
+        {
+            if (!ViewIsPostBack)
+                LoadData(hasComp, this._objMultSelView.CurrentCompanyConfiguration.CompanyID);
+        }
+        #endregion
+
+        #region Private Methods
+
+        /// <param name="hasComp">Has Competencies</param>
+        private void LoadData(bool hasComp, int CompanyId)
+        {
+
+            DataTable examTable = objModel.GetExam(this.ExamID, this.PersonProcessID);
+
+            if (examTable.Rows.Count > 0)
+            {
+                DataTable dtQuestionary;
+
+                if (this.QuestionaryID == 10)
+                    dtQuestionary = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
+                else
+                    dtQuestionary = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
+
+                if (dtQuestionary.Rows.Count > 0)
+                {
+                    _objMultSelView.TestShortInstructions = dtQuestionary.Rows[0]["instrucciones_cortas_texto"].ToString();
+                    _objMultSelView.SectionTimeMinutes = dtQuestionary.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtQuestionary.Rows[0]["tiempo_minutos"];
+
+                    if ((decimal)dtQuestionary.Rows[0]["tiempo_minutos"] >= 1)
+                        _objMultSelView.TimeToWork = string.Format(decimal.Parse(dtQuestionary.Rows[0]["tiempo_minutos"].ToString()) == (decimal)1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)dtQuestionary.Rows[0]["tiempo_minutos"], 1));
+                    else
+                        _objMultSelView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)dtQuestionary.Rows[0]["tiempo_minutos"]));
+
+                    DataTable dtQuestions;
+                    // The visible list is the missing questions, while the full section list is
+                    // still used below for the maximum number of answers.
+                    DataTable missing_dtQuestions;
+                    dtQuestions = objModel.GetQuestionsListBySectionID(LanguageID, QuestionarieSectionID, false);
+                    missing_dtQuestions = objModel.GetQuestionsListBySectionIDPPV(LanguageID, QuestionarieSectionID, false, this.ExamID);
+
+                    // Without a stored column count, the value is the missing-question count
+                    // divided by 6 and truncated, for example 13 gives 2.
+                    _objMultSelView.RowsPerColumn = (dtQuestionary.Rows[0]["columnas_por_renglon"] == DBNull.Value) ? (int)(Math.Truncate(missing_dtQuestions.Rows.Count / 6.0)) : (int)dtQuestionary.Rows[0]["columnas_por_renglon"];
+
+                    DataTable dtQuestionsAnswers;
+                    DataTable missing_dtQuestionsAnswers;
+
+                    missing_dtQuestionsAnswers = objModel.GetPPVMissingAnswers(LanguageID, this.ExamID, false);
+
+                    dtQuestionsAnswers = objModel.GetQuestionsAnswersBySectionID(LanguageID, QuestionarieSectionID, false);
+
+                    if (dtQuestionsAnswers.Rows.Count > 0)
+                    {
+                        System.Data.DataRow[] dr = dtQuestionsAnswers.Select("id_preguntas_prueba = " + dtQuestionsAnswers.Rows[0]["id_preguntas_prueba"].ToString());
+
+                        _objMultSelView.MaxAnswers = dr.Length;
+                    }
+
+                    DataTable missing_dtQuestions_1;
+
+                    missing_dtQuestions_1 = objModel.GetPPVMissingAnswers(LanguageID, this.ExamID, true);
+                    // The count of questions comes from the missing-answers query called with
+                    // true, not from the bound list.
+                    _objMultSelView.NumberOfQuestions = missing_dtQuestions_1.Rows.Count;
+
+                    _objMultSelView.QuestionsAnswersBind(missing_dtQuestions, missing_dtQuestionsAnswers);
+
+                    DataTable dtPrueba = objModel.GetTest(this.LanguageID, this.TestID, (this.QuestionaryID == 10));
+                    if (dtPrueba.Rows.Count > 0)
+                    {
+                        _objMultSelView.PageTitle = dtPrueba.Rows[0]["descripcion"].ToString();
+                        // Overrides the section's short instructions with the test's own.
+                        _objMultSelView.TestShortInstructions = dtPrueba.Rows[0]["instrucciones_cortas"].ToString();
+                        // Null auto-save and time-management values both default to 10.
+                        _objMultSelView.AutoSaveMiutes = dtPrueba.Rows[0]["tiempo_autoguardado"] == DBNull.Value ? 10 : (int)dtPrueba.Rows[0]["tiempo_autoguardado"];
+                        _objMultSelView.TimeManagementMiutes = dtPrueba.Rows[0]["manejo_tiempo"] == DBNull.Value ? 10 : (int)dtPrueba.Rows[0]["manejo_tiempo"];
+                    }
+                }
+            }
+
+            _objMultSelView.TestNofX = string.Format(MultiLangUtils.GetString("Label.TestNofM"), _objMultSelView.TestNumber, _objMultSelView.NumberOfTest);
+            _objMultSelView.CandidateName = _objMultSelView.CurrentIdentity.UserName;
+
+        }
+
+        /// <summary>
+        /// Saves the answered questions whose letter maps to a value above 0. The exam status is
+        /// updated only for a manual save, not an auto-save.
+        /// </summary>
+        public void SaveAnswers(bool autoSave)
+        {
+            DataTable dtQuestions;
+            if (this.QuestionaryID == 10)
+                dtQuestions = objModel.GetQuestionsListBySectionID(LanguageID, QuestionarieSectionID, true);
+            else
+                dtQuestions = objModel.GetQuestionsListBySectionID(LanguageID, QuestionarieSectionID, false);
+
+            string[] value;
+            int answer;
+            DataTable dtTempAnswer;
+            DataRow drEA;
+            dtTempAnswer = objModel.GetExamAnswer(-1);
+            foreach (DataRow drQuestion in dtQuestions.Rows)
+            {
+                drEA = dtTempAnswer.NewRow();
+                drEA["id_examen_persona"] = this.ExamID;
+                drEA["id_preguntas_prueba"] = drQuestion["id_preguntas_prueba"];
+                value = _objMultSelView.GetValueAnswer(drQuestion["posicionamiento"].ToString());
+                answer = ModelUtils.ParseInt(value[0], 0);
+                if (answer > 0)
+                {
+                    drEA["id_respuestas_prueba"] = answer;
+                    drEA["resp_alpha"] = value[1];
+                    // The letter is turned into a number, and only rows with a value above 0 are
+                    // kept.
+                    drEA["resp_mas"] = ModelUtils.GetValueFromLetter(value[1]);
+                    dtTempAnswer.Rows.Add(drEA);
+                }
+            }
+
+            if (dtTempAnswer.Rows.Count > 0)
+            {
+                DataTable dtTempAnswer_2;
+
+                // If every answered letter maps to 0, nothing is saved and the section is not
+                // recorded.
+                if (dtTempAnswer.Select("resp_mas > 0").Count() > 0) {
+                    dtTempAnswer_2 = dtTempAnswer.Select("resp_mas > 0").CopyToDataTable();
+                    objModel.SaveAnswers3(dtTempAnswer_2);
+                    // The section is recorded with the fixed value 3.
+                    int pSect = 3;
+                    objModel.SaveExamSection((long)dtTempAnswer.Rows[0]["id_examen_persona"], this.QuestionarieSectionID, true, pSect);
+                    if (!autoSave)
+                        objModel.UpdateExamStatus(this.ExamID, this.TestID, this.QuestionarieSectionID, _objMultSelView.PersonProcessID, true, _objMultSelView.Has_Comp);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

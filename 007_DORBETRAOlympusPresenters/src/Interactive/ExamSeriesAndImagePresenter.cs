@@ -1,0 +1,126 @@
+using System;
+using System.Data;
+using MultiLanguage.Utils;
+using DORBETRA.Olympus.Model.Utils;
+using DORBETRA.Olympus.Presenters.Common;
+using DORBETRA.Olympus.Views.Interactive.Interfaces;
+using DORBETRA.Elrerio.Model;
+
+namespace DORBETRA.Olympus.Presenters.Interactive
+{
+	public class ExamSeriesAndImagePresenter : InteractiveBasePresenter
+	{
+		IExamSeriesAndImageView _objExamSeriesImageView;
+		ModelPsychometric objModel;
+		public ExamSeriesAndImagePresenter(IExamSeriesAndImageView view) : base(view)
+		{
+			this._objExamSeriesImageView = view;
+			base.InteractiveAutoOpenTask = true;
+			this.objModel = new ModelPsychometric();
+		}
+		public void InitializeView()
+		{
+			if (!base.ViewIsPostBack) this.LoadData();
+		}
+		private void LoadData()
+		{
+			DataTable dtExamInfo = this.objModel.GetExam(base.ExamID,base.PersonProcessID);//buscar el examen por id
+			if(dtExamInfo.Rows.Count > 0)
+			{	
+				DataTable dtSectionData = this.objModel.GetQuestionarieSection(base.LanguageID,base.QuestionarieSectionID, true);
+				//consulta que retorna todas las preguntas en el idioma especificado
+				if(dtSectionData.Rows.Count > 0)
+				{
+					this._objExamSeriesImageView.TestShortInstructions = dtSectionData.Rows[0]["instrucciones_cortas_texto"].ToString();	
+					this._objExamSeriesImageView.SectionTimeMinutes = (dtSectionData.Rows[0]["tiempo_minutos"]==DBNull.Value)?10:(decimal)dtSectionData.Rows[0]["tiempo_minutos"];
+					if((decimal)dtSectionData.Rows[0]["tiempo_minutos"]>= 1) //en minutos
+						this._objExamSeriesImageView.TimeToWork = string.Format((decimal.Parse(dtSectionData.Rows[0]["tiempo_minutos"].ToString())==1)?MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0,MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length-2):MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime"),decimal.Round((decimal)dtSectionData.Rows[0]["tiempo_minutos"],1));
+					else                                             //en segundos
+						this._objExamSeriesImageView.TimeToWork	= string.Format(MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTimeSec"),decimal.Round((decimal)60 * (decimal)dtSectionData.Rows[0]["tiempo_minutos"]));
+                    
+					DataTable dtQuestions;
+                    if (base.QuestionaryID == 10) dtQuestions = this.objModel.GetQuestionsListBySectionID(base.LanguageID,base.QuestionarieSectionID, true);
+                    else dtQuestions = this.objModel.GetQuestionsListBySectionID(base.LanguageID, base.QuestionarieSectionID, false); 
+					this._objExamSeriesImageView.RowsPerColumn=dtSectionData.Rows[0]["columnas_por_renglon"]==DBNull.Value ?(int)Math.Truncate(dtQuestions.Rows.Count / 6.0):(int)dtSectionData.Rows[0]["columnas_por_renglon"];
+					DataTable dtAnswers;
+					if (base.QuestionaryID == 10) dtAnswers = this.objModel.GetQuestionsAnswersTypeBySectionID(base.LanguageID,base.QuestionarieSectionID,null, true);
+					else dtAnswers= this.objModel.GetQuestionsAnswersTypeBySectionID(base.LanguageID, base.QuestionarieSectionID, null, false);
+
+                    DataRow[] drAnswers;
+					if (dtAnswers.Rows.Count > 0)
+					{
+						drAnswers = dtAnswers.Select("id_preguntas_prueba = " + dtAnswers.Rows[0]["id_preguntas_prueba"].ToString());
+						this._objExamSeriesImageView.MaxAnswers = drAnswers.Length;
+					}
+					this._objExamSeriesImageView.NumberOfQuestions = dtQuestions.Rows.Count;
+					//aqui manda llamar la funcion que las amarra
+					this._objExamSeriesImageView.QuestionsAnswersBind(dtQuestions,dtAnswers);
+					DataTable dtTest=this.objModel.GetTest(this.LanguageID,this.TestID, (base.QuestionaryID == 10));
+					if(dtTest.Rows.Count>0)
+					{
+						this._objExamSeriesImageView.PageTitle = dtTest.Rows[0]["descripcion"].ToString();
+					}
+					//Se actualiza la seccion a true que ya fue vista
+					this.objModel.SaveExamSection(base.ExamID, base.QuestionarieSectionID, true,-1 );
+				}
+			}
+			this._objExamSeriesImageView.TestNofX	= string.Format(MultiLanguage.Utils.MultiLangUtils.GetString("Label.TestNofM"), this._objExamSeriesImageView.TestNumber, this._objExamSeriesImageView.NumberOfTest);
+			this._objExamSeriesImageView.CandidateName = this._objExamSeriesImageView.CurrentIdentity.UserName;
+		}
+
+		public void SaveAnswers()
+		{
+			DataTable dtQuestions;
+            if (this.QuestionaryID == 10) dtQuestions = this.objModel.GetQuestionsListBySectionID(this.LanguageID,this.QuestionarieSectionID, true);
+            else dtQuestions = this.objModel.GetQuestionsListBySectionID(this.LanguageID, this.QuestionarieSectionID, false);
+			string[] values;
+			int answerIDTemp;
+			decimal numberTemp=0;
+			DataTable dtAnswers;
+            DataRow drAnswer;
+            dtAnswers = this.objModel.GetExamAnswer(-1);
+			foreach(DataRow drQuestion in dtQuestions.Rows)
+			{
+				//para Más
+				drAnswer=dtAnswers.NewRow();
+				drAnswer["id_examen_persona"]  =base.ExamID;
+				drAnswer["id_preguntas_prueba"]=drQuestion["id_preguntas_prueba"];
+				values = this._objExamSeriesImageView.GetValueAnswer(drQuestion["posicionamiento"].ToString(),"1");
+				answerIDTemp = ModelUtils.ParseInt(values[0],0); 
+				if (answerIDTemp >0 )
+				{
+					drAnswer["id_respuestas_prueba"] =answerIDTemp;
+					drAnswer["resp_alpha"]=values[1];
+					try{numberTemp = Convert.ToDecimal(ModelUtils.Evaluate(values[1].Trim().Replace(" ","+")));}catch{numberTemp=0;}
+					drAnswer["resp_numero"] = numberTemp;
+					drAnswer["resp_mas"]=(int)1;
+					dtAnswers.Rows.Add(drAnswer);
+				}
+				//para Menos
+				drAnswer=dtAnswers.NewRow();
+				drAnswer["id_examen_persona"]  =base.ExamID;
+				drAnswer["id_preguntas_prueba"]=drQuestion["id_preguntas_prueba"];
+				values = this._objExamSeriesImageView.GetValueAnswer(drQuestion["posicionamiento"].ToString(),"2");
+				answerIDTemp = ModelUtils.ParseInt(values[0],0); 
+				if (answerIDTemp > 0)
+				{
+					drAnswer["id_respuestas_prueba"] =answerIDTemp;
+					drAnswer["resp_alpha"]=values[1];
+					try{numberTemp = Convert.ToDecimal(ModelUtils.Evaluate(values[1].Trim().Replace(" ","+")));}catch{numberTemp=0;}
+					drAnswer["resp_numero"] = numberTemp;
+					drAnswer["resp_mas"]=(int)2;
+					dtAnswers.Rows.Add(drAnswer);
+				}
+			}
+			if (dtAnswers.Rows.Count > 0)
+            {
+				this.objModel.SaveAnswers3(dtAnswers);
+            }
+            //Se actualiza la seccion a true que ya fue vista
+			objModel.SaveExamSection(base.ExamID, base.QuestionarieSectionID, true, this._objExamSeriesImageView.TimeAnsweredSpent);
+			//actualizar el estatus del examen
+			base.InteractiveAutoOpenTask=!this.objModel.UpdateExamStatus(base.ExamID,base.TestID,base.QuestionarieSectionID,
+				this._objExamSeriesImageView.PersonProcessID, true, this._objExamSeriesImageView.Has_Comp);
+		}
+	}
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Text;
+using System.Data;
+
+using DORBETRA.Olympus.Presenters;
+using DORBETRA.Olympus.Views.Interactive.Interfaces;
+using DORBETRA.Elrerio.Model;
+using MultiLanguage.Utils;
+
+namespace DORBETRA.Olympus.Presenters.Interactive
+{
+    /// <summary>
+    /// Shows the instructions and sample questions of a binary or multiple-choice section; it may
+    /// skip directly to the exam.
+    /// </summary>
+    public class InstructionsBinaryAndMultiplePresenter : InteractiveBasePresenter
+    {
+        #region "Private variable(s)"
+
+        private IInstructionsBinaryAndMultipleView _objInstMultSelView;
+        private ModelPsychometric objModel;
+
+        #endregion
+
+        #region "Constructor"
+
+        public InstructionsBinaryAndMultiplePresenter(IInstructionsBinaryAndMultipleView view)
+            : base(view)
+        {
+            //  Local variables initialization
+            this._objInstMultSelView = view;
+            InteractiveAutoOpenTask = false;
+            objModel = new ModelPsychometric();
+        }
+
+        #endregion
+
+        #region "Public method(s)"
+
+        public void InitializeView()
+        {
+            if (!ViewIsPostBack)
+                LoadData();
+        }
+
+        #endregion
+
+        #region "Private method(s)"
+
+        private void LoadData()
+        {
+            DataTable dtTest;
+
+            DataTable dt = objModel.GetExam(ExamID, PersonProcessID);
+            if (dt.Rows.Count > 0)
+            {
+                // QuestionaryID is set here, before the lookups that branch on questionnaire 10.
+                QuestionaryID = (int)dt.Rows[0]["id_cuestionario"];
+
+                if (QuestionaryID == 10)
+                    dtTest = objModel.GetDemoQuestionBySectionID(LanguageID, QuestionarieSectionID, true);
+                else
+                    dtTest = objModel.GetDemoQuestionBySectionID(LanguageID, QuestionarieSectionID, false);
+
+                //  Hide Instructions if here do not have to appear
+
+                DataTable mydt;
+                if (QuestionaryID == 10)
+                    mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
+                else
+                    mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
+
+                // Row 0 is read before the row count is checked further down, so this throws when
+                // the section lookup returns no rows.
+                if (mydt.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
+                    if (!(bool)mydt.Rows[0]["desplegar_instrucciones"])
+                        _objInstMultSelView.RedirectToExam();
+
+                if (dtTest.Rows.Count > 0)
+                {
+                    _objInstMultSelView.NumberOfQuestions = dtTest.Rows.Count;
+
+                    if (mydt.Rows.Count > 0)
+                    {
+                        _objInstMultSelView.TestInstructions = mydt.Rows[0]["instrucciones_largas_texto"].ToString();
+                        _objInstMultSelView.SectionTitle = mydt.Rows[0]["seccion_descripcion"].ToString();
+                        // A missing time limit becomes -1 and is then shown through the seconds
+                        // label.
+                        if (mydt.Rows[0]["tiempo_minutos"] == DBNull.Value)
+                            _objInstMultSelView.SectionTimeMinutes = -1M;
+                        else
+                            _objInstMultSelView.SectionTimeMinutes = (decimal)mydt.Rows[0]["tiempo_minutos"];
+
+                        if (_objInstMultSelView.SectionTimeMinutes >= 1)
+                            _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)mydt.Rows[0]["tiempo_minutos"], 1));
+                        else
+                            _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)mydt.Rows[0]["tiempo_minutos"]));
+
+                        _objInstMultSelView.QuestionsBind(dtTest);
+                    }
+                }
+
+            }
+            _objInstMultSelView.TestNofX = String.Format(MultiLangUtils.GetString("Label.TestNofM"), _objInstMultSelView.TestNumber, _objInstMultSelView.NumberOfTest);
+
+            //  Obtain candidate's information
+            _objInstMultSelView.CandidateName = _objInstMultSelView.CurrentIdentity.UserName;
+        }
+
+
+
+
+        /// <summary>
+        /// Returns the answer choices of a single sample question and sets MaxAnswers to their
+        /// count; with no rows MaxAnswers is not changed.
+        /// </summary>
+        public DataTable GetAnswers(int questionID)
+        {
+            DataTable dt_answer = objModel.GetQuestionAnswers(LanguageID, questionID, QuestionaryID == 10 ? true : false);
+            if (dt_answer.Rows.Count > 0)
+            {
+                _objInstMultSelView.MaxAnswers = dt_answer.Rows.Count;
+            }
+            return dt_answer;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+using System.Web;
+using DORBETRA.Elrerio.GestionInteractive.Models.Profile;
+using DORBETRA.Elrerio.GestionInteractive.Models.Psicometrics;
+
+namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
+{
+    /// <summary>
+    /// One axis label; Column holds keys of the form "R1".."Rn" that SetXLabels looks up.
+    /// </summary>
+    public class RangesPsiList
+    {
+        public string Code { get; set; }
+        public string Column { get; set; }
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using DORBETRA.Elrerio.Ext.ContentResults;
+using System.Threading;
+using DORBETRA.Elrerio.Helper.Models;
+using System.Globalization;
+using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
+
+namespace DORBETRA.Elrerio.Helper.Controllers
+{
+    public class MassiveReportController : BaseController
+    {
+        private const string REPORT_URL_INPUT = "~/bin/Reports/{0}.rpt";
+        private const string REPORT_URL_OUTPUT = "~/Content/Reports/ReportGenerate/";
+
+        [HttpPost]
+        public JsonResult SectionsGet()
+        {
+            var listSections = MassiveReportModel.SectionsGet(Identity.CompanyId, Identity.UserId, Identity.LanguageId);
+            return Json(listSections, JsonRequestBehavior.DenyGet);
+        }
+
+        [HttpPost]
+        public JsonResult SectionsSave(string sections)
+        {
+            var sectionsSelecteds = sections.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+            MassiveReportModel.SectionsSave(Identity.CompanyId, Identity.UserId, sectionsSelecteds);
+            return Json(true, JsonRequestBehavior.DenyGet);
+        }
+
+        [HttpGet]
+        public JsonResult CompetencesGenerateFileId(bool isByCompany)
+        {
+            var centralTimezone = TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time (Mexico)"));
+            var centralTimeStamp = centralTimezone.ToString("yyyyMMdd-HHmmss");
+            var zipFileName = string.Format("Procesos_{0}_{1}.zip", isByCompany ? "Empresa" : "Evaluado", centralTimeStamp);
+            var folderToGenerate = Server.MapPath("~/Reports/ReportGenerate");
+            var generateMassiveReportId = MassiveReportModel.RegisterNewProcess(Identity.UserId, isByCompany, zipFileName, centralTimezone, folderToGenerate);
+            return Json(generateMassiveReportId, JsonRequestBehavior.DenyGet);
+        }
+
+        [HttpPost]
+        public JsonResult CompetencesGenerateZipFile(int generateMassiveReportId, string personProcessIds, bool isByCompany, bool isByEvent, string sections, string lang)
+        {
+            var isZipFileGenerate = false;
+            var rptReferenceToOpen = isByCompany ? "crCompetenciasIndividual" : "crEvaluate";
+            var reportPath = Server.MapPath(string.Format(REPORT_URL_INPUT, rptReferenceToOpen));
+            
+            if (lang == string.Empty)
+            {
+               lang = Identity.LanguageId == 1 ? "E" : "I";
+            }
+
+             lock (this)
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo((lang ?? "E").Equals("I") ? "en-US" : "es-MX", true);
+            }
+            var idioma = Thread.CurrentThread.CurrentUICulture.Name;
+            var languageId = Identity.LanguageId == 2 ? "en-US" : "es-MX";
+
+            var personProcessIdsList = personProcessIds.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(f => long.Parse(f)).ToArray();
+            personProcessIdsList = MassiveReportModel.PersonProcessIdsValidsForCompetences(personProcessIdsList.ToList());
+            var anyPersonProcessIdsValid = personProcessIdsList.Count() > 0;
+            if (anyPersonProcessIdsValid)
+            {
+                var reportList = new List<MassiveReport>();
+                var massiveReportGeneralinfo = new MassiveReportGeneralInfo
+                                                    {
+                                                        MassiveReportId = generateMassiveReportId,
+                                                        ByCompany = isByCompany,
+                                                        ByEvent = isByEvent,
+                                                        Culture = languageId,
+                                                        CompanyId = Identity.CompanyId,
+                                                        Sections = GetSectionConfig(sections),
+                                                        ReportPath = reportPath
+                                                    };
+
+                MassiveReportModel.CompetenceReportsFillInfo(massiveReportGeneralinfo, reportList, personProcessIdsList);
+                var pathToSave = Server.MapPath(string.Format("{0}{1}", REPORT_URL_OUTPUT, massiveReportGeneralinfo.FileName));
+                isZipFileGenerate = MassiveReportModel.CompetencesZipFileSave(massiveReportGeneralinfo, reportList, pathToSave, languageId);
+                GC.Collect();
+            }
+            return Json(isZipFileGenerate, JsonRequestBehavior.DenyGet);
+        }
+
+        [HttpGet]
+        public JsonResult IntegralGenerateFileId()
+        {
+            var centralTimezone = TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time (Mexico)"));
+            var centralTimeStamp = centralTimezone.ToString("yyyyMMdd-HHmmss");
+            var zipFileName = string.Format("Integral_{0}.zip", centralTimeStamp);
+            var folderToGenerate = Server.MapPath(REPORT_URL_OUTPUT);
+            var isByCompany = false;
+            var generateMassiveReportId = MassiveReportModel.RegisterNewProcess(Identity.UserId, isByCompany, zipFileName, centralTimezone, folderToGenerate);
+            return Json(generateMassiveReportId, JsonRequestBehavior.DenyGet);
+        }
+
+        [HttpPost]
+        public JsonResult IntegralGenerateZipFile(int generateMassiveReportId, string personProcessIds, string lang)
+        {
+            if (lang == string.Empty)
+            {
+                lang = Identity.LanguageId == 1 ? "E" : "I";
+            }
+
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo((lang ?? "E").Equals("I") ? "en-US" : "es-MX", true);
+            var idioma = Thread.CurrentThread.CurrentUICulture.Name;
+            var rptReferenceToOpen = "crIntegral";
+            var reportPath = Server.MapPath(string.Format(REPORT_URL_INPUT, rptReferenceToOpen));
+            var pathToSave = Server.MapPath(REPORT_URL_OUTPUT);
+            var bIntegralReport = new MassiveReportGeneralInfo
+            {
+                MassiveReportId = generateMassiveReportId,
+                ByCompany = false,
+                ByEvent = false,
+                Culture = idioma,
+                CompanyId = Identity.CompanyId,
+                ReportPath = reportPath
+            };
+
+            var isZipFileGenerate = MassiveReportModel.IntegralZipFileSave(bIntegralReport, personProcessIds, pathToSave, SQLKeyCode);
+            GC.Collect();
+            return Json(isZipFileGenerate, JsonRequestBehavior.DenyGet);
+        }
+
+        [HttpGet]
+        public JsonResult ZipReportsCanDownload(int generateMassiveReportId)
+        {
+            var zipCanDownloadFileName = MassiveReportModel.ZipReportsCanDownload(generateMassiveReportId);
+            var zipPath = string.IsNullOrEmpty(zipCanDownloadFileName) ? string.Empty : Url.Content(string.Format("{0}{1}", REPORT_URL_OUTPUT, zipCanDownloadFileName));
+            return Json(zipPath, JsonRequestBehavior.DenyGet);
+        }
+
+        private SectionConfig GetSectionConfig(string sections)
+        {
+            if (string.IsNullOrEmpty(sections))
+            {
+                sections = "POR,GRA,IDP,IDLP,ACC,CUR,CURT"; //<-- seccion por defecto
+            }
+            var sctions = sections.Split(',', '|');
+            var sctionConfig = new SectionConfig()
+            {
+                ACC = sctions.Contains("ACC"),
+                CUR = sctions.Contains("CUR"),
+                CURT = sctions.Contains("CURT"),
+                GRA = sctions.Contains("GRA"),
+                IDLP = sctions.Contains("IDLP"),
+                IDP = sctions.Contains("IDP"),
+                POR = sctions.Contains("POR")
+            };
+            return sctionConfig;
+        }
+
+       
+        public JsonResult StadisticalReportSolid(string ppIds)
+        {
+            var ppIdArr = ppIds.Split(new[] { '|',',' }, StringSplitOptions.RemoveEmptyEntries).Select(f => long.Parse(f)).ToArray();
+            var isValid = MassiveReportModel.StadisticalReportValid(Identity.CompanyId, Identity.UserId, ppIdArr);
+            return Json(isValid, JsonRequestBehavior.DenyGet);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace DORBETRA.Elrerio.Helper.Models
+{
+    using System;
+    
+    /// <summary>
+    /// Like the Raven rows, but variable, range and text may all be null.
+    /// </summary>
+    public class Interpretaciones_Terman
+    {
+        public int id_interpetaciones { get; set; }
+        public int id_prueba { get; set; }
+        public Nullable<int> id_var_psicometrica { get; set; }
+        public Nullable<int> rango { get; set; }
+        public Nullable<long> id_texto { get; set; }
+    
+        public virtual Var_Psicometricas Var_Psicometricas { get; set; }
+        public virtual Prueba Prueba { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace DORBETRA.Elrerio.Helper.Models
+{
+    public partial class ProcessModel : BaseModel
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace DORBETRA.Elrerio.Helper.Models
+{
+    /// <summary>
+    /// Links a recruiter to a position and, once filled, to a candidate.
+    /// </summary>
+    public class Reclutador_Plazas
+    {
+        [Key]
+        public int id_reclutador { get; set; }
+        public int id_plaza { get; set; }
+        /// <summary>
+        /// Null while the position has no candidate.
+        /// </summary>
+        public int? id_candidato { get; set; }
+
+        public virtual Reclutador Reclutador { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace DORBETRA.Elrerio.Helper.Models
+{
+    /// <summary>
+    /// Interpretation text with a nullable category used as key.
+    /// </summary>
+    public class Reporte_Interpretaciones_Barsit_Get_SP_Result
+    {
+        [Key]
+        public Nullable<int> categoria { get; set; }
+        public string texto { get; set; }
+    }
+}

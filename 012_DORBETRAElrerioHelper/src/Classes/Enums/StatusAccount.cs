@@ -1,0 +1,24 @@
+using DORBETRA.Elrerio.Language.Model;
+using System;
+
+namespace DORBETRA.Elrerio.Helper.Classes.Enums
+{
+    /// <summary>
+    /// Enum status account 
+    /// </summary>
+    public enum StatusAccount
+    {
+        /// <summary>
+        /// Plan inicial
+        /// </summary>
+        PI = 1,
+        /// <summary>
+        /// Contratado
+        /// </summary>
+        CT = 2,
+        /// <summary>
+        /// No Contratado
+        /// </summary>
+        NC = 3
+    }
+}

@@ -1,0 +1,7 @@
+namespace DORBETRA.Olympus.Views.Interactive.Delegates
+{
+    /// <summary>
+    /// Takes no arguments. The handler gets its data from the view.
+    /// </summary>
+    public delegate void CandidateSaveHandler();
+}

@@ -1,0 +1,7 @@
+namespace DORBETRA.Olympus.Views.Interactive.Delegates
+{
+    /// <summary>
+    /// Passes the raw bytes of the image to store.
+    /// </summary>
+    public delegate void SaveImageHandler(byte[] ObjImage);
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Data;
+
+namespace DORBETRA.Olympus.Views.Interactive.Interfaces
+{
+    /// <summary>
+    /// Contract for the double-selection section instructions page, including section timing.
+    /// </summary>
+    public interface IInstructionsForDoubleSelectionView : InteractiveBaseView
+    {
+        string CandidateName { set; }
+        String TestNofX { set; }
+        string SectionName { set; }
+        String TestInstructions { set; }
+        String TimeToWork { set; }
+        String SectionTitle { set; }
+
+        int MaxAnswers { get; set; }
+        int NumberOfQuestions { get; set; }
+        decimal SectionTimeMinutes { get; set; }
+
+        /// <summary>
+        /// Binds the sample questions shown with the instructions.
+        /// </summary>
+        void QuestionsBind(DataTable questions);
+        /// <summary>
+        /// Moves the candidate from the instructions to the exam page.
+        /// </summary>
+        void RedirectToExam();
+    }
+}
