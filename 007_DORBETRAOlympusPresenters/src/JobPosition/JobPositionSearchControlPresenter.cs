@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
+using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces.Security;
 using DORBETRA.Elrerio.Model;
 using System.Data;
 

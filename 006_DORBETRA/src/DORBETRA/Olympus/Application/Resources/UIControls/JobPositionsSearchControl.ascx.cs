@@ -1,6 +1,7 @@
 using DORBETRA.Olympus.Presenters.JobPosition;
 using DORBETRA.Olympus.Views.JobDesign.Delegates;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
+using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces.Security;
 using SecurityManager.Security;
 using System;
 using System.Collections.Generic;
