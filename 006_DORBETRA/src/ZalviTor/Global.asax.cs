@@ -5,7 +5,7 @@ using System.Web.Security;
 using System.Web.SessionState;
 using System.Collections.Generic;
 using System.Web.Http;
-using DORBETRA.Minoza.Presenters;
+using DORBETRA.Olympus.Presenters;
 using SecurityManager.Security;
 
 namespace ZalviTor

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DORBETRA.Olympus.Common;
-using DORBETRA.Olympus.Presenters.BasePresenters;
 using DORBETRA.Olympus.Model.BusinessLogic;
 using DORBETRA.Olympus.Views;
 using DORBETRA.Olympus.Views.Common;
@@ -10,8 +8,6 @@ using DORBETRA.Olympus.Presenters.Utils;
 using DORBETRA.Elrerio.Model;
 using SecurityManager.Security;
 using System.Security.Cryptography;
-using SecurityManager.DataAccess;
-using SecurityManager.EventArguments;
 using System.Xml.XPath;
 using System.Data;
 

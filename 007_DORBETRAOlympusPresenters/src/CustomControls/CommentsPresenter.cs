@@ -1,7 +1,5 @@
 using DORBETRA.Olympus.Model.BusinessLogic;
 using DORBETRA.Olympus.Views;
-using DORBETRA.Olympus.Key;
-using DORBETRA.Olympus.Model.BusinessData;
 using DORBETRA.Olympus.Views.CustomControls.Interfaces;
 using DORBETRA.Olympus.Views.CustomControls.Delegates;
 

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 
 
-using Pyxis.Utilities;
-using MultiLanguage.Exceptions;
 using MultiLanguage.Utils;
 using DORBETRA.Olympus.Views.CustomControls.Delegates;
 using DORBETRA.Olympus.Views.CustomControls.Interfaces;
 using DORBETRA.Elrerio.Model;
-using MultiLanguage.Method;
 using DORBETRA.Olympus.Model.Utils;
 
 namespace DORBETRA.Olympus.Presenters.CustomControls

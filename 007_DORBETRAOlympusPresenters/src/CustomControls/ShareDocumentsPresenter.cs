@@ -1,12 +1,9 @@
 using System;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Presenters.BasePresenters;
 using DORBETRA.Olympus.Presenters.Utils;
 using DORBETRA.Olympus.Views.CustomControls.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using System.Security.Cryptography;
-using SecurityManager.DataAccess;
-using SecurityManager.EventArguments;
 using DORBETRA.Elrerio.Model;
 
 namespace DORBETRA.Olympus.Presenters.CustomControls

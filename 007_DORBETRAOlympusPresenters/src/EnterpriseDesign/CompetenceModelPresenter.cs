@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DORBETRA.Framework.Utils;
 using DORBETRA.Olympus.Model.BusinessLogic;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Delegates;
 using DORBETRA.Olympus.Views.Interview.Interfaces;

@@ -4,7 +4,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
     using System.Collections;
     using System.Data;    
     using System.Collections.Generic;
-    using Pyxoom.Model;
+    using Elrerio.Model;
     using Views.EnterpriseDesign.Interfaces;
     using Views.EnterpriseDesign.Delegates;
     using Olympus.Model.BusinessLogic;

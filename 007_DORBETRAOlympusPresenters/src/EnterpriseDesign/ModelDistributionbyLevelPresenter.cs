@@ -1,11 +1,9 @@
 using System;
 using DORBETRA.Olympus.Views;
-using DORBETRA.PsyPlat.Business.BusinessData;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Delegates;
 using System.Data;
 using DORBETRA.Elrerio.Model;
-using DORBETRA.Elrerio.Model.BusinessData;
 
 namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
 {

@@ -2,7 +2,6 @@ using System;
 
 using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
-using DORBETRA.Olympus.Model.Common;
 using DORBETRA.Olympus.Model.BusinessLogic;
 
 using DORBETRA.Elrerio.Model;

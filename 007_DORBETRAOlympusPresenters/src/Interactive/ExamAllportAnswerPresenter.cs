@@ -10,12 +10,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
     using System.Data;
     using System.Web.UI.WebControls;
     using System.Web.UI.HtmlControls;
-    using Pelvorix.Security.Providers.Factory;
-    using DORBETRA.Olympus.Descriptions;
     using System.Linq;
-    using DORBETRA.Olympus.Controls;
-    using DORBETRA.Olympus.Controls.TabbedWizard;
-    using DORBETRA.Olympus.Model.BusinessEntities;
     using DORBETRA.Olympus.Model.BusinessLogic;
 
     /// <summary>

@@ -6,11 +6,8 @@ using System.Data;
 using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Views;
 using DORBETRA.Olympus.Views.Interactive.Interfaces;
-using Presenter.EnterpriseDesign.Main;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Model.Utils;
-using DORBETRA.Olympus.Model.Common;
-using DORBETRA.Olympus.Views.Loader;
 using MultiLanguage.Utils;
 
 namespace DORBETRA.Olympus.Presenters.Interactive

@@ -8,9 +8,6 @@ using DORBETRA.Elrerio.Model;
 using System.Data;
 using MultiLanguage.Utils;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.BusinessEntities;
-using DORBETRA.Olympus.Views.DataControls;
-using DORBETRA.Olympus.Views.DataControls.Interfaces;
 
 namespace DORBETRA.Olympus.Presenters.Interactive
 {

@@ -5,7 +5,6 @@ using System.Web.UI;
 using DORBETRA.Olympus.Presenters.Interactive;
 using DORBETRA.Olympus.Presenters.Common;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.Common;
 using DORBETRA.Olympus.Model.Utils;
 
 using DORBETRA.Olympus.Views;

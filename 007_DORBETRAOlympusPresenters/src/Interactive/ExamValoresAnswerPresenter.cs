@@ -5,8 +5,6 @@ using System.Data;
 using DORBETRA.Olympus.Model.BusinessLogic;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Model.Utils;
-using IdentityResourceStrings = DORBETRA.Olympus.Resources.Identity;
-using AdminResourceStrings = DORBETRA.Olympus.Resources.EnterpriseDesign;
 using DORBETRA.Olympus.Views.Interactive.Interfaces;
 using MultiLanguage.Utils;
 

@@ -2,7 +2,6 @@ using System.Data;
 
 using DORBETRA.Olympus.Presenters.Common;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.Common;
 using DORBETRA.Olympus.Model.Utils;
 
 using DORBETRA.Olympus.Presenters.Interactive;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using DORBETRA.Olympus.Views.Interactive.Interfaces;
 using DORBETRA.Elrerio.Model;
-using Pyxis.Utilities;
 using MultiLanguage.Utils;
 
 namespace DORBETRA.Olympus.Presenters.Interactive

@@ -3,7 +3,6 @@ using DORBETRA.Olympus.Model.Utils;
 using DORBETRA.Olympus.Views.Interactive.Interfaces;
 using DORBETRA.Elrerio.Model;
 using MultiLanguage.Utils;
-using DORBETRA.Olympus.Model.BusinessEntities;
 using System.Data;
 
 namespace DORBETRA.Olympus.Presenters.Interactive

@@ -3,7 +3,6 @@ using System.Data;
 
 using DORBETRA.Olympus.Presenters.Common;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.Common;
 using DORBETRA.Olympus.Model.Utils;
 
 using DORBETRA.Olympus.Presenters.Interactive;
@@ -14,7 +13,6 @@ using System.Web.UI;
 using DORBETRA.Olympus.Views;
 
 using MultiLanguage.Utils;
-using DORBETRA.Olympus.Model.DBCommon;
 
 namespace DORBETRA.Olympus.Presenters.Interactive
 {

@@ -1,7 +1,6 @@
 using System.Data;
 using DORBETRA.Olympus.Views.Interactive.Interfaces;
 using DORBETRA.Elrerio.Model;
-using Pyxis.Utilities;
 using DORBETRA.Olympus.Model.Utils;
 
 namespace DORBETRA.Olympus.Presenters.Interactive

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Views.Interview;
+using Delegates = DORBETRA.Olympus.Views.Interview.Delegates;
 using DORBETRA.Olympus.Views.Interview.Interfaces;
 
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Views.Interview;
+using Delegates = DORBETRA.Olympus.Views.Interview.Delegates;
 using DORBETRA.Olympus.Views.Interview.Interfaces;
 
 namespace DORBETRA.Olympus.Presenters.Interview

@@ -1,6 +1,7 @@
 using System.Data;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Views.JobDesign;
+using Delegates = DORBETRA.Olympus.Views.JobDesign.Delegates;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
 
 

@@ -7,10 +7,6 @@ using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Views.PeopleSearch.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Elrerio.Model.Resourses;
-using DORBETRA.Elrerio.Model.Flow;
-using DORBETRA.Elrerio.Model.Interactive;
-using DORBETRA.Elrerio.Model.Framework.Extensions;
 
 namespace DORBETRA.Olympus.Presenters.PeopleSearch
 {

@@ -3,7 +3,6 @@ using System.Web;
 using System.Data;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Model.Utils;
-using DORBETRA.Olympus.Presenters.DataSource;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 
 namespace DORBETRA.Olympus.Presenters.ProcessTracking
@@ -135,10 +134,10 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 {
              
                     Value = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), false);
-                    id_Selected = ModelUtils.ParseDecimal(Value[1]);
+                    id_Selected = ModelUtils.ParseDecimal(Value[1], 0);
 
                     id_SelectedTemp = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), true);
-                    id_Selected_temp = ModelUtils.ParseDecimal(id_SelectedTemp[1]);
+                    id_Selected_temp = ModelUtils.ParseDecimal(id_SelectedTemp[1], 0);
                   
                     // A question in the first section is saved only when both fields are filled;
                     // one blank field skips both.
@@ -192,16 +191,16 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
 
                     Value2 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "more");
-                    decimal id_Selected_temp2 = ModelUtils.ParseDecimal(Value2[1]);
+                    decimal id_Selected_temp2 = ModelUtils.ParseDecimal(Value2[1], 0);
 
                     id_Selected2 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "less");
-                    decimal id_Selected_temp3 = ModelUtils.ParseDecimal(id_Selected2[1]);
+                    decimal id_Selected_temp3 = ModelUtils.ParseDecimal(id_Selected2[1], 0);
 
                     Value3 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fiel");
-                    decimal id_Selected_temp4 = ModelUtils.ParseDecimal(Value3[1]);
+                    decimal id_Selected_temp4 = ModelUtils.ParseDecimal(Value3[1], 0);
 
                     id_Selected3 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fied");
-                    decimal id_Selected_temp5 = ModelUtils.ParseDecimal(id_Selected3[1]);
+                    decimal id_Selected_temp5 = ModelUtils.ParseDecimal(id_Selected3[1], 0);
 
                     if (!String.IsNullOrEmpty(Value2[0]))
                     {
@@ -322,10 +321,10 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     // The true/false order of the two fields is the reverse of the full save; both
                     // are still required, so the same rows are produced.
                     Value = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), true);
-                    id_Selected = ModelUtils.ParseDecimal(Value[1]);
+                    id_Selected = ModelUtils.ParseDecimal(Value[1], 0);
 
                     id_SelectedTemp = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), false);
-                    id_Selected_temp = ModelUtils.ParseDecimal(id_SelectedTemp[1]);
+                    id_Selected_temp = ModelUtils.ParseDecimal(id_SelectedTemp[1], 0);
 
                     if (!String.IsNullOrEmpty(id_SelectedTemp[0]) && !String.IsNullOrEmpty(Value[0]))
                     {
@@ -371,16 +370,16 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
 
                     Value2 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "more");
-                    decimal id_Selected_temp2 = ModelUtils.ParseDecimal(Value2[1]);
+                    decimal id_Selected_temp2 = ModelUtils.ParseDecimal(Value2[1], 0);
 
                     id_Selected2 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "less");
-                    decimal id_Selected_temp3 = ModelUtils.ParseDecimal(id_Selected2[1]);
+                    decimal id_Selected_temp3 = ModelUtils.ParseDecimal(id_Selected2[1], 0);
 
                     Value3 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fiel");
-                    decimal id_Selected_temp4 = ModelUtils.ParseDecimal(Value3[1]);
+                    decimal id_Selected_temp4 = ModelUtils.ParseDecimal(Value3[1], 0);
 
                     id_Selected3 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fied");
-                    decimal id_Selected_temp5 = ModelUtils.ParseDecimal(id_Selected3[1]);
+                    decimal id_Selected_temp5 = ModelUtils.ParseDecimal(id_Selected3[1], 0);
 
                     if (!String.IsNullOrEmpty(Value2[0]))
                     {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Views.ProcessTracking;
+using Delegates = DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 
 namespace DORBETRA.Olympus.Presenters.ProcessTracking

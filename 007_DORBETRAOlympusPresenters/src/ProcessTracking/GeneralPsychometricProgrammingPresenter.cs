@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections;
-using MultiLanguage.Exceptions;
 using MultiLanguage.Utils;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;

@@ -1,9 +1,6 @@
 using DORBETRA.Olympus.Model.Utils;
-using DORBETRA.Olympus.Presenters.DataControls;
-using DORBETRA.Olympus.Views.DataControls.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
-using DORBETRA.Olympus.Views.DataControls;
 using DORBETRA.Olympus.Model.BusinessLogic;
 using DORBETRA.Elrerio.Model;
 using System;

@@ -4,8 +4,6 @@ using System;
 using System.Data;
 using System.Web.UI.WebControls;
 
-using DORBETRA.Communications.SPO;
-using DORBETRA.Communications.SPO.ReportItems;
 using DORBETRA.Olympus.Model;
 using DORBETRA.Olympus.Model.Utils;
 using DORBETRA.Olympus.Model.BusinessLogic;
@@ -14,9 +12,6 @@ using DORBETRA.Olympus.Views;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Elrerio.Model;
-using DORBETRA.Elrerio.View.StaticReports;
-using DORBETRA.Bases.SPO.ReportItems;
-using DORBETRA.Olympus.Globals;
 
 #endregion               
 

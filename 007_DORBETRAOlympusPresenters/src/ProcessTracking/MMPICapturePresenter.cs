@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 
-using Pyxis.Utilities;
-using MultiLanguage.Exceptions;
 using MultiLanguage.Utils;
 
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.Common;
 using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;

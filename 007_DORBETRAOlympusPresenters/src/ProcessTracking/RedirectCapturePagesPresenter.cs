@@ -1,6 +1,5 @@
 using System.Data;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.Common;
 using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using DORBETRA.Olympus.Model.BusinessLogic;
 using DORBETRA.Elrerio.Model;
-using DORBETRA.Elrerio.Model.Util;
-using DORBETRA.Olympus.Model.OlympusClient;
 
 namespace DORBETRA.Olympus.Presenters.Reports
 {

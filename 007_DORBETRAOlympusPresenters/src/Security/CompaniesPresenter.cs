@@ -1,5 +1,3 @@
-using DORBETRA.Olympus.Model.SearchObjects;
-using DORBETRA.Olympus.Presenters.DataSource;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Views;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces.Security;

@@ -4,7 +4,6 @@ using DORBETRA.Elrerio.Model;
 using System.Data;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces.Security;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.Diagnostics;
 using DORBETRA.Olympus.Model.Utils;
 
 namespace DORBETRA.Olympus.Presenters.Security

@@ -1,6 +1,5 @@
 using System.Data;
 
-using DORBETRA.Olympus.Views.RecruitmentSelection.Testing;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 
-using DORBETRA.Olympus.Views.RecruitmentSelection.Masters;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 
 

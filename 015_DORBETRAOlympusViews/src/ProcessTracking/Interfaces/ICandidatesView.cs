@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using DORBETRA.Olympus.Views.RecruitmentSelection.Masters;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 
 namespace DORBETRA.Olympus.Views.ProcessTracking.Interfaces

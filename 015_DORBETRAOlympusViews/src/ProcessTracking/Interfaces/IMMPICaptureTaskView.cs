@@ -1,4 +1,3 @@
-using DORBETRA.Olympus.Views.RecruitmentSelection.Testing;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 
 namespace DORBETRA.Olympus.Views.ProcessTracking.Interfaces

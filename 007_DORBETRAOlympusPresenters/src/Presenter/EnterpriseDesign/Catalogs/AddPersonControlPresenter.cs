@@ -5,17 +5,11 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.DataAccess;
-using DORBETRA.Olympus.Presenters.BasePresenters;
 using DORBETRA.Olympus.Presenters.Utils;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
-using DORBETRA.Olympus.Views.EnterpriseDesign.EventArguments;
 using DORBETRA.Elrerio.Model;
-using DORBETRA.Olympus.Common;
 using System.Security.Cryptography;
-using SecurityManager.DataAccess;
-using SecurityManager.EventArguments;
 
 namespace Presenter.EnterpriseDesign.Catalogs
 {

@@ -3,8 +3,6 @@ using DORBETRA.Elrerio.Model;
 using System.Data;
 
 using DORBETRA.Olympus.Presenters;
-using DORBETRA.Olympus.Presenters.CustomControl;
-using Presenter.EnterpriseDesign.Main;
 
 namespace Presenter.EnterpriseDesign.Catalogs
 {

@@ -5,7 +5,6 @@ using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
 using DORBETRA.Elrerio.Model;
 using System.Data;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.Utilities;
 
 namespace Presenter.EnterpriseDesign.Catalogs
 {
