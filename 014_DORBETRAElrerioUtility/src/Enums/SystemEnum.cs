@@ -1,0 +1,6 @@
+namespace DORBETRA.Elrerio.Utility.Enums
+{
+    public enum SystemEnum
+    {
+    }
+}
