@@ -3439,6 +3439,12 @@ namespace DORBETRA.Elrerio.Language {
             }
         }
         
+        public static string PersonFullName {
+            get {
+                return ResourceManager.GetString("PersonFullName", resourceCulture);
+            }
+        }
+        
         public static string PersonNationality {
             get {
                 return ResourceManager.GetString("PersonNationality", resourceCulture);
