@@ -1,0 +1,37 @@
+using System.Linq;
+using DORBETRA.Elrerio.Utility.Enums;
+using DORBETRA.Elrerio.Utility.jqGridPager;
+using JaltaNor;
+using Xunit;
+
+namespace Tests.Small
+{
+    public class RulesTests
+    {
+        [Theory]
+        [InlineData(TestEnum.P1, false, "C")]
+        [InlineData(TestEnum.P1, true, "CLE")]
+        public void GetAbr_gives_the_short_or_the_admin_label(TestEnum code, bool isForAdm, string expected)
+        {
+            Assert.Equal(expected, TestAbrDictionary.GetAbr(code, isForAdm));
+        }
+
+        [Fact]
+        public void Grid_sorts_descending_and_takes_the_asked_page()
+        {
+            var grid = new GridFilterModel { SortColumn = "Length", SortOrder = GridSortOrder.Desc, PageIndex = 2, PageSize = 2 };
+            var rows = new[] { "a", "bbbb", "cc", "ddd", "e" }.AsQueryable();
+            Assert.Equal(new[] { "cc", "a" }, grid.Apply(rows).ToArray());
+        }
+
+        [Fact]
+        public void Login_fails_and_records_why_when_the_service_cannot_be_reached()
+        {
+            var request = new UserRequest { headerRequest = new HeaderRequest(), businessRequest = new BusinessRequest() };
+            var autentication = new Autentication(request, "http://127.0.0.1:9/", EnumMethod.POST);
+            Assert.False(autentication.Login("user", "pwd"));
+            Assert.False(autentication.ItWasInformationSentCorrectly);
+            Assert.Equal(2, autentication.Errors.Count);
+        }
+    }
+}
