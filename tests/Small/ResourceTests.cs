@@ -1,4 +1,8 @@
+using System.IO;
+using System.Web;
+using System.Web.SessionState;
 using DORBETRA.Elrerio.Language;
+using MultiLanguage.Utils;
 using Xunit;
 
 namespace Tests.Small
@@ -11,6 +15,24 @@ namespace Tests.Small
             Assert.False(string.IsNullOrEmpty(LngPyxoomInt.PadLockKeyNotFound));
             Assert.Contains("P4", string.Format(LngElrerioInt.Test, "P4"));
             Assert.False(string.IsNullOrEmpty(Platform.Required));
+        }
+
+        [Fact]
+        public void MultiLangUtils_reads_the_text_of_the_session_language()
+        {
+            var context = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = context;
+            try
+            {
+                Assert.Contains("{0}", MultiLangUtils.GetString("Label.SectionTimeSec"));
+                Assert.Equal("es-MX", MultiLangUtils.GetCurrentLanguage());
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
         }
 
         [Theory]
