@@ -1,5 +1,4 @@
 using System;
-using HLAPI;
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;

@@ -10,7 +10,6 @@ namespace DORBETRA.Elrerio.Model
 	using System.ComponentModel;
 	using System;
 	// La siguiente import se agrego de forma manual para construir el codigo de LINQ.
-	using DORBETRA.Elrerio.Model.ModelIntermediateClasses.TableClasses;
 
 	/// <summary>
 	/// Maps the ElrerioUser.Empresa table. The class has no version column, so every column except

@@ -1,4 +1,3 @@
-using DORBETRA.Elrerio.ModelIntermediateClasses;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

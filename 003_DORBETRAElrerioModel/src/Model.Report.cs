@@ -9,9 +9,6 @@ using System.Data.Linq;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 using System.Data;
 using System.Xml.Linq;
-using DORBETRA.Common;
-using Resources;
-using System.Teleronik.Globalization;
 using System.Web;
 
 #endregion

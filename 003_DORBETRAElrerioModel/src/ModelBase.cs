@@ -12,8 +12,6 @@ using DORBETRA.Elrerio.Model.LINQExtensions;
 using DORBETRA.Elrerio.Utility;
 using Model.Interfaces;
 using System.ServiceModel;
-using DORBETRA.Common.Model;
-using DORBETRA.Common.Model.DataBase;
 using System.Data.Linq.SqlClient;
 using System.Web.UI;
 using System.Data;

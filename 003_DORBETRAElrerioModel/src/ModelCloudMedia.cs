@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
-using Microsoft.WindowsAzure;
 using Microsoft.WindowsAzure.MediaServices.Client;
 
 namespace DORBETRA.Elrerio.Model

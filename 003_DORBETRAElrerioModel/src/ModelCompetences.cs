@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Data.Linq;
 using System.Data.SqlClient;
-using DALVONEX.Elrerio.ModelIntermediateClasses;
-using DORBETRA.Elrerio.Model.DataContext;
 using System.Linq.Expressions;
 using System.Data;
 using Microsoft.WindowsAzure.MediaServices.Client;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web;
-using DORBETRA.Elrerio.ModelIntermediateClasses;
 using DORBETRA.Olympus.Model.BusinessLogic;
 
 

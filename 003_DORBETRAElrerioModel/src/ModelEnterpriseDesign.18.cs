@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using DORBETRA.Elrerio.HLAPI;
 using DORBETRA.Elrerio.Model.LINQExtensions;
-using DORBETRA.Elrerio.ModelIntermediateClasses;
 namespace DORBETRA.Elrerio.Model {
     public partial class ModelEnterpriseDesign:ModelBase {
         #region Carreras

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DORBETRA.Elrerio.Model.Classes;
-using DORBETRA.Elrerio.Entidades;
-using DORBETRA.Classes.Exceptions.Validations;
-using DORBETRA.Framework.GeneralPurposeClasses;
 using System.Data;
 using System.Data.SqlClient;
-using DORBETRA.Elrerio.Model.Instructions.Empresa;
 using System.Data.Linq.SqlClient;
 
 namespace DORBETRA.Elrerio.Model

@@ -10,7 +10,7 @@ using DORBETRA.Elrerio.Model.LINQExtensions;
 
 namespace DORBETRA.Elrerio.Model
 {
-    public class ModelEnterpriseDesign : ModelBase
+    public partial class ModelEnterpriseDesign : ModelBase
     {
         public int GetIdCorporativoByEmpresa(int idEmpresa)
         {

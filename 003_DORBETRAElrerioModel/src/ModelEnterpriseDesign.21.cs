@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 using System.Linq.Expressions;
-using DORBETRA.Elrerio.HLAPI;
 using System.Data;
 using System.Security.Cryptography;
-using DORBETRA.Resources.Multi_language;
 using System.ServiceModel;
 using System.Data.Linq.SqlClient;
 

@@ -1,7 +1,5 @@
 namespace DORBETRA.Elrerio.Model
 {
-    using DORBETRA.Elrerio.Common;
-    using DORBETRA.Elrerio.Model.ModelIntermediateClass;
     using System;
     using System.Collections.Generic;
     using System.Linq;

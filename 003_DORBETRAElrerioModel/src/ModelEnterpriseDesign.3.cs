@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DORBETRA.Elrerio.hlModel;
 
 namespace DORBETRA.Elrerio.Model
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using DORBETRA.Elrerio.Data.Intermediate;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 

@@ -7,8 +7,6 @@ using System.ServiceModel;
 using wsCookie = System.Net;
 
 
-using DORBETRA.Elrerio.Intermediate;
-using DORBETRA.Elrerio.HelperFunctions;
 using System.Web;
 
 

@@ -1,10 +1,6 @@
-using DORBETRA.Elrerio.Data;
-using DORBETRA.Elrerio.Entities;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 using System.Data.Linq;
-using HLAPIProd;
 using System.Security.Cryptography;
-using HLAPIProd.Helpers;
 
 
 namespace DORBETRA.Elrerio.Model

@@ -7,8 +7,6 @@ using System.Linq.Expressions;
 using System.Data.Linq;
 using System.Data.Linq.SqlClient;
 using System.Data;
-using DORBETRA.Elrerio.Infrastructure;
-using DORBETRA.Interviewing;
 
 namespace DORBETRA.Elrerio.Model
 {

@@ -2,10 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using DORBETRA.Elrerio.Model.LINQExtensions;
-using DORBETRA.Elrerio.Model.Resources.XMLExtensions;
-using DORBETRA.PELROVAN.Model.Resources;
-using DORBETRA.PELROVAN.Model.Resources.XMLExtensions;
-using DORBETRA.PELROVAN.Model.LINQExtensions;
 
 namespace DORBETRA.Elrerio.Model
 {

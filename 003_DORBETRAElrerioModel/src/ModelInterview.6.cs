@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.Linq;
-using DORBETRA.Elrerio.BarChartControl;
 using System.Data.Linq.SqlClient;
-using DORBETRA.Elrerio.Lib;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 
 namespace DORBETRA.Elrerio.Model

@@ -2,8 +2,6 @@
 
 using System;
 using System.Linq;
-using DORBETRA.Elrerio.Data;
-using DORBETRA.Elrerio.Entities;
 using System.Data;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 using System.Linq.Expressions;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using DORBETRA.Elrerio.Model.LINQExtensions;
-using DORBETRA.Elrerio.Model.POCOextensions;
 
 
 namespace DORBETRA.Elrerio.Model

@@ -6,7 +6,6 @@ using System.Data.Linq.SqlClient;
 using System.Linq.Expressions;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.ExternalServices;
 using ModelIntermediateClasses;
 
 namespace DORBETRA.Elrerio.Model

@@ -2,21 +2,16 @@ using System.Linq;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ServiceModel;
-using MedicalRecordsServices.Util;
 using System.Transactions;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Xml.Serialization;
 using DORBETRA.Elrerio.Model.LINQExtensions;
-using DORBETRA.Elrerio.Clases;
 using System.Web.Services;
-using DORBETRA.Interface.DomainClasses;
 using System.Net.Mail;
-using DORBETRA.MultiLanguage.Symphony;
 using System.Web.SessionState;
 using System.Web;
-using HLAPI.Interface;
 
 namespace DORBETRA.Elrerio.Model
 {

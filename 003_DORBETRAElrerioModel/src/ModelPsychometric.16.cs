@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using DORBETRA.Olympus.Model.PresentationClasses;
 using DORBETRA.Olympus.Model.BusinessLogic;
 using System.Data.Linq;
 using DORBETRA.Elrerio.Model.LINQExtensions;
-using HLAPI.Classes;
 
 namespace DORBETRA.Elrerio.Model
 {

@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Linq.Expressions;
-using DORBETRA.Elrerio.Model.HighLevelAPI;
 using DORBETRA.Elrerio.Model.LINQExtensions;
-using tp = DORBETRA.Elrerio.Model.DataModel.tablasPsicometricas_examen;
-using DORBETRA.Elrerio.Model.ElrerioDataLayer;
 using DORBETRA.Olympus.Model;
-using DORBETRA.Olympus.Model.Entities;
 using DORBETRA.Olympus.Model.BusinessLogic;
 namespace DORBETRA.Elrerio.Model
 {

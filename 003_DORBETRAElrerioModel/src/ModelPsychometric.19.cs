@@ -6,8 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Linq;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.BusinessLogic.EntityGenerator;
-using DORBETRA.Olympus.Model.BusinessLogic.DataAccess;
 using System.Reflection;
 using System.Configuration;
 using System.IO;
@@ -257,8 +255,8 @@ namespace DORBETRA.Elrerio.Model
 
             try
             {
-                using (global::Model.ValriNorRalreroWS.ElrerioITXSoapClient client =
-                                 new global::Model.ValriNorRalreroWS.ElrerioITXSoapClient())
+                using (global::Model.ValriNorRalreroWS.PyxoomITXSoapClient client =
+                                 new global::Model.ValriNorRalreroWS.PyxoomITXSoapClient())
                 {
                     var response = client.FinishEvaluation(identifier, personProcessId);
                     timeAfter = DateTime.Now.ToString(dateFor); //Time after donde fueron enviadas

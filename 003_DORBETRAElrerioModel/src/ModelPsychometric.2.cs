@@ -13,7 +13,7 @@ namespace DORBETRA.Elrerio.Model
     /// performance ceiling. Each method opens its own data context, so separate calls commit
     /// independently.
     /// </summary>
-    public class ModelPsychometric : ModelBase
+    public partial class ModelPsychometric : ModelBase
     {
          #region grupoPruebas por Nivel o Puesto
 

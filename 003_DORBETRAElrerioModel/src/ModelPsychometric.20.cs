@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DORBETRA.Elrerio.Intermediate;
 using System.Web;
 using System.Transactions;
 using System.ServiceModel.Activation;

@@ -1,4 +1,3 @@
-using JSPFramework.HL.HighLanguageAPI;
 using System;
 using System.Linq;
 using System.Web;

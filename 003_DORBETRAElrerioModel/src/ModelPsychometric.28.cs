@@ -2,14 +2,8 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.Linq;
-using HLA;
-using HLAPI;
 using System.Linq.Expressions;
 using MethodInfo = System.Reflection.MethodInfo;
-using HLA.Data.DataLayer;
-using HLA.Data.ModelIntermediateClasses;
-using AutoMapper;
-using DORBETRA.Elrerio.Model.ModelIntermediateClasses;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 
 namespace DORBETRA.Elrerio.Model

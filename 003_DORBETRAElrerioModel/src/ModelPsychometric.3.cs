@@ -6,7 +6,6 @@ using System.Data.Linq;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
-using Core.BusinessObjectsLayer;
 using DORBETRA.Olympus.Model.BusinessLogic;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 

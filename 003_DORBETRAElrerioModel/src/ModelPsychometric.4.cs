@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Linq;
 using System.Linq.Expressions;
-using DORBETRA.Elrerio.Model.Intermediate;
-using DORBETRA.Elrerio.RedundantCode;
 
 namespace DORBETRA.Elrerio.Model
 {

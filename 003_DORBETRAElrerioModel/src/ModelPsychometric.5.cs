@@ -6,7 +6,6 @@ namespace DORBETRA.Elrerio.Model
     using System.Linq;
 
     using ModelIntermediateClasses;
-    using DORBETRA.Elrerio.Model.Resources;
     using DORBETRA.Elrerio.Model.LINQExtensions;
 
     /// <summary>

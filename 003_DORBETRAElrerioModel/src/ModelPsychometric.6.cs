@@ -8,7 +8,7 @@ using DORBETRA.Elrerio.Model.LINQExtensions;
 
 namespace DORBETRA.Elrerio.Model
 {
-    public class ModelPsychometric : ModelBase
+    public partial class ModelPsychometric : ModelBase
     {
         public void UnlockExam(long examID)
         {

@@ -6,9 +6,6 @@ using System.Text.RegularExpressions;using DORBETRA.Elrerio.Model;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 using System.Data;
 using System.Data.SqlClient;
-using HelperLibrary;
-using DORBETRA.ClassLibrary.Time;
-using HelperLibrary.BLL;
 using System.Data.Linq.SqlClient;
 using MultiLanguageControls;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DORBETRA.Elrerio.Prod.IntermediateModel;
 
 namespace DORBETRA.Elrerio.Model
 {

@@ -6,7 +6,7 @@ using DORBETRA.Elrerio.Model.LINQExtensions;
 
 namespace DORBETRA.Elrerio.Model
 {
-	public  class ModelPsychometric:ModelBase
+	public partial class ModelPsychometric:ModelBase
 	{
 		
 		public  DataTable GetCaptureQuestionsByQuestionarieID(int languajeID, int questionarieID, int positioning, bool decrypt)

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using DORBETRA.Elrerio.Model.ElrerioWS;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 using System.Data;
-using DORBETRA.Elrerio.Model.Controls;
 using System.Data.OleDb;
 namespace DORBETRA.Elrerio.Model
 {

@@ -1,15 +1,10 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions ;
-using HLAPI.BusinessEntities;
-using HLAPI.HLExceptions;
-using HLAPI.InternalUtil;
 using System.Data;
 using System.Data.Linq;
-using DORBETRA.Elrerio.Resources;
 using Microsoft.WindowsAzure.MediaServices.Client;
 using ModelIntermediateClasses;
-using ModelIntermediateClasses.PsychometricsTestEvaluator;
 using DORBETRA.Olympus.Model.BusinessLogic;
 
 namespace DORBETRA.Elrerio.Model

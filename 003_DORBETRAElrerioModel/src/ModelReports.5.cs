@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DORBETRA.Elrerio.ModelIntermediateClasses;
 using System.Data.Linq;
 using System.Data.Linq.SqlClient;
-using DORBETRA.Elrerio.ModelIntermediateClasses.DashboardModel;
 
 namespace DORBETRA.Elrerio.Model
 {

@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Configuration;
 using Model.Clases;
 using System.Data.Linq;
-using DORBETRA.ScoreBook.Model;
 
 namespace DORBETRA.Elrerio.Model
 {

@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using System.Web;
 
 using ModelIntermediateClasses;
-using DORBETRA.Elrerio.Properties;
 
 
 namespace DORBETRA.Elrerio.Model

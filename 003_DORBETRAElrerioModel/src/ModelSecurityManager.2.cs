@@ -6,14 +6,12 @@ using System.Linq.Expressions;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using Model.Interfaces;
-using Model.Objects;
-using Model.ObjectsFactories;
 using HLAPI2;
 
 
 namespace DORBETRA.Elrerio.Model
 {
-    public class ModelSecurityManager : ModelBase
+    public partial class ModelSecurityManager : ModelBase
     {     
        /// <summary>
        /// Returns three comma-separated counts, one per user kind, or an empty string when the

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DORBETRA.Elrerio.Model.Modules;
-using DORBETRA.Elrerio.Common.Logger;
 using System.Linq.Expressions;
 
 namespace DORBETRA.Elrerio.Model

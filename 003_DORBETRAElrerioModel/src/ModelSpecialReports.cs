@@ -1,6 +1,4 @@
 using System.Data;
-using DORBETRA.Olympus.ClassUtils.CommonTools;
-using DORBETRA.Olympus.ClassUtils.DAL;
 using DORBETRA.Olympus.Model.BusinessLogic;
 
 namespace DORBETRA.Elrerio.Model

@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using System.Transactions;
 using System.Net.Mail;
-using DORBETRA.Elrerio.Model.Intermediate;
 using System.Data;
-using DORBETRA.Elrerio.HLAPI;
-using DORBETRA.Elrerio.Model.Helpers;
 namespace DORBETRA.Elrerio.Model
 {
     public partial class ModelReports : ModelBase

@@ -1,7 +1,4 @@
 using System;
-using DORBETRA.Elrerio.Model.ServiceReferenceCompanies;
-using MI = DORBETRA.Elrerio.Model.Migrator.ModelIntermediate;
-using ICV = DORBETRA.Windows.UI.Component.IntegerComboBoxItemValue;
 
 namespace DORBETRA.Elrerio.Model {
     public partial class ModelReports : ModelBase {

@@ -1,3 +1,5 @@
+using Microsoft.VisualBasic;
+
 namespace DORBETRA.Elrerio.Model.LINQExtensions
 {
     /// <summary>

@@ -8,15 +8,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Security.Cryptography;
 using DORBETRA.Elrerio.Model;
-using DORBETRA.Common.Models.Business;
 using DORBETRA.Olympus.Model.Utils;
 using System.Net.Mail;
 using System.ServiceModel;
-using Microsoft.WindowsAzure.MediaServices;
 using Microsoft.WindowsAzure.MediaServices.Client;
 using Model.Clases;
 using System.Xml.Linq;
-using DORBETRA.Common.Models.LanguageManager;
 using Model.Interfaces;
 
 #endregion

@@ -8,14 +8,12 @@ using System.Data;
 
 using System.Xml.Linq;
 
-using Model.Language;
 
 using System.Security.Cryptography;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI.WebControls;
 
-using DORBETRA.Elrerio.Entities;
 
 
 namespace DORBETRA.Olympus.Model.BusinessLogic

@@ -1,5 +1,4 @@
 using DORBETRA.Olympus.Model.Utils;
-using DORBETRA.Elrerio.Entities.Exceptions;
 
 
 namespace DORBETRA.Olympus.Model.BusinessLogic

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using KEYS = DORBETRA.Olympus.Model.Properties.Settings;
 using System.Data;
 using System.Configuration;
 using DORBETRA.Elrerio.Model;
-using DORBETRA.Olympus.Model.Model;
-using DORBETRA.Olympus.Model.ClassesInteractivePlan;
 using DORBETRA.Elrerio.Utility;
 
 namespace DORBETRA.Olympus.Model.BusinessLogic

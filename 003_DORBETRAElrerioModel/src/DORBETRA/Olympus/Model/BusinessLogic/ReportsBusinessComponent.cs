@@ -3,9 +3,6 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
     using System.Data;
     using System;
     using DORBETRA.Olympus.Model.Utils;
-    using DORBETRA.Olympus.Model.DataAccess;
-    using DORBETRA.Olympus.Model.Structs;
-    using DORBETRA.Olympus.Model.DataTransferObject;
 
 
     /// <summary>
