@@ -21,6 +21,21 @@ namespace DORBETRA.Elrerio.Model
             private int _id_vacante;
             private DateTime _inicio_historico;
             private DateTime _fin_historico;
+            #region Extensibility Method Definitions
+            partial void OnCreated();
+            partial void Onid_historia_entrevistadorChanging(int value);
+            partial void Onid_historia_entrevistadorChanged();
+            partial void Onid_entrevistadorChanging(int value);
+            partial void Onid_entrevistadorChanged();
+            partial void Onid_personaChanging(int value);
+            partial void Onid_personaChanged();
+            partial void Onid_vacanteChanging(int value);
+            partial void Onid_vacanteChanged();
+            partial void Oninicio_historicoChanging(DateTime value);
+            partial void Oninicio_historicoChanged();
+            partial void Onfin_historicoChanging(DateTime value);
+            partial void Onfin_historicoChanged();
+            #endregion
             #endregion
 
             #region [de los vínculos]

@@ -35,6 +35,24 @@ namespace DORBETRA.Elrerio.Model
 			/// </summary>
 			private System.Nullable<System.DateTime> _inicio_historico;
 			private System.Nullable<System.DateTime> _fin_historico;
+			#region Extensibility Method Definitions
+			partial void OnCreated();
+			partial void Onid_historia_idioma_personaChanging(int value);
+			partial void Onid_historia_idioma_personaChanged();
+			partial void Onid_idiomaChanging(int value);
+			partial void Onid_idiomaChanged();
+			partial void Onid_personaChanging(int value);
+			partial void Onid_personaChanged();
+			partial void Onid_evaluacionChanging(System.Nullable<int> value);
+			partial void Onid_evaluacionChanged();
+			partial void Oninicio_historicoChanging(System.Nullable<System.DateTime> value);
+			partial void Oninicio_historicoChanged();
+			partial void Onfin_historicoChanging(System.Nullable<System.DateTime> value);
+			partial void Onfin_historicoChanged();
+			partial void Onpuntaje_Valor_Agregado(System.Nullable<int> value);
+			partial void OnEsPorcentaje_Valor_Agregado(System.Nullable<bool> value);
+			partial void OnEsNativo_Valor_Agregado(System.Nullable<bool> value);
+			#endregion
                 #endregion
 
             #region [vínculos]

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using DORBETRA.Elrerio.Model.LINQExtensions;
 
 namespace DORBETRA.Elrerio.Model
 {

@@ -81,6 +81,11 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
             this.objParameters.Add(testParameter);
         }
 
+        protected void AddParameter(string name, object value)
+        {
+            AddParameter(name, value, true);
+        }
+
         protected SqlParameter AddParameterInputOutput(string name, object value, bool nullable)
         {
             SqlParameter testParameter;
