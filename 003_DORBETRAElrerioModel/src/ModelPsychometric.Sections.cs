@@ -10,8 +10,8 @@ namespace DORBETRA.Elrerio.Model
     public partial class ModelPsychometric : ModelBase
     {
         /// <summary>
-        /// The exam of a person's process with its test; retomado is 1 when the exam was retaken
-        /// in this process.
+        /// The exam of a person's process with its test; column 9 is the questionnaire's first
+        /// section (read by position), retomado is 1 when the exam was retaken in this process.
         /// </summary>
         public DataTable GetExam(long examID, int personProcessID)
         {
@@ -31,12 +31,13 @@ namespace DORBETRA.Elrerio.Model
                             ep.fecha_programacion,
                             ep.completada,
                             ep.activa,
-                            ep.fecha_contestado,
-                            ep.veces_contestado,
                             ep.interactive,
                             ep.invalido,
+                            id_seccion_cuestionario = ctx.Seccion_Cuestionario.Where(s => s.id_cuestionario == ep.id_cuestionario).OrderBy(s => s.posicionamiento).Select(s => s.id_seccion_cuestionario).FirstOrDefault(),
                             ep.calculado,
                             ep.contador_ediciones,
+                            ep.fecha_contestado,
+                            ep.veces_contestado,
                             retomado = ppe.bit_retomado ? 1 : 0
                         }).ToList().AsDataTable();
             }
