@@ -10,7 +10,7 @@ namespace DORBETRA.Elrerio.Model
     /// <summary>
     /// This class contains all the methods to get data from database
     /// </summary>
-    public class ModelTalentManagement : ModelBase
+    public partial class ModelTalentManagement : ModelBase
     {
         /// <summary>
         /// Get a page with records of courses by companyID.
