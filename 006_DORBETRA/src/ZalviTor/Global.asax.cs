@@ -5,7 +5,6 @@ using System.Web.Security;
 using System.Web.SessionState;
 using System.Collections.Generic;
 using System.Web.Http;
-using DORBETRA.Minoza.Presenters;
 using SecurityManager.Security;
 
 namespace ZalviTor

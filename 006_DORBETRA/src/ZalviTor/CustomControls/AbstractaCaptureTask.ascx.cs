@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
-using DORBETRA.Olympus.Domain.Model.Test;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using DORBETRA.Olympus.Application.Utils;
 using System.Text;
@@ -493,8 +492,14 @@ namespace ZalviTor.CustomControls
             ltlQuestionArea.Text = sbScriptCode.ToString();
         }
 
+        public string[][] GetSquareValues()
+        {
+            throw new NotSupportedException();
+        }
 
+        public string[] GetValueAnswer(string questionPos, string answerPos, int nanswers)
+        {
+            throw new NotSupportedException();
+        }
     }
-
-
 }

@@ -9,7 +9,6 @@ using DORBETRA.Olympus.Presenters.ProcessTracking;
 using ZalviTor.Common;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using System.Text;
-using DORBETRA.Olympus.Model.Enums;
 using DORBETRA.Olympus.Application.Utils;
 
 namespace ZalviTor.CustomControls

@@ -544,5 +544,14 @@ namespace ZalviTor.CustomControls
 
         #endregion
 
-   }
+        public string[][] GetSquareValues()
+        {
+            throw new NotSupportedException();
+        }
+
+        public string[] GetValueAnswer(string questionPos, string answerPos, int nanswers)
+        {
+            throw new NotSupportedException();
+        }
+    }
 }

@@ -327,5 +327,15 @@ namespace ZalviTor.CustomControls
         }
 
         #endregion
+
+        public string[][] GetSquareValues()
+        {
+            throw new NotSupportedException();
+        }
+
+        public string[] GetValueAnswer(string questionPos, string answerPos, int nanswers)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -1,14 +1,11 @@
 using System;
 using System.Data;
 using DORBETRA.Olympus.Application.Utils;
-using DORBETRA.Olympus.BusinessObjects;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
-using DORBETRA.Olympus.Supervision.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using System.Text;
 using MultiLanguage.Utils;
-using DORBETRA.Olympus.Supervision.Presenters.Menu;
 
 namespace ZalviTor.CustomControls
 {
@@ -472,5 +469,10 @@ namespace ZalviTor.CustomControls
 
             ltlQuestionArea.Text = sb.ToString();
         }
+
+        public string[][] GetSquareValues()
+        {
+            throw new NotSupportedException();
+        }
     }
-    }
+}

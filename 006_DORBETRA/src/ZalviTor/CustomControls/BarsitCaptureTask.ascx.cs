@@ -3,9 +3,7 @@ using System.Web.UI.HtmlControls;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using DORBETRA.Olympus.Application.BL.ProcessTracking;
 using MultiLanguage.Utils;
-using DORBETRA.Olympus.Application.BL.ApplicationTracing;
 using System.Data;
 using DORBETRA.Olympus.Application;
 using DORBETRA.Olympus.Application.Utils;
@@ -13,7 +11,6 @@ using System.Text;
 using System.Web.UI.WebControls.WebParts;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
-using DORBETRA.Olympus.Application.Classes;
 
 namespace ZalviTor.CustomControls
 {

@@ -4,12 +4,8 @@ using System.Text;
 using MultiLanguage.Utils;
 using DORBETRA.Olympus.Application.Resources.UIControls;
 using DORBETRA.Olympus.Application.Utils;
-using DORBETRA.Olympus.Domain.Entities.ReportEntities.PsychometricTest;
-using DORBETRA.Olympus.Domain.Entities.SecurityEntities.UserManagement;
-using DORBETRA.Olympus.Domain.Enumerations;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
-using DORBETRA.Security.Manager.Entities.Authentication;
 
 namespace ZalviTor.CustomControls
 {

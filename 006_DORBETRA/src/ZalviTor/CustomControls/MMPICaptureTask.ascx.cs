@@ -3,9 +3,7 @@ using System.Web.UI.HtmlControls;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using DORBETRA.Olympus.Application.BL.ProcessTracking;
 using MultiLanguage.Utils;
-using DORBETRA.Olympus.Application.BL.ApplicationTracing;
 using System.Data;
 using DORBETRA.Olympus.Application;
 using DORBETRA.Olympus.Application.Utils;
@@ -478,6 +476,16 @@ namespace ZalviTor.CustomControls
             str.AppendLine("</table>");
 
             ltlQuestionArea.Text = str.ToString();
+        }
+
+        public string[][] GetSquareValues()
+        {
+            throw new NotSupportedException();
+        }
+
+        public string[] GetValueAnswer(string questionPos, string answerPos, int nanswers)
+        {
+            throw new NotSupportedException();
         }
     }
 }

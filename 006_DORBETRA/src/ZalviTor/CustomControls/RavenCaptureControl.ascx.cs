@@ -3,15 +3,12 @@ using System.Web.UI.HtmlControls;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using DORBETRA.Olympus.Application.BL.ProcessTracking;
 using MultiLanguage.Utils;
-using DORBETRA.Olympus.Application.BL.ApplicationTracing;
 using DORBETRA.Olympus.Application;
 using DORBETRA.Olympus.Application.Utils;
 using System.Web.UI.WebControls.WebParts;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
-using DORBETRA.Olympus.Application.DataAccess.ProcessTracking;
 
 namespace ZalviTor.CustomControls
 {

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;

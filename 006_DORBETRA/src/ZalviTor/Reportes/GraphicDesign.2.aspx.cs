@@ -17,12 +17,8 @@ using DORBETRA;
 using DORBETRA.Olympus.Application;
 using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Presenters.Reports;
-using DORBETRA.Olympus.DomainModel;
-using DORBETRA.Olympus.Framework;
 using Ionic.Zip;
-using DORBETRA.Elrerio.ModelIntermediateClasses;
 using DORBETRA.Elrerio.Model;
-using DORBETRA.Elrerio.Presenters;
 
 using System.Web.UI.DataVisualization.Charting;
 using DataVisualization = System.Web.UI.DataVisualization;

@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using ZalviTor;
 using System.Drawing.Imaging;
-using DORBETRA.Olympus.Models;
 using DORBETRA.Olympus.Application;
 using DORBETRA.Olympus.Model;
 using DORBETRA.Olympus.Presenters.Reports;

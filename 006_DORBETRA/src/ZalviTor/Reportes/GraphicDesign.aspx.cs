@@ -1,10 +1,8 @@
 using System.Web.UI.DataVisualization.Charting;
 using System.Drawing;
 using System.Data;
-using DORBETRA.Olympus.Application.Common.Functions;
 using DORBETRA.Olympus.Application;
 using DORBETRA.Olympus.Presenters.Reports;
-using Model.Reports.CrystalReports.Classes;
 using MultiLanguageControls;
 
 namespace ZalviTor.Reportes

@@ -1,12 +1,7 @@
 using MultiLanguage;
-using Presenter.Enroller;
-using Presenter.Reports;
-using DORBETRA.Common.IIS;
 using DORBETRA.Olympus.Application;
-using DORBETRA.Olympus.BO.Reports;
 using DORBETRA.Olympus.Presenters.Reports;
 using DORBETRA.Elrerio.Model;
-using DORBETRA.Elrerio.Presenter;
 using System.Drawing;
 using System.IO.Compression;
 using System.Web;

@@ -12,7 +12,7 @@ using System.Web.UI.DataVisualization.Charting;
 
 namespace ZalviTor.Reportes
 {
-    public class GraphicDesign
+    public partial class GraphicDesign
     {
         public byte[] GetChartCompReportCompany(List<string> lRanges, ReportGraphInfo[] graphInfo, List<CompetenceDecript> lComp, bool WithBasics)
         {

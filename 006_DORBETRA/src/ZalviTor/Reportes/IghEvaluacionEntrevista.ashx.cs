@@ -6,7 +6,7 @@ using System.Web.SessionState;
 using ZalviTor.Common;
 using System.Data;
 using System.IO;
-using ZalviTor.CrystalReports.DataSets;
+using CrystalReports.DataSets;
 
 namespace ZalviTor.Reportes
 {

@@ -5,8 +5,6 @@ using System.Data;
 using System.IO;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using DORBETRA.Olympus.Common;
-using DORBETRA.Olympus.Model.Models.Reports;
 using DORBETRA.Olympus.Presenters.Reports;
 using CrystalReports.DataSets;
 namespace ZalviTor.Reportes

@@ -5,15 +5,12 @@ using System.Web;
 using System.Web.Services;
 using System.Web.SessionState;
 using System.Net.Mail;
-using ZalviTor.Controladores;
-using CrystalReports.Reports.Cliente;
 using CrystalReports.DataSets;
 using Ionic.Zip;
 using Newtonsoft.Json;
 using MultiLanguageControls;
 using System.Web.Configuration;
 using ModelIntermediateClasses;
-using ZalviTor.Controladores.AltoImpacto;
 
 namespace ZalviTor.Reportes
 {

@@ -7,15 +7,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using DORBETRA.Olympus.BusinessInterfaces.Common;
 
 using DORBETRA.Olympus.Application;
-using DORBETRA.Olympus.Presenters.Administration;
-using DORBETRA.Olympus.DataAccess.Administration;
-using DORBETRA.Olympus.Model.DataTransferObjects.Administration.Vacancy;
-using DORBETRA.Olympus.Model.DataTransferObjects.Administration.VacancyCandidate;
 
-using DORBETRA.Olympus.Model.DataTransferObjects.Common;
 using DORBETRA.Olympus.Presenters.Reports;
 using System.IO;
 

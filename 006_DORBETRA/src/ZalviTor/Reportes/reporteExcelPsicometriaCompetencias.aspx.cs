@@ -12,7 +12,6 @@ using System.IO;
 using System.Text;
 using System.Data.SqlClient;
 using DORBETRA.Olympus.Presenters.Reports;
-using DORBETRA.Olympus.Interfaces.Reports;
 
 namespace ZalviTor.Reportes
 {

@@ -14,7 +14,6 @@ using DORBETRA.Olympus.Application.Utils;
 using System.Web.Security;
 using SecurityManager.Security;
 using DORBETRA.Olympus.Presenters;
-using DORBETRA.Olympus.Application.Services;
 
 
 namespace DORBETRA.Olympus.Application

@@ -5,12 +5,9 @@ using System.Web.UI.WebControls;
 using System.Data;
 using SecurityManager.Security;
 using DORBETRA.Olympus.Application;
-using DORBETRA.Olympus.Models.Common;
 using DORBETRA.Olympus.Views.Interview.Delegates;
 using DORBETRA.Olympus.Views.Interview.Interfaces;
 using DORBETRA.Olympus.Presenters.Interview;
-using DORBETRA.Olympus.Controllers.Common;
-using DORBETRA.Olympus.Controllers.Migrations;
 
 namespace ZalviTor.Interview.Management
 {

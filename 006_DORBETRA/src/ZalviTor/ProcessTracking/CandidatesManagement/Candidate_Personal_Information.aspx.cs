@@ -11,7 +11,6 @@ using DORBETRA.Olympus.Application.ProcessTracking;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Olympus.Application.Resources.UIControls;
-using DORBETRA.Olympus.Application.ProcessTracking.Recruiters;
 using DORBETRA.Olympus.Application.Utils;
 using DORBETRA.Olympus.Application.Resources;
 

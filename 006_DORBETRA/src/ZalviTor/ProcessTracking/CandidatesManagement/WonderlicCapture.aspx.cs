@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DORBETRA.Olympus.Application;
-using DORBETRA.Olympus.Application.Criteria.ProcessTracking;
 using DORBETRA.Olympus.Model;
 using DORBETRA.Olympus.Application.Utils;
 using DORBETRA.Olympus.Presenters.ProcessTracking;

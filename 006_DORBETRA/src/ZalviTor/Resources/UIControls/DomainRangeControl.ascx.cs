@@ -10,7 +10,6 @@ using DORBETRA.Olympus.Application;
 using DORBETRA.Olympus.Views.Interview.Delegates;
 using DORBETRA.Olympus.Presenters.Interview;
 using DORBETRA.Olympus.Views.Interview.Interfaces;
-using SecurityManagerServices.Services.ServiceContracts;
 
 namespace ZalviTor.Resources.UIControls
 {

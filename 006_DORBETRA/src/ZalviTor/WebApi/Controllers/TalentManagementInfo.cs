@@ -1,25 +1,16 @@
 using CrystalReports.DataSets;
 using System;
 using System.Web;
-using Model.Service;
 using UserFacade = Presenter.UserFacade;
 using Presenter;
-using Database;
 using Model;
 using System.Web.Http;
 using System.Net.Http;
 using System.Web.Http.Description;
-using ZalviTor.WebApi.Converters;
-using ZalviTor.WebApi.Errors;
 using System.Data.OleDb;
-using ION.Data;
 using CrystalReports.DataSets;
 using CrystalDecisions.Shared;
-using ION.Core.Util;
-using ZalviTor.WebApi.Helpers;
-using IONBusinessEntities;
 using Newtonsoft.Json;
-using System.Web.Http.OData;
 
 namespace ZalviTor.WebApi.Controllers
 {

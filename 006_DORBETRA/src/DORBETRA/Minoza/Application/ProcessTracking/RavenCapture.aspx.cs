@@ -9,14 +9,15 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Web.Configuration;
 using AjaxControlToolkit;
-using DORBETRA.Minoza.Views.ProcessTracking.Interfaces;
-using DORBETRA.Minoza.Presenters.ProcessTracking;
-using DORBETRA.Minoza.Views.ProcessTracking.Delegates;
+using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
+using DORBETRA.Olympus.Presenters.ProcessTracking;
+using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using MultiLanguage.Utils;
 using ZalviTor.CustomControls;
 using System.Text;
 using SecurityManager.Security;
-using DORBETRA.Minoza.Application.Utils;
+using DORBETRA.Olympus.Application.Utils;
+using DORBETRA.Olympus.Application;
 namespace DORBETRA.Minoza.Application.ProcessTracking
 {
 public partial class RavenCapture : BasePage, IRavenCaptureView

@@ -6,10 +6,8 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
-using DORBETRA.Olympus.Model.Security;
 using DORBETRA.Elrerio.Model;
 using ZalviTor;
-using DORBETRA.SecurityAdapter.Security;
 using System.Collections.Generic;
 
 namespace DORBETRA.Olympus.Application.Common

@@ -9,7 +9,6 @@ using System.Web.UI;
 using System.Web;
 using System.Collections.Generic;
 using System.Web.Security;
-using ZalviTor.Resources.AppCode;
 using ZalviTor.Resources.UIControls;
 using ZalviTor.WebApi.Controllers;
 

@@ -9,13 +9,11 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data;
-using DORBETRA.Core.Security;
 using DORBETRA.Olympus.Presenters.Consultancy;
 using AjaxControlToolkit;
 using DORBETRA.Olympus.Application.Resources;
 using DORBETRA.Olympus.Application.Resources.UIControls;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
-using DORBETRA.Olympus.Views.SharedForms.Delegates;
 #endregion //using
 
 namespace DORBETRA.Olympus.Application.Consultancy

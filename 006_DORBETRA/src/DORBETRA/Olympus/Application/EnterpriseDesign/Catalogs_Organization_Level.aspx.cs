@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.UI;
 using AjaxControlToolkit;
 using DORBETRA.Olympus.Application.Utils;
-using DORBETRA.Olympus.Application.Constants;
 using DORBETRA.Olympus.Presenters.EnterpriseDesign;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Delegates;

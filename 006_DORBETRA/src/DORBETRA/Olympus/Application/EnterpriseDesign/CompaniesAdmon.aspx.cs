@@ -6,8 +6,6 @@ using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Views;
 using System.Data;
 using System.Collections.Generic;
-using DORBETRA.Olympus.Models.Enums;
-using DORBETRA.Olympus.Application.CommonCode.Code;
 
 
 namespace DORBETRA.Olympus.Application.EnterpriseDesign

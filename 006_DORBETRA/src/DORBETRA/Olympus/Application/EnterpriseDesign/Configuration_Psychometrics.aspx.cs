@@ -18,7 +18,6 @@ using DORBETRA.Olympus.Views.EnterpriseDesign.Delegates;
 using DORBETRA.Olympus.Views.CustomControls.Delegates;
 using DORBETRA.Olympus.Presenters.EnterpriseDesign;
 using DORBETRA.Olympus.Application.Utils;
-using AuthenticationServiceReference;
 using ZalviTor.Resources.UIControls;
 
 namespace DORBETRA.Olympus.Application.EnterpriseDesign

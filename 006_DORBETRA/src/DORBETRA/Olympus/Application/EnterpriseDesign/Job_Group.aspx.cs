@@ -3,7 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using DORBETRA.Olympus.Application.Utils;
 using System.Data;
-using DORBETRA.Olympus.Models.Utils;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
 using DORBETRA.Olympus.Presenters.EnterpriseDesign;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Delegates;

@@ -4,12 +4,10 @@ using System.Web.UI.WebControls;
 
 using ZalviTor.Resources.UIControls;
 
-using DORBETRA.Olympus.Views.WebViews;
 using DORBETRA.Olympus.Views.CustomControls.Delegates;
 using DORBETRA.Olympus.Application.Resources.UIControls;
 
 using ZalviTor;
-using DORBETRA.Olympus.Application.Presenter;
 
 namespace DORBETRA.Olympus.Application.EnterpriseDesign
 {

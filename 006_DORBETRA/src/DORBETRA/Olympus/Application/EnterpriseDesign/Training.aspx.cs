@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using DORBETRA.Olympus.Application.Utils;
 using System.Web.UI.WebControls;
-using DORBETRA.Olympus.Models.Custom.Parameters;
 using DORBETRA.Olympus.Presenters.EnterpriseDesign;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
 using MultiLanguageControls;

@@ -6,8 +6,6 @@ using System.Web.UI.DataVisualization.Charting;
 using System.Web.UI.HtmlControls;
 using System.Drawing;
 using System.Web.Services;
-using DORBETRA.Olympus.Presenters.Psicometria;
-using DORBETRA.Olympus.Presenters.JobDesign;
 using DORBETRA.Olympus.Views;
 using DORBETRA.Olympus.Views.JobDesign;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;

@@ -15,18 +15,12 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 //CONTRATO DE DATOS
-using Olympus.DataBaseCommunication;
-using Olympus.DataBaseCommunication.Contract.DataContracts;
 
 //PROCESOS DEL NEGOCIO
-using Olympus.BusinessLogicComponents;
 
-using DORBETRA.Olympus.Presenter;
-using DORBETRA.Olympus.Views.JobPositions;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
 
 
-using DORBETRA.Olympus.Updates.Operation;
 
 namespace DORBETRA.Olympus.Application.JobPosition
 {

@@ -11,12 +11,8 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Drawing;
 
-using DORBETRA.Genesys.SpecializedForms;
 using DORBETRA.Olympus.Application.Utils;
-using DORBETRA.Olympus.Entities.Models.JobDesign;
-using DORBETRA.Olympus.Entities.Models.Organigram;
 using DORBETRA.Olympus.Views.JobDesign.Delegates;
-using DORBETRA.Olympus.Views.JobDesign.Enumeradores;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
 
 #endregion
@@ -267,9 +263,9 @@ namespace DORBETRA.Olympus.Application.JobPosition
 
                 #region Header
 
-                // dtVariables is replaced only when ys is set; otherwise the table from the
+                // dtVariables is replaced only when SearchPsiVariables is set; otherwise the table from the
                 // previous test, or the one already in place, supplies the row count.
-                if (ys != null) dtVariables = ys(int.Parse(id_prueba));
+                if (SearchPsiVariables != null) dtVariables = SearchPsiVariables(int.Parse(id_prueba));
 
                 var pnl_header = new Panel
                 {
@@ -574,7 +570,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 cb_Basado.Checked = true;
                 GetBasedPsiProfile();
             }
-            if (yq != null) dtConfigPsi = yq();
+            if (SearchTestsByPsiConfiguration != null) dtConfigPsi = SearchTestsByPsiConfiguration();
             // Copies the schema, then keeps only the configured tests whose abbreviation appears
             // in CurrentModules.
             DataTable dtCP = dtConfigPsi.Copy();

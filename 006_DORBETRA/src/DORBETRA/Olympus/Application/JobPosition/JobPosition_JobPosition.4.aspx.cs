@@ -9,8 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.DataVisualization.Charting;
 using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
-using DORBETRA.Olympus.Model.BusinessEntities;
-using DORBETRA.Olympus.Application.Reports.JobDesign.Crystal;
 using CrystalDecisions.Shared;
 using System.Data;
 

@@ -11,15 +11,10 @@ using System.Web.UI.HtmlControls;
 using System.Drawing;
 using System.Web.UI.DataVisualization.Charting;
 
-using DORBETRA.Olympus.Utils;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
 using DORBETRA.Olympus.Application.Utils;
-using DORBETRA.Olympus.Application.Controls;
 
 using AjaxControlToolkit;
-using DORBETRA.Elipse.BusinessLogic.GenericServices;
-using DORBETRA.Olympus.Presenter.JobPosition.WinModule;
-using DORBETRA.Olympus.Model.Classes.Catalog;
 using System.Web.Services;
 using System.Web.Script.Serialization;
 

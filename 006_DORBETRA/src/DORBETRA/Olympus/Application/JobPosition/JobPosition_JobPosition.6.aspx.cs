@@ -2,12 +2,10 @@ using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using DORBETRA.Olympus.Presenter.JobDesign;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
 using DORBETRA.Olympus.Views.JobDesign.Delegates;
 using System.Collections.Generic;
 using DORBETRA.Olympus.Views;
-using DORBETRA.Olympus.Views.Get.Enum;
 
 namespace DORBETRA.Olympus.Application.JobPosition
 {

@@ -8,13 +8,9 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using DORBETRA.Olympus.Presenters.JobDesign;
 using DORBETRA.Olympus.Views.JobDesign.Delegates;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
-using DORBETRA.Olympus.Utility;
-using DORBETRA.Olympus.Views.Dashboards.Delegates;
 using DORBETRA.Olympus.Views.CustomControls.Delegates;
-using DORBETRA.Olympus.Application.Jobs.DashboardControls;
 using ModelIntermediateClasses;
 
 namespace DORBETRA.Olympus.Application.JobPosition

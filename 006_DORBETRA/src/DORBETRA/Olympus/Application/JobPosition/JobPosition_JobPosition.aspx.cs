@@ -7,15 +7,12 @@ using System.Web.UI.HtmlControls;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using BASE = DORBETRA.Olympus.Application.Resources.BasePages;
+using BASE = DORBETRA.Olympus.Application;
 using view = DORBETRA.Olympus.Views.JobDesign;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
 using DORBETRA.Olympus.Views.JobDesign.Delegates;
 using DORBETRA.Olympus.Presenters;
-using DORBETRA.Olympus.Models;
 using DORBETRA.Olympus.Application.Resources.UIControls;
-using DORBETRA.Olympus.Application.Resources.JobDesign.Classes;
-using DORBETRA.Olympus.Views.JobDesign.Params;
 #endregion
 
 namespace DORBETRA.Olympus.Application.JobPosition {
@@ -39,15 +36,8 @@ namespace DORBETRA.Olympus.Application.JobPosition {
         #region Delegates
         private OrganizationalLevelSearchHandler SearchOrganizationalLevelsData;
         private SearchProfileInfo SearchConfigPsi;
-        private SearchProfileInfo SearchBasedPsiReports;
-        private SearchDataHandler SearchDescriptors;
         private SearchDataHandler SearchDescriptorsByProduct;
-        private SearchProfileInfo SearchCleaverDescriptors;
 
-        private SearchProfileInfo SearchCleaverPercentiles;
-        private SearchProfileInfo SearchClassicProfiles;
-        private SearchProfileInfo SearchAnalisis;
-        private SearchDataHandler SearchCuestionario;
 
         private SearchProfileInfo SearchConfigCompetence;
         private SearchProfileInfo SearchBasedCompetenceReports;
@@ -428,8 +418,8 @@ namespace DORBETRA.Olympus.Application.JobPosition {
         /// Get the psycometric profiles to base the profile to create or update.
         /// </summary>
         private void GetBasedPsiProfile() {
-            if (SearchBasedPsiReports != null) {
-                dtBasadoPsi = SearchBasedPsiReports();
+            if (SearchPsiProfile != null) {
+                dtBasadoPsi = SearchPsiProfile();
             }
 
         }
@@ -490,8 +480,8 @@ namespace DORBETRA.Olympus.Application.JobPosition {
         /// <param name="idPrueba"></param>
         /// <param name="jobPositionID"></param>
         private void GetCleaverQuestionnaire(Int32 idPrueba, Int32 jobPositionID) {
-            if(SearchCuestionario != null)
-                dtCuestionario = SearchCuestionario(idPrueba);
+            if(SearchTestQuestionnaire != null)
+                dtCuestionario = SearchTestQuestionnaire(idPrueba);
 
             Session["sv_iNumeroPreguntas"] = dtCuestionario.Rows.Count;
 
@@ -505,8 +495,8 @@ namespace DORBETRA.Olympus.Application.JobPosition {
         /// Get the analisis of Cleaver
         /// </summary>
         private void GetAnalysis() {
-            if(SearchAnalisis != null)
-                dtJobAnalisis = SearchAnalisis();
+            if(SearchCleaverAnalysis != null)
+                dtJobAnalisis = SearchCleaverAnalysis();
             
             ddl_Cleaver_Job_Analisis.DataSource = dtJobAnalisis;
             ddl_Cleaver_Job_Analisis.DataMember = dtJobAnalisis.ToString();

@@ -1,4 +1,3 @@
-using DORBETRA.Olympus.Models.ModelEntities;
 using DORBETRA.Olympus.Presenters.Reports;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using SecurityManager.Security;
@@ -15,7 +14,6 @@ using MultiLanguage.Utils;
 using System.Text;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
-using DORBETRA.Olympus.Models.BusinessClasses;
 using DORBETRA.Olympus.Application.Utils;
 using AjaxControlToolkit;
 

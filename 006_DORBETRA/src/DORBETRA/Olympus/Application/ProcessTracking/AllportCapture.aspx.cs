@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using MultiLanguage.Utils;
-using CustomControls;
 using System.Text;
 using DORBETRA.Olympus.Application.Utils;
 using DORBETRA.Olympus.Presenters.ProcessTracking;

@@ -11,7 +11,6 @@ using System.Text;
 
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
-using DORBETRA.Olympus.Presenters.QuestionManagement;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Olympus.Application.Utils;
 using MultiLanguage.Utils;

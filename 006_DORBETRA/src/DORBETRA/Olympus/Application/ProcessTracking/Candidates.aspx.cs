@@ -1,5 +1,4 @@
 using AjaxControlToolkit;
-using DORBETRA.Olympus.Application.ProcessTracking.TrackingManagement;
 using DORBETRA.Olympus.Application.Resources.UIControls;
 using DORBETRA.Olympus.Application.Utils;
 using DORBETRA.Olympus.Presenters.ProcessTracking;

@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
-using DORBETRA.Olympus.Security;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using System.Xml.XPath;

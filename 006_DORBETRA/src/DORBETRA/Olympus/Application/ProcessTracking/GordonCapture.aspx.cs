@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DORBETRA.Olympus.Application.Utils;
-using DORBETRA.Olympus.Models.ProcessTracking.Entities;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using MultiLanguage.Utils;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;

@@ -9,13 +9,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
-using DORBETRA.Olympus.Views.ProcessTracking.VOs;
 using System.Drawing;
 using System.Collections.Generic;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
-using DORBETRA.Olympus.Models.ProcessTracking.DAOs;
-using DORBETRA.Olympus.Commons.Exceptions;
-using DORBETRA.Olympus.Commons.Exceptions.Views;
 using System.Web.UI.DataVisualization.Charting;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Collections.Generic;
-using DORBETRA.Olympus.Applications.UIResources;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using DORBETRA.Olympus.Presenters.ProcessTracking;

@@ -5,12 +5,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
-using DORBETRA.Olympus.Models.DtoClasses;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using DORBETRA.Olympus.Application.Utils;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using DORBETRA.Olympus.Application.Resources.UIControls;
-using DORBETRA.Olympus.Application.Resources.UIControls.Delegates;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 

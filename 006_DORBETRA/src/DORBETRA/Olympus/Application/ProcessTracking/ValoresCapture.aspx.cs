@@ -10,7 +10,6 @@ using AjaxControlToolkit;
 using SecurityManager.Security;
 using ZalviTor.CustomControls;
 using DORBETRA.Olympus.Model;
-using DORBETRA.Olympus.Presenters.Clients;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;

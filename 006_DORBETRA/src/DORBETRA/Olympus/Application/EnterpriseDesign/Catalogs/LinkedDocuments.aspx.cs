@@ -11,7 +11,6 @@ using DORBETRA.Olympus.Presenters.EnterpriseDesign;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Delegates;
 using System.Web.UI.WebControls;
 using SecurityManager.Security;
-using DORBETRA.Olympus.FileManagement;
 using System.IO;
 using AjaxControlToolkit;
 using System.Drawing;

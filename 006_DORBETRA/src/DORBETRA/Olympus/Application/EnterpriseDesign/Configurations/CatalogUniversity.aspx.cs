@@ -9,7 +9,6 @@ using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
 using DORBETRA.Olympus.Views.EnterpriseDesign;
 using DORBETRA.Olympus.Application.Utils;
 using SecurityManager.Security;
-using DORBETRA.Olympus.Application.Adapters;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Delegates;
 
 namespace DORBETRA.Olympus.Application.EnterpriseDesign.Configurations

@@ -11,7 +11,6 @@ using Presenter.EnterpriseDesign.Catalogs;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using SecurityManager.Security;
 using DORBETRA.Olympus.Views.JobDesign.Delegates;
-using Olympus.Application.Utils;
 using System.Drawing.Imaging;
 using DORBETRA.Olympus.Application.Utils;
 using DORBETRA.Olympus.Application.Resources.UIControls;

@@ -7,12 +7,10 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DORBETRA.Olympus.Application.Utils;
-using DORBETRA.Olympus.CustomControls.Constants;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using SecurityManager.Security;
 using DORBETRA.Olympus.Presenters.CustomControls;
 using System.IO;
-using DORBETRA.Olympus.Application.Validators;
 using AjaxControlToolkit;
 
 namespace DORBETRA.Olympus.Application.Resources.UIControls

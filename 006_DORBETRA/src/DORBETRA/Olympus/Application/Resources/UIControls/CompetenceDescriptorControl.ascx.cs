@@ -1,8 +1,5 @@
 using System;
 using DORBETRA.Olympus.Application.Utils;
-using DORBETRA.Olympus.Common.Entities;
-using DORBETRA.Olympus.Common.Enums;
-using DORBETRA.Olympus.Common.Utils;
 using DORBETRA.Olympus.Presenters.Interview;
 using DORBETRA.Olympus.Views.Interview.Delegates;
 using DORBETRA.Olympus.Views.Interview.Interfaces;

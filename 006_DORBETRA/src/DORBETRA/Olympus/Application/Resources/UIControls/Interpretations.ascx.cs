@@ -1,8 +1,6 @@
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using DORBETRA.Olympus.Common.Enums;
-using DORBETRA.Olympus.Common.Utils;
 using DORBETRA.Olympus.Presenters.Interview;
 using DORBETRA.Olympus.Views.Interview.Delegates;
 using DORBETRA.Olympus.Views.Interview.Interfaces;

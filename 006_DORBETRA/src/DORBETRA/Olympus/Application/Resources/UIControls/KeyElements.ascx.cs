@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using DORBETRA.Olympus.Domain.Model;
 using DORBETRA.Olympus.Presenters.Interview;
 using DORBETRA.Olympus.Views.Interview.Delegates;
 using DORBETRA.Olympus.Views.Interview.Interfaces;

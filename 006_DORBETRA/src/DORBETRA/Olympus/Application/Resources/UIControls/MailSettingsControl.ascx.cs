@@ -8,12 +8,9 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DORBETRA.Olympus.Application;
-using DORBETRA.Olympus.Resources.Scripts.ASPX;
 using DORBETRA.Olympus.Views.CustomControls.Interfaces;
-using DORBETRA.Olympus.Views.EnterpriseDesign.Catalogs.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using ZalviTor;
-using DORBETRA.Olympus.Views.Generic.Interfaces;
 
 namespace DORBETRA.Olympus.Application.Resources.UIControls
 {        

@@ -13,7 +13,6 @@ using View.CustomControls.Interfaces;
 using Presenter.EnterpriseDesign.Catalogs;
 using DORBETRA.Olympus.Application;
 using DORBETRA.Olympus.Presenters.CustomControls;
-using DORBETRA.Olympus.Views.JobDescription.Interfaces;
 
 namespace DORBETRA.Olympus.Application.Resources.UIControls
     {

@@ -10,7 +10,6 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
     using System.Web.UI.WebControls;
     using AjaxControlToolkit;
     using Model;
-    using Model.Support;
     using DORBETRA.Olympus.Application.Utils;
     using DORBETRA.Olympus.Presenters.CustomControls;
     using DORBETRA.Olympus.Views.CustomControls.Interfaces;

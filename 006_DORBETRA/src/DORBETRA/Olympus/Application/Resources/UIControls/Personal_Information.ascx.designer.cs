@@ -231,7 +231,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
         /// <summary>
         /// ctrlBirthLocation control.
         /// </summary>
-        protected global::LocationControl ctrlBirthLocation;
+        protected global::DORBETRA.Olympus.Application.Resources.UIControls.LocationControl ctrlBirthLocation;
         
         /// <summary>
         /// lblGenderText control.
@@ -431,7 +431,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
         /// <summary>
         /// ctrlSchoolLocation control.
         /// </summary>
-        protected global::LocationControl ctrlSchoolLocation;
+        protected global::DORBETRA.Olympus.Application.Resources.UIControls.LocationControl ctrlSchoolLocation;
         
         /// <summary>
         /// lblRegister_ProfessionalInformationText control.
@@ -651,7 +651,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
         /// <summary>
         /// jobPositionSearch control.
         /// </summary>
-        protected global::JobPositionsSearchControl jobPositionSearch;
+        protected global::DORBETRA.Olympus.Application.Resources.UIControls.JobPositionsSearchControl jobPositionSearch;
         
         /// <summary>
         /// btnCancelJobPosition control.

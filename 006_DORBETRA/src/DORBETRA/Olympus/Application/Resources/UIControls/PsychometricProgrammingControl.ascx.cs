@@ -9,7 +9,6 @@ using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using SecurityManager.Security;
-using SecurityManager.Settings;
 using DORBETRA.Olympus.Application.Utils;
 
 namespace DORBETRA.Olympus.Application.Resources.UIControls

@@ -3,7 +3,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
     public partial class PsychometricProgrammingControl
     {
         protected global::System.Web.UI.UpdatePanel udp;
-        protected global::ReportSection ucReportSection;
+        protected global::DORBETRA.Olympus.Application.Resources.UIControls.ReportSection ucReportSection;
         protected global::System.Web.UI.WebControls.Label lblInteractiveAccessText;
         protected global::System.Web.UI.WebControls.Label lblInteractiveAccess;
         protected global::System.Web.UI.UpdatePanel updApplication;

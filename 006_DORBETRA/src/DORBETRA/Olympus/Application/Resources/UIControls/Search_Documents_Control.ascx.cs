@@ -1,7 +1,6 @@
 namespace DORBETRA.Olympus.Application.Resources.UIControls
 {
     using DORBETRA.Olympus.Application.Utils;
-    using DORBETRA.Olympus.Intermediate;
     using DORBETRA.Olympus.Presenters.CustomControls;
     using DORBETRA.Olympus.Views.CustomControls.Interfaces;
     using DORBETRA.Olympus.Views.ProcessTracking.Delegates;

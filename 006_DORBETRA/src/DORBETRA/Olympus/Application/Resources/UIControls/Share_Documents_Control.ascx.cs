@@ -6,7 +6,6 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
     using System.Web.UI;
     using DORBETRA.Olympus.Application.Utils;
     using DORBETRA.Olympus.Presenters.CustomControls;
-    using DORBETRA.Olympus.Views.CustomControls.Controls;
     using DORBETRA.Olympus.Views.CustomControls.Interfaces;
     using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
     #endregion

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using DORBETRA.Olympus.Common;
-using DORBETRA.Olympus.CustomControls;
 using DORBETRA.Olympus.Presenters.CustomControls;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.CustomControls.Interfaces;

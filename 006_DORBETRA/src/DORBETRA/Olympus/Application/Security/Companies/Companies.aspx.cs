@@ -7,10 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-using DORBETRA.Olympus.Core.Aggregates.Entities.Company;
-using DORBETRA.Olympus.Core.Aggregates.Entities.Company.DataHelper;
-using DORBETRA.Olympus.Core.Aggregates.Entities.Personas;
-using DORBETRA.Olympus.Core.Aggregates.Entities.Personas.DataHelper;
 using DORBETRA.Olympus.Presenters.Security;
 
 using SecurityManager.Security;

@@ -16,7 +16,6 @@ using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces.Security;
 using DORBETRA.Olympus.Presenters.Security;
 
 using AjaxControlToolkit;
-using SecurityManager.Bussiness;
 using System.Web.UI.HtmlControls;
 
 namespace DORBETRA.Olympus.Application.Security.Companies

@@ -1,7 +1,6 @@
 namespace DORBETRA.Olympus.Application.Security.Companies
 {
     using System;
-    using DORBETRA.Olympus.Intermediate.Security;
     using SecurityManager.Security;
     using System.Configuration;
     using System.Data;
