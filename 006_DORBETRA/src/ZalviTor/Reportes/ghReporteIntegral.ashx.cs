@@ -10,6 +10,14 @@ using Ionic.Zip;
 using Newtonsoft.Json;
 using MultiLanguageControls;
 using System.Web.Configuration;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using DORBETRA.Olympus.Presenters.Reports;
+using DORBETRA.Olympus.Application.Utils;
+using DORBETRA.Elrerio.Utility;
 using ModelIntermediateClasses;
 
 namespace ZalviTor.Reportes
@@ -26,6 +34,132 @@ namespace ZalviTor.Reportes
         #region Metodos
 
         private Lista_Clasificacion[] listClasificacion;
+
+        /// <summary>
+        /// Writes the integral report of one person process (PP) as pdf or word (formato), in
+        /// English when lng is "I": the cover, then a chart and interpretation section for each
+        /// test of the process, in the order of its rowNumber.
+        /// </summary>
+        public void ProcessRequest(HttpContext context)
+        {
+            ExportFormatType formatType;
+            string contentType;
+            switch (context.Request.QueryString["formato"])
+            {
+                case "pdf":
+                    formatType = ExportFormatType.PortableDocFormat;
+                    contentType = "application/pdf";
+                    break;
+                case "word":
+                    formatType = ExportFormatType.WordForWindows;
+                    contentType = "application/doc";
+                    break;
+                default:
+                    return;
+            }
+            int idPersonaProceso = 0;
+            int.TryParse(context.Request.QueryString["PP"], out idPersonaProceso);
+            string strLanguage = context.Request.QueryString["lng"] ?? string.Empty;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(strLanguage.Equals("I") ? "en-US" : "es-MX", true);
+            string culture = Thread.CurrentThread.CurrentUICulture.Name;
+            string keyCode = context.Session["KEYCODE"] == null ? string.Empty : context.Session["KEYCODE"].ToString();
+
+            CrystalReportsPresenter crPresenter = new CrystalReportsPresenter();
+            GraphicDesign graphicDesign = new GraphicDesign();
+            listClasificacion = crPresenter.GetClasification(culture);
+            int languageId = crPresenter.getLangId(culture);
+
+            DataTable pruebas = crPresenter.GetPruebasIntegralConPorcentaje(idPersonaProceso);
+            dsGraficas[] graficas = new dsGraficas[14];
+            dsInterpretaciones[] interpretaciones = new dsInterpretaciones[14];
+            foreach (DataRow drPrueba in pruebas.Rows)
+            {
+                int numero = Convert.ToInt32(drPrueba["rowNumber"]);
+                int idExamenPersona = Convert.ToInt32(drPrueba["id_examen_persona"]);
+                string abreviatura = drPrueba["abreviatura"].ToString();
+                decimal sumaPeso = drPrueba["sumaPeso"] == DBNull.Value ? 0 : Convert.ToDecimal(drPrueba["sumaPeso"]);
+                if (numero < 1 || numero > graficas.Length)
+                    continue;
+
+                byte[][] arrImagenes = graphicDesign.GetChart(idPersonaProceso, idExamenPersona, languageId, abreviatura, keyCode, culture);
+                graficas[numero - 1] = prepareGraphics(crPresenter.GetIndicadoresGraficaIntegral(idPersonaProceso, idExamenPersona, abreviatura, culture, sumaPeso), arrImagenes, abreviatura);
+                interpretaciones[numero - 1] = prepareInterpretations(crPresenter.GetIntepretaciones(idExamenPersona, idPersonaProceso, abreviatura, culture), abreviatura);
+            }
+
+            dsPortada dsPortadaInt = new dsPortada();
+            foreach (DataRow personInfo in crPresenter.GetPortada(0, idPersonaProceso, "INT", keyCode, culture).Rows)
+            {
+                dsPortada.dtPortadaIntegralRow row = dsPortadaInt.dtPortadaIntegral.NewdtPortadaIntegralRow();
+                row.IsEng = DateTime.Now.ToString(strLanguage.Equals("I") ? "MM/dd/yyyy" : "dd/MM/yyyy");
+                row.nombre_persona = personInfo["nombre_persona"].ToString();
+                row.sexo = personInfo["sexo"].ToString();
+                row.edad = personInfo["edad"].ToString();
+                row.institucion = personInfo["institucion"].ToString();
+                row.escolaridad = personInfo["escolaridad"].ToString();
+                row.carrera = personInfo["carrera"].ToString();
+                row.ultima_empresa = personInfo["ultima_empresa"].ToString();
+                row.ultimo_puesto = personInfo["ultimo_puesto"].ToString();
+                row.fecha_aplicacion = personInfo["fecha_aplicacion"].ToString();
+                row.puesto = personInfo["puesto"].ToString();
+                row.empresa = personInfo["empresa_aplica"].ToString();
+                row.fotografia = personInfo["fotografia"] as byte[];
+                row.logo_empresa = personInfo["logo"] == DBNull.Value ? null : ResizeImage.ResizeCenter((byte[])personInfo["logo"], 286, 90);
+                DataTable idiomas = crPresenter.GetIdiomasPersona(idPersonaProceso);
+                row.idioma1 = idiomas.Rows.Count > 0 ? idiomas.Rows[0]["idioma"].ToString() : string.Empty;
+                row.idioma2 = idiomas.Rows.Count > 1 ? idiomas.Rows[1]["idioma"].ToString() : string.Empty;
+                row.idioma3 = idiomas.Rows.Count > 2 ? idiomas.Rows[2]["idioma"].ToString() : string.Empty;
+                row.pruebas = string.Join(", ", personInfo["pruebas"].ToString().Split(',').Select(p => UIUtils.GetTestNameByCode(p)));
+                row.rendimiento = personInfo["rendimiento"] == DBNull.Value ? CrystalReports.NoData : personInfo["rendimiento"].ToString();
+                row.excedente = personInfo["excedente"] == DBNull.Value ? CrystalReports.NoData : personInfo["excedente"].ToString();
+                row.clasificacion = personInfo["clasificacion"] == DBNull.Value ? CrystalReports.NoData : listClasificacion.Where(p => p.nombre == personInfo["clasificacion"].ToString()).Select(p => p.valor).SingleOrDefault();
+                if (personInfo["rgb"] != DBNull.Value)
+                {
+                    row.R = Convert.ToInt32(personInfo["rgb"].ToString().Substring(0, 2), 16);
+                    row.G = Convert.ToInt32(personInfo["rgb"].ToString().Substring(2, 2), 16);
+                    row.B = Convert.ToInt32(personInfo["rgb"].ToString().Substring(4, 2), 16);
+                }
+                row.color = personInfo["color"] == DBNull.Value ? CrystalReports.NoData : crPresenter.ColorString(personInfo["color"].ToString());
+                row.promedioContratado = personInfo["promedioContratado"] == DBNull.Value ? CrystalReports.NoData : Decimal.Round(Convert.ToDecimal(personInfo["promedioContratado"]), 2).ToString();
+                row.promedioVacante = personInfo["promedioVacante"] == DBNull.Value ? CrystalReports.NoData : Decimal.Round(Convert.ToDecimal(personInfo["promedioVacante"]), 2).ToString();
+                row.num_pruebas = pruebas.Rows.Count;
+                row.bEvento = personInfo["bit_evento"] != DBNull.Value && Convert.ToBoolean(personInfo["bit_evento"]);
+                row.tipoReporte = "INT";
+                row.Of = CrystalReports.Of;
+                row.IntegralReport = CrystalReports.IntegralReport;
+                row.IndividualResults = CrystalReports.IndividualResults;
+                row.IntegralPerformance = CrystalReports.IntegralPerformance;
+                row.Clasification = CrystalReports.Clasification;
+                row.CompiDateApp = CrystalReports.CompiDateApp;
+                row.GroupResults = CrystalReports.GroupResults;
+                row.Vacancy = CrystalReports.Vacancy;
+                row.Hired = CrystalReports.Hired;
+                dsPortadaInt.dtPortadaIntegral.AdddtPortadaIntegralRow(row);
+            }
+
+            using (ReportDocument report = new ReportDocument())
+            {
+                report.Load(context.Server.MapPath("~\\bin\\Reportes\\crIntegral.rpt"));
+                report.SetDataSource(dsPortadaInt);
+                report.Subreports["crPortadaIntegral"].SetDataSource(dsPortadaInt);
+                for (int i = 0; i < graficas.Length; i++)
+                {
+                    report.Subreports["crGraficaIntegral" + (i + 1)].SetDataSource(graficas[i] ?? new dsGraficas());
+                    report.Subreports["crInterpretacionesIntegral" + (i + 1)].SetDataSource(interpretaciones[i] ?? new dsInterpretaciones());
+                }
+                using (Stream stream = report.ExportToStream(formatType))
+                {
+                    byte[] bytes = new byte[stream.Length];
+                    stream.Position = 0;
+                    stream.Read(bytes, 0, bytes.Length);
+                    context.Response.Clear();
+                    context.Response.ClearHeaders();
+                    context.Response.AddHeader("Content-Disposition", contentType == "application/pdf" ? "inline;filename=Reporte.pdf" : "attachment;filename=Reporte.doc");
+                    context.Response.ContentType = contentType;
+                    context.Response.BinaryWrite(bytes);
+                    context.Response.Flush();
+                }
+            }
+        }
 
         /// <summary>
         /// Builds the interpretation data set for the report type given. Every row carries the same
