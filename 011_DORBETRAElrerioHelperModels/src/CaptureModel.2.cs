@@ -8,8 +8,6 @@ using Entities = DORBETRA.Elrerio.Helper.Classes.Entities;
 using DORBETRA.Elrerio.Utility;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using DORBETRA.Elrerio.Helper.CrystalReports;
-using DORBETRA.Elrerio.Helper.Interfaces;
-using AppInterfacesProvider;
 using CrystalDecisions.Shared;
 
 namespace DORBETRA.Elrerio.Helper.Models

@@ -1,7 +1,5 @@
 using DORBETRA.Elrerio.Helper.Classes;
-using DORBETRA.Elrerio.Helper.Classes.Base;
 using DORBETRA.Elrerio.Helper.Classes.Capture;
-using DORBETRA.Elrerio.Helper.Classes.Catalogs;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using System;
 using System.Linq;
@@ -9,8 +7,6 @@ using System.Web;
 
 using DORBETRA.Elrerio.Utility;
 using DORBETRA.Elrerio.Utility.Enums;
-using DORBETRA.Elrerio.Utility.Helpers;
-using DORBETRA.Elrerio.Utility.Retrieve;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using DORBETRA.Elrerio.Utility.Enums;
-using DORBETRA.Elrerio.Helper.Misc;
 
 namespace DORBETRA.Elrerio.Helper.Models {
     public partial class CaptureModel : BaseModel {

@@ -1,18 +1,10 @@
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using WebShared.Classes;
-using WebShared.Classes.Results;
-using Desktop.Library.Entities;
-using Desktop.Library.CommonCenter;
 using DORBETRA.Elrerio.Helper.Classes.Capture;
 using DORBETRA.Elrerio.Utility;
 using static DORBETRA.Elrerio.Helper.Classes.Reports.Database;
-using DORBETRA.Elrerio.Helper.Classes.CrystalReports;
-using DORBETRA.Elrerio.Utility.Content;
-using DORBETRA.Elrerio.Helper.Classes.IO;
 using DORBETRA.Elrerio.Helper.Classes;
-using DORBETRA.Elrerio.Utility.ApplicationContext;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using CrystalDecisions.Shared;
 using static DORBETRA.Elrerio.Helper.Classes.Reports.Images;

@@ -5,7 +5,6 @@ using System.Web.Mvc;
 
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
-using DORBETRA.Elrerio.Helper.Classes.BindingModels;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {

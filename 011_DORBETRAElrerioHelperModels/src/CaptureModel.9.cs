@@ -1,4 +1,3 @@
-using DORBETRA.Elrerio.Helper.Classes.Entity;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,6 @@
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.Capture;
 using System.Data.Entity;
-using DORBETRA.Elrerio.Helper.NetFundationServices;
-using DORBETRA.Elrerio.Helper.IQServices;
-using DORBETRA.Elrerio.Helper.IQinScoreRuleSets;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {

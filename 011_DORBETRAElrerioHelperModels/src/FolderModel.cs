@@ -10,7 +10,6 @@ using System.Web.Mvc;
 using DORBETRA.Elrerio.Utility;
 
 using LngPyxoomHelper = DORBETRA.Elrerio.Language.LngPyxoomHelper;
-using DORBETRA.Elrerio.Helper.Models.Custom;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {

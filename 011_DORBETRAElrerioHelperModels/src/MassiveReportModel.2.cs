@@ -3,15 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using DORBETRA.Elrerio.Utility;
-using DORBETRA.Elrerio.Helper.CrystalReports.Models;
-using DORBETRA.Elrerio.Utility.Compression;
-using DORBETRA.Elrerio.Utility.Cryptography;
 using System.Data.Entity;
-using DORBETRA.Elrerio.Classes.Authentication;
-using DORBETRA.Elrerio.Classes.Catalogs;
-using DORBETRA.Elrerio.Classes.Helper.Client.Models;
 using DORBETRA.Elrerio.Language;
-using DORBETRA.Elrerio.Helper.Services;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {

@@ -1,11 +1,6 @@
-using DORBETRA.Elrerio.Helper.Classes.Converter;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Applicants;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Requeriments;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Vacancy;
 using DORBETRA.Elrerio.Helper.CrystalReports.DataSets;
 using DORBETRA.Elrerio.Language;
-using DORBETRA.Elrerio.Utility.GeneralClasses;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System;

@@ -12,13 +12,10 @@ using System.Linq.Expressions;
 using Ionic.Zip;
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Utility;
-using DORBETRA.Elrerio.WebServices.Impl;
 using CrystalDecisions.CrystalReports.Engine;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Enums;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.CrystalReports;
 using DORBETRA.Elrerio.Language;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Utils;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 
 namespace DORBETRA.Elrerio.Helper.Models

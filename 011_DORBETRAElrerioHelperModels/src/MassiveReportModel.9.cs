@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
-using DORBETRA.Elrerio.Helper.LanguageFiles.Classes;
-using DORBETRA.Elrerio.Helper.PdfHelper;
 using DORBETRA.Elrerio.Language;
 using DORBETRA.Elrerio.Utility;
-using Rotativa;
 using System.Data;
 using System.Data.Entity;
 using System.Web.Mvc;
-using DORBETRA.Elrerio.Helper.Report_Helper_Classes;
-using DORBETRA.Elrerio.Helper.PsiCalculationsUtils;
 using System.Data.SqlClient;
 
 // ReSharper disable once CheckNamespace

@@ -6,9 +6,7 @@ using System.Threading.Tasks;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 using DORBETRA.Elrerio.Helper.Classes.Enums;
-using DORBETRA.Elrerio.Helper.Classes.Resources;
 using DORBETRA.Elrerio.Helper.CrystalReports;
-using DORBETRA.Elrerio.Helper.CrystalReports.Massive;
 using DORBETRA.Elrerio.Utility;
 using Ionic.Zip;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
-using DORBETRA.Elrerio.Helper.Classes.Procedures;
 #endregion
 
 namespace DORBETRA.Elrerio.Helper.Models

@@ -1,8 +1,5 @@
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.CrystalReports;
-using DORBETRA.Elrerio.Helper.CrystalReports.Report;
-using DORBETRA.Elrerio.Helper.CrystalReports.Reports;
-using DORBETRA.Elrerio.Helper.Resources;
 using DORBETRA.Elrerio.Utility;
 using System;
 using System.Collections.Generic;
@@ -13,7 +10,6 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.Entitys;
-using DORBETRA.Elrerio.Utility.Logger;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 
 namespace DORBETRA.Elrerio.Helper.Models

@@ -7,7 +7,6 @@ using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using DORBETRA.Elrerio.Helper.ViewModels;
 using DORBETRA.Elrerio.Utility;
-using DORBETRA.Elrerio.Helper.Classes.Entity;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 
 namespace DORBETRA.Elrerio.Helper.Models

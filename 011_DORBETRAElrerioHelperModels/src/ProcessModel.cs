@@ -10,16 +10,9 @@ using System.Data.Entity;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Enums;
 using Newtonsoft.Json;
-using Language.Lang;
 using System.Web;
 using System.Net.Mail;
-using DORBETRA.Elrerio.Helper.Classes.Process.EmailValidation;
-using DORBETRA.Elrerio.Helper.Classes.Transfer.Exam;
-using DORBETRA.Elrerio.Helper.Classes.Util;
-using DORBETRA.Elrerio.Helper.ViewModels.Process;
 using System.Data.SqlClient;
-using DORBETRA.Elrerio.Helper.ViewModels.Localization;
-using DORBETRA.Elrerio.Helper.Functions;
 using System.Data;
 
 namespace DORBETRA.Elrerio.Helper.Models

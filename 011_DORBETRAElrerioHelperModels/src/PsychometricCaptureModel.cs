@@ -5,7 +5,6 @@ using System.Linq;
 using DORBETRA.Elrerio.Helper.CrystalReports;
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.Capture;
-using DORBETRA.Elrerio.Helper.Classes.Configuration;
 using DORBETRA.Elrerio.Helper.Classes.Enums;
 
 using APP = DORBETRA.Elrerio.Language.Catalogs.ApplicantQuestionnaire;

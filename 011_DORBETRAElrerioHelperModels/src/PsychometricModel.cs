@@ -1,7 +1,6 @@
 using System.Data.SqlTypes;
 using System;
 using System.Linq;
-using DORBETRA.Elrerio.Language.Resx.Test;
 using DORBETRA.Elrerio.Utility;
 
 namespace DORBETRA.Elrerio.Helper.Models

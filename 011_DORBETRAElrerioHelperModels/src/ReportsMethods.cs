@@ -1,9 +1,5 @@
 using System.Data.Entity.Core.Objects;
 using Newtonsoft.Json;
-using DORBETRA.Elrerio.Helper.Models.Custom;
-using DORBETRA.Elrerio.Helper.PsyAnalysis;
-using DORBETRA.Elrerio.Helper.PsyAnalysis.ReevaluationReportModels;
-using DORBETRA.Elrerio.Helper.PsyAnalysis.ReportDynamic;
 using System;
 using System.Data.Entity;
 using DORBETRA.Elrerio.Utility;

@@ -7,8 +7,6 @@ using System.ServiceModel;
 using DORBETRA.Elrerio.Utility;
 using DORBETRA.Elrerio.Utility.Entities;
 using DORBETRA.Elrerio.Utility.Enums;
-using JaltaNor.Helpers;
-using DORBETRA.Elrerio.Language.Helpers;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {

@@ -1,7 +1,4 @@
-using DORBETRA.Elrerio.Helper.Classes.Dtos;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
-using DORBETRA.Elrerio.Helper.Classes.Infrastructure;
-using DORBETRA.Elrerio.Helper.Classes.ElrerioApp;
 using DORBETRA.Elrerio.Language;
 using System;
 using System.Collections.Generic;
@@ -13,9 +10,7 @@ using System.Drawing;
 using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Helper.Classes.Enums;
 using DORBETRA.Elrerio.Helper.CrystalReports;
-using DORBETRA.Elrerio.Helper.Classes.Entities;
 using Newtonsoft.Json;
-using DORBETRA.Elrerio.Helper.CrystalReports.Reports;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports
 {

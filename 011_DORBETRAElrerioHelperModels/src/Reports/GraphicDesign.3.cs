@@ -11,7 +11,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI;
 using DORBETRA.Elrerio.Helper.Classes.Enums;
 using DORBETRA.Elrerio.Language;
-using DORBETRA.Elrerio.Helper.CrystalReports.Presenters;
 using DataVisualization = System.Web.UI.DataVisualization;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports

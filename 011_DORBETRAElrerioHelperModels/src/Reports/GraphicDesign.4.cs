@@ -1,8 +1,6 @@
 using Ionic.Zip;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DORBETRA.Elrerio.BusinessLogic;
-using DORBETRA.Elrerio.Entity;
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.CrystalReports;
 using DORBETRA.Elrerio.Language;
@@ -18,7 +16,7 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.DataVisualization.Charting;
 using System.Web.UI.WebControls;
-using static DORBETRA.Elrerio.Helper.Classes.Enums;
+using DORBETRA.Elrerio.Helper.Classes.Enums;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports
 {

@@ -1,7 +1,5 @@
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
-using DORBETRA.Elrerio.Helper.Functions;
-using DORBETRA.Elrerio.Helper.HaspService;
 using DORBETRA.Elrerio.Language;
 using DORBETRA.Elrerio.Utility;
 using System;

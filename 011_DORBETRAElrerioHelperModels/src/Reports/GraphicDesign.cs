@@ -6,12 +6,9 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Web.UI.DataVisualization.Charting;
 using DORBETRA.Elrerio.Helper.Classes;
-using DORBETRA.Elrerio.Helper.Classes.Analysis;
 using DORBETRA.Elrerio.Helper.Classes.Enums;
-using DORBETRA.Elrerio.Helper.Classes.Interfaces;
 using DORBETRA.Elrerio.Helper.CrystalReports;
 using CrystalDecisions.Shared;
-using DORBETRA.Elrerio.HaspAPI.Stamp;
 using DORBETRA.Elrerio.HaspAPI;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports

@@ -1,8 +1,6 @@
 using System.Data;
 using System.Linq;
 using DORBETRA.Elrerio.Helper.Classes;
-using DORBETRA.Elrerio.Helper.Classes.Common.Meeting;
-using DORBETRA.Elrerio.Helper.Classes.Common.PMM;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 using DORBETRA.Elrerio.Language;

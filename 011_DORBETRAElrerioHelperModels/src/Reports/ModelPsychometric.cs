@@ -1,4 +1,3 @@
-using DORBETRA.Elrerio.Helper.Areas.DORBETRA_Administrativo.Classes;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Utility;
 using static DORBETRA.Elrerio.Utility.Encryption;

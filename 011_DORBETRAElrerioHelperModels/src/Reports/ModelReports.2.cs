@@ -1,6 +1,4 @@
 using DORBETRA.Elrerio.Helper.Classes;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Employ;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Employer;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 using DORBETRA.Elrerio.Helper.CrystalReports;
 using System;

@@ -1,10 +1,5 @@
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Cliente;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Cliente.LearnerWeb;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Testing;
-using DORBETRA.Elrerio.Helper.Classes.Reports;
-using DORBETRA.Elrerio.Helper.Models.RangoPersona;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,8 +6,6 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
     using System.Data.Entity;
     using System.Linq;
     using DORBETRA.Elrerio.Helper.Classes;
-    using DORBETRA.Elrerio.Helper.Classes.Competencias;
-    using DORBETRA.Elrerio.Helper.Classes.Indicadores;
     using DORBETRA.Elrerio.Helper.Models;
     using DORBETRA.Elrerio.Utility;
     using System.Data;

@@ -10,9 +10,6 @@ using System.Web.UI.WebControls;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Language;
 using DORBETRA.Elrerio.Utility;
-using DORBETRA.Elrerio.Helper.Classes.Identifiers;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Generals;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Generals.Processes;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports

@@ -1,10 +1,4 @@
-using DORBETRA.Elrerio.Helper.Classes.Class.Reports;
-using DORBETRA.Elrerio.Helper.Classes.Class.Tests;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.ClassReports;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Process;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
-using DORBETRA.Elrerio.Helper.Helper;
-using DORBETRA.Elrerio.Helper.Models.Report;
 using DORBETRA.Elrerio.Utility;
 
 using System;

@@ -9,7 +9,6 @@ using DORBETRA.Elrerio.Helper;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 using DORBETRA.Elrerio.Language;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Hiring;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports
 {

@@ -1,4 +1,3 @@
-using DORBETRA.Elrerio.Helper.Classes.CustomReport;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.CrystalReports;

@@ -1,8 +1,5 @@
 using DORBETRA.Elrerio.Helper.Classes;
-using DORBETRA.Elrerio.Helper.Classes.AllIdeas;
-using DORBETRA.Elrerio.Helper.Classes.CustomReport;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
-using DORBETRA.Elrerio.Helper.Classes.RegistrationLicenses;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.Entity;
 using System.Web;

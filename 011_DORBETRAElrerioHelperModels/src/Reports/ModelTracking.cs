@@ -1,5 +1,4 @@
 using DORBETRA.Elrerio.Helper.Classes;
-using DORBETRA.Elrerio.Helper.Classes.CustomReport;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.CrystalReports;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using DORBETRA.Elrerio.BusinessComponent;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports
 {

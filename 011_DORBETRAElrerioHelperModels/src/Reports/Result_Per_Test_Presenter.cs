@@ -7,7 +7,6 @@ using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Utility.Enums;
-using DORBETRA.Elrerio.Helper.Classes.InfoReports;
 using DORBETRA.Elrerio.Helper.Classes;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports

@@ -1,5 +1,4 @@
 using DORBETRA.Elrerio.Utility.Enums;
-using DORBETRA.Elrerio.Language.View;
 
 namespace DORBETRA.Elrerio.Helper.Classes.Entitys
 {

@@ -1,4 +1,3 @@
-using DORBETRA.Elrerio.Language.Model;
 
 namespace DORBETRA.Elrerio.Helper.Classes.Enums
 {

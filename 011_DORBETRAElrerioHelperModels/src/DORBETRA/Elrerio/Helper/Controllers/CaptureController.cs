@@ -15,7 +15,6 @@ using DORBETRA.Elrerio.HaspAPI;
 
 namespace DORBETRA.Elrerio.Helper.Controllers
 {
-    using DORBETRA.Elrerio.Helper.ViewModels.TestOnline;
     using System.Linq;
 
     [SessionExpire]

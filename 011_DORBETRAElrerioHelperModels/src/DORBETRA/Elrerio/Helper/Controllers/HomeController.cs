@@ -3,16 +3,12 @@ using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Classes.Enums;
 using DORBETRA.Elrerio.Helper.Classes.Security;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
-using DORBETRA.Elrerio.Helper.Classes.Ws;
-using DORBETRA.Elrerio.Helper.Classes.Ws.Request;
 using DORBETRA.Elrerio.Helper.Enums;
 using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Helper.Models.Configuration;
-using DORBETRA.Elrerio.Helper.Reports.Models;
 using DORBETRA.Elrerio.Helper.ViewModels;
 using DORBETRA.Elrerio.Language;
 using DORBETRA.Elrerio.Utility;
-using DORBETRA.Elrerio.Utility.Encrypt;
 using DORBETRA.Elrerio.Utility.Entities;
 using DORBETRA.Elrerio.Utility.ViewModels;
 using System;
@@ -26,7 +22,6 @@ using Utils = DORBETRA.Elrerio.Helper.Classes.Utils;
 using DORBETRA.Elrerio.Utility.Enums;
 using JaltaNor;
 using System.Collections.Generic;
-using DORBETRA.Elrerio.Helper.Classes.Mappers;
 using System.Threading;
 
 namespace DORBETRA.Elrerio.Helper.Controllers

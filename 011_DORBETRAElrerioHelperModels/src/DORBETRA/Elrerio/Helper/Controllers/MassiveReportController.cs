@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
-using DORBETRA.Elrerio.Ext.ContentResults;
 using System.Threading;
 using DORBETRA.Elrerio.Helper.Models;
 using System.Globalization;

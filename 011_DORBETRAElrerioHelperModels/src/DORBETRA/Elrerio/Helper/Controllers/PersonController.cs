@@ -6,7 +6,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using DORBETRA.Elrerio.Helper.Classes;
-using DORBETRA.Elrerio.Helper.Classes.Entities;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using DORBETRA.Elrerio.Helper.Extensions;

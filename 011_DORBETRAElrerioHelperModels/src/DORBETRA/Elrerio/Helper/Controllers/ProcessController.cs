@@ -1,9 +1,7 @@
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
-using DORBETRA.Elrerio.Helper.ControlsUI;
 using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Helper.Models.Configuration;
-using DORBETRA.Elrerio.Helper.Utils;
 using DORBETRA.Elrerio.Helper.ViewModels;
 using DORBETRA.Elrerio.Language;
 using DORBETRA.Elrerio.Utility;
@@ -17,7 +15,6 @@ using System.Web.Security;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using DORBETRA.Elrerio.Helper.Extensions;
-using DORBETRA.Elrerio.Helper.Models.DbVersions;
 using System.Data.SqlClient;
 
 namespace DORBETRA.Elrerio.Helper.Controllers

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
-using DORBETRA.Elrerio.Helper.ADLogon;
-using DORBETRA.Elrerio.Schemas.Identity;
 using JaltaNor;
-using DORBETRA.Elrerio.Schemas.Application;
 using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Helper.Models.Reports;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Excel;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 
 

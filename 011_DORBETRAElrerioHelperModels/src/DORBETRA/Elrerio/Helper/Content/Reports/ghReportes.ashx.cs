@@ -12,8 +12,6 @@ using System.Data;
 using DORBETRA.Elrerio.Helper;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 using CrystalDecisions.Shared;
-using DORBETRA.Elrerio.Helper.Content.Assets.Classes;
-using DORBETRA.Elrerio.Helper.Content.Model;
 using System.Globalization;
 using System.Threading;
 using DORBETRA.Elrerio.Helper.Classes.Enums;
