@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Web;
 using DORBETRA.Elrerio.Helper.Classes;
-using Entities = DORBETRA.Elrerio.Helper.Classes.Entities;
 using DORBETRA.Elrerio.Utility;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using DORBETRA.Elrerio.Helper.CrystalReports;

@@ -3,11 +3,9 @@ using System.Web;
 using System.Web.Mvc;
 using DORBETRA.Elrerio.Helper.Classes.Capture;
 using DORBETRA.Elrerio.Utility;
-using static DORBETRA.Elrerio.Helper.Classes.Reports.Database;
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using CrystalDecisions.Shared;
-using static DORBETRA.Elrerio.Helper.Classes.Reports.Images;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {

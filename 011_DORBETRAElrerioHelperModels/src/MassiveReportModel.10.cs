@@ -1,6 +1,7 @@
 using Ionic.Zip;
 using Newtonsoft.Json;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
+using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,7 +28,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         /// failed and no archive was written; other failures are logged and rethrown as a plain
         /// Exception.
         /// </summary>
-        public async Task<bool> SaveMassiveReport(List<int> psiMassiveIds, List<ReporteRango> Ranges)
+        public async Task<bool> SaveMassiveReport(List<int> psiMassiveIds, List<RangesPsiList> Ranges)
         {
             try
             {

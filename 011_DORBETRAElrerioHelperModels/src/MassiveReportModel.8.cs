@@ -26,7 +26,7 @@ namespace DORBETRA.Elrerio.Helper.Models
 
         // Private Methods (4) 
 
-        private static DataSets.dsInterpretaciones GetInterpretationsInt(ReportPsiInterp[] dtInterpretaciones, string tipoReporte)
+        private static dsInterpretaciones GetInterpretationsInt(ReportPsiInterp[] dtInterpretaciones, string tipoReporte)
         {
             // This builds a typed dataset of interpretation rows for one report code. Every row
             // carries the same set of localized section labels, so the Crystal Reports layout can

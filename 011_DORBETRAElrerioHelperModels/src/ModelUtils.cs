@@ -1,4 +1,3 @@
-using DORBETRA.Elrerio.Helper.Entity;
 using System;
 using System.IO;
 using System.Text.RegularExpressions;

@@ -8,7 +8,7 @@ using DORBETRA.Elrerio.Helper.Classes.Entitys;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {
-    public class ProcessModel : BaseModel
+    public partial class ProcessModel : BaseModel
     {
         /// <summary>
         /// Rebuilds the test list for a redone process and saves each test either as a retake or as

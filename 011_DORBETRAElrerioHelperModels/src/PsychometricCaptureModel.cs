@@ -7,10 +7,6 @@ using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.Capture;
 using DORBETRA.Elrerio.Helper.Classes.Enums;
 
-using APP = DORBETRA.Elrerio.Language.Catalogs.ApplicantQuestionnaire;
-using GBL = DORBETRA.Elrerio.Language.Catalogs.Global;
-using CAT = DORBETRA.Elrerio.Language.Catalogs.Catalogs;
-using CAP = DORBETRA.Elrerio.Language.Catalogs.Capture;
 
 using Utility = DORBETRA.Elrerio.Utility;
 

@@ -14,7 +14,7 @@ using System.Web.UI.DataVisualization.Charting;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports
 {
-    public class GraphicDesign
+    public partial class GraphicDesign
     {
         #region GetChartCompReportCompany
 

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports
 {
-    public class ModelReports : BaseModel
+    public partial class ModelReports : BaseModel
     {
         private List<Interpretations> GetValuesCombinedInterpretations(int personProcessID, int personTestID, string culture)
 

@@ -1,8 +1,6 @@
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.CrystalReports;
-using DORBETRA.Elrerio.Helper.Entity;
-using DORBETRA.Elrerio.Helper.Models.AccountLogin;
 using DORBETRA.Elrerio.Language;
 using DORBETRA.Elrerio.Utility;
 using System;

@@ -1,11 +1,9 @@
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Controllers;
-using DORBETRA.Elrerio.Helper.Entity;
 using System.Web;
 using System.Web.Security;
 using Ionic.Zip;
-using DORBETRA.Elrerio.Helper.Models.AccountLogin;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports
 {

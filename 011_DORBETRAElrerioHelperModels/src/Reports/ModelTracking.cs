@@ -2,8 +2,6 @@ using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.CrystalReports;
-using DORBETRA.Elrerio.Helper.Entity;
-using DORBETRA.Elrerio.Helper.Models.AccountLogin;
 using DORBETRA.Elrerio.Language;
 using System.Collections.Generic;
 using System.Web;

@@ -12,17 +12,17 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
     public class MV_PersonLanguages
     {
         public int PersonLanguageId { get; set; }
-        [DisplayLanguage(LngTechnicalTests.PersonalId, typeof(LngTechnicalTests))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonalId), typeof(LngTechnicalTests))]
         public int PersonId { get; set; }
         /// <summary>
         /// Required on a non-nullable int only fails when the posted value is missing; a default of
         /// 0 still passes.
         /// </summary>
-        [DisplayLanguage(LngTechnicalTests.PersonLanguageId, typeof(LngTechnicalTests))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonLanguageId), typeof(LngTechnicalTests))]
         [Required(ErrorMessage = "*")]
         public int LanguageId { get; set; }
 
-        [DisplayLanguage(LngTechnicalTests.PersonLanguageName, typeof(LngTechnicalTests))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonLanguageName), typeof(LngTechnicalTests))]
         public string LanguageName { get; set; }
         /// <summary>
         /// Options for the language drop-down; not posted back, so it must be rebuilt before
@@ -34,11 +34,11 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// The pattern has no leading anchor, and the binder already rejects non-numeric text for
         /// an int?, so this message rarely appears.
         /// </summary>
-        [DisplayLanguage(LngTechnicalTests.PersonLanguagePercentage, typeof(LngTechnicalTests))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonLanguagePercentage), typeof(LngTechnicalTests))]
         [RegularExpression(@"[0-9]*$", ErrorMessage = "El valor capturado no es numérico")]
         public int? LanguagePercentage { get; set; }
 
-        [DisplayLanguage(LngTechnicalTests.PersonLanguagePoints, typeof(LngTechnicalTests))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonLanguagePoints), typeof(LngTechnicalTests))]
         [RegularExpression(@"[0-9]*$", ErrorMessage = "El valor capturado no es numérico")]
         public int? LanguagePoints { get; set; }
     }

@@ -10,12 +10,12 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
     public class UniversityViewModel
     {
         public int idUniversity { get; set; }
-        [DisplayLanguageAttribute(LngPyxoomHelper.University, typeof(LngPyxoomHelper))]
+        [DisplayLanguageAttribute(nameof(LngPyxoomHelper.University), typeof(LngPyxoomHelper))]
         public string name { get; set; }
-        [DisplayLanguageAttribute(LngPyxoomHelper.Acronym, typeof(LngPyxoomHelper))]
+        [DisplayLanguageAttribute(nameof(LngPyxoomHelper.Acronym), typeof(LngPyxoomHelper))]
         public string sigla { get; set; }
 
-        [DisplayLanguageAttribute(LngTechnicalTests.PersonState, typeof(LngTechnicalTests))]
+        [DisplayLanguageAttribute(nameof(LngTechnicalTests.PersonState), typeof(LngTechnicalTests))]
         public int idState { set; get; }
 
         public string StateName { set; get; }
@@ -26,7 +26,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// </summary>
         public virtual SelectList States { get; set; }
 
-        [DisplayLanguageAttribute(LngTechnicalTests.PersonCountry, typeof(LngTechnicalTests))]
+        [DisplayLanguageAttribute(nameof(LngTechnicalTests.PersonCountry), typeof(LngTechnicalTests))]
         public int CountryId { get; set; }
         public virtual SelectList Countries { get; set; }
 

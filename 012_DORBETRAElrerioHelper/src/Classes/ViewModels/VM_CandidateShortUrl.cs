@@ -35,18 +35,18 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// Optional external identifier, capped at 100 characters like the name and email fields.
         /// </summary>
         [StringLength(100)]
-        [DisplayLanguage(LngPyxoomHelper.PersonIdentifier, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonIdentifier), typeof(LngPyxoomHelper))]
         public string Identifier { get; set; }
 
         /// <summary>
         /// FolderIdAdd carries the numeric folder while txtfolders is the required text the user
         /// types; both use the same label.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.Folder, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.Folder), typeof(LngPyxoomHelper))]
         public int FolderIdAdd { get; set; }
 
         [Required]
-        [DisplayLanguage(LngPyxoomHelper.Folder, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.Folder), typeof(LngPyxoomHelper))]
         public string txtfolders { get; set; }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// </summary>
         [Required]
         [StringLength(100)]
-        [DisplayLanguage(LngPyxoomHelper.PersonName, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonName), typeof(LngPyxoomHelper))]
         public string NameFirst { get; set; }
 
         [StringLength(100)]
@@ -70,11 +70,11 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
 
         [Required]
         [StringLength(100)]
-        [DisplayLanguage(LngPyxoomHelper.LastNameFirst, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.LastNameFirst), typeof(LngPyxoomHelper))]
         public string LastNameFirst { get; set; }
 
         [StringLength(100)]
-        [DisplayLanguage(LngPyxoomHelper.LastNameSecond, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.LastNameSecond), typeof(LngPyxoomHelper))]
         public string LastNameSecond { get; set; }
 
         /// <summary>
@@ -83,13 +83,13 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         [Required]
         [EmailAddress]
         [StringLength(100)]
-        [DisplayLanguage(LngPyxoomHelper.PersonEmail, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonEmail), typeof(LngPyxoomHelper))]
         public string Email { get; set; }
 
         /// <summary>
         /// Genero.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonGender, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonGender), typeof(LngPyxoomHelper))]
         public virtual GenderEnum Gender { get; set; }
 
 
@@ -111,7 +111,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Estado Civil.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonCivilStatus, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonCivilStatus), typeof(LngPyxoomHelper))]
         public int? CivilStatusId { get; set; }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         [Required]
         [DisplayFormat(DataFormatString = "{0:dd/MM/yyyy}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Date)]
-        [DisplayLanguage(LngPyxoomHelper.PersonBirthday, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonBirthday), typeof(LngPyxoomHelper))]
         public DateTime? Birthday { get; set; }
 
         /// <summary>
@@ -173,19 +173,19 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Edad.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonAge, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonAge), typeof(LngPyxoomHelper))]
         public int Age { get; set; }
 
         /// <summary>
         /// Dirección o Domicilio.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonAddress, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonAddress), typeof(LngPyxoomHelper))]
         public string Address { get; set; }
 
         /// <summary>
         /// Nacionalidad.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonNationality, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonNationality), typeof(LngPyxoomHelper))]
         public int? NationalityId { get; set; }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Pais de Nacimiento.
         /// </summary>
-        [DisplayLanguage(LngTechnicalTests.PersonCountry, typeof(LngTechnicalTests))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonCountry), typeof(LngTechnicalTests))]
         public int? CountryId { get; set; }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Estado de Nacimiento.
         /// </summary>
-        [DisplayLanguage(LngTechnicalTests.PersonState, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonState), typeof(LngPyxoomHelper))]
         public virtual SelectList States { get; set; }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Escuela.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonSchool, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonSchool), typeof(LngPyxoomHelper))]
         public int? SchoolId { get; set; }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Ultimo grado de estudios.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonLastSchoolGrade, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonLastSchoolGrade), typeof(LngPyxoomHelper))]
         public int? LastSchoolGradeId { get; set; }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Carrera.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonCareer, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonCareer), typeof(LngPyxoomHelper))]
         public int? CareerId { get; set; }
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Puesto.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonJobPosition, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonJobPosition), typeof(LngPyxoomHelper))]
         public int? JobPositionId { get; set; }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Nivel.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonLevel, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonLevel), typeof(LngPyxoomHelper))]
         public int? LevelId { get; set; }
 
         /// <summary>
@@ -289,14 +289,14 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// Telefono.
         /// </summary>
         [RegularExpression(@"^[0-9]*$", ErrorMessageResourceType = typeof(LngValidatorMVC), ErrorMessageResourceName = "TelephoneAttribute_Invalid")]
-        [DisplayLanguage(LngPyxoomHelper.PersonTelephone, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonTelephone), typeof(LngPyxoomHelper))]
         public string Telephone { get; set; }
 
         /// <summary>
         /// Celular.
         /// </summary>
         [RegularExpression(@"^[0-9]*$", ErrorMessageResourceType = typeof(LngValidatorMVC), ErrorMessageResourceName = "TelephoneAttribute_Invalid")]
-        [DisplayLanguage(LngPyxoomHelper.PersonMobilePhone, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonMobilePhone), typeof(LngPyxoomHelper))]
         public string TelefonoMovil { get; set; }
 
         //------------------------------------
@@ -318,7 +318,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         //Fotografia del aspirante(Imagen)
         [DataType(DataType.Upload)]
         [FileExtensions(Extensions = "*.png,*.jpg")]
-        [DisplayLanguage(LngPyxoomHelper.Photography, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.Photography), typeof(LngPyxoomHelper))]
         public byte[] Photo { get; set; }
 
         /// <summary>
@@ -371,25 +371,25 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Determina si el puesto a evaluar es un puesto clave
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.KeyResource, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.KeyResource), typeof(LngPyxoomHelper))]
         public bool KeyResource { get; set; }
 
         /// <summary>
         /// Determina si el aspirante deberá cargar evidencias
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.Evidence, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.Evidence), typeof(LngPyxoomHelper))]
         public bool Evidence { get; set; }
 
         /// <summary>
         /// Determina si la carga de evidencias es obligatorio
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.EvidenceReq, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.EvidenceReq), typeof(LngPyxoomHelper))]
         public bool EvidenceReq { get; set; }
 
         /// <summary>
         /// Determina si el candidato es interno o externo
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.internalCandidate, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.internalCandidate), typeof(LngPyxoomHelper))]
         public bool interno { get; set; }
 
         /// <summary>

@@ -25,14 +25,14 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// Identificador interno.
         /// </summary>
         [StringLength(100)]
-        [DisplayLanguage(LngPyxoomHelper.PersonIdentifier, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonIdentifier), typeof(LngPyxoomHelper))]
         public string Identifier { get; set; }
         /// <summary>
         /// Nombre.
         /// </summary>
         [Required]
         [StringLength(100)]
-        [DisplayLanguage(LngPyxoomHelper.PersonFullName, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonFullName), typeof(LngTechnicalTests))]
         public string NameFirst { get; set; }
 
         /// <summary>
@@ -60,13 +60,13 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         [Required]
         [RegularExpression(@"^[a-zñA-ZÑ0-9_\.-]+@([a-zA-Z0-9-]+\.)+[a-zA-Z]{2,6}$", ErrorMessageResourceType = typeof(LngValidatorMVC), ErrorMessageResourceName = "EmailAddressAttribute_Invalid")]
         [StringLength(100)]
-        [DisplayLanguage(LngPyxoomHelper.PersonEmail, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonEmail), typeof(LngPyxoomHelper))]
         public string Email { get; set; }
 
         /// <summary>
         /// Genero.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonGender, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonGender), typeof(LngPyxoomHelper))]
         public virtual GenderEnum Gender { get; set; }
 
 
@@ -88,7 +88,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Estado Civil.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonCivilStatus, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonCivilStatus), typeof(LngPyxoomHelper))]
         public int? CivilStatusId { get; set; }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// </summary>
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd/MM/yyyy}", ApplyFormatInEditMode = true)]
-        [DisplayLanguage(LngPyxoomHelper.PersonBirthday, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonBirthday), typeof(LngPyxoomHelper))]
         public DateTime? Birthday { get; set; }
 
         /// <summary>
@@ -112,13 +112,13 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Dirección o Domicilio.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonAddress, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonAddress), typeof(LngPyxoomHelper))]
         public string Address { get; set; }
 
         /// <summary>
         /// Nacionalidad.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonNationality, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonNationality), typeof(LngPyxoomHelper))]
         public int? NationalityId { get; set; }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Pais de Nacimiento.
         /// </summary>
-        [DisplayLanguage(LngTechnicalTests.PersonCountry, typeof(LngTechnicalTests))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonCountry), typeof(LngTechnicalTests))]
         public int? CountryId { get; set; }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Escuela.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonSchool, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonSchool), typeof(LngPyxoomHelper))]
         public int? SchoolId { get; set; }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Ultimo grado de estudios.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonLastSchoolGrade, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonLastSchoolGrade), typeof(LngPyxoomHelper))]
         public int? LastSchoolGradeId { get; set; }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Carrera.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonCareer, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonCareer), typeof(LngPyxoomHelper))]
         public int? CareerId { get; set; }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Puesto.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonJobPosition, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonJobPosition), typeof(LngPyxoomHelper))]
         public int? JobPositionId { get; set; }
 
         /// <summary>
@@ -200,14 +200,14 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// Telefono.
         /// </summary>
         [RegularExpression(@"^[0-9]*$", ErrorMessageResourceType = typeof(LngValidatorMVC), ErrorMessageResourceName = "TelephoneAttribute_Invalid")]
-        [DisplayLanguage(LngPyxoomHelper.PersonTelephone, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonTelephone), typeof(LngPyxoomHelper))]
         public string Telephone { get; set; }
 
         /// <summary>
         /// Celular.
         /// </summary>
         [RegularExpression(@"^[0-9]*$", ErrorMessageResourceType = typeof(LngValidatorMVC), ErrorMessageResourceName = "TelephoneAttribute_Invalid")]
-        [DisplayLanguage(LngPyxoomHelper.PersonMobilePhone, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonMobilePhone), typeof(LngPyxoomHelper))]
         public string TelefonoMovil { get; set; }
 
         //-------------------------------------
@@ -229,7 +229,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         //Fotografia del aspirante(Imagen).
         [DataType(DataType.Upload)]
         [FileExtensions(Extensions = "*.png,*.jpg")]
-        [DisplayLanguage(LngTechnicalTests.PersonPhoto, typeof(LngTechnicalTests))]
+        [DisplayLanguage(nameof(LngTechnicalTests.PersonPhoto), typeof(LngTechnicalTests))]
         public byte[] Photo { get; set; }
 
         //Archivo a Seleccionar
@@ -241,13 +241,13 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Facebook 
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonFacebook, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonFacebook), typeof(LngPyxoomHelper))]
         public string Facebook { get; set; }
 
         /// <summary>
         /// Twitter 
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonTwitter, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonTwitter), typeof(LngPyxoomHelper))]
         public string Twitter { get; set; }
 
         /// <summary>

@@ -15,20 +15,20 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Identificador de la carpeta.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.Folder, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.Folder), typeof(LngPyxoomHelper))]
         public int FolderIdAdd { get; set; }
 
         /// <summary>
         /// Required text for the folder; FolderIdAdd holds its numeric id.
         /// </summary>
         [Required]
-        [DisplayLanguage(LngPyxoomHelper.Folder, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.Folder), typeof(LngPyxoomHelper))]
         public string txtfolders { get; set; }
 
         /// <summary>
         /// Identificador del puesto.
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.PersonJobPosition, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonJobPosition), typeof(LngPyxoomHelper))]
         public int? JobPositionId { get; set; }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// Nombre de la url.
         /// </summary>
         [Required]
-        [DisplayLanguage(LngPyxoomHelper.PersonName, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonName), typeof(LngPyxoomHelper))]
         public string nameU { get; set; }
 
         /// <summary>
@@ -85,19 +85,19 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// Determina si el aspirante deberá cargar evidencias
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.Evidence, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.Evidence), typeof(LngPyxoomHelper))]
         public bool EvidenceU { get; set; }
         
         /// <summary>
         /// Determina si la carga de evidencias es obligatorio
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.EvidenceReq, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.EvidenceReq), typeof(LngPyxoomHelper))]
         public bool EvidenceReqU { get; set; }
 
         /// <summary>
         /// Determina si el candidato es interno o externo
         /// </summary>
-        [DisplayLanguage(LngPyxoomHelper.internalCandidate, typeof(LngPyxoomHelper))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.internalCandidate), typeof(LngPyxoomHelper))]
         public bool interno { get; set; }
     }
 }

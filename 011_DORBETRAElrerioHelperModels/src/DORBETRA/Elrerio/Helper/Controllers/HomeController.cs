@@ -18,7 +18,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
 using Newtonsoft.Json;
-using Utils = DORBETRA.Elrerio.Helper.Classes.Utils;
 using DORBETRA.Elrerio.Utility.Enums;
 using JaltaNor;
 using System.Collections.Generic;

@@ -13,7 +13,6 @@ using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Helper.ViewModels;
 using DORBETRA.Elrerio.Utility;
 using DORBETRA.Elrerio.Language;
-using ExceptionControl = DORBETRA.Elrerio.Helper.Extensions.ExceptionControl;
 
 
 namespace DORBETRA.Elrerio.Helper.Controllers

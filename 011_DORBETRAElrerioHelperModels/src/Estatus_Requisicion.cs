@@ -1,0 +1,10 @@
+namespace DORBETRA.Elrerio.Helper.Models
+{
+    using System;
+    using System.Collections.Generic;
+
+    public class Estatus_Requisicion
+    {
+
+    }
+}

@@ -1,0 +1,16 @@
+namespace DORBETRA.Elrerio.Helper.Models
+{
+    using System;
+    using System.Collections.Generic;
+
+    public class Resumen_Profesional_Sub_Conocimientos
+    {
+        public int id_subseccion { get; set; }
+        public int id_caracteristica { get; set; }
+        public string tema { get; set; }
+        public string institucion { get; set; }
+        public string grado_dominio { get; set; }
+        public bool bit_activo { get; set; }
+        public virtual Resumen_Profesional_Seccion_Caracteristica Resumen_Profesional_Seccion_Caracteristica { get; set; }
+    }
+}
