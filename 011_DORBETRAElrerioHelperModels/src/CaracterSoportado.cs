@@ -5,6 +5,7 @@ namespace DORBETRA.Elrerio.Helper.Models
 
     public class CaracterSoportado
     {
-
+        public int id_caracter_soportado { get; set; }
+        public string caracteres { get; set; }
     }
 }

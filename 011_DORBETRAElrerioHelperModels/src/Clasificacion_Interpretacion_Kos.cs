@@ -5,6 +5,7 @@ namespace DORBETRA.Elrerio.Helper.Models
 
     public class Clasificacion_Interpretacion_Kos
     {
-
+        public int id_clasificacion { get; set; }
+        public string nombre { get; set; }
     }
 }

@@ -5,6 +5,8 @@ namespace DORBETRA.Elrerio.Helper.Models
 
     public class Estatus_Vacante
     {
-
+        public int id_estatus { get; set; }
+        public string estatus { get; set; }
+        public string codigo { get; set; }
     }
 }

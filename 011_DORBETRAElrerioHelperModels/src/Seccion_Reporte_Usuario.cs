@@ -5,6 +5,8 @@ namespace DORBETRA.Elrerio.Helper.Models
 
     public class Seccion_Reporte_Usuario
     {
-
+        public int id_usuario { get; set; }
+        public int id_seccion_reporte { get; set; }
+        public Nullable<System.DateTime> fecha { get; set; }
     }
 }
