@@ -4,12 +4,9 @@ using System.Data.Entity;
 using System.Linq;
 using System.Web;
 using DORBETRA.Elrerio.Helper.Classes;
-using Entities = DORBETRA.Elrerio.Helper.Classes.Entities;
 using DORBETRA.Elrerio.Utility;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using DORBETRA.Elrerio.Helper.CrystalReports;
-using DORBETRA.Elrerio.Helper.Interfaces;
-using AppInterfacesProvider;
 using CrystalDecisions.Shared;
 
 namespace DORBETRA.Elrerio.Helper.Models

@@ -12,13 +12,10 @@ using System.Linq.Expressions;
 using Ionic.Zip;
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Utility;
-using DORBETRA.Elrerio.WebServices.Impl;
 using CrystalDecisions.CrystalReports.Engine;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Enums;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.CrystalReports;
 using DORBETRA.Elrerio.Language;
-using DORBETRA.Elrerio.Helper.Classes.Entitys.Utils;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
 
 namespace DORBETRA.Elrerio.Helper.Models
@@ -29,7 +26,7 @@ namespace DORBETRA.Elrerio.Helper.Models
 
         // Private Methods (4) 
 
-        private static DataSets.dsInterpretaciones GetInterpretationsInt(ReportPsiInterp[] dtInterpretaciones, string tipoReporte)
+        private static dsInterpretaciones GetInterpretationsInt(ReportPsiInterp[] dtInterpretaciones, string tipoReporte)
         {
             // This builds a typed dataset of interpretation rows for one report code. Every row
             // carries the same set of localized section labels, so the Crystal Reports layout can

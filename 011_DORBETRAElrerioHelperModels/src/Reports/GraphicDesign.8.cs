@@ -1,7 +1,5 @@
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
-using DORBETRA.Elrerio.Helper.Functions;
-using DORBETRA.Elrerio.Helper.HaspService;
 using DORBETRA.Elrerio.Language;
 using DORBETRA.Elrerio.Utility;
 using System;
@@ -16,7 +14,7 @@ using System.Web.UI.DataVisualization.Charting;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports
 {
-    public class GraphicDesign
+    public partial class GraphicDesign
     {
         #region GetChartCompReportCompany
 
