@@ -1,0 +1,41 @@
+#!/usr/bin/env bash
+# Starts or stops the database: PostgreSQL 15 on 127.0.0.1:55432 with the database "Elrerio" (db/*.sql loaded in name
+# order when it is first made) and the SQL Server stand-in (stubs/SqlServer) on 127.0.0.1:1433, in the background.
+# Usage: bash build/db.sh start|stop      (ports: PGPORT, TDSPORT)
+set -euo pipefail
+cd "$(dirname "$0")/.."
+top="$PWD"; run="$top/run"; bin=/usr/lib/postgresql/15/bin
+port=${PGPORT:-55432}; tport=${TDSPORT:-1433}
+mkdir -p "$run"
+as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
+pgdir="$run"
+# PostgreSQL refuses root: the cluster belongs to the user postgres, who must reach the folder.
+if [ "$(id -u)" = 0 ] && ! runuser -u postgres -- test -x "$run"; then pgdir="/var/tmp/elrerio-$(echo "$top" | md5sum | cut -c1-8)"; fi
+data="$pgdir/pg"; sock="$pgdir/pgsock"
+if [ "${1:-start}" = stop ]; then
+  if [ -f "$run/sqlserver.pid" ]; then kill "$(cat "$run/sqlserver.pid")" 2>/dev/null || true; rm -f "$run/sqlserver.pid"; fi
+  if [ -f "$data/postmaster.pid" ]; then as_pg "$bin/pg_ctl" -D "$data" -m fast stop >/dev/null || true; fi
+  exit 0
+fi
+mkdir -p "$data" "$sock"
+[ "$(id -u)" = 0 ] && chown postgres: "$data" "$sock" && chmod 700 "$data"
+[ -f "$data/PG_VERSION" ] || as_pg "$bin/initdb" -D "$data" -U postgres --auth=trust -E UTF8 --locale=C.UTF-8 >/dev/null
+if ! as_pg "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1; then
+  as_pg "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k $sock" start >/dev/null
+fi
+psql=("$bin/psql" -h 127.0.0.1 -p "$port" -U postgres -v ON_ERROR_STOP=1 -q)
+if [ -z "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = 'Elrerio'")" ]; then
+  "${psql[@]}" -d postgres -c 'CREATE DATABASE "Elrerio"'
+  if [ -d db ]; then for f in db/*.sql; do [ -f "$f" ] && "${psql[@]}" -d Elrerio -f "$f" >/dev/null; done; fi
+fi
+if [ -f "$run/sqlserver.pid" ] && kill -0 "$(cat "$run/sqlserver.pid")" 2>/dev/null; then exit 0; fi
+dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly >/dev/null
+nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll "$tport" \
+  "Host=127.0.0.1;Port=$port;Username=postgres;Database=Elrerio" > "$run/sqlserver.log" 2>&1 &
+echo $! > "$run/sqlserver.pid"
+for _ in $(seq 60); do
+  (echo > "/dev/tcp/127.0.0.1/$tport") 2>/dev/null && exit 0
+  kill -0 "$(cat "$run/sqlserver.pid")" 2>/dev/null || break
+  sleep 0.5
+done
+cat "$run/sqlserver.log" >&2; echo "SQL Server stand-in did not start" >&2; exit 1
