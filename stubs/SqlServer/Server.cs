@@ -380,7 +380,7 @@ class Session
             if (DeclaredTypes.TryGetValue((table, column), out var t)) return t;
             using var c = Program.Pg.OpenConnection();
             using var cmd = new NpgsqlCommand("SELECT t.typname FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid WHERE a.attrelid = $1 AND a.attnum = $2", c);
-            cmd.Parameters.Add(new NpgsqlParameter { Value = (long)table, NpgsqlDbType = NpgsqlDbType.Oid });
+            cmd.Parameters.Add(new NpgsqlParameter { Value = table, NpgsqlDbType = NpgsqlDbType.Oid });
             cmd.Parameters.Add(new NpgsqlParameter { Value = (short)column });
             return DeclaredTypes[(table, column)] = cmd.ExecuteScalar() as string;
         }
