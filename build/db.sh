@@ -31,7 +31,7 @@ fi
 if [ -f "$run/sqlserver.pid" ] && kill -0 "$(cat "$run/sqlserver.pid")" 2>/dev/null; then exit 0; fi
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly >/dev/null
 nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll "$tport" \
-  "Host=127.0.0.1;Port=$port;Username=postgres;Database=Elrerio" > "$run/sqlserver.log" 2>&1 &
+  "Host=127.0.0.1;Port=$port;Username=postgres;Database=Elrerio;Include Error Detail=true" > "$run/sqlserver.log" 2>&1 &
 echo $! > "$run/sqlserver.pid"
 for _ in $(seq 60); do
   (echo > "/dev/tcp/127.0.0.1/$tport") 2>/dev/null && exit 0

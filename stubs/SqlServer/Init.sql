@@ -42,3 +42,5 @@ DO $$ BEGIN
 END $$;
 -- T-SQL compares bit columns with 1 and 0.
 UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype;
+CREATE OR REPLACE FUNCTION public.serverproperty(p text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+  SELECT CASE lower(p) WHEN 'engineedition' THEN '3' WHEN 'productversion' THEN '11.0.3000.0' WHEN 'edition' THEN 'Enterprise Edition' END $$;

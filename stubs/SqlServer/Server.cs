@@ -268,6 +268,7 @@ class Session
                 if (retType == "integer" && !rows) status = rd.IsDBNull(0) ? 0 : rd.GetInt32(0);
                 else for (int i = 0; i < rd.FieldCount; i++) outValues[rd.GetName(i)] = rd.GetValue(i);
             }
+            if (outValues.TryGetValue("RETURN_VALUE", out var rv) && rv is int r) status = r;
             return 0;
         });
         return status;
