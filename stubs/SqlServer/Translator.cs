@@ -12,7 +12,7 @@ record Tok(char T, string S)   // T: i identifier, b [bracketed], q "quoted", s 
 
 class Translator
 {
-    static readonly Regex Lex = new(@"(?<w>\s+|--[^\n]*|/\*.*?\*/)|(?<s>N?'(?:[^']|'')*')|(?<b>\[(?:[^\]]|\]\])*\])|(?<q>""(?:[^""]|"""")*"")|(?<v>@@?[\w#$@]+)|(?<n>\d+(?:\.\d+)?(?:[eE][-+]?\d+)?|\.\d+)|(?<i>[\p{L}_#][\p{L}\d_#$]*)|(?<o><>|!=|>=|<=|::|\|\||.)",
+    static readonly Regex Lex = new(@"(?<w>\s+|--[^\n]*|/\*.*?\*/)|(?<s>N?'(?:[^']|'')*')|(?<b>\[(?:[^\]]|\]\])*\])|(?<q>""(?:[^""]|"""")*"")|(?<v>@@?[\w#$@]+)|(?<x>0[xX][0-9a-fA-F]*)|(?<n>\d+(?:\.\d+)?(?:[eE][-+]?\d+)?|\.\d+)|(?<i>[\p{L}_#][\p{L}\d_#$]*)|(?<o><>|!=|>=|<=|::|\|\||.)",
         RegexOptions.Singleline | RegexOptions.Compiled);
 
     static readonly HashSet<string> Keywords = new(StringComparer.OrdinalIgnoreCase) {
@@ -29,7 +29,7 @@ class Translator
     {
         var l = new List<Tok>();
         foreach (Match m in Lex.Matches(sql))
-            foreach (var g in new[] { "s", "b", "q", "v", "n", "i", "o" })
+            foreach (var g in new[] { "s", "b", "q", "v", "x", "n", "i", "o" })
                 if (m.Groups[g].Success) { l.Add(new Tok(g[0], m.Value)); break; }
         return l;
     }
@@ -113,6 +113,7 @@ class Translator
             if (k.S == "(") open.Push(i);
             if (k.S == ")" && open.Count > 0) open.Pop();
             if (k.T == 's') Put(k.S.StartsWith("N") ? k.S[1..] : k.S);
+            else if (k.T == 'x') Put("'\\x" + k.S[2..] + "'::bytea");
             else if (k.T == 'b') Put('"' + k.S[1..^1].Replace("]]", "]").Replace("\"", "\"\"") + '"');
             else if (k.T == 'v')
             {
