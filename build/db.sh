@@ -26,7 +26,10 @@ fi
 psql=("$bin/psql" -h 127.0.0.1 -p "$port" -U postgres -v ON_ERROR_STOP=1 -q)
 if [ -z "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = 'Elrerio'")" ]; then
   "${psql[@]}" -d postgres -c 'CREATE DATABASE "Elrerio"'
-  if [ -d db ]; then for f in db/*.sql; do [ -f "$f" ] && "${psql[@]}" -d Elrerio -f "$f" >/dev/null; done; fi
+  for f in db/*.sql; do
+    [ -f "$f" ] || continue
+    "${psql[@]}" -d Elrerio -f "$f" >/dev/null || { "${psql[@]}" -d postgres -c 'DROP DATABASE "Elrerio"'; echo "$f failed" >&2; exit 1; }
+  done
 fi
 if [ -f "$run/sqlserver.pid" ] && kill -0 "$(cat "$run/sqlserver.pid")" 2>/dev/null; then exit 0; fi
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly >/dev/null

@@ -134,6 +134,9 @@ class Session
         int packetSize = BitConverter.ToInt32(d, 8);
         string db = Encoding.Unicode.GetString(d, BitConverter.ToUInt16(d, 68), BitConverter.ToUInt16(d, 70) * 2);
         pg = Program.Pg.OpenConnection();
+        // Unqualified names (the login's default schema in SQL Server) are looked up in every schema, dbo first.
+        Pg(@"DO $$ BEGIN PERFORM set_config('search_path', (SELECT string_agg(quote_ident(nspname), ',' ORDER BY nspname <> 'dbo', nspname)
+            FROM pg_namespace WHERE nspname NOT LIKE 'pg\_%' AND nspname <> 'information_schema'), false); END $$");
         w.EnvChange(1, db == "" ? "master" : db, "master");
         w.EnvChange(7, W.Collation, Array.Empty<byte>());
         w.EnvChange(2, "us_english", "");

@@ -181,6 +181,7 @@ class Translator
                 else Put(Functions.TryGetValue(U, out var f) ? f : U.ToLowerInvariant());
             }
             else if (k.T == 'i' && (U == "INSERT" || U == "DELETE") && i + 1 < to && !t[i + 1].Is(U == "INSERT" ? "INTO" : "FROM")) Put(U + (U == "INSERT" ? " INTO" : " FROM"));
+            else if (k.T == 'i' && U == "LIKE") Put("ILIKE");   // SQL Server's collation compares without case
             else if (k.T == 'i' && !Keywords.Contains(k.S)) Put('"' + k.S + '"');
             else Put(k.S);
             if (after.TryGetValue(i, out var post)) Put(post);
