@@ -274,6 +274,8 @@ class Session
             if (outValues.TryGetValue("RETURN_VALUE", out var rv) && rv is int r) status = r;
             return 0;
         });
+        // An OUT parameter "ROWCOUNT" gives the rows the procedure changed (what ExecuteNonQuery returns).
+        if (outs.TryGetValue("ROWCOUNT", out var changed) && changed is int or long) Done(true, 0xC4, rowCount = Convert.ToInt64(changed));
         return status;
     }
 
