@@ -139,13 +139,13 @@ INSERT INTO "ElrerioUser"."Empresa" ("id_empresa", "id_ciudad", "nombre", "descr
 INSERT INTO "ElrerioUser"."Parametros" ("id_empresa", "Tope_Rendimiento", "Codigo_Puesto_automatico", "Prefijo_Codigo_Puesto", "Consec_Codigo_Puesto", "Mostrar_descriptores", "edad_predefinida_beta", "rangos_psi", "rangos_comp", "Ediciones_Permitidas", "ubicacion", "ubicacion_int", "bit_psi_puestos", "bit_links_aplicacion", "bit_opcion_descriptor", "tope_cursos", "bit_seleccionar_puesto", "bit_informacion_interactive", "bit_competencia_seccionada", "bit_descarga_reporte", "bit_cierre_automatico", "tope_cursos_evaluado") VALUES
 (1, true, true, 'PUE', 1, true, 25, 3, 3, 3, 'http://127.0.0.1:8081/', 'http://127.0.0.1:8082/', true, true, true, 5, true, true, false, true, false, 5);
 INSERT INTO "ElrerioUser"."Parametros_Empresa" ("id_parametro", "nombre_parametro") VALUES
-(1, 'periodo_cambio_password'),
-(2, 'unificar_email'),
-(3, 'publicidad'),
-(4, 'limite_evaluados'),
-(5, 'limite_empresas'),
-(6, 'bit_generacion_estandar'),
-(7, 'bit_enviar_notificacion');
+(1, 'MnPwzR6WEw/iltFJWXhRWj8vTAFg6M7YZho0F+n3USg='),
+(2, 'tAIc0ThgV/XalDov/Tkr+Q=='),
+(3, 'tR2N9lKGb1uIhf/9moWf8g=='),
+(4, 'iaw3z0EsH2GFVPLhEK7QErjZk/deQQ5LUEfZ6wmDPVs='),
+(5, 'N3g19wd5GSoZNYzluvmKyw=='),
+(6, 'INHR9krnvJf1lEuj8wauy31HpigQnBOgpR0CpDweRsU='),
+(7, '+K5nIKnbOFoP2E4VkGtPO4yJ4bJITR8RRW2nQo7CM0w=');
 INSERT INTO "ElrerioUser"."Empresa_Parametros_Empresa" ("id_empresa", "id_parametro", "valor", "fecha_registro") VALUES
 (1, 1, '90', '2024-01-01'),
 (1, 2, 'false', '2024-01-01'),
@@ -155,7 +155,7 @@ INSERT INTO "ElrerioUser"."Empresa_Parametros_Empresa" ("id_empresa", "id_parame
 (1, 6, 'false', '2024-01-01'),
 (1, 7, 'false', '2024-01-01');
 INSERT INTO "ElrerioUser"."Contratos" ("id_contrato", "id_tipo_licencia", "id_empresa", "nombre_vendedor", "email_vendedor", "telefono_vendedor", "primer_nombre_contacto", "apellido_paterno_contacto", "email_contacto", "telefono_contacto", "fecha_registro", "fecha_inicio", "fecha_vencimiento", "fecha_vencimiento_temporal", "no_evaluaciones_contratadas", "no_evaluaciones_disponibles", "bit_activo", "bit_cancelado", "usuarios_concurrentes") VALUES
-(1, 1, 1, 'Ventas', 'ventas@example.com', '5555555555', 'Ana', 'López', 'contacto@example.com', '5555555555', '01/01/2024', '01/01/2024', '31/12/2099', '31/12/2099', '1000', '1000', 'True', false, 10);
+(1, 1, 1, 'Ventas', 'ventas@example.com', '5555555555', 'Ana', 'López', 'contacto@example.com', '5555555555', 'Ad0yjnlgrGWcRjeeczV+vQ==', 'Ad0yjnlgrGWcRjeeczV+vQ==', 'mgjVSbVXNqNXxDaJ00aGYg==', 'mgjVSbVXNqNXxDaJ00aGYg==', 'rWU+7ogG9aOcyOnbFPJL0Q==', 'rWU+7ogG9aOcyOnbFPJL0Q==', 'Wiick7Iu+25m4iClfqofng==', false, 10);
 INSERT INTO "ElrerioUser"."Contratos_Modulo" ("id_contrato", "id_modulo") VALUES
 (1, 1),
 (1, 2),
@@ -417,31 +417,31 @@ INSERT INTO "ElrerioUser"."Menu_Rol" ("id_rol", "id_menu", "orden") VALUES
 (10, 1, 1),
 (10, 10, 4);
 INSERT INTO "ElrerioUser"."Contratos_Usuarios" ("id_contrato", "id_rol", "usuarios_contratados", "usuarios_disponibles", "usuarios_totales") VALUES
-(1, 2, '10', '10', '10'),
-(1, 3, '10', '10', '10'),
-(1, 4, '10', '10', '10');
+(1, 2, 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w=='),
+(1, 3, 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w=='),
+(1, 4, 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==');
 INSERT INTO "ElrerioUser"."Persona" ("id_persona", "id_ciudad_actual", "id_escolaridad", "identificador_personal", "primer_nombre", "apellido_paterno", "apellido_materno", "sexo", "correo_electronico", "fecha_registro", "bit_candidato", "id_empresa", "bit_RH", "bit_generico", "bit_autoriza", "bit_all", "eliminado", "recurso_clave", "fecha_nacimiento", "bit_reporte_normalizacion") VALUES
-(1, 1, 4, 'ID001', 'Ana', 'López', 'García', 'F', 'admin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, '1990-01-01', false),
-(2, 1, 4, 'ID002', 'Bruno', 'Martínez', 'Ruiz', 'M', 'supervisor@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(3, 1, 4, 'ID003', 'Carla', 'Hernández', 'Soto', 'F', 'consulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(4, 1, 4, 'ID004', 'Diego', 'Ramírez', 'Luna', 'M', 'captura@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(5, 1, 4, 'ID005', 'Elena', 'Torres', 'Vega', 'F', 'candidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, '1990-01-01', false),
-(6, 1, 4, 'ID006', 'Fernando', 'Gómez', 'Díaz', 'M', 'superadmin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, '1990-01-01', false),
-(7, 1, 4, 'ID007', 'Gabriela', 'Castro', 'Mora', 'F', 'helperadmin@example.com', '2024-01-01', false, 1, true, false, true, false, false, false, '1990-01-01', false),
-(8, 1, 4, 'ID008', 'Hugo', 'Flores', 'Rey', 'M', 'colaborador@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(9, 1, 4, 'ID009', 'Irma', 'Cruz', 'Paz', 'F', 'helperconsulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(10, 1, 4, 'ID010', 'Jorge', 'Reyes', 'Gil', 'M', 'helpercandidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, '1990-01-01', false);
+(1, 1, 4, 'ID001', 'rdMxbTTjZ5xXiuAWduNpFQ==', '4i+Rc4bXyGBf9WJBMKdEWQ==', 'cQOCzRrVtc+rEWIgXaivXQ==', 'F', 'admin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, '1990-01-01', false),
+(2, 1, 4, 'ID002', 'DOqXwf1mhhNfEO7XdeI/Xw==', 'cQlO5Gxv8b4fkjmtWDXaww==', 'uue3ZF1YD4XhqEzQ/VsKWQ==', 'M', 'supervisor@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
+(3, 1, 4, 'ID003', 'Xqu57g+3RZRoTUec4Pbcvw==', 'BcpqzvYQjzIVXrVAw4kKYg==', '9g1BEYSBmlwZ3PUWQQEa1Q==', 'F', 'consulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
+(4, 1, 4, 'ID004', '4oMuGzmbPxbMjeJ1YAGTdg==', 'uo6qNmZe0Nbkj9w+/kDwjQ==', 'NFNGaEQJJragwvLWXCfcDA==', 'M', 'captura@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
+(5, 1, 4, 'ID005', '3NPv451W/T5uZy/pZv678w==', '2AyFyLiNS885MW9W2h7Evg==', 'VuRjAX9mhJYFdKS+A+g80A==', 'F', 'candidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, '1990-01-01', false),
+(6, 1, 4, 'ID006', 'iiTUIA0VyPP6E2TCfZBi7g==', '05Rom6uIWflLRoXQYLOOeg==', '+5PraXEu7M2f8BsjEaTQyw==', 'M', 'superadmin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, '1990-01-01', false),
+(7, 1, 4, 'ID007', '45OwG7STKoPGq4L6L9lUgw==', 'kM28SScOah3eoCek6o3e0w==', '9NhTDggcc9UgvzkWmFcjNQ==', 'F', 'helperadmin@example.com', '2024-01-01', false, 1, true, false, true, false, false, false, '1990-01-01', false),
+(8, 1, 4, 'ID008', 'gR5IPgxHCX2YkrzmTquV2g==', 'ZPS9UHhl9mnP0b33wRKIBg==', 'CVxFgNfA9hv3REjE7dyd8g==', 'M', 'colaborador@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
+(9, 1, 4, 'ID009', 'JWtgOna/L6KwBRRUlN8ZNA==', '+YfrMQ3FcKyoHF9zDAMZ1w==', 'Se/ujqsCsTGHCeomqgvLTg==', 'F', 'helperconsulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
+(10, 1, 4, 'ID010', 'IcExF2S8OxXF7HcNvxPoxQ==', 'pqaIhHAKLXzb1inntVUghA==', 'EsHVayyMWnb93PrN/8vmpA==', 'M', 'helpercandidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, '1990-01-01', false);
 INSERT INTO "ElrerioUser"."Usuario" ("id_usuario", "id_persona", "id_empresa", "login", "password", "bit_activo", "fecha_actualizacion", "todas_empresas", "fecha_expiracion") VALUES
-(1, 1, 1, 'admin', 'Admin2024!', true, '2024-01-01', false, '2099-12-31'),
-(2, 2, 1, 'supervisor', 'Super2024!', true, '2024-01-01', false, '2099-12-31'),
-(3, 3, 1, 'consulta', 'Consulta2024!', true, '2024-01-01', false, '2099-12-31'),
-(4, 4, 1, 'captura', 'Captura2024!', true, '2024-01-01', false, '2099-12-31'),
-(5, 5, 1, 'candidato', 'Candidato2024!', true, '2024-01-01', false, '2099-12-31'),
-(6, 6, 1, 'superadmin', 'SuperAdmin2024!', true, '2024-01-01', true, '2099-12-31'),
-(7, 7, 1, 'helperadmin', 'Helper2024!', true, '2024-01-01', false, '2099-12-31'),
-(8, 8, 1, 'colaborador', 'Colabora2024!', true, '2024-01-01', false, '2099-12-31'),
-(9, 9, 1, 'helperconsulta', 'HConsulta2024!', true, '2024-01-01', false, '2099-12-31'),
-(10, 10, 1, 'helpercandidato', 'HCandidato2024!', true, '2024-01-01', false, '2099-12-31');
+(1, 1, 1, 'GXCWuFMDOg/7bOxBmLj2cQ==', 'M5X4fRci2+m+P1QlKBGQQw==', true, '2024-01-01', false, '2099-12-31'),
+(2, 2, 1, 'MZBQR1g2bPYPETCS8Xpt0w==', 'JPFxrvNrul0wlo57JI8nbw==', true, '2024-01-01', false, '2099-12-31'),
+(3, 3, 1, 'IJl9XHfprNIwwfAQOc0rlA==', '8VeVKAiT6elObd+bidXMIg==', true, '2024-01-01', false, '2099-12-31'),
+(4, 4, 1, 'ItUakzq89rvDQzxehjTFDw==', '457LXhdt/XieuGc0dMWpug==', true, '2024-01-01', false, '2099-12-31'),
+(5, 5, 1, 'UMhDAlUZn9ZSUDUijExGzQ==', '4VG+h1yGB13UwQs3oj5rAg==', true, '2024-01-01', false, '2099-12-31'),
+(6, 6, 1, 'DDPUAaD3pPYmnZYDQmQryQ==', 'TjFtsJu3HI/KBAqzfH8sIQ==', true, '2024-01-01', true, '2099-12-31'),
+(7, 7, 1, 'kYkw4kWQvlu6mdCb16U1Hg==', 'cQH2Cq8rK6X1KoA1S4Q/eQ==', true, '2024-01-01', false, '2099-12-31'),
+(8, 8, 1, 'GkCM8Tqis7Hxu8hjWLuwBw==', 'RcNov1yg+W7XVlUHCiASTg==', true, '2024-01-01', false, '2099-12-31'),
+(9, 9, 1, 'yWUwbNKD+EaY3oowFHvAwA==', '0hVRH2fxOmSBukBxPlInZg==', true, '2024-01-01', false, '2099-12-31'),
+(10, 10, 1, 'q6O4YmLqSjPZUqnYSjlPQg==', 'r2gnHW4voryeActqMM2siw==', true, '2024-01-01', false, '2099-12-31');
 INSERT INTO "ElrerioUser"."Usuario_Roles" ("id_usuario", "id_rol") VALUES
 (1, 2),
 (2, 3),
