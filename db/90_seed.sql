@@ -469,6 +469,61 @@ INSERT INTO "ElrerioUser"."Examen_persona" ("id_examen_persona", "id_cuestionari
 (1, 1, '2024-01-01', false, true, 0, true, false, false, 0);
 INSERT INTO "ElrerioUser"."Persona_Proceso_Examen" ("id_persona_proceso", "id_examen_persona", "fecha_registro", "bit_retomado") VALUES
 (1, 1, '2024-01-01', false);
+INSERT INTO "ElrerioUser"."Var_Psicometricas" ("id_var_psicometrica", "id_prueba", "nombre", "codigo", "id_texto", "posicionamiento", "tipo") VALUES
+(1, 1, 'Dominio', 'D', 1083, 1, 'N'),
+(2, 1, 'Influencia', 'I', 1084, 2, 'N'),
+(3, 1, 'Estabilidad', 'S', 1085, 3, 'N'),
+(4, 1, 'Cumplimiento', 'C', 1086, 4, 'N');
+INSERT INTO "ElrerioUser"."Seccion_Cuestionario" ("id_seccion_cuestionario", "id_cuestionario", "nombre_texto_id", "instrucciones_cortas_texto_id", "instrucciones_largas_texto_id", "tiempo_minutos", "columnas_por_renglon", "posicionamiento", "desplegar_instrucciones") VALUES
+(1, 1, 1087, 1088, 1089, 10, 4, 1, true);
+INSERT INTO "ElrerioUser"."Preguntas_prueba" ("id_preguntas_prueba", "id_cuestionario", "id_texto", "id_tipo_pregunta", "posicionamiento", "isDemo", "id_seccion_cuestionario") VALUES
+(1, 1, 1090, 2, 1, false, 1),
+(2, 1, 1091, 2, 2, false, 1);
+INSERT INTO "ElrerioUser"."Respuestas_prueba" ("id_respuestas_prueba", "id_preguntas_prueba", "id_texto", "posicionamiento") VALUES
+(1, 1, 1092, 1),
+(2, 1, 1093, 2),
+(3, 1, 1094, 3),
+(4, 1, 1095, 4),
+(5, 2, 1096, 1),
+(6, 2, 1097, 2),
+(7, 2, 1098, 3),
+(8, 2, 1099, 4);
+INSERT INTO "ElrerioUser"."Respuestas_valores" ("id_respuestas_valores", "id_respuestas_prueba", "valor_mas", "valor_menos", "id_var_psicometrica") VALUES
+(1, 1, 1, -1, 1),
+(2, 2, 1, -1, 2),
+(3, 3, 1, -1, 3),
+(4, 4, 1, -1, 4),
+(5, 5, 1, -1, 1),
+(6, 6, 1, -1, 2),
+(7, 7, 1, -1, 3),
+(8, 8, 1, -1, 4);
+INSERT INTO "ElrerioUser"."Baremo" ("id_baremo", "nombre", "id_prueba") VALUES
+(1, 'General', 1);
+INSERT INTO "PyxoomUser"."Baremo_puntuacion" ("id_baremo_puntuacion", "id_baremo", "puntuacion_inf", "puntuacion_sup", "percentil", "id_var_psicometrica") VALUES
+(1, 1, -2, -2, 5, 1),
+(2, 1, -1, -1, 25, 1),
+(3, 1, 0, 0, 50, 1),
+(4, 1, 1, 1, 75, 1),
+(5, 1, 2, 2, 95, 1),
+(6, 1, -2, -2, 5, 2),
+(7, 1, -1, -1, 25, 2),
+(8, 1, 0, 0, 50, 2),
+(9, 1, 1, 1, 75, 2),
+(10, 1, 2, 2, 95, 2),
+(11, 1, -2, -2, 5, 3),
+(12, 1, -1, -1, 25, 3),
+(13, 1, 0, 0, 50, 3),
+(14, 1, 1, 1, 75, 3),
+(15, 1, 2, 2, 95, 3),
+(16, 1, -2, -2, 5, 4),
+(17, 1, -1, -1, 25, 4),
+(18, 1, 0, 0, 50, 4),
+(19, 1, 1, 1, 75, 4),
+(20, 1, 2, 2, 95, 4);
+INSERT INTO "ElrerioUser"."Rangos_percentil" ("id_rangos_percentil", "id_prueba", "percentil_inf", "percentil_sup", "rango", "id_texto") VALUES
+(1, 1, 0, 33, 1, 1100),
+(2, 1, 34, 66, 2, 1101),
+(3, 1, 67, 100, 3, 1102);
 INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES
 (1001, NULL),
 (1002, NULL),
@@ -551,7 +606,27 @@ INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES
 (1079, NULL),
 (1080, NULL),
 (1081, NULL),
-(1082, NULL);
+(1082, NULL),
+(1083, NULL),
+(1084, NULL),
+(1085, NULL),
+(1086, NULL),
+(1087, NULL),
+(1088, NULL),
+(1089, NULL),
+(1090, NULL),
+(1091, NULL),
+(1092, NULL),
+(1093, NULL),
+(1094, NULL),
+(1095, NULL),
+(1096, NULL),
+(1097, NULL),
+(1098, NULL),
+(1099, NULL),
+(1100, NULL),
+(1101, NULL),
+(1102, NULL);
 INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idioma", "texto") VALUES
 (2002, 1001, 1, 'Español'), (2003, 1001, 2, 'Spanish'),
 (2004, 1002, 1, 'Inglés'), (2005, 1002, 2, 'English'),
@@ -634,7 +709,27 @@ INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idi
 (2158, 1079, 1, 'Competencias'), (2159, 1079, 2, 'Competencias'),
 (2160, 1080, 1, 'Modelo de competencias'), (2161, 1080, 2, 'Modelo de competencias'),
 (2162, 1081, 1, 'Mi cuenta'), (2163, 1081, 2, 'Mi cuenta'),
-(2164, 1082, 1, 'Datos de la cuenta'), (2165, 1082, 2, 'Datos de la cuenta');
+(2164, 1082, 1, 'Datos de la cuenta'), (2165, 1082, 2, 'Datos de la cuenta'),
+(2166, 1083, 1, 'Dominio'), (2167, 1083, 2, 'Dominio'),
+(2168, 1084, 1, 'Influencia'), (2169, 1084, 2, 'Influencia'),
+(2170, 1085, 1, 'Estabilidad'), (2171, 1085, 2, 'Estabilidad'),
+(2172, 1086, 1, 'Cumplimiento'), (2173, 1086, 2, 'Cumplimiento'),
+(2174, 1087, 1, 'Sección única'), (2175, 1087, 2, 'Single section'),
+(2176, 1088, 1, 'Elija la palabra que más y la que menos lo describe'), (2177, 1088, 2, 'Choose the word that describes you most and least'),
+(2178, 1089, 1, 'En cada grupo elija la palabra que más lo describe y la que menos lo describe.'), (2179, 1089, 2, 'In each group choose the word that describes you most and the one that describes you least.'),
+(2180, 1090, 1, 'Grupo 1'), (2181, 1090, 2, 'Group 1'),
+(2182, 1091, 1, 'Grupo 2'), (2183, 1091, 2, 'Group 2'),
+(2184, 1092, 1, 'Decidido'), (2185, 1092, 2, 'Decidido'),
+(2186, 1093, 1, 'Sociable'), (2187, 1093, 2, 'Sociable'),
+(2188, 1094, 1, 'Paciente'), (2189, 1094, 2, 'Paciente'),
+(2190, 1095, 1, 'Preciso'), (2191, 1095, 2, 'Preciso'),
+(2192, 1096, 1, 'Audaz'), (2193, 1096, 2, 'Audaz'),
+(2194, 1097, 1, 'Entusiasta'), (2195, 1097, 2, 'Entusiasta'),
+(2196, 1098, 1, 'Tranquilo'), (2197, 1098, 2, 'Tranquilo'),
+(2198, 1099, 1, 'Cuidadoso'), (2199, 1099, 2, 'Cuidadoso'),
+(2200, 1100, 1, 'Bajo'), (2201, 1100, 2, 'Low'),
+(2202, 1101, 1, 'Medio'), (2203, 1101, 2, 'Medium'),
+(2204, 1102, 1, 'Alto'), (2205, 1102, 2, 'High');
 COMMIT;
 DO $$ DECLARE r record; BEGIN
 FOR r IN SELECT table_schema s, table_name t, column_name c FROM information_schema.columns WHERE is_identity = 'YES' LOOP
