@@ -524,6 +524,16 @@ INSERT INTO "ElrerioUser"."Rangos_percentil" ("id_rangos_percentil", "id_prueba"
 (1, 1, 0, 33, 1, 1100),
 (2, 1, 34, 66, 2, 1101),
 (3, 1, 67, 100, 3, 1102);
+INSERT INTO "ElrerioUser"."Rango_Color" ("id_rango_color", "id_empresa", "num_rangos", "bit_tope", "bit_activo", "bit_psicometria", "bit_default", "id_persona_crea", "fecha_creacion") VALUES
+(1, 1, 3, false, true, true, true, 1, '2024-01-01'),
+(2, 1, 3, false, true, false, true, 1, '2024-01-01');
+INSERT INTO "ElrerioUser"."Color_Detalle" ("id_color", "id_rango_color", "rango", "nombre", "descripcion", "color", "nombre_color", "lim_inf", "lim_sup", "excedente", "bit_excluido", "bit_excedido", "id_texto", "id_texto_descripcion", "id_texto_nombre_color") VALUES
+(1, 1, 1, 'Bajo', 'No cubre el perfil', 'FF0000', 'Rojo', 0, 59, 0, false, false, 1103, 1104, 1105),
+(2, 1, 2, 'Medio', 'Cubre parcialmente', 'FFFF00', 'Amarillo', 60, 79, 0, false, false, 1106, 1107, 1108),
+(3, 1, 3, 'Alto', 'Cubre el perfil', '00B050', 'Verde', 80, 1000, 0, false, false, 1109, 1110, 1111),
+(4, 2, 1, 'Bajo', 'No cubre el perfil', 'FF0000', 'Rojo', 0, 59, 0, false, false, 1112, 1113, 1114),
+(5, 2, 2, 'Medio', 'Cubre parcialmente', 'FFFF00', 'Amarillo', 60, 79, 0, false, false, 1115, 1116, 1117),
+(6, 2, 3, 'Alto', 'Cubre el perfil', '00B050', 'Verde', 80, 1000, 0, false, false, 1118, 1119, 1120);
 INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES
 (1001, NULL),
 (1002, NULL),
@@ -626,7 +636,25 @@ INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES
 (1099, NULL),
 (1100, NULL),
 (1101, NULL),
-(1102, NULL);
+(1102, NULL),
+(1103, NULL),
+(1104, NULL),
+(1105, NULL),
+(1106, NULL),
+(1107, NULL),
+(1108, NULL),
+(1109, NULL),
+(1110, NULL),
+(1111, NULL),
+(1112, NULL),
+(1113, NULL),
+(1114, NULL),
+(1115, NULL),
+(1116, NULL),
+(1117, NULL),
+(1118, NULL),
+(1119, NULL),
+(1120, NULL);
 INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idioma", "texto") VALUES
 (2002, 1001, 1, 'Español'), (2003, 1001, 2, 'Spanish'),
 (2004, 1002, 1, 'Inglés'), (2005, 1002, 2, 'English'),
@@ -729,7 +757,25 @@ INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idi
 (2198, 1099, 1, 'Cuidadoso'), (2199, 1099, 2, 'Cuidadoso'),
 (2200, 1100, 1, 'Bajo'), (2201, 1100, 2, 'Low'),
 (2202, 1101, 1, 'Medio'), (2203, 1101, 2, 'Medium'),
-(2204, 1102, 1, 'Alto'), (2205, 1102, 2, 'High');
+(2204, 1102, 1, 'Alto'), (2205, 1102, 2, 'High'),
+(2206, 1103, 1, 'Bajo'), (2207, 1103, 2, 'Low'),
+(2208, 1104, 1, 'No cubre el perfil'), (2209, 1104, 2, 'Does not meet the profile'),
+(2210, 1105, 1, 'Rojo'), (2211, 1105, 2, 'Red'),
+(2212, 1106, 1, 'Medio'), (2213, 1106, 2, 'Medium'),
+(2214, 1107, 1, 'Cubre parcialmente'), (2215, 1107, 2, 'Partially meets'),
+(2216, 1108, 1, 'Amarillo'), (2217, 1108, 2, 'Yellow'),
+(2218, 1109, 1, 'Alto'), (2219, 1109, 2, 'High'),
+(2220, 1110, 1, 'Cubre el perfil'), (2221, 1110, 2, 'Meets the profile'),
+(2222, 1111, 1, 'Verde'), (2223, 1111, 2, 'Green'),
+(2224, 1112, 1, 'Bajo'), (2225, 1112, 2, 'Low'),
+(2226, 1113, 1, 'No cubre el perfil'), (2227, 1113, 2, 'Does not meet the profile'),
+(2228, 1114, 1, 'Rojo'), (2229, 1114, 2, 'Red'),
+(2230, 1115, 1, 'Medio'), (2231, 1115, 2, 'Medium'),
+(2232, 1116, 1, 'Cubre parcialmente'), (2233, 1116, 2, 'Partially meets'),
+(2234, 1117, 1, 'Amarillo'), (2235, 1117, 2, 'Yellow'),
+(2236, 1118, 1, 'Alto'), (2237, 1118, 2, 'High'),
+(2238, 1119, 1, 'Cubre el perfil'), (2239, 1119, 2, 'Meets the profile'),
+(2240, 1120, 1, 'Verde'), (2241, 1120, 2, 'Green');
 COMMIT;
 DO $$ DECLARE r record; BEGIN
 FOR r IN SELECT table_schema s, table_name t, column_name c FROM information_schema.columns WHERE is_identity = 'YES' LOOP
