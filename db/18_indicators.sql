@@ -15,7 +15,7 @@ BEGIN
   WHERE r.id_examen_persona = $1 AND r.id_persona_proceso = $2;
   DELETE FROM "ElrerioUser"."Indicadores" WHERE id_examen_persona = $1 AND id_persona_proceso = $2;
   INSERT INTO "ElrerioUser"."Indicadores" (id_examen_persona, id_persona_proceso, rendimiento, rgb, excedente, color, clasificacion, discrepancia)
-  SELECT $1, $2, round(coalesce(v_rend, 0), 2), c.rgb, 0, c.color, c.clasificacion, 0 FROM (SELECT 1) x LEFT JOIN "ElrerioUser"."Color_Rendimiento"(v_emp, v_niv, coalesce(v_rend, 0), true) c ON true;
+  SELECT $1, $2, round(coalesce(v_rend, 0), 2), coalesce(c.rgb, ''), 0, coalesce(c.color, ''), coalesce(c.clasificacion, ''), 0 FROM (SELECT 1) x LEFT JOIN "ElrerioUser"."Color_Rendimiento"(v_emp, v_niv, coalesce(v_rend, 0), true) c ON true;
   PERFORM "ElrerioUser"."Rendimiento_Integral_Calculate_SP"($2);
 END $$;
 CREATE FUNCTION "ElrerioUser"."Rendimiento_Integral_Calculate_SP"("ID_PERSONA_PROCESO" integer) RETURNS SETOF "ElrerioUser"."Indicadores_Psicometria" LANGUAGE plpgsql AS $$
