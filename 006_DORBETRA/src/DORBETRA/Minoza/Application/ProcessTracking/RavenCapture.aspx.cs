@@ -16,7 +16,8 @@ using MultiLanguage.Utils;
 using ZalviTor.CustomControls;
 using System.Text;
 using SecurityManager.Security;
-using DORBETRA.Minoza.Application.Utils;
+using DORBETRA.Olympus.Application.Utils;
+using DORBETRA.Olympus.Application;
 namespace DORBETRA.Minoza.Application.ProcessTracking
 {
 public partial class RavenCapture : BasePage, IRavenCaptureView

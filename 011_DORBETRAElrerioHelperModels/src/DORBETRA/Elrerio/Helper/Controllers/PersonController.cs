@@ -6,7 +6,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using DORBETRA.Elrerio.Helper.Classes;
-using DORBETRA.Elrerio.Helper.Classes.Entities;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using DORBETRA.Elrerio.Helper.Extensions;
@@ -14,7 +13,6 @@ using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Helper.ViewModels;
 using DORBETRA.Elrerio.Utility;
 using DORBETRA.Elrerio.Language;
-using ExceptionControl = DORBETRA.Elrerio.Helper.Extensions.ExceptionControl;
 
 
 namespace DORBETRA.Elrerio.Helper.Controllers
