@@ -208,6 +208,10 @@ INSERT INTO "ElrerioUser"."Nivel_Organizacional" ("id_nivel_organizacional", "no
 (1, 'Operativo', 'Nivel operativo', true, '2024-01-01', 1, false),
 (2, 'Mandos medios', 'Supervisión y coordinación', true, '2024-01-01', 1, false),
 (3, 'Directivo', 'Dirección', true, '2024-01-01', 1, false);
+INSERT INTO "PyxoomUser"."Empresa_Nivel_Org" ("id_empresa", "id_nivel_organizacional", "bit_activo") VALUES
+(1, 1, true),
+(1, 2, true),
+(1, 3, true);
 INSERT INTO "ElrerioUser"."Segmento" ("id_segmento", "id_empresa", "nombre") VALUES
 (1, 1, 'General');
 INSERT INTO "ElrerioUser"."Paginas_Web" ("id_pagina", "id_modulo", "descripcion", "ruta", "opcion_corporativo") VALUES
@@ -534,6 +538,47 @@ INSERT INTO "ElrerioUser"."Color_Detalle" ("id_color", "id_rango_color", "rango"
 (4, 2, 1, 'Bajo', 'No cubre el perfil', 'FF0000', 'Rojo', 0, 59, 0, false, false, 1112, 1113, 1114),
 (5, 2, 2, 'Medio', 'Cubre parcialmente', 'FFFF00', 'Amarillo', 60, 79, 0, false, false, 1115, 1116, 1117),
 (6, 2, 3, 'Alto', 'Cubre el perfil', '00B050', 'Verde', 80, 1000, 0, false, false, 1118, 1119, 1120);
+INSERT INTO "ElrerioUser"."Tipo_Competencia" ("id_tipo_competencia", "nombre", "name", "abreviatura") VALUES
+(1, 'Genérica', 'Generic', 'GEN'),
+(2, 'Técnica', 'Technical', 'TEC');
+INSERT INTO "ElrerioUser"."Var_Competencias" ("id_var_competencia", "id_tipo_competencia", "nombre", "name", "descripcion", "description", "bit_Generica", "bit_adicional", "code", "id_texto", "id_texto_desc") VALUES
+(1, 1, 'Liderazgo', 'Leadership', 'Dirige y orienta al equipo', 'Leads the team', true, false, 'LID', 1121, 1122),
+(2, 1, 'Trabajo en equipo', 'Teamwork', 'Colabora con otros', 'Works with others', true, false, 'TEQ', 1123, 1124);
+INSERT INTO "ElrerioUser"."Configuracion_Comp" ("id_configuracion_comp", "nombre", "fecha_creacion", "id_persona_crea", "bit_generica", "code", "id_empresa") VALUES
+(1, 'General', '2024-01-01', 1, true, 'GEN', 1);
+INSERT INTO "ElrerioUser"."Nivel_Configuracion_Comp" ("id_empresa", "id_nivel_organizacional", "id_configuracion_comp", "bit_activa") VALUES
+(1, 1, 1, true),
+(1, 2, 1, true),
+(1, 3, 1, true);
+INSERT INTO "ElrerioUser"."Nivel_Configuracion_Psi" ("id_empresa", "id_nivel_organizacional", "id_configuracion_psi", "bit_activa") VALUES
+(1, 1, 1, true),
+(1, 2, 1, true),
+(1, 3, 1, true);
+INSERT INTO "ElrerioUser"."Variable_Configuracion_Comp" ("id_configuracion_comp", "id_var_competencia", "id_var_psicometrica", "peso", "id_empresa") VALUES
+(1, 1, 1, 60, 1),
+(1, 1, 2, 40, 1),
+(1, 2, 2, 50, 1),
+(1, 2, 3, 50, 1);
+INSERT INTO "ElrerioUser"."Detalle_Competencias" ("id_perfil", "id_var_competencia", "valor", "clave", "excluyente", "basica") VALUES
+(1, 1, 3, true, false, true),
+(1, 2, 2, false, false, true);
+INSERT INTO "ElrerioUser"."Detalle_Psicometria" ("id_perfil", "id_var_psicometria", "valor", "clave") VALUES
+(1, 1, 3, true),
+(1, 2, 2, false),
+(1, 3, 2, false),
+(1, 4, 2, false);
+INSERT INTO "ElrerioUser"."Prueba_Configuracion_Psi" ("id_configuracion_psi", "id_prueba", "peso") VALUES
+(1, 1, 100);
+INSERT INTO "ElrerioUser"."Puesto_Configuracion_Psi" ("id_Puesto", "id_configuracion_psi", "bit_activa") VALUES
+(1, 1, true);
+INSERT INTO "ElrerioUser"."Modelo" ("id_modelo", "id_empresa", "nombre", "descripcion", "fecha_creacion", "bit_generico") VALUES
+(1, 1, 'Modelo general', 'Modelo de competencias de la empresa', '2024-01-01', true);
+INSERT INTO "ElrerioUser"."Grado_Evidencia" ("id_grado_evidencia", "id_modelo", "nombre", "valor") VALUES
+(1, 1, 'Nulo', 1),
+(2, 1, 'Bajo', 2),
+(3, 1, 'Medio', 3),
+(4, 1, 'Alto', 4),
+(5, 1, 'Sobresaliente', 5);
 INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES
 (1001, NULL),
 (1002, NULL),
@@ -654,7 +699,11 @@ INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES
 (1117, NULL),
 (1118, NULL),
 (1119, NULL),
-(1120, NULL);
+(1120, NULL),
+(1121, NULL),
+(1122, NULL),
+(1123, NULL),
+(1124, NULL);
 INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idioma", "texto") VALUES
 (2002, 1001, 1, 'Español'), (2003, 1001, 2, 'Spanish'),
 (2004, 1002, 1, 'Inglés'), (2005, 1002, 2, 'English'),
@@ -775,7 +824,11 @@ INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idi
 (2234, 1117, 1, 'Amarillo'), (2235, 1117, 2, 'Yellow'),
 (2236, 1118, 1, 'Alto'), (2237, 1118, 2, 'High'),
 (2238, 1119, 1, 'Cubre el perfil'), (2239, 1119, 2, 'Meets the profile'),
-(2240, 1120, 1, 'Verde'), (2241, 1120, 2, 'Green');
+(2240, 1120, 1, 'Verde'), (2241, 1120, 2, 'Green'),
+(2242, 1121, 1, 'Liderazgo'), (2243, 1121, 2, 'Leadership'),
+(2244, 1122, 1, 'Dirige y orienta al equipo'), (2245, 1122, 2, 'Leads the team'),
+(2246, 1123, 1, 'Trabajo en equipo'), (2247, 1123, 2, 'Teamwork'),
+(2248, 1124, 1, 'Colabora con otros'), (2249, 1124, 2, 'Works with others');
 COMMIT;
 DO $$ DECLARE r record; BEGIN
 FOR r IN SELECT table_schema s, table_name t, column_name c FROM information_schema.columns WHERE is_identity = 'YES' LOOP
