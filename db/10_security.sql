@@ -77,5 +77,5 @@ RETURNS TABLE(id_empresa integer, id_usuario integer, nombre varchar) LANGUAGE s
 SELECT u.id_empresa, u.id_usuario, concat_ws(' ', p.primer_nombre, p.apellido_paterno, p.apellido_materno)::varchar
 FROM "ElrerioUser"."Sesion_Usuario_Interactive" s JOIN "ElrerioUser"."Usuario" u ON u.id_usuario = s.id_usuario JOIN "ElrerioUser"."Persona" p ON p.id_persona = u.id_persona
 WHERE u.id_empresa = $1 GROUP BY u.id_empresa, u.id_usuario, p.primer_nombre, p.apellido_paterno, p.apellido_materno $$;
-CREATE FUNCTION "ElrerioUser"."NewInterSesionUserDel"("piIdUsuario" integer) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM "ElrerioUser"."Sesion_Usuario_Interactive" WHERE id_usuario = $1 $$;
+CREATE FUNCTION "ElrerioUser"."NewInterSesionUserDel"("piIdUsuario" integer, OUT "ROWCOUNT" integer)
+LANGUAGE sql AS $$ WITH d AS (DELETE FROM "ElrerioUser"."Sesion_Usuario_Interactive" WHERE id_usuario = $1 RETURNING 1) SELECT count(*)::integer FROM d $$;
