@@ -11,7 +11,7 @@ namespace DORBETRA.Elrerio.Model
 	/// key, and each also points to Perfil or Var_Competencias.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="ElrerioUser.Detalle_Competencias")]
-	public class Detalle_Competencias : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class Detalle_Competencias : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		/// <summary>
 		/// One shared instance with no property name serves every change notification.

@@ -14,7 +14,7 @@ namespace DORBETRA.Elrerio.Model
 	/// Entity: Var_Competencias
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="ElrerioUser.Var_Competencias")]
-	public class Var_Competencias : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class Var_Competencias : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		/// <summary>

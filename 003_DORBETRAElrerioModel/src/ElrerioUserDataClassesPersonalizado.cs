@@ -13,7 +13,7 @@ namespace DORBETRA.Elrerio.Model
 	/// shared. It holds two separate user links.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="ElrerioUser.Persona_Usuario")]
-	public class Persona_Usuario : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class Persona_Usuario : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		/// <summary>

@@ -18,6 +18,9 @@ namespace DORBETRA.Elrerio.Model
 		[Column(DbType="VarChar(50)")]
 		public string estatus { get; set; }
 
+		[Column(DbType="VarChar(10)")]
+		public string codigo { get; set; }
+
 		[Association(Name="Estatus_Requisicion_Requisicion_Flujo", Storage="_Requisicion_Flujo", ThisKey="id_estatus", OtherKey="id_estatus")]
 		public EntitySet<Requisicion_Flujo> Requisicion_Flujo
 		{

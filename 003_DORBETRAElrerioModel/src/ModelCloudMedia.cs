@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using Publicidad1WS = global::Model.Publicidad1WS;
 using Microsoft.WindowsAzure.MediaServices.Client;
 
 namespace DORBETRA.Elrerio.Model
@@ -106,7 +107,7 @@ namespace DORBETRA.Elrerio.Model
             {
                 Dictionary<string, string> videossArray = new Dictionary<string, string>();
                 // The reply is a '¬'-separated list of 'name|value' entries.
-                Publicidad1WS.PublicidadSoapClient publicWS = new Model.Publicidad1WS.PublicidadSoapClient("PublicidadSoap");
+                Publicidad1WS.PublicidadSoapClient publicWS = new Publicidad1WS.PublicidadSoapClient("PublicidadSoap");
 
                 var videos = publicWS.GetVideos();
 
@@ -138,7 +139,7 @@ namespace DORBETRA.Elrerio.Model
         public static string GetImagePublicity(bool bit_vertical)
         {
             // Service errors are not caught here and reach the caller.
-            Publicidad1WS.PublicidadSoapClient publicWS = new Model.Publicidad1WS.PublicidadSoapClient("PublicidadSoap");
+            Publicidad1WS.PublicidadSoapClient publicWS = new Publicidad1WS.PublicidadSoapClient("PublicidadSoap");
             return publicWS.GetImage(bit_vertical);   
         }
 
@@ -153,7 +154,7 @@ namespace DORBETRA.Elrerio.Model
         {
             try
             {
-                Publicidad1WS.PublicidadSoapClient publicWS = new Model.Publicidad1WS.PublicidadSoapClient("PublicidadSoap");
+                Publicidad1WS.PublicidadSoapClient publicWS = new Publicidad1WS.PublicidadSoapClient("PublicidadSoap");
                 // A null or non-numeric edad throws before the call is sent and ends in false.
                 publicWS.SendClick(companyId, email, nombre, int.Parse(edad));
                 return true;
@@ -172,7 +173,7 @@ namespace DORBETRA.Elrerio.Model
         public static string GetDestinationPublicity(bool bit_vertical)
         {
             // Service errors are not caught here and reach the caller.
-            Publicidad1WS.PublicidadSoapClient publicWS = new Model.Publicidad1WS.PublicidadSoapClient("PublicidadSoap");
+            Publicidad1WS.PublicidadSoapClient publicWS = new Publicidad1WS.PublicidadSoapClient("PublicidadSoap");
             return publicWS.GetDestination( bit_vertical);   
         }
 

@@ -31,7 +31,7 @@ namespace DORBETRA.Elrerio.Model
 
                 Historia_Nivel_Organizacional objHistory = currentLevel.id_nivel_organizacional == 0 ? new Historia_Nivel_Organizacional() :
                             db.Historia_Nivel_Organizacional.SingleOrDefault(n => n.id_nivel_organizacional == currentLevel.id_nivel_organizacional &&
-                                                                                      n.fin_historico == base.MaxDate);
+                                                                                      n.fin_historico == MaxDate);
 
                 isExistingLevel = (objLevel.id_nivel_organizacional > 0);
 

@@ -108,13 +108,13 @@ namespace DORBETRA.Elrerio.Model
                 }
 
                 //get AUE structure and delete
-                var EUA = (from e in context.Estructura_Negocio
+                var element = (from e in context.Estructura_Negocio
                            where e.id_estructura_negocio == AUEID
                             && e.id_empresa == CompanyID
                             && e.bit_Default == false
                            select e).SingleOrDefault();
 
-                context.Estructura_Negocio.DeleteOnSubmit(EUA);
+                context.Estructura_Negocio.DeleteOnSubmit(element);
                 // Nothing reaches the database until this call; DeleteOnSubmit only queues the
                 // removal.
                 context.SubmitChanges();

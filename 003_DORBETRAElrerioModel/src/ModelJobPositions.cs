@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Microsoft.VisualBasic;
 using System.Data;
 using System.Data.Linq.SqlClient;
 using System.Linq.Expressions;

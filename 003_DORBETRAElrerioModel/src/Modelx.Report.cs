@@ -19,9 +19,9 @@ namespace DORBETRA.Elrerio.Model
 
                 // Builds one flag string per row. With both reports enabled it is
                 // "EC,True|EP,True|"; with neither it is empty.
-                var enteReportes = from r in DataBase.Persona_Proceso_PeopleInformation_View
-                                   where r.id_persona_proceso == personProcess
-                                   select new { Reportes = (r.ENT_reporte == true ? "EC," + r.ENT_reporte + "|" : string.Empty) + (r.ENP_reporte == true ? "EP," + r.ENP_reporte + "|" : string.Empty) };
+                var enteReportes = from ppv in DataBase.Persona_Proceso_PeopleInformation_View
+                                   where ppv.id_persona_proceso == personProcess
+                                   select new { Reportes = (ppv.ENT_reporte == true ? "EC," + ppv.ENT_reporte + "|" : string.Empty) + (ppv.ENP_reporte == true ? "EP," + ppv.ENP_reporte + "|" : string.Empty) };
 
                 // If the view has no row for this process, FirstOrDefault yields null and reading
                 // Reportes throws. Distinct reduces duplicate view rows to one flag string.
@@ -111,9 +111,9 @@ namespace DORBETRA.Elrerio.Model
             {
                 #region Toma la informacion de los documentos validados en este proceso
 
-                var enteReportes = from r in DataBase.Persona_Proceso_PeopleInformation_View
-                                   where r.id_persona_proceso == personProcess
-                                   select new { Reportes = (r.COMP_reporte == true ? "RE," + r.COMP_reporte + "|" : string.Empty) };
+                var enteReportes = from ppv in DataBase.Persona_Proceso_PeopleInformation_View
+                                   where ppv.id_persona_proceso == personProcess
+                                   select new { Reportes = (ppv.COMP_reporte == true ? "RE," + ppv.COMP_reporte + "|" : string.Empty) };
 
                 string enteReportes2 = enteReportes.Distinct().FirstOrDefault().Reportes;
 
