@@ -5,6 +5,7 @@ using System.Web.Security;
 using System.Web.SessionState;
 using System.Collections.Generic;
 using System.Web.Http;
+using DORBETRA.Olympus.Presenters;
 using SecurityManager.Security;
 
 namespace ZalviTor
