@@ -191,6 +191,23 @@ namespace AjaxControlToolkit
         }
     }
 
+    /// <summary>Number entry between Minimum and Maximum: the target becomes a number input.</summary>
+    public class NumericUpDownExtender : ExtenderControlBase
+    {
+        public double Minimum { get; set; } = double.MinValue;
+        public double Maximum { get; set; } = double.MaxValue;
+        public double Step { get; set; } = 1;
+
+        protected override void Extend(Control target)
+        {
+            var textBox = target as TextBox;
+            if (textBox != null) textBox.TextMode = TextBoxMode.Number;
+            AddAttribute(target, "step", Step.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            if (Minimum > double.MinValue) AddAttribute(target, "min", Minimum.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            if (Maximum < double.MaxValue) AddAttribute(target, "max", Maximum.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+    }
+
     /// <summary>Rich-text editing of the target; here the target stays a plain text area.</summary>
     public class HtmlEditorExtender : ExtenderControlBase
     {

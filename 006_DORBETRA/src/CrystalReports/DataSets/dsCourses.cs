@@ -22,7 +22,7 @@ namespace CrystalReports.DataSets
 
         public class dtConCursosDataTable : TypedTable<dtConCursosRow>
         {
-            public dtConCursosDataTable() : base("dtConCursos", "competencia", typeof(string), "tieneCursos", typeof(string)) { }
+            public dtConCursosDataTable() : base("dtConCursos", "competencia", typeof(string), "tieneCursos", typeof(bool)) { }
 
             public dtConCursosRow NewdtConCursosRow() { return (dtConCursosRow)NewRow(); }
 
@@ -34,7 +34,7 @@ namespace CrystalReports.DataSets
             internal dtConCursosRow(DataRowBuilder builder) : base(builder) { }
 
             public string competencia { get { return Get<string>("competencia"); } set { Set("competencia", value); } }
-            public string tieneCursos { get { return Get<string>("tieneCursos"); } set { Set("tieneCursos", value); } }
+            public bool tieneCursos { get { return Get<bool>("tieneCursos"); } set { Set("tieneCursos", value); } }
         }
 
         public class dtCoursesDataTable : TypedTable<dtCoursesRow>

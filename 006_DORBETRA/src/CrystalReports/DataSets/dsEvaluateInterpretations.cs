@@ -28,7 +28,7 @@ namespace CrystalReports.DataSets
 
         public class dtCompetenceByLevelDataTable : TypedTable<dtCompetenceByLevelRow>
         {
-            public dtCompetenceByLevelDataTable() : base("dtCompetenceByLevel", "Actions", typeof(string), "ActionsTip", typeof(string), "CompetenceCapitalize", typeof(string), "CompetenceDevelop", typeof(string), "CompetenceStrength", typeof(string), "CompetenceTip", typeof(string), "CompetencesTo", typeof(string), "Definitions", typeof(string), "DevelopRecommendation", typeof(string), "ResultsInterpretation", typeof(string), "competenceID", typeof(int), "competenceName", typeof(string), "definition", typeof(string), "levelDesID", typeof(int), "levelDesName", typeof(string), "rango", typeof(decimal), "valor", typeof(decimal)) { }
+            public dtCompetenceByLevelDataTable() : base("dtCompetenceByLevel", "Actions", typeof(string), "ActionsTip", typeof(string), "CompetenceCapitalize", typeof(string), "CompetenceDevelop", typeof(string), "CompetenceStrength", typeof(string), "CompetenceTip", typeof(string), "CompetencesTo", typeof(string), "Definitions", typeof(string), "DevelopRecommendation", typeof(string), "ResultsInterpretation", typeof(string), "competenceID", typeof(int), "competenceName", typeof(string), "definition", typeof(string), "levelDesID", typeof(int), "levelDesName", typeof(string), "rango", typeof(decimal), "valor", typeof(decimal), "CompetenceDevelopRecommendation", typeof(string), "OutstandingSkills", typeof(string), "Results", typeof(string), "SkillAverage", typeof(string), "SkillCapitalize", typeof(string), "SkillIncrement", typeof(string), "SkillRecomendation", typeof(string), "SkillSectionRecommendation", typeof(string), "SkillsTo", typeof(string), "To", typeof(string)) { }
 
             public dtCompetenceByLevelRow NewdtCompetenceByLevelRow() { return (dtCompetenceByLevelRow)NewRow(); }
 
@@ -56,6 +56,16 @@ namespace CrystalReports.DataSets
             public string levelDesName { get { return Get<string>("levelDesName"); } set { Set("levelDesName", value); } }
             public decimal rango { get { return Get<decimal>("rango"); } set { Set("rango", value); } }
             public decimal valor { get { return Get<decimal>("valor"); } set { Set("valor", value); } }
+            public string CompetenceDevelopRecommendation { get { return Get<string>("CompetenceDevelopRecommendation"); } set { Set("CompetenceDevelopRecommendation", value); } }
+            public string OutstandingSkills { get { return Get<string>("OutstandingSkills"); } set { Set("OutstandingSkills", value); } }
+            public string Results { get { return Get<string>("Results"); } set { Set("Results", value); } }
+            public string SkillAverage { get { return Get<string>("SkillAverage"); } set { Set("SkillAverage", value); } }
+            public string SkillCapitalize { get { return Get<string>("SkillCapitalize"); } set { Set("SkillCapitalize", value); } }
+            public string SkillIncrement { get { return Get<string>("SkillIncrement"); } set { Set("SkillIncrement", value); } }
+            public string SkillRecomendation { get { return Get<string>("SkillRecomendation"); } set { Set("SkillRecomendation", value); } }
+            public string SkillSectionRecommendation { get { return Get<string>("SkillSectionRecommendation"); } set { Set("SkillSectionRecommendation", value); } }
+            public string SkillsTo { get { return Get<string>("SkillsTo"); } set { Set("SkillsTo", value); } }
+            public string To { get { return Get<string>("To"); } set { Set("To", value); } }
         }
 
         public class dtCompetenceToLevelDesDataTable : TypedTable<dtCompetenceToLevelDesRow>
@@ -78,7 +88,7 @@ namespace CrystalReports.DataSets
 
         public class dtGeneralInfoDataTable : TypedTable<dtGeneralInfoRow>
         {
-            public dtGeneralInfoDataTable() : base("dtGeneralInfo", "Appreciable", typeof(string), "FeedbackResults", typeof(string), "FeedbackResultsInfo", typeof(string), "FeedbackResultsTitle", typeof(string), "MustHaveQualities", typeof(string), "PositionRequirements", typeof(string), "PositionRequires", typeof(string), "ProfilePositionOf", typeof(string), "ProfileRequirements", typeof(string), "ToCapitalize", typeof(string), "ToDevelop", typeof(string), "ToIntensify", typeof(string), "perfilName", typeof(string), "personaName", typeof(string)) { }
+            public dtGeneralInfoDataTable() : base("dtGeneralInfo", "Appreciable", typeof(string), "FeedbackResults", typeof(string), "FeedbackResultsInfo", typeof(string), "FeedbackResultsTitle", typeof(string), "MustHaveQualities", typeof(string), "PositionRequirements", typeof(string), "PositionRequires", typeof(string), "ProfilePositionOf", typeof(string), "ProfileRequirements", typeof(string), "ToCapitalize", typeof(string), "ToDevelop", typeof(string), "ToIntensify", typeof(string), "perfilName", typeof(string), "personaName", typeof(string), "esEmpresa", typeof(bool)) { }
 
             public dtGeneralInfoRow NewdtGeneralInfoRow() { return (dtGeneralInfoRow)NewRow(); }
 
@@ -103,6 +113,7 @@ namespace CrystalReports.DataSets
             public string ToIntensify { get { return Get<string>("ToIntensify"); } set { Set("ToIntensify", value); } }
             public string perfilName { get { return Get<string>("perfilName"); } set { Set("perfilName", value); } }
             public string personaName { get { return Get<string>("personaName"); } set { Set("personaName", value); } }
+            public bool esEmpresa { get { return Get<bool>("esEmpresa"); } set { Set("esEmpresa", value); } }
         }
 
         public class dtInterpretationCompetenceDataTable : TypedTable<dtInterpretationCompetenceRow>
@@ -125,7 +136,7 @@ namespace CrystalReports.DataSets
 
         public class dtJobPositionRequerimentDataTable : TypedTable<dtJobPositionRequerimentRow>
         {
-            public dtJobPositionRequerimentDataTable() : base("dtJobPositionRequeriment", "requeriment", typeof(string)) { }
+            public dtJobPositionRequerimentDataTable() : base("dtJobPositionRequeriment", "requeriment", typeof(string), "competenceName", typeof(string), "rango", typeof(decimal)) { }
 
             public dtJobPositionRequerimentRow NewdtJobPositionRequerimentRow() { return (dtJobPositionRequerimentRow)NewRow(); }
 
@@ -137,6 +148,8 @@ namespace CrystalReports.DataSets
             internal dtJobPositionRequerimentRow(DataRowBuilder builder) : base(builder) { }
 
             public string requeriment { get { return Get<string>("requeriment"); } set { Set("requeriment", value); } }
+            public string competenceName { get { return Get<string>("competenceName"); } set { Set("competenceName", value); } }
+            public decimal rango { get { return Get<decimal>("rango"); } set { Set("rango", value); } }
         }
 
         public class dtRecomendationCompetenceDataTable : TypedTable<dtRecomendationCompetenceRow>

@@ -132,7 +132,7 @@ namespace ZalviTor.CustomControls
         /// </summary>
         public int SectionPosition
         {
-            get { return UIUtils.ParseInt(hdnSectionPos.Value); }
+            get { return UIUtils.ParseInt(hdnSectionPos.Value, 0); }
             set { hdnSectionPos.Value = value.ToString(); }
         }
 
@@ -141,7 +141,7 @@ namespace ZalviTor.CustomControls
         /// </summary>
         public int SectionID
         {
-            get { return UIUtils.ParseInt(hdnSectionID.Value); }
+            get { return UIUtils.ParseInt(hdnSectionID.Value, 0); }
             set { hdnSectionID.Value = value.ToString(); }
         }
         /// <summary>

@@ -29,6 +29,8 @@ using MultiLanguageControls;
 
 namespace ZalviTor.Reportes
 {
+    using CrystalReports = MultiLanguageControls.CrystalReports;
+
     public partial class GraphicDesign
     {
         private void SetLifoGraphPointsPerfil(string[] strVariables)

@@ -11,6 +11,8 @@ using DORBETRA.Olympus.Application;
 
 namespace ZalviTor.Reportes
 {
+    using CrystalReports = MultiLanguageControls.CrystalReports;
+
     public partial class GraphicDesign
     {
         private void SetPPVGraphDesign(int MaxYAxis, int MaxXAxis)

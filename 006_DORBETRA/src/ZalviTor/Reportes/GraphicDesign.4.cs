@@ -15,6 +15,8 @@ using CrystalDecisions.Shared;
 
 namespace ZalviTor.Reportes
 {
+    using CrystalReports = MultiLanguageControls.CrystalReports;
+
     public partial class GraphicDesign
     {
 

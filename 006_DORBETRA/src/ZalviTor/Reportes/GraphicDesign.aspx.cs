@@ -7,6 +7,8 @@ using MultiLanguageControls;
 
 namespace ZalviTor.Reportes
 {
+    using CrystalReports = MultiLanguageControls.CrystalReports;
+
     public partial class GraphicDesign
     {
         #region Metodos

@@ -17,6 +17,8 @@ using DORBETRA.Elrerio.Utility;
 
 namespace ZalviTor.Reportes
 {
+    using CrystalReports = MultiLanguageControls.CrystalReports;
+
     public class reporteExcelCompetencias : BasePage
     {
         private CrystalReportsPresenter objPresenter = new CrystalReportsPresenter();

@@ -19,6 +19,8 @@ using ZalviTor.Common;
 
 namespace ZalviTor.Reportes
 {
+    using CrystalReports = MultiLanguageControls.CrystalReports;
+
     public partial class reporteExcelCompetenciasComparativo : BasePage
     {
         private CrystalReportsPresenter objPresenter = new CrystalReportsPresenter();        

@@ -148,6 +148,47 @@ namespace SecurityManager.Security
                 : (HttpContext.Current.Application[ACTIVE_SESSIONS] as Dictionary<int, string>) ?? new Dictionary<int, string>();
         }
 
+        /// <summary>Ends the main-site session of the user: out of the active sessions, and its end recorded.</summary>
+        public bool DeteleActiveSessions(int userId)
+        {
+            bool removed = GetActiveSessions().Remove(userId);
+            if (removed)
+                SessionEnd(userId);
+            return removed;
+        }
+
+        /// <summary>The signed-in users of the company (id, person, company, name).</summary>
+        public DataTable GetInfoActiveSessions(int companyId)
+        {
+            return GetActiveSessionsInfo(GetActiveSessions(), companyId);
+        }
+
+        /// <summary>The users of the company with a session open on the interactive site.</summary>
+        public DataTable GetActiveSessionsInteractive(int companyId)
+        {
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                Dictionary<int, string> users = new Dictionary<int, string>();
+                foreach (string value in context.Sesiones.Select(s => s.Valor).ToList())
+                {
+                    int userId;
+                    if (int.TryParse(value, out userId) && !users.ContainsKey(userId))
+                        users.Add(userId, value);
+                }
+                return GetActiveSessionsInfo(users, companyId);
+            }
+        }
+
+        public bool DeleteSessionsInteractive(int userId)
+        {
+            return DeleteInteractiveSessions(userId);
+        }
+
+        public bool DeleteSessionsNewInteractive(int userId)
+        {
+            return DeleteNewInteractiveSessions(userId);
+        }
+
         public DataTable GetContactInfo(int companyId)
         {
             return GetContactUserInfo(companyId);
@@ -204,5 +245,10 @@ namespace SecurityManager.Security
         public bool SchemaCentralCorp { get; set; }
         public Dictionary<string, string> ConfigurationParameters { get; set; }
         public Dictionary<string, string> ActionsCompany { get; set; }
+
+        public int GetCompanyCalculate(int companySelected)
+        {
+            return companySelected > 0 ? companySelected : CompanyIdCalculate;
+        }
     }
 }

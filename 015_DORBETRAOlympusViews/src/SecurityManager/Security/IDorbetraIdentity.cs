@@ -30,5 +30,11 @@ namespace SecurityManager.Security
         bool SchemaCentralCorp { get; }
         Dictionary<string, string> ConfigurationParameters { get; }
         Dictionary<string, string> ActionsCompany { get; }
+
+        /// <summary>
+        /// The company that calculations run for: the company chosen in the corporate selector,
+        /// or CompanyIdCalculate when none is chosen (0).
+        /// </summary>
+        int GetCompanyCalculate(int companySelected);
     }
 }

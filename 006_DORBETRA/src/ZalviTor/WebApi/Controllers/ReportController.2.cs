@@ -12,7 +12,6 @@ using Model;
 using System.Xml.Serialization;
 using CrystalDecisions.Shared;
 using System.Web.UI;
-using Sections = Presenter.Sections;
 using CrystalReports.DataSets;
 using Ionic.Zip;
 using System.Web.Configuration;

@@ -1,7 +1,6 @@
 using CrystalReports.DataSets;
 using System;
 using System.Web;
-using UserFacade = Presenter.UserFacade;
 using Presenter;
 using Model;
 using System.Web.Http;
