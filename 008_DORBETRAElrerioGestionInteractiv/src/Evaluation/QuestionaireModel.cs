@@ -1,12 +1,6 @@
 using DORBETRA.Elrerio.GestionInteractive.Classes;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Answer;
 using DORBETRA.Elrerio.GestionInteractive.Classes.Evaluation;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Exam;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Invoice;
-using DORBETRA.Elrerio.GestionInteractive.Classes.OldExam;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Psychometric;
 using DORBETRA.Elrerio.GestionInteractive.Classes.ViewModel;
-using DORBETRA.Elrerio.GestionInteractive.Models.Tools;
 using System;
 using System.Linq;
 using DORBETRA.Elrerio.Language;

@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using DORBETRA.Elrerio.GestionInteractive.Classes.EF;
 using DORBETRA.Elrerio.GestionInteractive.Classes;
 using DORBETRA.Elrerio.Utility;
 using System.Data.Entity.Infrastructure;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
 {
-    internal class TestModel : BaseModel
+    internal partial class TestModel : BaseModel
     {
 
         /// <summary>

@@ -11,6 +11,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
         public int Id { get; set; }
         public string Name { get; set; }
         public string Descr { get; set; }
+        public string Code { get; set; }
     }
 
     #endregion Competence Class

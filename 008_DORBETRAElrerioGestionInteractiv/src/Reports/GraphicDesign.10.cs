@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using DORBETRA.Elrerio.GestionInteractive.Models.Profile;
-using DORBETRA.Elrerio.GestionInteractive.Models.Competence;
 using System.Web.UI.DataVisualization.Charting;
 using System.Drawing;
 using System.Web.UI;

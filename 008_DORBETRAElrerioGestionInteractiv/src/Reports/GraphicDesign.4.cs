@@ -4,11 +4,8 @@ using System.Linq;
 using System.Web.UI.DataVisualization.Charting;
 using System.Drawing;
 using DORBETRA.Elrerio.GestionInteractive.Classes.Enums;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Model;
 using System.Data;
 using System.IO;
-using DORBETRA.Elrerio.GestionInteractive.Models.ClientBusinessLogic;
-using DORBETRA.Elrerio.Utility.EncryptionClient;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 {

@@ -2,11 +2,8 @@ using System;
 using System.Linq;
 using System.Web.UI.DataVisualization.Charting;
 using System.Drawing;
-using DORBETRA.Elrerio.Utility.Classes;
-using DORBETRA.Elrerio.Utility.Globalization;
 using System.Data;
 using DORBETRA.Elrerio.GestionInteractive.Classes.Enums;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Dal;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 {

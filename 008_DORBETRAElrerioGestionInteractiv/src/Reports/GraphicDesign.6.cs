@@ -6,7 +6,6 @@ using System.Data.Entity.Core.Objects;
 using System.Data;
 using DORBETRA.Elrerio.GestionInteractive.Classes;
 using DORBETRA.Elrerio.GestionInteractive.Classes.Enums;
-using koConstant = DORBETRA.Elrerio.GestionInteractive.Classes.Constant;
 using System.IO;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports

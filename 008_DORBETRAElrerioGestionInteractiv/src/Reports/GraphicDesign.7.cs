@@ -9,7 +9,7 @@ using System.Web;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 {
-    public class GraphicDesign
+    public partial class GraphicDesign
     {
         /// <summary>
         /// Builds the competence chart as PNG bytes. Each competence with a person value above zero

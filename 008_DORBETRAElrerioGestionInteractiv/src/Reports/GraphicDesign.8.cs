@@ -21,9 +21,9 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
         {            
             for (int i = 0; i <= graphInfo.Length - 1; i++){                
                 // SingleOrDefault throws if two competences share an ID and returns null when none
-                // matches, so the .Name access throws; every ide in graphInfo must exist exactly
+                // matches, so the .Name access throws; every vci in graphInfo must exist exactly
                 // once in lComp.
-                graphInfo[i].nom = lComp.Where(a => a.ID == graphInfo[i].ide).SingleOrDefault().Name;
+                graphInfo[i].nom = lComp.Where(a => a.Id == graphInfo[i].vci).SingleOrDefault().Name;
             }
 
 
@@ -125,7 +125,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     // must hold exactly one tipo 2 row for each tipo 1 row, sorted alike by vci;
                     // fewer profile rows throw IndexOutOfRangeException.
                     pointsPer[i] = Convert.ToDouble(graphInfoOrdPerfil[i].ran);
-                    xlabels[i] = lComp.Where(a => a.ID == graphInfoOrdEvaluate[i].ide).SingleOrDefault().Name; 
+                    xlabels[i] = lComp.Where(a => a.Id == graphInfoOrdEvaluate[i].vci).SingleOrDefault().Name; 
                 }
                 AddSeries.Points.DataBindXY(xlabels, points);                
                 BasicLinearChart.Series.Add(AddSeries);

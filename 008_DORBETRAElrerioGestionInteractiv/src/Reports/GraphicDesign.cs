@@ -1,24 +1,11 @@
 using System.Web;
 using System.Web.UI.DataVisualization.Charting;
-using DORBETRA.Elrerio.GestionInteractive.CommonClasses;
 using System.Drawing;
 
 
-using DORBETRA.Elrerio.Language.Common;
-using DORBETRA.Elrerio.GestionInteractive.Classes.ClientArea;
 
-using DORBETRA.Elrerio.GestionInteractive.Models.Utilitys;
-using DORBETRA.Elrerio.GestionInteractive.Models.Commons;
-using DORBETRA.Elrerio.GestionInteractive.Models.Classes;
 using DORBETRA.Elrerio.GestionInteractive.Classes;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Results;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Micro;
 using DORBETRA.Elrerio.Utility;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Common;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Repository.OneToEight;
-using DORBETRA.Elrerio.GestionInteractive.Classes.Resources;
-using DORBETRA.Elrerio.GestionInteractive.Models.Repository.OneToEight;
-using DORBETRA.Elrerio.GestionInteractive.Models.Common;
 using DORBETRA.Elrerio.Language;
 using System.Web.UI.WebControls;
 using System.Web.UI;

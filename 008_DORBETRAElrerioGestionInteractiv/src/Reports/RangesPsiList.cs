@@ -1,6 +1,4 @@
 using System.Web;
-using DORBETRA.Elrerio.GestionInteractive.Models.Profile;
-using DORBETRA.Elrerio.GestionInteractive.Models.Psicometrics;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 {
@@ -12,5 +10,6 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
         public string Code { get; set; }
         public string Column { get; set; }
         public string Value { get; set; }
+        public int Id { get; set; }
     }
 }

@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using DORBETRA.Elrerio.Utility;
 using Newtonsoft.Json.Linq;
 using DORBETRA.Elrerio.GestionInteractive.Models.Evaluation;
-using DORBETRA.Elrerio.GestionInteractive.Models.Configuration;
 
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports

@@ -1,5 +1,4 @@
 using System.Web;
-using DORBETRA.Elrerio.GestionInteractive.Models.Competence;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 {
@@ -17,5 +16,6 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
         public string nom { get; set; }
         public int tipo { get; set; }
         public int? bas { get; set; }
+        public string cod { get; set; }
     }
 }

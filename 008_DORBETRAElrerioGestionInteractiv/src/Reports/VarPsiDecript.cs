@@ -1,6 +1,4 @@
 using System.Web;
-using DORBETRA.Elrerio.GestionInteractive.Models.Profile;
-using DORBETRA.Elrerio.GestionInteractive.Models.Psicometrics;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 {

@@ -11,7 +11,7 @@ using DORBETRA.Elrerio.Utility;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 {
-    public class ghEvaluateModel
+    public partial class ghEvaluateModel
     {
         /// <summary>
         /// Calculates company ID related to a person process ID

@@ -12,7 +12,7 @@ using System.ServiceModel;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Security
 {
-    internal class SecurityModel : BaseModel
+    internal partial class SecurityModel : BaseModel
     {
         internal static bool ValidateUserSession(int userId, string ip, string machineName, string sessionId, bool update = false)
         {

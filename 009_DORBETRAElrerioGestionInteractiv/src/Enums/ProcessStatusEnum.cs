@@ -8,6 +8,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Classes.Enums
         /// </summary>
         ABT = 1,
         CER = 2,
+        Started = ABT,
+        Closed = CER,
     }
 
     public enum ProcessStatusCode

@@ -76,5 +76,9 @@ namespace DORBETRA.Elrerio.GestionInteractive.Classes.Enums
         /// </summary>
         P16 = 18,
         #endregion
+        #region OTRAS
+        // Other tests of the platform; compared by name with the stored abbreviation.
+        A16, ALF, Barsit, Bart, CLE, CLV, CP, CPM_MASIVO, D48, DC3, Disc, ET, ETL, FAME, GMAC, HMN, HOG, HPTI, HSXC, IA, IPM, K90, KOH, LIFO, Lifo, MALLORTEST5, MBTI, MDS, MM_16, MRI, MSDT, MTMM, NIA, PPV, PSH, Pi, Prisma, Pruebas8, QFM, RAO, RIMS, RSRI, RXA, Raven, RavenIII, SAG, SCA, SOCIO, TAD, TAS, TableroCompetencias, TestABV_DIRECTION, TestABV_FEALL, TestABV_HANDICAP, TestABV_RAV, TestADVP, TestAPP_FORM, TestAPP_PERSON, TestAPP_RAV, TestATTENTIF02, vDORBETRA,
+        #endregion
     }
 }

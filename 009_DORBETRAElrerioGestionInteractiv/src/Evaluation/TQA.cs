@@ -8,7 +8,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Classes.Evaluation
         /// <summary>
         /// Id del EXAMEN
         /// </summary>
-        public int e;
+        public long e;
         /// <summary>
         /// Id de la pregunta
         /// </summary>

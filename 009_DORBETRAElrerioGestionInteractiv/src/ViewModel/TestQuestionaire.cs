@@ -87,7 +87,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Classes.ViewModel
         public int SectionId;
         public int GroupSize;
         public int TimeElapsed;
-        public double LimitTime;
+        public decimal LimitTime;
         public string Name;
         public string Instruction;
         public TestQuestionItem[] Questions;

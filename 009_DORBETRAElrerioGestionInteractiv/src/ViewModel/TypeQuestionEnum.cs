@@ -58,6 +58,10 @@ namespace DORBETRA.Elrerio.GestionInteractive.Classes.ViewModel
         /// not reuse a gap.
         /// </summary>
         CompleteBox=15,
-        MultipleHierarchical=16
+        MultipleHierarchical=16,
+        Sudoku=17,
+        SerieBarsit=18,
+        CronometriaMental=19,
+        CD_Cuadro=20
     }
 }

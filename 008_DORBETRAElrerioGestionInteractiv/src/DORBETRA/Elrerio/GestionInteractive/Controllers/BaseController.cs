@@ -17,7 +17,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
     {
         #region Properties
 
-        protected ElrerioInteractiveIdentity Identity;
+        protected PyxoomInteractiveIdentity Identity;
         private int timeRenewSessionMinutes;
         private bool? isCloudEnvironment = null;
 
@@ -36,12 +36,12 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
             base.Initialize(requestContext);
 
             // An identity passed to the constructor is kept. Otherwise it is taken from the
-            // request only when its runtime type is exactly ElrerioInteractiveIdentity, and only
+            // request only when its runtime type is exactly PyxoomInteractiveIdentity, and only
             // then is the culture switched.
             if (Identity == null)
-                if (typeof(ElrerioInteractiveIdentity) == requestContext.HttpContext.User.Identity.GetType())
+                if (typeof(PyxoomInteractiveIdentity) == requestContext.HttpContext.User.Identity.GetType())
                 {
-                    Identity = (ElrerioInteractiveIdentity)requestContext.HttpContext.User.Identity;
+                    Identity = (PyxoomInteractiveIdentity)requestContext.HttpContext.User.Identity;
                     LanguageProvider.SetCultureInfo(Identity.LanguageAbbr);
                 }
 
@@ -54,7 +54,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
             
         }
 
-        public BaseController(ElrerioInteractiveIdentity identity)
+        public BaseController(PyxoomInteractiveIdentity identity)
         {
             Identity = identity;
         }

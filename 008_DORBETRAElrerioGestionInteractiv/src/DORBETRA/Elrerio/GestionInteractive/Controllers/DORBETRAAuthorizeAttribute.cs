@@ -17,9 +17,9 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
             if (filterContext.HttpContext.Request.IsAuthenticated)
             {
                 // The cast assumes every authenticated request carries a
-                // ElrerioInteractiveIdentity; any other identity type throws
+                // PyxoomInteractiveIdentity; any other identity type throws
                 // InvalidCastException.
-                var identity = (ElrerioInteractiveIdentity)HttpContext.Current.User.Identity;
+                var identity = (PyxoomInteractiveIdentity)HttpContext.Current.User.Identity;
                 if (Network.HasConnection)
                 {
                     var controller = filterContext.RouteData.Values["controller"].ToString();
