@@ -5,13 +5,8 @@ using System.Linq;
 using DORBETRA.Elrerio.Helper.CrystalReports;
 using DORBETRA.Elrerio.Helper.Classes;
 using DORBETRA.Elrerio.Helper.Classes.Capture;
-using DORBETRA.Elrerio.Helper.Classes.Configuration;
 using DORBETRA.Elrerio.Helper.Classes.Enums;
 
-using APP = DORBETRA.Elrerio.Language.Catalogs.ApplicantQuestionnaire;
-using GBL = DORBETRA.Elrerio.Language.Catalogs.Global;
-using CAT = DORBETRA.Elrerio.Language.Catalogs.Catalogs;
-using CAP = DORBETRA.Elrerio.Language.Catalogs.Capture;
 
 using Utility = DORBETRA.Elrerio.Utility;
 
