@@ -5,7 +5,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models
 {
     public partial class CleaverLog
     {
-        public int id_cleaver_log { get; set; }
+        public int id { get; set; }
         public int id_empresa { get; set; }
         public int id_Persona_Proceso { get; set; }
         public int id_examen { get; set; }

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="DORBETRA.Elrerio.GestionInteractive.MvcApplication" Language="C#" %>
