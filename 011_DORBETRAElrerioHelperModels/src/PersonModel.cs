@@ -49,7 +49,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 // who has a processed status. It returns 0 when none match.
                 personProcessId = (from p in context.Persona
                                    join pp in context.Persona_Proceso on p.id_persona equals pp.id_persona
-                                   where p.correo_electronico == email && pp.id_estatus_proceso == (int)ProcessStatus.PROCESSED && p.id_empresa == companyId
+                                   where p.correo_electronico == email && pp.id_estatus_proceso == (int)EstatusProcesoEnum.Completo && p.id_empresa == companyId
                                    orderby p.fecha_registro descending
                                    select pp.id_persona_proceso).FirstOrDefault();
             }
@@ -110,7 +110,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 if (rdata.sexo != null)
                 {
                     // Any value other than "M" is treated as female.
-                    profileEdit.Gender = rdata.sexo == "M" ? GenderEnum.MALE : GenderEnum.FEMALE;
+                    profileEdit.Gender = rdata.sexo == "M" ? GenderEnum.Male : GenderEnum.Female;
                 }
 
                 profileEdit.ListStatusPerson = context.Estatus_Persona.Select(sp => new SelectListItem

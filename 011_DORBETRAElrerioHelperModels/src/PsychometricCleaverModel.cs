@@ -250,7 +250,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 if (2 > (sp_info.veces_contestado ?? 0))//Reaplicar
                 {
                     InteractiveCleanTest(context, personProcessId, sp_info.id_examen_persona);
-                    context.Persona_Proceso.SingleOrDefault(f => f.id_persona_proceso == personProcessId).id_estatus_proceso = (int)Estatus_Proceso.Por_Asignar;
+                    context.Persona_Proceso.SingleOrDefault(f => f.id_persona_proceso == personProcessId).id_estatus_proceso = (int)EstatusProcesoEnum.Por_Asignar;
                     context.SaveChanges();
                 }
             }

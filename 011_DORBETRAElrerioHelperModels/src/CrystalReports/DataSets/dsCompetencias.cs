@@ -30,6 +30,15 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class PromediosRow : TypedRow
         {
             internal PromediosRow(DataRowBuilder rb) : base(rb) { }
+            public int orden { get => Get<int>(); set => Set(value); }
+            public string competencia { get => Get<string>(); set => Set(value); }
+            public string promedio { get => Get<string>(); set => Set(value); }
+            public string moda { get => Get<string>(); set => Set(value); }
+            public string dstd { get => Get<string>(); set => Set(value); }
+            public string CompentenceTitle { get => Get<string>(); set => Set(value); }
+            public string MediumTitle { get => Get<string>(); set => Set(value); }
+            public string ModeTitle { get => Get<string>(); set => Set(value); }
+            public string StandarDeviationTitle { get => Get<string>(); set => Set(value); }
         }
 
         public class FrecuenciasDataTable : TypedTable<FrecuenciasRow>
@@ -42,6 +51,18 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class FrecuenciasRow : TypedRow
         {
             internal FrecuenciasRow(DataRowBuilder rb) : base(rb) { }
+            public int consecutivo { get => Get<int>(); set => Set(value); }
+            public string nombre { get => Get<string>(); set => Set(value); }
+            public string CompetenceTitle { get => Get<string>(); set => Set(value); }
+            public int _1 { get => Get<int>(); set => Set(value); }
+            public int _1_5 { get => Get<int>(); set => Set(value); }
+            public int _2 { get => Get<int>(); set => Set(value); }
+            public int _2_5 { get => Get<int>(); set => Set(value); }
+            public int _3 { get => Get<int>(); set => Set(value); }
+            public int _3_5 { get => Get<int>(); set => Set(value); }
+            public int _4 { get => Get<int>(); set => Set(value); }
+            public int _4_5 { get => Get<int>(); set => Set(value); }
+            public int _5 { get => Get<int>(); set => Set(value); }
         }
 
         public class FiltrosDataTable : TypedTable<FiltrosRow>
@@ -54,6 +75,9 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class FiltrosRow : TypedRow
         {
             internal FiltrosRow(DataRowBuilder rb) : base(rb) { }
+            public string columna { get => Get<string>(); set => Set(value); }
+            public string valor { get => Get<string>(); set => Set(value); }
+            public int categoria { get => Get<int>(); set => Set(value); }
         }
     }
 }

@@ -32,6 +32,14 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtCoursesRow : TypedRow
         {
             internal dtCoursesRow(DataRowBuilder rb) : base(rb) { }
+            public string nivelDesarrolloNombre { get => Get<string>(); set => Set(value); }
+            public string competenciaNombre { get => Get<string>(); set => Set(value); }
+            public string cursoNombre { get => Get<string>(); set => Set(value); }
+            public string proveedor { get => Get<string>(); set => Set(value); }
+            public string sede { get => Get<string>(); set => Set(value); }
+            public string liga { get => Get<string>(); set => Set(value); }
+            public string valor { get => Get<string>(); set => Set(value); }
+            public string language { get => Get<string>(); set => Set(value); }
         }
 
         public class dtValidateDataTable : TypedTable<dtValidateRow>
@@ -44,6 +52,18 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtValidateRow : TypedRow
         {
             internal dtValidateRow(DataRowBuilder rb) : base(rb) { }
+            public bool esCurso { get => Get<bool>(); set => Set(value); }
+            public bool esEmpresa { get => Get<bool>(); set => Set(value); }
+            public bool esMultiple { get => Get<bool>(); set => Set(value); }
+            public int cantidadPersonas { get => Get<int>(); set => Set(value); }
+            public string nombrePersona { get => Get<string>(); set => Set(value); }
+            public string puestoPersona { get => Get<string>(); set => Set(value); }
+            public string TextSugerenciaCurso { get => Get<string>(); set => Set(value); }
+            public string TextParaProgramas { get => Get<string>(); set => Set(value); }
+            public string TextParaProgramas2 { get => Get<string>(); set => Set(value); }
+            public string TextNota { get => Get<string>(); set => Set(value); }
+            public string TextNombreCurso { get => Get<string>(); set => Set(value); }
+            public string TextParaCursos { get => Get<string>(); set => Set(value); }
         }
 
         public class dtCoursesComplementDataTable : TypedTable<dtCoursesComplementRow>
@@ -56,6 +76,13 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtCoursesComplementRow : TypedRow
         {
             internal dtCoursesComplementRow(DataRowBuilder rb) : base(rb) { }
+            public string curso { get => Get<string>(); set => Set(value); }
+            public bool esTecnico { get => Get<bool>(); set => Set(value); }
+            public bool esEmpresa { get => Get<bool>(); set => Set(value); }
+            public string proveedor { get => Get<string>(); set => Set(value); }
+            public string sede { get => Get<string>(); set => Set(value); }
+            public string liga { get => Get<string>(); set => Set(value); }
+            public string language { get => Get<string>(); set => Set(value); }
         }
 
         public class dtConCursosDataTable : TypedTable<dtConCursosRow>
@@ -68,6 +95,8 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtConCursosRow : TypedRow
         {
             internal dtConCursosRow(DataRowBuilder rb) : base(rb) { }
+            public bool tieneCursos { get => Get<bool>(); set => Set(value); }
+            public string competencia { get => Get<string>(); set => Set(value); }
         }
     }
 }

@@ -28,6 +28,12 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtResultadosRow : TypedRow
         {
             internal dtResultadosRow(DataRowBuilder rb) : base(rb) { }
+            public string nombre_entrevistador { get => Get<string>(); set => Set(value); }
+            public string competencia { get => Get<string>(); set => Set(value); }
+            public string valor_perfil { get => Get<string>(); set => Set(value); }
+            public string valor_persona { get => Get<string>(); set => Set(value); }
+            public string rendimiento { get => Get<string>(); set => Set(value); }
+            public string rendimineto_entrevistador { get => Get<string>(); set => Set(value); }
         }
 
         public class dtObservacionesDataTable : TypedTable<dtObservacionesRow>
@@ -40,6 +46,9 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtObservacionesRow : TypedRow
         {
             internal dtObservacionesRow(DataRowBuilder rb) : base(rb) { }
+            public int categoria { get => Get<int>(); set => Set(value); }
+            public string nombre_entrevistador { get => Get<string>(); set => Set(value); }
+            public string texto { get => Get<string>(); set => Set(value); }
         }
     }
 }

@@ -38,6 +38,21 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtGeneralInfoRow : TypedRow
         {
             internal dtGeneralInfoRow(DataRowBuilder rb) : base(rb) { }
+            public string perfilName { get => Get<string>(); set => Set(value); }
+            public string personaName { get => Get<string>(); set => Set(value); }
+            public string PositionRequirements { get => Get<string>(); set => Set(value); }
+            public string ProfileRequirements { get => Get<string>(); set => Set(value); }
+            public string PositionRequires { get => Get<string>(); set => Set(value); }
+            public string ProfilePositionOf { get => Get<string>(); set => Set(value); }
+            public string MustHaveQualities { get => Get<string>(); set => Set(value); }
+            public string ToCapitalize { get => Get<string>(); set => Set(value); }
+            public string ToDevelop { get => Get<string>(); set => Set(value); }
+            public string ToIntensify { get => Get<string>(); set => Set(value); }
+            public string FeedbackResults { get => Get<string>(); set => Set(value); }
+            public string FeedbackResultsInfo { get => Get<string>(); set => Set(value); }
+            public string FeedbackResultsTitle { get => Get<string>(); set => Set(value); }
+            public string Appreciable { get => Get<string>(); set => Set(value); }
+            public bool esEmpresa { get => Get<bool>(); set => Set(value); }
         }
 
         public class dtCompetenceByLevelDataTable : TypedTable<dtCompetenceByLevelRow>
@@ -50,6 +65,33 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtCompetenceByLevelRow : TypedRow
         {
             internal dtCompetenceByLevelRow(DataRowBuilder rb) : base(rb) { }
+            public int competenceID { get => Get<int>(); set => Set(value); }
+            public string competenceName { get => Get<string>(); set => Set(value); }
+            public int levelDesID { get => Get<int>(); set => Set(value); }
+            public string levelDesName { get => Get<string>(); set => Set(value); }
+            public string definition { get => Get<string>(); set => Set(value); }
+            public decimal rango { get => Get<decimal>(); set => Set(value); }
+            public string valor { get => Get<string>(); set => Set(value); }
+            public string ActionsTip { get => Get<string>(); set => Set(value); }
+            public string Actions { get => Get<string>(); set => Set(value); }
+            public string CompetencesTo { get => Get<string>(); set => Set(value); }
+            public string CompetenceCapitalize { get => Get<string>(); set => Set(value); }
+            public string CompetenceDevelop { get => Get<string>(); set => Set(value); }
+            public string CompetenceStrength { get => Get<string>(); set => Set(value); }
+            public string CompetenceTip { get => Get<string>(); set => Set(value); }
+            public string Definitions { get => Get<string>(); set => Set(value); }
+            public string ResultsInterpretation { get => Get<string>(); set => Set(value); }
+            public string DevelopRecommendation { get => Get<string>(); set => Set(value); }
+            public string OutstandingSkills { get => Get<string>(); set => Set(value); }
+            public string SkillsTo { get => Get<string>(); set => Set(value); }
+            public string Results { get => Get<string>(); set => Set(value); }
+            public string CompetenceDevelopRecommendation { get => Get<string>(); set => Set(value); }
+            public string To { get => Get<string>(); set => Set(value); }
+            public string SkillCapitalize { get => Get<string>(); set => Set(value); }
+            public string SkillAverage { get => Get<string>(); set => Set(value); }
+            public string SkillIncrement { get => Get<string>(); set => Set(value); }
+            public string SkillRecomendation { get => Get<string>(); set => Set(value); }
+            public string SkillSectionRecommendation { get => Get<string>(); set => Set(value); }
         }
 
         public class dtRecomendationCompetenceDataTable : TypedTable<dtRecomendationCompetenceRow>
@@ -62,6 +104,9 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtRecomendationCompetenceRow : TypedRow
         {
             internal dtRecomendationCompetenceRow(DataRowBuilder rb) : base(rb) { }
+            public int competenceID { get => Get<int>(); set => Set(value); }
+            public int levelDesID { get => Get<int>(); set => Set(value); }
+            public string recomendation { get => Get<string>(); set => Set(value); }
         }
 
         public class dtJobPositionRequerimentDataTable : TypedTable<dtJobPositionRequerimentRow>
@@ -74,6 +119,9 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtJobPositionRequerimentRow : TypedRow
         {
             internal dtJobPositionRequerimentRow(DataRowBuilder rb) : base(rb) { }
+            public string requeriment { get => Get<string>(); set => Set(value); }
+            public string competenceName { get => Get<string>(); set => Set(value); }
+            public decimal rango { get => Get<decimal>(); set => Set(value); }
         }
 
         public class dtInterpretationCompetenceDataTable : TypedTable<dtInterpretationCompetenceRow>
@@ -86,6 +134,9 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtInterpretationCompetenceRow : TypedRow
         {
             internal dtInterpretationCompetenceRow(DataRowBuilder rb) : base(rb) { }
+            public int competenceID { get => Get<int>(); set => Set(value); }
+            public int levelDesID { get => Get<int>(); set => Set(value); }
+            public string Interpretation { get => Get<string>(); set => Set(value); }
         }
 
         public class dtCompetenceToLevelDesDataTable : TypedTable<dtCompetenceToLevelDesRow>
@@ -98,6 +149,9 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtCompetenceToLevelDesRow : TypedRow
         {
             internal dtCompetenceToLevelDesRow(DataRowBuilder rb) : base(rb) { }
+            public string competenceCapitalizar { get => Get<string>(); set => Set(value); }
+            public string competenceReforzar { get => Get<string>(); set => Set(value); }
+            public string competenceDesarrollar { get => Get<string>(); set => Set(value); }
         }
 
         public class dtSectionsDataTable : TypedTable<dtSectionsRow>
@@ -110,6 +164,8 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
         public class dtSectionsRow : TypedRow
         {
             internal dtSectionsRow(DataRowBuilder rb) : base(rb) { }
+            public bool interpretacion { get => Get<bool>(); set => Set(value); }
+            public bool acciones { get => Get<bool>(); set => Set(value); }
         }
     }
 }

@@ -79,11 +79,11 @@ namespace ZalviTor.Reportes
         private int RequestCompanyId(HttpContext context)
         {
             IIdentity identity = context.User.Identity;
-            // The exact type is compared, so a subclass of ElrerioHelperIdentity does not match
+            // The exact type is compared, so a subclass of PyxoomHelperIdentity does not match
             // and the company id falls back to 0.
-            if (identity.GetType() == typeof(ElrerioHelperIdentity))
+            if (identity.GetType() == typeof(PyxoomHelperIdentity))
             {
-                return ((ElrerioHelperIdentity)identity).CompanyId;
+                return ((PyxoomHelperIdentity)identity).CompanyId;
             }
             return 0;
         }
@@ -92,9 +92,9 @@ namespace ZalviTor.Reportes
         {
             IIdentity identity = context.User.Identity;
             // As with the company id, any other identity type yields a user id of 0.
-            if (identity.GetType() == typeof(ElrerioHelperIdentity))
+            if (identity.GetType() == typeof(PyxoomHelperIdentity))
             {
-                return ((ElrerioHelperIdentity)identity).UserId;
+                return ((PyxoomHelperIdentity)identity).UserId;
             }
             return 0;
         }

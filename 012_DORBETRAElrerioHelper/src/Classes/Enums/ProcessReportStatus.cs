@@ -29,6 +29,11 @@ namespace DORBETRA.Elrerio.Helper.Classes.Enums
         /// <summary>
         /// error
         /// </summary>
-        Error = 6
+        Error = 6,
+        Register = Registered,
+        Process = InProcess,
+        Compiling = 7,
+        Success = Terminated,
+        SP_Stop = 8
     }
 }

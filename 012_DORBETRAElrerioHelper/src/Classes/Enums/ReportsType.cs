@@ -92,6 +92,42 @@ namespace DORBETRA.Elrerio.Helper.Classes.Enums
         /// <summary>
         /// Export competences
         /// </summary>
-        EXCOMP = 21
+        EXCOMP = 21,
+        ACTITUD = 22,
+        Allport = 23,
+        CLE = 24,
+        CLEP = 25,
+        CLIC = 26,
+        CP = 27,
+        CPRES = 28,
+        Comp = 29,
+        CompetenciesREM978 = 30,
+        DDI = 31,
+        DISC = 32,
+        DesPerVer = 33,
+        ENT = 34,
+        IC = 35,
+        IPM = 36,
+        IPM7 = 37,
+        Int = 38,
+        IntegralReport = 39,
+        K = 40,
+        KOSTICK = 41,
+        LIFO = 42,
+        Lifo = 43,
+        M = 44,
+        MAQUSFS = 45,
+        MAQUSFSE = 46,
+        POCaseMasive = 47,
+        PPV = 48,
+        PSP = 49,
+        Performance_Potential = 50,
+        PersonalityValues = 51,
+        TeamPerfIde = 52,
+        VALORES = 53,
+        VPSW = 54,
+        Wis = 55,
+        Wun = 56,
+        taco_motivacion_bassat = 57
     }
 }

@@ -31,6 +31,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// <summary>
         /// TYPE ANWSER MULTIPLE HIERARCHICAL
         /// </summary>
-        MultipleHierarchical = 16
+        MultipleHierarchical = 16,
+        SpatialReasoning = 17
     }
 }

@@ -32,7 +32,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
         /// </summary>
         [Required]
         [StringLength(100)]
-        [DisplayLanguage(nameof(LngTechnicalTests.PersonFullName), typeof(LngTechnicalTests))]
+        [DisplayLanguage(nameof(LngPyxoomHelper.PersonFullName), typeof(LngPyxoomHelper))]
         public string NameFirst { get; set; }
 
         /// <summary>

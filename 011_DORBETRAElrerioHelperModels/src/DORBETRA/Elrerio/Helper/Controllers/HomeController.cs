@@ -82,7 +82,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                     else
                     {
 
-                        ElrerioHelperIdentity ph_identity = SecurityModel.GetUserAccount(usr);
+                        PyxoomHelperIdentity ph_identity = SecurityModel.GetUserAccount(usr);
 
                         FormsAuthentication.SetAuthCookie(ph_identity.Name, false);
 
@@ -226,7 +226,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                         }
                         else if (security.ValidateUserAccount(encryptUser, encryptPass))
                         {   // acceso a la aplicacion => Autenticacion lograda
-                            ElrerioHelperIdentity ph_identity = SecurityModel.GetUserAccount(encryptUser);
+                            PyxoomHelperIdentity ph_identity = SecurityModel.GetUserAccount(encryptUser);
                             // Se comprueba que SQL venga con la leyenda de Expirado del Usuario
                             bool validar = SecurityModel.ValidateUserExpired(ph_identity.UserId);
                             if(validar) // en caso de ser expirado, se envia el mensaje al usuario
@@ -270,7 +270,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                         {
                             if (security.ValidateQueryUser(encryptUser, encryptPass))
                             {
-                                ElrerioHelperIdentity elrerioIdentity = SecurityModel.GetUserAccount(encryptUser);
+                                PyxoomHelperIdentity elrerioIdentity = SecurityModel.GetUserAccount(encryptUser);
                                 Dictionary<string, string> urlToken = ProcessModel.GetToken(elrerioIdentity.UserId); // Url para que abra con el aplicativo
 
                                 UrlMenu urlMenu3 = BaseModel.GetUrls(elrerioIdentity.UserId, elrerioIdentity.LanguageId).FindLast(f => f.title == "Tracking");
@@ -367,7 +367,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         {
             // DESARROLLO
             // Solo para desarrollo internamente, es omitida la validación
-            ElrerioHelperIdentity ph_identity = SecurityModel.GetUserAccount(Encryption.Encrypt(u));
+            PyxoomHelperIdentity ph_identity = SecurityModel.GetUserAccount(Encryption.Encrypt(u));
             FormsAuthentication.SetAuthCookie(u, false);
 
             string userData = Newtonsoft.Json.JsonConvert.SerializeObject(ph_identity);
@@ -391,7 +391,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         // Login temporal
         public ActionResult LoginToken(string token)
         {
-            ElrerioHelperIdentity ph_identity = SecurityModel.GetUserAccount(SecurityModel.GetUserByGuidTemp(token));
+            PyxoomHelperIdentity ph_identity = SecurityModel.GetUserAccount(SecurityModel.GetUserByGuidTemp(token));
             FormsAuthentication.SetAuthCookie(token, false);
 
             string userData = Newtonsoft.Json.JsonConvert.SerializeObject(ph_identity);
@@ -421,7 +421,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
 
         public JsonResult SetLanguage(string lang, int langId)
         {
-            ElrerioHelperIdentity ph_identity = Identity;
+            PyxoomHelperIdentity ph_identity = Identity;
 
 
             Dictionary<string, string> resources = new Dictionary<string, string>();
@@ -440,7 +440,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             if (User.Identity != null && User.Identity.IsAuthenticated && cookie != null)
             {
                 FormsAuthenticationTicket ticket = FormsAuthentication.Decrypt(cookie.Value);
-                ElrerioHelperIdentity ph_identity1 = new ElrerioHelperIdentity(ph_identity.UserName, ph_identity.UserId, ph_identity.CompanyId, ph_identity.Rol, ph_identity.UserName, ph_identity.IsCorporate);
+                PyxoomHelperIdentity ph_identity1 = new PyxoomHelperIdentity(ph_identity.UserName, ph_identity.UserId, ph_identity.CompanyId, ph_identity.Rol, ph_identity.UserName, ph_identity.IsCorporate);
 
                 ph_identity1.LanguageAbbr = lang;
                 ph_identity1.LanguageId = langId;
@@ -500,7 +500,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         public ActionResult AddPersonalInformation(string id)
         {
             ViewBag.BrowserIE = "";
-            EnumLanguage languageIdDefoult = EnumLanguage.Español;
+            EnumLanguage languageIdDefoult = EnumLanguage.SPANISH;
 
             if (string.IsNullOrEmpty(id))
             {
@@ -527,7 +527,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             // advertencia de explorador
             if(safariChar < 0 && chromeChar < 0 && fireFoxChat < 0 && operaChat < 0 && shortUrl.EvidenceReqU)
             {
-                if ((int)EnumLanguage.Inglés == shortUrl.LanguageId)
+                if ((int)EnumLanguage.ENGLISH == shortUrl.LanguageId)
                     ViewBag.BrowserIE = "<br/><br/><br/><br/><br/><br/><center><b>" +
                                             " We recommend using one of the following browsers: <br/><br/>" +
                                             " Google Chrome, " +
@@ -556,15 +556,15 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             // Se guarda la posicion en el nombre de la vacante
             if (shortUrl.JobPositionId > 0)
             {
-                if ((int)EnumLanguage.Inglés == shortUrl.LanguageId)
+                if ((int)EnumLanguage.ENGLISH == shortUrl.LanguageId)
                 {
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US", true);
-                    languageIdDefoult = EnumLanguage.Inglés;
+                    languageIdDefoult = EnumLanguage.ENGLISH;
                     shortUrl.nameU = LngElrerioHelper.Position + ": " + PersonModel.getJobPosition(shortUrl.JobPositionId.Value, (int)languageIdDefoult).nombre;
                 }
                 else
                 {
-                    languageIdDefoult = EnumLanguage.Inglés;
+                    languageIdDefoult = EnumLanguage.ENGLISH;
                     shortUrl.nameU = LngElrerioHelper.Position + ": " + PersonModel.getJobPosition(shortUrl.JobPositionId.Value, (int)languageIdDefoult).nombre;
                 }
 

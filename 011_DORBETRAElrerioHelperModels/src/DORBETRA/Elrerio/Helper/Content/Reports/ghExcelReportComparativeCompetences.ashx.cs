@@ -72,7 +72,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 gv.ShowHeader = false;
                 gv.ShowFooter = true;
 
-                var pi = (ElrerioHelperIdentity)context.User.Identity;
+                var pi = (PyxoomHelperIdentity)context.User.Identity;
                 var crystalReportPresenter = new CrystalReportsPresenter();
                 var modelTracking = new ModelTracking();
 

@@ -135,7 +135,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
             else
             {
                 CrystalReportsPresenter reportPresenter = new CrystalReportsPresenter();
-                ElrerioHelperIdentity userDetails = (ElrerioHelperIdentity)context.User.Identity;
+                PyxoomHelperIdentity userDetails = (PyxoomHelperIdentity)context.User.Identity;
                 // Only the FA and SP roles see the estatus and solidez columns and the status
                 // averages table. Every column offset in the grid handlers depends on this flag.
                 bMuestraTodoMenosUV = new string[] { "FA", "SP" }.ToList().Contains(userDetails.Rol);
