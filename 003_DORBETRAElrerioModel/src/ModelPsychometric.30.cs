@@ -216,9 +216,10 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The sections of a questionnaire that the exam has not answered yet, in their order.
+        /// The sections of a questionnaire that the exam has not answered yet, in their order,
+        /// each with the page (ruta) that shows it.
         /// </summary>
-        private DataTable GetSectionsTest(int questionnaireID, long personTestID)
+        public DataTable GetSectionsTest(int questionnaireID, long personTestID)
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
@@ -239,7 +240,8 @@ namespace DORBETRA.Elrerio.Model
                             scv.seccion_descripcion,
                             scv.instrucciones_largas_texto,
                             scv.instrucciones_cortas_texto,
-                            scv.id_idioma
+                            scv.id_idioma,
+                            ruta = context.Paginas_Web.Where(p => p.id_pagina == scv.id_pagina).Select(p => p.ruta).FirstOrDefault()
                         }).ToList()
                        .Select(s => new
                        {
@@ -254,7 +256,8 @@ namespace DORBETRA.Elrerio.Model
                            seccion_descripcion = Decrypt(s.seccion_descripcion),
                            instrucciones_largas_texto = Decrypt(s.instrucciones_largas_texto),
                            instrucciones_cortas_texto = Decrypt(s.instrucciones_cortas_texto),
-                           s.id_idioma
+                           s.id_idioma,
+                           s.ruta
                        }).AsDataTable();
             }
         }
