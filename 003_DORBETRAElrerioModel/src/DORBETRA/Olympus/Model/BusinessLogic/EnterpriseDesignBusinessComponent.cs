@@ -7,7 +7,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
     /// <summary>
     /// Business component of the enterprise design (tests, their psychometric variables).
     /// </summary>
-    public class EnterpriseDesignBusinessComponent : BaseBusinessComponent
+    public partial class EnterpriseDesignBusinessComponent : BaseBusinessComponent
     {
         /// <summary>
         /// The psychometric variables of a test (id, name, code), in their position order.
