@@ -20,7 +20,8 @@ fi
 mkdir -p "$data" "$sock"
 [ "$(id -u)" = 0 ] && chown postgres: "$data" "$sock" && chmod 700 "$data"
 [ -f "$data/PG_VERSION" ] || as_pg "$bin/initdb" -D "$data" -U postgres --auth=trust -E UTF8 --locale=C.UTF-8 >/dev/null
-if ! as_pg "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1; then
+# A server already answering on the port (this tree's or another's) is used as it is.
+if ! as_pg "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 && ! "$bin/pg_isready" -q -h 127.0.0.1 -p "$port"; then
   as_pg "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k $sock" start >/dev/null
 fi
 psql=("$bin/psql" -h 127.0.0.1 -p "$port" -U postgres -v ON_ERROR_STOP=1 -q)
@@ -31,7 +32,7 @@ if [ -z "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datnam
     "${psql[@]}" -d Elrerio -f "$f" >/dev/null || { "${psql[@]}" -d postgres -c 'DROP DATABASE "Elrerio"'; echo "$f failed" >&2; exit 1; }
   done
 fi
-if [ -f "$run/sqlserver.pid" ] && kill -0 "$(cat "$run/sqlserver.pid")" 2>/dev/null; then exit 0; fi
+(echo > "/dev/tcp/127.0.0.1/$tport") 2>/dev/null && exit 0
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly >/dev/null
 nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll "$tport" \
   "Host=127.0.0.1;Port=$port;Username=postgres;Database=Elrerio;Include Error Detail=true" > "$run/sqlserver.log" 2>&1 &
