@@ -44,3 +44,5 @@ END $$;
 UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype;
 CREATE OR REPLACE FUNCTION public.serverproperty(p text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
   SELECT CASE lower(p) WHEN 'engineedition' THEN '3' WHEN 'productversion' THEN '11.0.3000.0' WHEN 'edition' THEN 'Enterprise Edition' END $$;
+CREATE OR REPLACE FUNCTION public.stuff(s text, st integer, n integer, r text) RETURNS text LANGUAGE sql IMMUTABLE AS
+  'SELECT overlay(s placing r from st for n)';

@@ -25,6 +25,10 @@ class Translator
         ["ISNULL"] = "coalesce", ["LEN"] = "length", ["NEWID"] = "gen_random_uuid", ["DATALENGTH"] = "octet_length",
         ["REPLICATE"] = "repeat", ["COUNT_BIG"] = "count", ["SYSDATETIME"] = "getdate", ["CEILING"] = "ceil" };
 
+    static readonly Dictionary<string, string> Styles = new() {
+        ["101"] = "MM/DD/YYYY", ["103"] = "DD/MM/YYYY", ["102"] = "YYYY.MM.DD", ["104"] = "DD.MM.YYYY", ["105"] = "DD-MM-YYYY",
+        ["108"] = "HH24:MI:SS", ["112"] = "YYYYMMDD", ["120"] = "YYYY-MM-DD HH24:MI:SS", ["121"] = "YYYY-MM-DD HH24:MI:SS.MS" };
+
     public static List<Tok> Tokenize(string sql)
     {
         var l = new List<Tok>();
@@ -158,7 +162,10 @@ class Translator
                     for (; comma < close; comma++) { if (t[comma].S == "(") d++; if (t[comma].S == ")") d--; if (d == 0 && t[comma].S == ",") break; }
                     int exprEnd = comma + 1, d2 = 0;
                     for (; exprEnd < close; exprEnd++) { if (t[exprEnd].S == "(") d2++; if (t[exprEnd].S == ")") d2--; if (d2 == 0 && t[exprEnd].S == ",") break; }
-                    Put("CAST(" + Emit(comma + 1, exprEnd) + " AS " + PgType(i + 2, comma) + ")");
+                    string type = PgType(i + 2, comma), expr = Emit(comma + 1, exprEnd);
+                    if (exprEnd < close && Styles.TryGetValue(t[exprEnd + 1].S, out var fmt))   // date styles of CONVERT
+                        Put(type == "timestamp" || type == "date" ? $"CAST(to_timestamp({expr}, '{fmt}') AS {type})" : $"CAST(to_char({expr}, '{fmt}') AS {type})");
+                    else Put("CAST(" + expr + " AS " + type + ")");
                     i = close;
                 }
                 else if (U == "CAST")
