@@ -19,7 +19,8 @@ class Translator
         "SELECT","FROM","WHERE","AND","OR","NOT","NULL","IS","IN","LIKE","BETWEEN","EXISTS","AS","ON","JOIN","INNER","LEFT","RIGHT",
         "FULL","OUTER","CROSS","APPLY","ORDER","BY","GROUP","HAVING","ASC","DESC","DISTINCT","TOP","PERCENT","UNION","ALL","EXCEPT",
         "INTERSECT","INSERT","INTO","VALUES","UPDATE","SET","DELETE","CASE","WHEN","THEN","ELSE","END","OVER","PARTITION","OFFSET",
-        "ROWS","ROW","FETCH","NEXT","FIRST","ONLY","ESCAPE","WITH","COLLATE","DEFAULT","TRUE","FALSE","ANY","SOME","LATERAL","LIMIT" };
+        "ROWS","ROW","FETCH","NEXT","FIRST","ONLY","ESCAPE","WITH","COLLATE","DEFAULT","TRUE","FALSE","ANY","SOME","LATERAL","LIMIT",
+        "CURRENT_TIMESTAMP","CURRENT_USER","UNBOUNDED","PRECEDING","FOLLOWING","CURRENT","RANGE" };
 
     static readonly Dictionary<string, string> Functions = new(StringComparer.OrdinalIgnoreCase) {
         ["ISNULL"] = "coalesce", ["LEN"] = "length", ["NEWID"] = "gen_random_uuid", ["DATALENGTH"] = "octet_length",
@@ -188,6 +189,7 @@ class Translator
                 else Put(Functions.TryGetValue(U, out var f) ? f : U.ToLowerInvariant());
             }
             else if (k.T == 'i' && (U == "INSERT" || U == "DELETE") && i + 1 < to && !t[i + 1].Is(U == "INSERT" ? "INTO" : "FROM")) Put(U + (U == "INSERT" ? " INTO" : " FROM"));
+            else if (k.T == 'i' && U == "COLLATE") i++;   // collations stay SQL Server's
             else if (k.T == 'i' && U == "LIKE") Put("ILIKE");   // SQL Server's collation compares without case
             else if (k.T == 'i' && !Keywords.Contains(k.S)) Put('"' + k.S + '"');
             else Put(k.S);
