@@ -52,76 +52,118 @@ class Session
         return b;
     }
 
+    // MARS: after login the client wraps each TDS packet in an SMP header (session id, sequence, window) and may run sessions side by side.
+    bool mars, marsOn;
+    class Smp { public uint Seq, Recv, Window = 4; public MemoryStream Msg; public int Status = -1; }
+    readonly Dictionary<int, Smp> sessions = new();
+
     public void Run()
     {
         try
         {
             while (true)
             {
-                var m = new MemoryStream();
-                byte[] h; int status = -1;
-                do
-                {
-                    if ((h = ReadN(8)) == null) return;
-                    if (status < 0) status = h[1];
-                    m.Write(ReadN((h[2] << 8 | h[3]) - 8));
-                } while ((h[1] & 1) == 0);
-                var d = m.ToArray();
-                w = new W(); lastDone = -1;
-                if ((status & 0x18) != 0 && pg != null)
-                {
-                    if (tranCount > 0) Pg("ROLLBACK");
-                    tranCount = 0;
-                    w.B(0xE3); w.U16(3); w.B(18); w.B(0); w.B(0);
-                }
-                try
-                {
-                    switch (h[0])
-                    {
-                        case 0x12: PreLogin(); break;
-                        case 0x10: Login(d); break;
-                        case 0x01: { var r = new R(d); r.SkipAllHeaders(); Batch(Encoding.Unicode.GetString(d, r.P, d.Length - r.P), null, false); break; }
-                        case 0x03: Rpc(d); break;
-                        case 0x0E: Tm(d); break;
-                        case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
-                        default: throw new TsqlException(50000, $"packet type {h[0]} not supported by the stand-in");
-                    }
-                    if (lastDone >= 0) { var b = w.S.GetBuffer(); b[lastDone] &= 0xFE; }
-                }
-                catch (Exception e)
-                {
-                    var pe = e as PostgresException;
-                    int number = e is TsqlException te ? te.Number : pe?.SqlState switch
-                    {
-                        "23505" => 2627, "23503" => 547, "23502" => 515, "42P01" => 208, "42703" => 207, "42883" => 2812, "22012" => 8134, _ => 50000
-                    };
-                    Console.Error.WriteLine($"error {number}: {e.Message}");
-                    w.Error(number, pe?.MessageText ?? e.Message);
-                    w.Done(h[0] == 0x03 ? 0xFE : 0xFD, 0x02, 0, 0);
-                }
-                Send(w.S.ToArray());
+                if (!marsOn) { var h = ReadN(8); if (h == null) return; OnPacket(0, h, ReadN((h[2] << 8 | h[3]) - 8)); }
+                else if (!ReadSmp()) return;
             }
         }
         catch (IOException) { }
         finally { pg?.Dispose(); tcp.Close(); }
     }
 
-    void Send(byte[] d, int type = 4)
+    // Reads one SMP packet: window updates, new and ended sessions, or a TDS packet to handle.
+    bool ReadSmp()
+    {
+        var h = ReadN(16);
+        if (h == null) return false;
+        int sid = BitConverter.ToUInt16(h, 2);
+        var body = ReadN(BitConverter.ToInt32(h, 4) - 16);
+        if (!sessions.TryGetValue(sid, out var ss)) sessions[sid] = ss = new Smp();
+        ss.Window = Math.Max(ss.Window, BitConverter.ToUInt32(h, 12));
+        if ((h[1] & 4) != 0) sessions.Remove(sid);
+        if ((h[1] & 8) == 0) return true;
+        ss.Recv = BitConverter.ToUInt32(h, 8);
+        SmpWrite(2, sid, ss, Array.Empty<byte>());
+        OnPacket(sid, body[..8], body[8..]);
+        return true;
+    }
+
+    void SmpWrite(int flags, int sid, Smp ss, byte[] packet)
+    {
+        var h = new W();
+        h.B(0x53); h.B(flags); h.U16(sid); h.I32(16 + packet.Length); h.U32(flags == 8 ? ++ss.Seq : ss.Seq); h.U32(ss.Recv + 4);
+        h.Bytes(packet);
+        ns.Write(h.S.ToArray());
+    }
+
+    void OnPacket(int sid, byte[] h, byte[] body)
+    {
+        if (!sessions.TryGetValue(sid, out var ss)) sessions[sid] = ss = new Smp();
+        ss.Msg ??= new MemoryStream();
+        if (ss.Status < 0) ss.Status = h[1];
+        ss.Msg.Write(body);
+        if ((h[1] & 1) == 0) return;
+        var d = ss.Msg.ToArray(); int status = ss.Status;
+        ss.Msg = null; ss.Status = -1;
+        w = new W(); lastDone = -1;
+        if ((status & 0x18) != 0 && pg != null)
+        {
+            if (tranCount > 0) Pg("ROLLBACK");
+            tranCount = 0;
+            w.B(0xE3); w.U16(3); w.B(18); w.B(0); w.B(0);
+        }
+        try
+        {
+            switch (h[0])
+            {
+                case 0x12: PreLogin(d); break;
+                case 0x10: Login(d); break;
+                case 0x01: { var r = new R(d); r.SkipAllHeaders(); Batch(Encoding.Unicode.GetString(d, r.P, d.Length - r.P), null, false); break; }
+                case 0x03: Rpc(d); break;
+                case 0x0E: Tm(d); break;
+                case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
+                default: throw new TsqlException(50000, $"packet type {h[0]} not supported by the stand-in");
+            }
+            if (lastDone >= 0) { var b = w.S.GetBuffer(); b[lastDone] &= 0xFE; }
+        }
+        catch (Exception e)
+        {
+            var pe = e as PostgresException;
+            int number = e is TsqlException te ? te.Number : pe?.SqlState switch
+            {
+                "23505" => 2627, "23503" => 547, "23502" => 515, "42P01" => 208, "42703" => 207, "42883" => 2812, "22012" => 8134, _ => 50000
+            };
+            Console.Error.WriteLine($"error {number}: {e.Message}");
+            w.Error(number, pe?.MessageText ?? e.Message);
+            w.Done(h[0] == 0x03 ? 0xFE : 0xFD, 0x02, 0, 0);
+        }
+        Send(sid, w.S.ToArray());
+        if (h[0] == 0x10 && mars) marsOn = true;
+    }
+
+    void Send(int sid, byte[] d)
     {
         int off = 0; byte id = 1;
         do
         {
             int n = Math.Min(4088, d.Length - off);
-            ns.Write(new byte[] { (byte)type, (byte)(off + n >= d.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, id++, 0 });
-            ns.Write(d, off, n);
+            var packet = new byte[n + 8];
+            new byte[] { 4, (byte)(off + n >= d.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, id++, 0 }.CopyTo(packet, 0);
+            Array.Copy(d, off, packet, 8, n);
             off += n;
+            if (!marsOn) { ns.Write(packet); continue; }
+            var ss = sessions[sid];
+            while (ss.Seq + 1 > ss.Window) if (!ReadSmp()) throw new IOException();   // wait for the client's window; serve other sessions meanwhile
+            SmpWrite(8, sid, ss, packet);
         } while (off < d.Length);
     }
 
-    void PreLogin()
+    void PreLogin(byte[] d)
     {
+        for (int p = 0; d[p] != 0xFF; p += 5)
+            if (d[p] == 4 && d[p + 4] > 0) mars = d[d[p + 1] << 8 | d[p + 2]] != 0;
         // VERSION, ENCRYPTION (not supported), INSTOPT, MARS; then the terminator.
-        byte[][] data = { new byte[] { 11, 0, 0x0B, 0xB8, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, new byte[] { 0 } };
+        byte[][] data = { new byte[] { 11, 0, 0x0B, 0xB8, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, new byte[] { (byte)(mars ? 1 : 0) } };
         byte[] ids = { 0, 1, 2, 4 };
         int off = ids.Length * 5 + 1;
         for (int i = 0; i < ids.Length; i++) { w.B(ids[i]); w.B(off >> 8); w.B(off); w.B(0); w.B(data[i].Length); off += data[i].Length; }

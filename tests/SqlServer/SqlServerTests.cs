@@ -77,7 +77,7 @@ namespace Tests.SqlServer
     public class EfContext : DbContext
     {
         static EfContext() { Database.SetInitializer<EfContext>(null); }
-        public EfContext() : base(new SqlConnection(SqlServerFixture.Cs), true) { }
+        public EfContext() : base(new SqlConnection(SqlServerFixture.Cs + ";MultipleActiveResultSets=True"), true) { }
         public DbSet<EfItem> Items { get; set; }
     }
 
