@@ -131,7 +131,8 @@ class Session
             var pe = e as PostgresException;
             int number = e is TsqlException te ? te.Number : pe?.SqlState switch
             {
-                "23505" => 2627, "23503" => 547, "23502" => 515, "42P01" => 208, "42703" => 207, "42883" => 2812, "22012" => 8134, _ => 50000
+                "23505" => 2627, "23503" or "23514" => 547, "23502" => 515, "42P01" => 208, "42703" => 207, "42883" => 2812, "22012" => 8134,
+                "42601" => 102, "22P02" => 245, "22001" => 8152, "40P01" => 1205, _ => 50000
             };
             Console.Error.WriteLine($"error {number}: {e.Message}");
             w.Error(number, pe?.MessageText ?? e.Message);

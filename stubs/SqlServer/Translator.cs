@@ -69,7 +69,7 @@ class Translator
             case "SELECT":
                 if (prev.S == "(" || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT")) return false;
                 if (first == "INSERT") return cur.Any(x => x.Is("VALUES") || x.Is("SELECT"));
-                if (first == "WITH") return cur.Any(x => x.Is("SELECT"));
+                if (first == "WITH") return false;
                 return true;
         }
         return false;
