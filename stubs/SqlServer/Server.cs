@@ -134,7 +134,7 @@ class Session
                 "23505" => 2627, "23503" or "23514" => 547, "23502" => 515, "42P01" => 208, "42703" => 207, "42883" => 2812, "22012" => 8134,
                 "42601" => 102, "22P02" => 245, "22001" => 8152, "40P01" => 1205, _ => 50000
             };
-            Console.Error.WriteLine($"error {number}: {e.Message}");
+            Console.Error.WriteLine($"error {number}: {(e is PostgresException || e is TsqlException ? e.Message : e.ToString())}");
             w.Error(number, pe?.MessageText ?? e.Message);
             w.Done(h[0] == 0x03 ? 0xFE : 0xFD, 0x02, 0, 0);
         }
@@ -229,8 +229,8 @@ class Session
                 Begin(iso switch { 1 => " ISOLATION LEVEL READ UNCOMMITTED", 2 => " ISOLATION LEVEL READ COMMITTED", 3 => " ISOLATION LEVEL REPEATABLE READ",
                     4 => " ISOLATION LEVEL SERIALIZABLE", 5 => " ISOLATION LEVEL REPEATABLE READ", _ => "" });
                 break;
-            case 7: case 8: End(type == 7, r.P < d.Length ? r.BVar() : ""); break;
-            case 9: Save(r.BVar()); break;
+            case 7: case 8: End(type == 7, r.P < d.Length ? Encoding.Unicode.GetString(r.Bytes(r.B())) : ""); break;   // names: byte counts
+            case 9: Save(Encoding.Unicode.GetString(r.Bytes(r.B()))); break;
             default: throw new TsqlException(50000, $"transaction request {type} not supported by the stand-in");
         }
         w.Done(0xFD, 0, 0, 0);
