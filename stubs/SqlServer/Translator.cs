@@ -63,8 +63,7 @@ class Translator
         switch (t.U)
         {
             case "INSERT": case "DELETE": case "DECLARE": case "EXEC": case "EXECUTE": case "IF": case "PRINT": case "RETURN": case "USE":
-            case "UPDATE": return true;
-            case "BEGIN": case "COMMIT": case "ROLLBACK": case "SAVE": return first != "BEGIN" && first != "END";
+            case "UPDATE": case "BEGIN": case "COMMIT": case "ROLLBACK": case "SAVE": return true;
             case "SET": return first != "UPDATE" || prev.Is("SET");
             case "SELECT":
                 if (prev.S == "(" || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT")) return false;
