@@ -25,12 +25,19 @@ if ! as_pg "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 && ! "$bin/pg_isready
   as_pg "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k $sock" start >/dev/null
 fi
 psql=("$bin/psql" -h 127.0.0.1 -p "$port" -U postgres -v ON_ERROR_STOP=1 -q)
-if [ -z "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = 'Elrerio'")" ]; then
-  "${psql[@]}" -d postgres -c 'CREATE DATABASE "Elrerio"'
-  for f in db/*.sql; do
+# The database is made anew when it is missing or db/*.sql changed since it was loaded.
+sum=$( (cat db/*.sql 2>/dev/null || true) | md5sum | cut -c1-32)
+if [ -z "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = 'Elrerio'")" ] || [ "$(cat "$pgdir/db.md5" 2>/dev/null)" != "$sum" ]; then
+  "${psql[@]}" -d postgres -c 'DROP DATABASE IF EXISTS "Elrerio" WITH (FORCE)' -c 'CREATE DATABASE "Elrerio"'
+  for f in db/*.sql stubs/SqlServer/Init.sql; do
     [ -f "$f" ] || continue
     "${psql[@]}" -d Elrerio -f "$f" >/dev/null || { "${psql[@]}" -d postgres -c 'DROP DATABASE "Elrerio"'; echo "$f failed" >&2; exit 1; }
   done
+  echo "$sum" > "$pgdir/db.md5"
+  # this tree's stand-in held connections to the old database: start it anew
+  if [ -f "$run/sqlserver.pid" ] && kill "$(cat "$run/sqlserver.pid")" 2>/dev/null; then
+    while kill -0 "$(cat "$run/sqlserver.pid")" 2>/dev/null; do sleep 0.2; done
+  fi
 fi
 (echo > "/dev/tcp/127.0.0.1/$tport") 2>/dev/null && exit 0
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly >/dev/null
