@@ -4,12 +4,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
-using DORBETRA.Elrerio.Helper.Classes.Procedures;
 #endregion
 
 namespace DORBETRA.Elrerio.Helper.Models
 {
-    public class ProcessModel : BaseModel
+    public partial class ProcessModel : BaseModel
     {
         /// <summary>
         /// Rebuilds the test list for a redone process and saves each test either as a retake or as
