@@ -97,6 +97,9 @@ class Translator
 
     public string Run() => Emit(0, t.Count);
 
+    // PostgreSQL's information_schema has the same views with lower-case names.
+    bool infoSchema => t.Any(x => x.S.Trim('[', ']').Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase));
+
     bool IsFunction(int i) => i + 1 < t.Count && t[i + 1].S == "(" && (i == 0 || (t[i - 1].S != "." && !t[i - 1].Is("INTO") && !t[i - 1].Is("FROM")
         && !t[i - 1].Is("JOIN") && !t[i - 1].Is("UPDATE") && !t[i - 1].Is("EXEC") && !t[i - 1].Is("EXECUTE")));
 
@@ -118,6 +121,7 @@ class Translator
             if (k.S == ")" && open.Count > 0) open.Pop();
             if (k.T == 's') Put(k.S.StartsWith("N") ? k.S[1..] : k.S);
             else if (k.T == 'x') Put("'\\x" + k.S[2..] + "'::bytea");
+            else if ((k.T == 'b' || k.T == 'i') && infoSchema && Regex.IsMatch(k.S, @"^\[?[A-Z_]+\]?$")) Put(k.S.Trim('[', ']').ToLowerInvariant());
             else if (k.T == 'b') Put('"' + k.S[1..^1].Replace("]]", "]").Replace("\"", "\"\"") + '"');
             else if (k.T == 'v')
             {
