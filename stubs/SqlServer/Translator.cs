@@ -19,11 +19,16 @@ class Translator
         "SELECT","FROM","WHERE","AND","OR","NOT","NULL","IS","IN","LIKE","BETWEEN","EXISTS","AS","ON","JOIN","INNER","LEFT","RIGHT",
         "FULL","OUTER","CROSS","APPLY","ORDER","BY","GROUP","HAVING","ASC","DESC","DISTINCT","TOP","PERCENT","UNION","ALL","EXCEPT",
         "INTERSECT","INSERT","INTO","VALUES","UPDATE","SET","DELETE","CASE","WHEN","THEN","ELSE","END","OVER","PARTITION","OFFSET",
-        "ROWS","ROW","FETCH","NEXT","FIRST","ONLY","ESCAPE","WITH","COLLATE","DEFAULT","TRUE","FALSE","ANY","SOME","LATERAL","LIMIT" };
+        "ROWS","ROW","FETCH","NEXT","FIRST","ONLY","ESCAPE","WITH","COLLATE","DEFAULT","TRUE","FALSE","ANY","SOME","LATERAL","LIMIT",
+        "CURRENT_TIMESTAMP","CURRENT_USER","UNBOUNDED","PRECEDING","FOLLOWING","CURRENT","RANGE" };
 
     static readonly Dictionary<string, string> Functions = new(StringComparer.OrdinalIgnoreCase) {
         ["ISNULL"] = "coalesce", ["LEN"] = "length", ["NEWID"] = "gen_random_uuid", ["DATALENGTH"] = "octet_length",
         ["REPLICATE"] = "repeat", ["COUNT_BIG"] = "count", ["SYSDATETIME"] = "getdate", ["CEILING"] = "ceil" };
+
+    static readonly Dictionary<string, string> Styles = new() {
+        ["101"] = "MM/DD/YYYY", ["103"] = "DD/MM/YYYY", ["102"] = "YYYY.MM.DD", ["104"] = "DD.MM.YYYY", ["105"] = "DD-MM-YYYY",
+        ["108"] = "HH24:MI:SS", ["112"] = "YYYYMMDD", ["120"] = "YYYY-MM-DD HH24:MI:SS", ["121"] = "YYYY-MM-DD HH24:MI:SS.MS" };
 
     public static List<Tok> Tokenize(string sql)
     {
@@ -58,13 +63,12 @@ class Translator
         switch (t.U)
         {
             case "INSERT": case "DELETE": case "DECLARE": case "EXEC": case "EXECUTE": case "IF": case "PRINT": case "RETURN": case "USE":
-            case "UPDATE": return true;
-            case "BEGIN": case "COMMIT": case "ROLLBACK": case "SAVE": return first != "BEGIN" && first != "END";
+            case "UPDATE": case "BEGIN": case "COMMIT": case "ROLLBACK": case "SAVE": return true;
             case "SET": return first != "UPDATE" || prev.Is("SET");
             case "SELECT":
                 if (prev.S == "(" || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT")) return false;
                 if (first == "INSERT") return cur.Any(x => x.Is("VALUES") || x.Is("SELECT"));
-                if (first == "WITH") return cur.Any(x => x.Is("SELECT"));
+                if (first == "WITH") return false;
                 return true;
         }
         return false;
@@ -93,6 +97,9 @@ class Translator
 
     public string Run() => Emit(0, t.Count);
 
+    // PostgreSQL's information_schema has the same views with lower-case names.
+    bool infoSchema => t.Any(x => x.S.Trim('[', ']').Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase));
+
     bool IsFunction(int i) => i + 1 < t.Count && t[i + 1].S == "(" && (i == 0 || (t[i - 1].S != "." && !t[i - 1].Is("INTO") && !t[i - 1].Is("FROM")
         && !t[i - 1].Is("JOIN") && !t[i - 1].Is("UPDATE") && !t[i - 1].Is("EXEC") && !t[i - 1].Is("EXECUTE")));
 
@@ -114,6 +121,7 @@ class Translator
             if (k.S == ")" && open.Count > 0) open.Pop();
             if (k.T == 's') Put(k.S.StartsWith("N") ? k.S[1..] : k.S);
             else if (k.T == 'x') Put("'\\x" + k.S[2..] + "'::bytea");
+            else if ((k.T == 'b' || k.T == 'i') && infoSchema && Regex.IsMatch(k.S, @"^\[?[A-Z_]+\]?$")) Put(k.S.Trim('[', ']').ToLowerInvariant());
             else if (k.T == 'b') Put('"' + k.S[1..^1].Replace("]]", "]").Replace("\"", "\"\"") + '"');
             else if (k.T == 'v')
             {
@@ -158,7 +166,10 @@ class Translator
                     for (; comma < close; comma++) { if (t[comma].S == "(") d++; if (t[comma].S == ")") d--; if (d == 0 && t[comma].S == ",") break; }
                     int exprEnd = comma + 1, d2 = 0;
                     for (; exprEnd < close; exprEnd++) { if (t[exprEnd].S == "(") d2++; if (t[exprEnd].S == ")") d2--; if (d2 == 0 && t[exprEnd].S == ",") break; }
-                    Put("CAST(" + Emit(comma + 1, exprEnd) + " AS " + PgType(i + 2, comma) + ")");
+                    string type = PgType(i + 2, comma), expr = Emit(comma + 1, exprEnd);
+                    if (exprEnd < close && Styles.TryGetValue(t[exprEnd + 1].S, out var fmt))   // date styles of CONVERT
+                        Put(type == "timestamp" || type == "date" ? $"CAST(to_timestamp({expr}, '{fmt}') AS {type})" : $"CAST(to_char({expr}, '{fmt}') AS {type})");
+                    else Put("CAST(" + expr + " AS " + type + ")");
                     i = close;
                 }
                 else if (U == "CAST")
@@ -181,6 +192,7 @@ class Translator
                 else Put(Functions.TryGetValue(U, out var f) ? f : U.ToLowerInvariant());
             }
             else if (k.T == 'i' && (U == "INSERT" || U == "DELETE") && i + 1 < to && !t[i + 1].Is(U == "INSERT" ? "INTO" : "FROM")) Put(U + (U == "INSERT" ? " INTO" : " FROM"));
+            else if (k.T == 'i' && U == "COLLATE") i++;   // collations stay SQL Server's
             else if (k.T == 'i' && U == "LIKE") Put("ILIKE");   // SQL Server's collation compares without case
             else if (k.T == 'i' && !Keywords.Contains(k.S)) Put('"' + k.S + '"');
             else Put(k.S);
