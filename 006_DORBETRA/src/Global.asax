@@ -1,0 +1,1 @@
+<%@ Application Inherits="ZalviTor.Global" Language="C#" %>
