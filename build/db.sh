@@ -27,7 +27,9 @@ fi
 psql=("$bin/psql" -h 127.0.0.1 -p "$port" -U postgres -v ON_ERROR_STOP=1 -q)
 # The database is made anew when it is missing or db/*.sql changed since it was loaded.
 sum=$( (cat db/*.sql 2>/dev/null || true) | md5sum | cut -c1-32)
-if [ -z "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = 'Elrerio'")" ] || [ "$(cat "$pgdir/db.md5" 2>/dev/null)" != "$sum" ]; then
+# (another tree's server, found answering on the port, keeps its database as it is).
+own=0; as_pg "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 && own=1
+if [ -z "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = 'Elrerio'")" ] || { [ $own = 1 ] && [ "$(cat "$pgdir/db.md5" 2>/dev/null)" != "$sum" ]; }; then
   "${psql[@]}" -d postgres -c 'DROP DATABASE IF EXISTS "Elrerio" WITH (FORCE)' -c 'CREATE DATABASE "Elrerio"'
   for f in db/*.sql stubs/SqlServer/Init.sql; do
     [ -f "$f" ] || continue
