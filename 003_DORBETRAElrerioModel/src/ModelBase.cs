@@ -18,7 +18,7 @@ using System.Data;
 
 namespace DORBETRA.Elrerio.Model
 {
-    public class ModelBase
+    public partial class ModelBase
     {
         /// <summary>
         /// Represents person status.
