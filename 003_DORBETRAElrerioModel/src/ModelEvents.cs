@@ -15,7 +15,7 @@ namespace DORBETRA.Elrerio.Model
     /// Each method opens and disposes its own data context, so the entities it returns are no
     /// longer tracked.
     /// </summary>
-    public class ModelEvents: ModelBase
+    public partial class ModelEvents: ModelBase
     {
         /// <summary>
         /// Metodo para obtener un evento(vacante) por su ID.
