@@ -62,7 +62,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         }
         private void GetOrganizationalLevel()
         {
-            DataTable dtOrgLevel = objBussinesComponent.GetOrganizationalsLevels(objView.SelectedCompanies);
+            DataTable dtOrgLevel = objBussinesComponent.GetOrganizationalsLevels(objView.SelectedCompanies, false);
             objView.OrganizationLevelBind(dtOrgLevel);
         }
         private void BindListCompetence()

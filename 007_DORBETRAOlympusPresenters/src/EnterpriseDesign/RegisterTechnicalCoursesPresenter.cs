@@ -45,7 +45,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         {
             // With ShowGenerics false the filter passes true; otherwise null, which does not
             // filter on that argument.
-            objView.JobPositionsComboBind(objModel.GetJobPositionsDDL(objView.CurrentCompanyConfiguration.CompanyIdCalculate, null, null, objView.ShowGenerics == false ? true : (bool?)null, false));
+            objView.JobPositionsComboBind(objModel.GetJobPositionsDDL(objView.CurrentCompanyConfiguration.CompanyIdCalculate, null, null, objView.ShowGenerics == false ? true : (bool?)null, false, null));
         }
 
         private void GetTechnicalCourses()
