@@ -30,6 +30,17 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
+        /// The competences of one type switched on in the company's model.
+        /// </summary>
+        public DataTable GetActiveCompetencesbyType(int companyID, int typeID)
+        {
+            DataTable competences = GetModelCompetencesByType(companyID, typeID);
+            foreach (DataRow row in competences.Select("bit_activa IS NULL OR bit_activa = false"))
+                competences.Rows.Remove(row);
+            return competences;
+        }
+
+        /// <summary>
         /// Switches a competence of a model on or off.
         /// </summary>
         public void CompetenceUpdateStatus(int modelID, int competenceID)
