@@ -33,7 +33,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                     GroupSize = e.p.columnas_por_renglon ?? 0,
                     TestAbbreviation = e.p.abreviatura,
                     TestName = GetText(context, e.p.id_texto_nombre, languageId) ?? e.p.nombre,
-                    TestInstructions = GetText(context, isDemo ? e.p.id_instrucciones_largas : e.p.id_instrucciones_cortas, languageId),
+                    TestInstructions = GetText(context, isDemo ? e.p.id_instrucciones_largas : e.p.id_instrucciones_cortas, languageId) ?? string.Empty,
                 };
 
                 if (tq.Active && !tq.Completed && !tq.Calculated)
