@@ -68,13 +68,14 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models
         }
 
         /// <summary>
-        /// Folder where the results of a closed process are written as CSV; empty or "false" turns it off.
+        /// Folder where the results of a closed process are written as CSV: the setting DIR_CSV, stored
+        /// encrypted as the main site keeps it; "false" turns it off.
         /// </summary>
         protected string DirProcessCSV
         {
             get
             {
-                return GetAppSett("DirProcessCSV");
+                return Encryption.Decrypt(GetAppSett("DIR_CSV"));
             }
         }
 
