@@ -258,5 +258,32 @@ namespace DORBETRA.Elrerio.Model
                        }).AsDataTable();
             }
         }
+            /// <summary>
+        /// Gives a person process the tests of its job position (those of the position's
+        /// psychometric configuration, or else those of its level) and the extra tests. With
+        /// retaked, a test the person already completed in another process is reused.
+        /// </summary>
+        public void ProgramJobPositionTests(int companyID, int personID, int personProcessID, Puesto jobPosition, IEnumerable<int> extraTests, bool retaked, bool useCleaverOperative)
+        {
+            List<int> tests = GetConfigPsiPuestoByIdPuesto(jobPosition.id_puesto).Rows.Count == 0
+                ? GetTestsListByLevelTrack(companyID, jobPosition.id_nivel_organizacional ?? 0)
+                : GetTestsListByPosition(companyID, jobPosition.id_puesto);
+            System.Collections.ArrayList configuration = new System.Collections.ArrayList();
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                foreach (int test in tests.Union(extraTests ?? new int[0]))
+                {
+                    long? done = !retaked ? null : (from PP in context.Persona_Proceso
+                                                    join PPE in context.Persona_Proceso_Examen on PP.id_persona_proceso equals PPE.id_persona_proceso
+                                                    join EP in context.Examen_persona on PPE.id_examen_persona equals EP.id_examen_persona
+                                                    join C in context.Cuestionario on EP.id_cuestionario equals C.id_cuestionario
+                                                    where PP.id_persona == personID && PP.id_persona_proceso != personProcessID && C.id_prueba == test && EP.completada == true
+                                                    orderby EP.fecha_contestado descending
+                                                    select (long?)EP.id_examen_persona).FirstOrDefault();
+                    configuration.Add(new ConfigExamenPersona { TestID = test, InteractiveMode = true, Active = true, Retaked = done != null, RetakedExamID = (int?)done });
+                }
+            }
+            SavePsychometricTest(new[] { personProcessID }, configuration, useCleaverOperative, companyID, false);
+        }
     }
 }

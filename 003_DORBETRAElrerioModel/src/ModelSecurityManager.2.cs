@@ -35,9 +35,9 @@ namespace DORBETRA.Elrerio.Model
                     int partialUsers = 0;
                     int subcriptionUsers = 0;
 
-                    fullUsers = haspApiService.GetHaspActiveUsers(Usuario.FullUser);
-                    partialUsers = haspApiService.GetHaspActiveUsers(Usuario.PartialUser);
-                    subcriptionUsers = haspApiService.GetHaspActiveUsers(Usuario.SubscriptionUser);
+                    fullUsers = haspApiService.GetHaspActiveUsers(Usuario.FA);
+                    partialUsers = haspApiService.GetHaspActiveUsers(Usuario.SP);
+                    subcriptionUsers = haspApiService.GetHaspActiveUsers(Usuario.CN);
 
 
                     // The order is full, partial, subscription, and callers split on the commas,

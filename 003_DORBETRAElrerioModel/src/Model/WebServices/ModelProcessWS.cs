@@ -282,7 +282,7 @@ namespace Model.WebServices
         /// </summary>
         /// <param name="context">Contexto de a la BD</param>
         /// <param name="person">Datos de la persona</param>
-        private void UpdPersonHistory(PyxoomDataContext context, Persona person)
+        internal void UpdPersonHistory(PyxoomDataContext context, Persona person)
         {
             //Revisamos si ya existe un registro activo
             Historia_Persona hperson = context.Historia_Persona.SingleOrDefault(h => h.id_persona == person.id_persona && h.fin_historico == MaxDate);
@@ -377,7 +377,7 @@ namespace Model.WebServices
         /// </summary>
         /// <param name="context">Contexto de a la BD</param>
         /// <param name="pp">Datos de la persona proceso</param>
-        private void UpdatePersonProcessHistory(PyxoomDataContext context, Persona_Proceso pp)
+        internal void UpdatePersonProcessHistory(PyxoomDataContext context, Persona_Proceso pp)
         {
             //Revisamos si ya existe un registro activo
             Historia_Persona_Proceso hpp = context.Historia_Persona_Proceso.SingleOrDefault(h => h.id_persona_proceso == pp.id_persona_proceso && h.fin_historico == MaxDate);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DORBETRA.Elrerio.Model;
@@ -24,6 +25,17 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
                     dt.Rows.Add(v.id_var_psicometrica, v.nombre, v.codigo);
             }
             return dt;
+        }
+    
+        /// <summary>
+        /// Interview competence results of the given person processes for the Excel export (one
+        /// row per person and competence, with the person's name in "nombre").
+        /// </summary>
+        public DataTable GetExcelProfileEntrevista(List<int> personProcessIds)
+        {
+            ResetParameters();
+            AddParameter("ID_PERSONA_PROCESO", string.Join(",", personProcessIds));
+            return GetData("Personas_Informe_PerfilEntrevista_SP");
         }
     }
 }
