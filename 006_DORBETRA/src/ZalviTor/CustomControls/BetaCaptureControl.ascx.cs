@@ -4,12 +4,8 @@ using System.Text;
 using MultiLanguage.Utils;
 using DORBETRA.Olympus.Application.Resources.UIControls;
 using DORBETRA.Olympus.Application.Utils;
-using DORBETRA.Olympus.Domain.Entities.ReportEntities.PsychometricTest;
-using DORBETRA.Olympus.Domain.Entities.SecurityEntities.UserManagement;
-using DORBETRA.Olympus.Domain.Enumerations;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
-using DORBETRA.Security.Manager.Entities.Authentication;
 
 namespace ZalviTor.CustomControls
 {
@@ -136,7 +132,7 @@ namespace ZalviTor.CustomControls
         /// </summary>
         public int SectionPosition
         {
-            get { return UIUtils.ParseInt(hdnSectionPos.Value); }
+            get { return UIUtils.ParseInt(hdnSectionPos.Value, 0); }
             set { hdnSectionPos.Value = value.ToString(); }
         }
 
@@ -145,7 +141,7 @@ namespace ZalviTor.CustomControls
         /// </summary>
         public int SectionID
         {
-            get { return UIUtils.ParseInt(hdnSectionID.Value); }
+            get { return UIUtils.ParseInt(hdnSectionID.Value, 0); }
             set { hdnSectionID.Value = value.ToString(); }
         }
         /// <summary>
