@@ -90,6 +90,18 @@ namespace HLAPI2
 		/// <summary>
 		/// Total de Candidatos a Usuarios
 		/// </summary>
-		CN
+		CN,
+		/// <summary>
+		/// Usuarios conectados (variable 3 of the key), as the tracking screens ask for them
+		/// </summary>
+		UsuariosConectados,
+		/// <summary>
+		/// Límite de usuarios (variable 4)
+		/// </summary>
+		LimiteUsuarios,
+		/// <summary>
+		/// Usuarios disponibles (variable 5)
+		/// </summary>
+		UsuariosDisponibles
 	}
 }

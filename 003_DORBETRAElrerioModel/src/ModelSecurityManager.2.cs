@@ -35,9 +35,9 @@ namespace DORBETRA.Elrerio.Model
                     int partialUsers = 0;
                     int subcriptionUsers = 0;
 
-                    fullUsers = haspApiService.GetHaspActiveUsers(Usuario.FA);
-                    partialUsers = haspApiService.GetHaspActiveUsers(Usuario.SP);
-                    subcriptionUsers = haspApiService.GetHaspActiveUsers(Usuario.CN);
+                    fullUsers = haspApiService.GetHaspActiveUsers(HLAPI2.Usuario.FA);
+                    partialUsers = haspApiService.GetHaspActiveUsers(HLAPI2.Usuario.SP);
+                    subcriptionUsers = haspApiService.GetHaspActiveUsers(HLAPI2.Usuario.CN);
 
 
                     // The order is full, partial, subscription, and callers split on the commas,
