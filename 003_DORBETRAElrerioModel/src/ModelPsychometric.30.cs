@@ -216,6 +216,53 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
+        /// The sections of a questionnaire that the exam has not answered yet, in their order,
+        /// each with the page (ruta) that shows it.
+        /// </summary>
+        public DataTable GetSectionsTest(int questionnaireID, long personTestID)
+        {
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                return (from scv in context.Seccion_Cuestionario_View
+                        where scv.id_cuestionario == questionnaireID
+                              && !context.Examen_Seccion_Contestada.Any(e => e.id_examen_persona == personTestID && e.id_seccion_cuestionario == scv.id_seccion_cuestionario)
+                        orderby scv.posicionamiento
+                        select new
+                        {
+                            scv.id_seccion_cuestionario,
+                            scv.id_cuestionario,
+                            scv.id_pagina,
+                            scv.nombre_texto_id,
+                            scv.tiempo_minutos,
+                            scv.columnas_por_renglon,
+                            scv.posicionamiento,
+                            scv.desplegar_instrucciones,
+                            scv.seccion_descripcion,
+                            scv.instrucciones_largas_texto,
+                            scv.instrucciones_cortas_texto,
+                            scv.id_idioma,
+                            ruta = context.Paginas_Web.Where(p => p.id_pagina == scv.id_pagina).Select(p => p.ruta).FirstOrDefault()
+                        }).ToList()
+                       .Select(s => new
+                       {
+                           s.id_seccion_cuestionario,
+                           s.id_cuestionario,
+                           s.id_pagina,
+                           s.nombre_texto_id,
+                           s.tiempo_minutos,
+                           s.columnas_por_renglon,
+                           s.posicionamiento,
+                           s.desplegar_instrucciones,
+                           seccion_descripcion = Decrypt(s.seccion_descripcion),
+                           instrucciones_largas_texto = Decrypt(s.instrucciones_largas_texto),
+                           instrucciones_cortas_texto = Decrypt(s.instrucciones_cortas_texto),
+                           s.id_idioma,
+                           s.ruta
+                       }).AsDataTable();
+            }
+        }
+
+        /// <summary>
         /// Gives a person process the tests of its job position (those of the position's
         /// psychometric configuration, or else those of its level) and the extra tests. With
         /// retaked, a test the person already completed in another process is reused.

@@ -85,23 +85,6 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The sections of the questionnaire that the exam has not answered yet, first pending
-        /// first, each with the page (ruta) that shows it.
-        /// </summary>
-        public DataTable GetSectionsTest(int questionaryID, long examID)
-        {
-            using (ElrerioDataContext ctx = new ElrerioDataContext())
-            {
-                return (from s in ctx.Seccion_Cuestionario
-                        join pw in ctx.Paginas_Web on s.id_pagina equals pw.id_pagina
-                        where s.id_cuestionario == questionaryID
-                              && !ctx.Examen_Seccion_Contestada.Any(a => a.id_examen_persona == examID && a.id_seccion_cuestionario == s.id_seccion_cuestionario)
-                        orderby s.posicionamiento
-                        select new { s.id_seccion_cuestionario, s.posicionamiento, pw.ruta }).ToList().AsDataTable();
-            }
-        }
-
-        /// <summary>
         /// The demo question of a questionnaire (the first one marked isDemo).
         /// </summary>
         public DataTable GetDemoQuestion(int languageID, int questionaryID)
