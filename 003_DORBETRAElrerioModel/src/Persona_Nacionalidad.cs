@@ -5,9 +5,9 @@ using System.Data.Linq.Mapping;
 namespace DORBETRA.Elrerio.Model
 {
 	/// <summary>
-	/// Maps the ElrerioUser.Persona_Nacionalidad table: nationality of a person.
+	/// Maps the PyxoomUser.Persona_Nacionalidad table: nationality of a person.
 	/// </summary>
-	[Table(Name="ElrerioUser.Persona_Nacionalidad")]
+	[Table(Name="PyxoomUser.Persona_Nacionalidad")]
 	public class Persona_Nacionalidad
 	{
 		private EntityRef<Persona> _Persona;
