@@ -41,14 +41,14 @@ namespace DORBETRA.Elrerio.Model
                 return levels.Select(l => new
                 {
                     l.id_nivel_organizacional,
-                    nombre = Decrypt(l.nombre),
+                    l.nombre,
                     l.Descripcion,
                     l.bit_activo,
                     l.bit_publico,
                     l.id_nivel_basado,
                     l.bit_generico,
                     l.empresa_creo_nivel,
-                    configuracionComp = l.configuracionComp ?? string.Empty,
+                    configuracionComp = l.configuracionComp == null ? string.Empty : Decrypt(l.configuracionComp),
                     nombreConConfig = string.Empty
                 }).AsDataTable();
             }
