@@ -8,6 +8,12 @@ namespace Model.Clases
     /// </summary>
     public class RangesPsiList
     {
+        /// <summary>Position of the range in its scheme (1 to the range count).</summary>
+        public int Id { get; set; }
+
+        /// <summary>Range scheme; scheme 2 holds the percentile bands.</summary>
+        public int esq { get; set; }
+
         private string codeField;
 
         private string columnField;

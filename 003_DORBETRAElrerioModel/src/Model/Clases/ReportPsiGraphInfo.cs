@@ -7,6 +7,7 @@ namespace Model.Clases
     public class ReportPsiGraphInfo
     {
         public string abv { get; set; }
+        public int tipo { get; set; }
         public string ivp { get; set; }
         public string val { get; set; }
         public string clv { get; set; }

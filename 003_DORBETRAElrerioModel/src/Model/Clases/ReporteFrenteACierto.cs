@@ -43,6 +43,7 @@ namespace Model.Clases
     public class ReportGraphInfo
     {
         public int vci { get; set; }
+        public int icv { get; set; }
         public decimal? ran { get; set; }
         public bool cen { get; set; }
         public int? cla { get; set; }

@@ -17,7 +17,7 @@ namespace ZalviTor.Reportes
         public byte[] GetChartCompReportEvaluate(ReportGraphInfo[] graphInfo, List<CompetenceDecript> lComp)
         {
             for (int i = 0; i < graphInfo.Length; i++)
-                graphInfo[i].nom = lComp.SingleOrDefault(x => x.ID == graphInfo[i].icv).Name;
+                graphInfo[i].nom = lComp.SingleOrDefault(x => x.Id == graphInfo[i].icv).Name;
 
             var ch = new Chart();
             Series seriesQuest = new Series("Perfil");
@@ -118,7 +118,7 @@ namespace ZalviTor.Reportes
                     tmpFiltro[i] = Convert.ToDouble(graphInfoOrdPrfl[i].ran);
                     // Labels come from vci while the loop at the top of the method resolves names
                     // from icv, so both ids must exist in lComp.
-                    indicator[i] = lComp.SingleOrDefault(a => a.ID == graphInfoOrdEvaluate[i].vci).Name;
+                    indicator[i] = lComp.SingleOrDefault(a => a.Id == graphInfoOrdEvaluate[i].vci).Name;
                 }
 
                 seriesEvaluate.Points.DataBindXY(indicator, new System.Collections.IEnumerable[] { tmpEval });
@@ -154,7 +154,7 @@ namespace ZalviTor.Reportes
             // Only type 1 rows are charted, and the psychometric variable with id 1 is left out of
             // the descriptions.
             ReportPsiGraphInfo[] DtGraphInfo = graphInfo.Where(p => p.tipo == 1).Select(p => p).ToArray();
-            var dtDatos = lPsi.Where(p => p.id != 1).Select(p => p).ToArray();
+            var dtDatos = lPsi.Where(p => p.Id != 1).Select(p => p).ToArray();
             List<RangesPsiList> percentiles = new List<RangesPsiList>();
             // Only ranges from scheme 2 are used as percentile bands; with none present an empty
             // list is passed on.

@@ -163,7 +163,32 @@ namespace DORBETRA.Olympus.Application
         Contratado = 2,
         Descartado = 3,
         En_Bolsa=4,
-        Baja =5
+        Baja =5,
+        // The same statuses under the names the people search uses.
+        Active = En_Diagnostico,
+        Hired = Contratado,
+        Discarded = Descartado,
+        OnDemand = En_Bolsa
+    }
+
+    /// <summary>
+    /// Estatus de la persona en el proceso que la captura y la programación de pruebas revisan:
+    /// InProcess es En_Diagnostico y Application es En_Bolsa de PersonStatus.
+    /// </summary>
+    public enum IPersonStatus
+    {
+        InProcess = PersonStatus.En_Diagnostico,
+        Application = PersonStatus.En_Bolsa
+    }
+
+    /// <summary>
+    /// Estatus de la persona que cierran su proceso al elegirse en la ficha del candidato; siguen
+    /// a los de PersonStatus.
+    /// </summary>
+    public enum EstatusPersona
+    {
+        Desempeñado = 6,
+        ValorAgregado = 7
     }
 
     public enum AssessmentGroupsStatus_Code

@@ -43,7 +43,7 @@ namespace DORBETRA.Olympus.Application.Administration
         private void ShowAddPersonControl()
         {
             // The control is put into update mode and loaded before the popup is shown.
-            personalInformationControl.ActionType = DORBETRA.Olympus.Views.Common.EnumCommon.ActionType.Update;
+            personalInformationControl.ActionType = (int)ActionTypes.Update_Register;
             personalInformationControl.LoadInterview();
             personalInformationControl.SetRblProcess();
             mpeAddPerson.Show();

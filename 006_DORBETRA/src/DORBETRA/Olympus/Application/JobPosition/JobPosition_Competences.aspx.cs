@@ -87,8 +87,8 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 // job position ID. If the handler is not set, the table stays empty, the
                 // Rows.Count check fails and nothing is filled in.
                 dtDatosPruebaComp = new DataTable();
-                if (this.GetPsycometricProfileDetailHandler != null)
-                    dtDatosPruebaComp = this.GetPsycometricProfileDetailHandler.Invoke(Int32.Parse(strJobPositionComparedID));
+                if (this.GetPsyProfile != null)
+                    dtDatosPruebaComp = this.GetPsyProfile.Invoke(Int32.Parse(strJobPositionComparedID));
 
                 iTotal = 0; iContador = 0; iPromedio = 0;
 
@@ -251,7 +251,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
             if (!String.IsNullOrEmpty(this.hf_ClasicProfileID.Value))
             {
                 int iClasicProfileID = Int32.Parse(this.hf_ClasicProfileID.Value);
-                DataTable dtEstiloCognoscitivoDetalle = this.GetClassicProfileDetailHandler.Invoke(iClasicProfileID);
+                DataTable dtEstiloCognoscitivoDetalle = this.GetDetailClassicProfile.Invoke(iClasicProfileID);
                 string sEstiloCognoscitivoDetalle = "";
                 if (dtEstiloCognoscitivoDetalle != null)
                 {
@@ -270,14 +270,14 @@ namespace DORBETRA.Olympus.Application.JobPosition
 
         private void GetCompetencesProfileDetail()
         {
-            if (this.GetCompetencesProfileDetailHandler != null)
-                dtBasadoComp = this.GetCompetencesProfileDetailHandler.Invoke();
+            if (this.SearchCompetencesProfile != null)
+                dtBasadoComp = this.SearchCompetencesProfile.Invoke();
         }
 
         private void GetCompetencesType(int OrganizationalLevelID)
         {
-            if (this.GetCompetencesTypesHandler != null)
-                dtTipos = this.GetCompetencesTypesHandler.Invoke();
+            if (this.SearchCompetencesType != null)
+                dtTipos = this.SearchCompetencesType.Invoke();
         }
 
         private void MakeCompetencesString()
@@ -296,8 +296,8 @@ namespace DORBETRA.Olympus.Application.JobPosition
                         // The descriptor handler is called once for each competence type, and its
                         // rows are appended on every call. If the handler is not set, the table
                         // from the previous call is reused.
-                        if (this.GetCompetencesDescriptorsHandler != null)
-                            dtDescriptoresComp = this.GetCompetencesDescriptorsHandler.Invoke();
+                        if (this.SearchCompetencesDescriptors != null)
+                            dtDescriptoresComp = this.SearchCompetencesDescriptors.Invoke();
 
                         if (dtDescriptoresComp.Rows.Count > 0)
                         {
@@ -724,8 +724,8 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 strTipoComp = dr["tipo_competencia"].ToString();
                 strTipoCompAbrev = dr["abreviatura"].ToString();
                 //*Get Competences
-                if (this.GetCompetencesByTypeHandler != null)
-                    dtComp = this.GetCompetencesByTypeHandler.Invoke(Int32.Parse(strIdTipoComp));
+                if (this.SearchCompetencesVariables != null)
+                    dtComp = this.SearchCompetencesVariables.Invoke(Int32.Parse(strIdTipoComp));
                 //anadir competencia
 
                 pnl = new Panel();

@@ -126,8 +126,8 @@ namespace DORBETRA.Olympus.Application.JobPosition
 
                     // Without a handler the empty table skips the copy, but the panel is still
                     // refreshed.
-                    if (getCompetenceProfileDetail != null)
-                        dtcopia = getCompetenceProfileDetail(int.Parse(jobid));
+                    if (GetCompProfile != null)
+                        dtcopia = GetCompProfile(int.Parse(jobid));
 
                     if (dtcopia.Rows.Count > 0)
                     {
@@ -828,11 +828,11 @@ namespace DORBETRA.Olympus.Application.JobPosition
             if ((this.JobPositionID > 0) && (this.CurrentCompanyConfiguration.SchemaCentralCorp && !this.CurrentCompanyConfiguration.IsCorporative))
             {
                 // si el puesto no esta en schema centralizado se deshabilita la edicion
-                if (IsJobPositionInCentralSchema != null)
+                if (VerifyCanEditProfileTmp != null)
                 {
                     // For a non-corporate company on the central schema, a position missing from
                     // that schema is shown read-only and cannot be saved.
-                    if (!IsJobPositionInCentralSchema(this.CurrentCompanyConfiguration.CompanyID))
+                    if (!VerifyCanEditProfileTmp(this.CurrentCompanyConfiguration.CompanyID))
                     {
                         PsycometricProfile.Enabled = false;
                         CompetenceProfile.Enabled = false;

@@ -175,6 +175,11 @@ namespace DORBETRA.Olympus.Application.JobPosition
             }
         }
 
+        private string strPsychometryProfile;
+        private string strCompetencesProfile;
+        private string strCleaverQuestionnaire;
+        private int companyIDProfileSelected;
+
         public string StringPsychometryProfile
         {
             get { return strPsychometryProfile; }
@@ -664,7 +669,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
 
         protected void chkAllLevels_OnCheckedChanged(object sender, EventArgs e)
         {
-            if (SelectOtherLevel != null) SelectOtherLevel();
+            if (SearchLevels != null) SearchLevels();
         }
 
         protected void btnCancelHeadJobPosition_Click(object sender, EventArgs e)
@@ -705,11 +710,11 @@ namespace DORBETRA.Olympus.Application.JobPosition
         //Eventos de los botones ocultos que sirven de sustituto para enviar eventos del lado cliente a lado servidor, y actualizar la información de la página, antes de un PostBack
         protected void btnCancelJobPosition_Click(object sender, EventArgs e)
         {
-            if (CancelJP != null)
+            if (DeleteUpdProfileTmp != null)
             {
                 // The temporary position is handed over before the redirect, because
                 // Response.Redirect ends the request.
-                CancelJP(JobPositionTmpId);
+                DeleteUpdProfileTmp(JobPositionTmpId);
             }
 
             Response.Redirect("JobPosition.aspx?CANCELED=1");
@@ -729,16 +734,16 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 {
                     // The code check is skipped when codes are assigned automatically, since the
                     // code box then holds no real code.
-                    if (CheckDuplicityCode != null && (isAddingNewJobPosition || !HiddenJobPositionCode.Equals(JobPositionCode)))
-                        jobPositionCodeExists = CheckDuplicityCode(true);
+                    if (ValidateExistingPosition != null && (isAddingNewJobPosition || !HiddenJobPositionCode.Equals(JobPositionCode)))
+                        jobPositionCodeExists = ValidateExistingPosition(true);
                 }
 
                 if (!jobPositionCodeExists)
                 {
                     // The second check, with false, tests the position itself and is only made for
                     // new positions.
-                    if (CheckDuplicityCode != null && isAddingNewJobPosition)
-                        jobPositionExists = CheckDuplicityCode(false);
+                    if (ValidateExistingPosition != null && isAddingNewJobPosition)
+                        jobPositionExists = ValidateExistingPosition(false);
 
                     if (!jobPositionExists)
                     {
@@ -750,8 +755,8 @@ namespace DORBETRA.Olympus.Application.JobPosition
                         {
                             BuildStringsProfile();
 
-                            if (SetProfile != null)
-                                SetProfile();
+                            if (UpdateJobPosition != null)
+                                UpdateJobPosition();
 
                             // A saved position with no temporary id goes straight back to itself;
                             // otherwise the temporary id decides the return page, and
