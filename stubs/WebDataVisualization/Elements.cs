@@ -21,6 +21,8 @@ namespace System.Web.UI.DataVisualization.Charting
         public int Inclination { get; set; }
         public int Perspective { get; set; }
         public int Rotation { get; set; }
+        public bool Enable3D { get; set; }
+        public LightStyle LightStyle { get; set; }
     }
 
     public class Grid
@@ -32,7 +34,10 @@ namespace System.Web.UI.DataVisualization.Charting
         public int LineWidth { get; set; } = 1;
     }
 
-    public class TickMark : Grid { }
+    public class TickMark : Grid
+    {
+        public TickMarkStyle TickMarkStyle { get; set; } = TickMarkStyle.OutsideArea;
+    }
 
     public class LabelStyle
     {
@@ -232,6 +237,7 @@ namespace System.Web.UI.DataVisualization.Charting
         public DataPointCustomProperties EmptyPointStyle { get; } = new DataPointCustomProperties();
         public int MarkerStep { get; set; } = 1;
         public int ShadowOffset { get; set; }
+        public string CustomProperties { get; set; }
     }
 
     public class LegendItem

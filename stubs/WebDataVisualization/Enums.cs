@@ -15,5 +15,7 @@ namespace System.Web.UI.DataVisualization.Charting
     public enum GradientStyle { None, LeftRight, TopBottom, Center, DiagonalLeft, DiagonalRight, HorizontalCenter, VerticalCenter }
     public enum ChartHatchStyle { None }
     public enum AxisEnabled { Auto, True, False }
+    public enum TickMarkStyle { None, OutsideArea, InsideArea, AcrossAxis }
+    public enum LightStyle { None, Simplistic, Realistic }
     public enum LabelMarkStyle { None, SideMark, LineSideMark, Box }
 }
