@@ -63,6 +63,9 @@ namespace AjaxControlToolkit
         }
 
         protected virtual void Extend(Control target) { }
+
+        /// <summary>An extender shows nothing of its own; inner settings such as animations are not rendered.</summary>
+        protected override void Render(HtmlTextWriter writer) { }
     }
 
     /// <summary>Shows the popup control on Show() or on a click of the target; hides it on Hide() or on a click of the cancel/OK control.</summary>
