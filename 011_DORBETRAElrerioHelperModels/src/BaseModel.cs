@@ -12,7 +12,7 @@ using System.Security.Cryptography;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {
-    public class BaseModel
+    public partial class BaseModel
     {
         private bool? isCloudEnvironment;
 
@@ -342,7 +342,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         {
             get
             {
-                return BaseController.ElrerioErrorFolder;
+                return BaseController.PyxoomErrorFolder;
             }
         }
     }

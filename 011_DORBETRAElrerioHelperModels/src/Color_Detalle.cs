@@ -11,6 +11,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         public string nombre { get; set; }
         public string descripcion { get; set; }
         public string color { get; set; }
+        public string colorLetra { get; set; }
         public string nombre_color { get; set; }
         public Nullable<int> lim_inf { get; set; }
         public Nullable<int> lim_sup { get; set; }

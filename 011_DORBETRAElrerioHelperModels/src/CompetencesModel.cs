@@ -8,7 +8,7 @@ namespace DORBETRA.Elrerio.Helper.Models
     /// Data-access helpers for competence results. Each method opens and disposes its own Entities
     /// context, so no tracked entity outlives the call.
     /// </summary>
-    public class CompetencesModel : BaseModel
+    public partial class CompetencesModel : BaseModel
     {
 
         /// <summary>

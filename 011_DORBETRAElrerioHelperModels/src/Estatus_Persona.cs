@@ -8,5 +8,6 @@ namespace DORBETRA.Elrerio.Helper.Models
         public int id_estatus { get; set; }
         public string estatus { get; set; }
         public string codigo { get; set; }
+        public Nullable<long> id_texto { get; set; }
     }
 }

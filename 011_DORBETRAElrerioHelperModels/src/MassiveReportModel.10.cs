@@ -1,7 +1,6 @@
 using Ionic.Zip;
 using Newtonsoft.Json;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
-using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,7 +27,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         /// failed and no archive was written; other failures are logged and rethrown as a plain
         /// Exception.
         /// </summary>
-        public async Task<bool> SaveMassiveReport(List<int> psiMassiveIds, List<RangesPsiList> Ranges)
+        public async Task<bool> SaveMassiveReport(List<int> psiMassiveIds, List<ReporteRango> Ranges)
         {
             try
             {

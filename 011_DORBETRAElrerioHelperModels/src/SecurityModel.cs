@@ -10,7 +10,7 @@ using DORBETRA.Elrerio.Utility.Enums;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {
-    public class SecurityModel : BaseModel
+    public partial class SecurityModel : BaseModel
     {
         #region Declaraciones
         public string folderError = "";

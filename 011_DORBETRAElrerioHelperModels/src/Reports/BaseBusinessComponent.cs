@@ -95,6 +95,14 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 			this.objParameters.Add(objParameter);
 		}
 
+		/// <summary>
+		/// Adds an input parameter that is never sent as NULL.
+		/// </summary>
+		protected void AddParameter(string name , Object value) 
+		{
+			AddParameter(name, value, false);
+		}
+
 		protected SqlParameter AddParameterInputOutput(string name , Object value, Boolean nullable)
 		{
 			SqlParameter objParameter;

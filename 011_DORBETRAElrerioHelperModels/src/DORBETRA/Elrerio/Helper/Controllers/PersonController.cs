@@ -65,7 +65,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         [HttpPost]
         public PartialViewResult personIndicators( int pid, long ppid)
         {
-            MV_PersonProcessIndicators model = PersonModel.PersonProcessInfoGet( Identity.CompanyId, pid, ppid, Identity.UserId, Identity.LanguageId).Indicators;
+            PersonHistoric model = PersonModel.PersonProcessInfoGet( Identity.CompanyId, pid, ppid, Identity.UserId, Identity.LanguageId).Indicators;
             return PartialView("_PersonIndicatorsResults", model);
         }
 
