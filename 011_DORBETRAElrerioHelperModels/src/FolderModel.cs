@@ -13,14 +13,14 @@ using LngPyxoomHelper = DORBETRA.Elrerio.Language.LngPyxoomHelper;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {
-    public class FolderModel : BaseModel
+    public partial class FolderModel : BaseModel
     {
         #region StageFolders
         /// <summary>
         /// A context is opened per call and disposed before the caller touches the result, so the
         /// returned tree must not depend on lazy loading.
         /// </summary>
-        internal static List<VM_Folder> FolderListGet(int companyId, int userId, bool isOrderAscending)
+        internal static List<VM_Folder> FolderListGet(int companyId, int userId, bool isOrderAscending = true)
         {
             using (Entities context = new Entities())
             {

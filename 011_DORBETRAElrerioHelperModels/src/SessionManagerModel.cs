@@ -6,7 +6,7 @@ namespace DORBETRA.Elrerio.Helper.Models
     /// <summary>
     /// Ends a user's interactive session by clearing its en_sesion flag.
     /// </summary>
-    public class SessionManagerModel : BaseModel
+    public partial class SessionManagerModel : BaseModel
     {
         /// <summary>
         /// Always returns true, whether or not an open session was found.

@@ -42,50 +42,50 @@ namespace DORBETRA.Elrerio.Helper {
 				);
 
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssProcess).Include("~/Content/Views/Process/Process.css", "~/Content/Views/Process/Folder.css"));
+				new StyleBundle(BundleElrerioHelper.cssProcess).Include("~/Content/Views/Process/Process.css", "~/Content/Views/Process/Folder.css"));
 			// ShortUrl and Folder also appear in the shortUrl bundle below, so a change to either
 			// file affects both pages.
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.process)
+				new ScriptBundle(BundleElrerioHelper.process)
 					.Include("~/Scriptsp/Process/Process.js", "~/Scriptsp/Process/Folder.js", "~/Scriptsp/Process/ShortUrl.js",
 						"~/Scripts/dorbetraSteps.js", "~/Scriptsp/Process/AddProcess.js")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.shortUrl)
+				new ScriptBundle(BundleElrerioHelper.shortUrl)
 					.Include("~/Scriptsp/Process/Folder.js", "~/Scriptsp/Process/ShortUrl.js",
 						"~/Scripts/dorbetraSteps.js")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.addPerson).Include("~/Scriptsp/AddPerson/AddPersonalInformation.js"));
+				new ScriptBundle(BundleElrerioHelper.addPerson).Include("~/Scriptsp/AddPerson/AddPersonalInformation.js"));
 			bundles.Add(
 				new StyleBundle(BundleProps.cssPersonalInformation).Include("~/Content/Views/PersonalInformation.css"));
 
             bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssPerson).Include("~/Content/Views/Person/Person.css"));
+				new StyleBundle(BundleElrerioHelper.cssPerson).Include("~/Content/Views/Person/Person.css"));
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsPerson).Include("~/Scriptsp/Person/Person.js"));
+				new ScriptBundle(BundleElrerioHelper.jsPerson).Include("~/Scriptsp/Person/Person.js"));
 
             bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssPersonEdit).Include("~/Content/Views/Person/Edit.css"));
+				new StyleBundle(BundleElrerioHelper.cssPersonEdit).Include("~/Content/Views/Person/Edit.css"));
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsPersonEdit).Include("~/Scriptsp/Person/Edit.js"));
+				new ScriptBundle(BundleElrerioHelper.jsPersonEdit).Include("~/Scriptsp/Person/Edit.js"));
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsAddNewTest).Include("~/Scriptsp/Person/_AddNewTest.js"));
+				new ScriptBundle(BundleElrerioHelper.jsAddNewTest).Include("~/Scriptsp/Person/_AddNewTest.js"));
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsReports).Include("~/Scriptsp/Reports/Report.js", "~/Scriptsp/Reports/_NaturalScore.js"));
+				new ScriptBundle(BundleElrerioHelper.jsReports).Include("~/Scriptsp/Reports/Report.js", "~/Scriptsp/Reports/_NaturalScore.js"));
 		}
 
 		private static void RegisterBundlesBootstrapTreeView(BundleCollection bundles) {
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssBootstrapTreeView)
+				new StyleBundle(BundleElrerioHelper.cssBootstrapTreeView)
 					.Include("~/Content/Plugins/bootstrap-treeview/bootstrap-treeview.css")
 				);
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsBootstrapTreeView)
+				new ScriptBundle(BundleElrerioHelper.jsBootstrapTreeView)
 					.Include("~/Scripts/Plugins/bootstrap-treeview/bootstrap-treeview.js")
 				);
 		}
@@ -96,43 +96,43 @@ namespace DORBETRA.Elrerio.Helper {
 		/// </summary>
 		public static void RegisterBundlesManualCapture(BundleCollection bundles) {
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssManualCapture)
+				new StyleBundle(BundleElrerioHelper.cssManualCapture)
 					.Include("~/Content/Views/ManualCapture/manualCapture.css"));
 			// Named as a js key but built as a StyleBundle, so a view rendering it has to use the
 			// style renderer.
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.jsManualCapture)
+				new StyleBundle(BundleElrerioHelper.jsManualCapture)
 					.Include("~/Scriptsp/Capture/Capture.js"));
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.test)
+				new ScriptBundle(BundleElrerioHelper.test)
 					.Include("~/Scriptsp/Capture/test.js"));
 
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.csstest)
+				new StyleBundle(BundleElrerioHelper.csstest)
 					.Include("~/Content/Views/ManualCapture/test.css"));
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.testBoolean)
+				new ScriptBundle(BundleElrerioHelper.testBoolean)
 					.Include("~/Scriptsp/Capture/testBoolean.js"));
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.testWon)
+				new ScriptBundle(BundleElrerioHelper.testWon)
 					.Include("~/Scriptsp/Capture/testWon.js"));
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.testimage)
+				new ScriptBundle(BundleElrerioHelper.testimage)
 					.Include("~/Scriptsp/Capture/testImages.js"));
 
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.csstestimage)
+				new StyleBundle(BundleElrerioHelper.csstestimage)
 					.Include("~/Content/Views/ManualCapture/testRav.css"));
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.testset)
+				new ScriptBundle(BundleElrerioHelper.testset)
 					.Include("~/Scriptsp/Capture/testSet.js"));
 			bundles.Add(
-			  new ScriptBundle(BundlePyxoomHelper.storageExam)
+			  new ScriptBundle(BundleElrerioHelper.storageExam)
 				.Include("~/Scriptsp/Capture/dorbetra-storage-exam.js"));
 		}
 
@@ -177,113 +177,113 @@ namespace DORBETRA.Elrerio.Helper {
 
 			/*CHOSEN*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.chosen)
+				new ScriptBundle(BundleElrerioHelper.chosen)
 					.Include("~/Scripts/Plugins/chosen/chosen.jquery.js")
 				);
 
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssChosen)
+				new StyleBundle(BundleElrerioHelper.cssChosen)
 					.Include("~/Content/Plugins/chosen/chosen.css")
 				);
 			/*~CHOSEN*/
 
 			/*DATEPICKER*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.datapicker)
+				new ScriptBundle(BundleElrerioHelper.datapicker)
 					.Include("~/Scripts/Plugins/datapicker/bootstrap-datepicker.js",
 						"~/Scripts/Plugins/datapicker/locales/bootstrap-datepicker.es.js")
 				);
 
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssDatapicker)
+				new StyleBundle(BundleElrerioHelper.cssDatapicker)
 					.Include("~/Content/Plugins/datapicker/datepicker3.css")
 				);
 			/*~DATEPICKER*/
 
 			/*touchspin*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.touchspin)
+				new ScriptBundle(BundleElrerioHelper.touchspin)
 					.Include("~/Scripts/Plugins/touchspin/jquery.bootstrap-touchspin.min.js")
 				);
 
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.csstouchspin)
+				new StyleBundle(BundleElrerioHelper.csstouchspin)
 					.Include("~/Content/Plugins/touchspin/jquery.bootstrap-touchspin.min.css")
 				);
 			/*~touchspin*/
 
 			/*datarangepicker*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.datarangepicker)
+				new ScriptBundle(BundleElrerioHelper.datarangepicker)
 					.Include("~/Scripts/Plugins/fullcalendar/moment-with-locales.min.js",
 						"~/Scripts/Plugins/datarangepicker/daterangepicker.js")
 				);
 
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssdatarangepicker)
+				new StyleBundle(BundleElrerioHelper.cssdatarangepicker)
 					.Include("~/Content/Plugins/datarangepicker/daterangepicker.css")
 				);
 			/*~datarangepicker*/
 
 			/*easypiechart*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsEasyPieChart)
+				new ScriptBundle(BundleElrerioHelper.jsEasyPieChart)
 					.Include(RelativeDirectory.jsPlugins + "EasyPieChart/easypiechart.js")
 				);
 
 			// This reuses the key from the bundle just before it, so the two EasyPieChart scripts
 			// are not served together under one name.
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsEasyPieChart)
+				new ScriptBundle(BundleElrerioHelper.jsEasyPieChart)
 					.Include(RelativeDirectory.jsPlugins + "EasyPieChart/jquery.easypiechart.js")
 				);
 
 			// The css keys from here on are registered as ScriptBundle, so views pulling them must
 			// render them as scripts rather than through Styles.Render.
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.cssEasyPieChart)
+				new ScriptBundle(BundleElrerioHelper.cssEasyPieChart)
 					.Include(RelativeDirectory.cssPlugins + "EasyPieChart/jquery.easy-pie-chart.css")
 				);
 			/*~easypiechart*/
 
 			/*ICheck*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsICheck)
+				new ScriptBundle(BundleElrerioHelper.jsICheck)
 					.Include(RelativeDirectory.jsPlugins + "iCheck/icheck.min.js")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.cssICheck)
+				new ScriptBundle(BundleElrerioHelper.cssICheck)
 					.Include(RelativeDirectory.cssPlugins + "iCheck/custom.css", RelativeDirectory.cssPlugins + "iCheck/iCheck-color.css")
 				);
 			/*~ICheck*/
 
 			/*FileManager*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.cssFileManager)
+				new ScriptBundle(BundleElrerioHelper.cssFileManager)
 					.Include(RelativeDirectory.cssPlugins + "FileManager/FileManager.css")
 				);
 			/*~FileManager*/
 			/*bootstrap duallist*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsDualList)
+				new ScriptBundle(BundleElrerioHelper.jsDualList)
 					.Include(RelativeDirectory.jsPlugins + "dualListBox/jquery.bootstrap-duallistbox.js")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.cssDualList)
+				new ScriptBundle(BundleElrerioHelper.cssDualList)
 					.Include(RelativeDirectory.cssPlugins + "dualListBox/bootstrap-duallistbox.min.css")
 				);
 			/*~bootstrap duallist*/
 
 			/*RangeSlider*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsRangeSlider)
+				new ScriptBundle(BundleElrerioHelper.jsRangeSlider)
 					.Include(RelativeDirectory.jsPlugins + "ionRangeSlider/ion.rangeSlider.min.js")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.cssRangeSlider)
+				new ScriptBundle(BundleElrerioHelper.cssRangeSlider)
 					.Include(RelativeDirectory.cssPlugins + "ionRangeSlider/ion.rangeSlider.css", RelativeDirectory.cssPlugins + "ionRangeSlider/ion.rangeSlider.skinNice.css",
 					RelativeDirectory.cssPlugins + "ionRangeSlider/ion.normalize.css", RelativeDirectory.cssPlugins + "ionRangeSlider/ion.rangeSlider.skinHTML5.css")
 				);
@@ -291,83 +291,83 @@ namespace DORBETRA.Elrerio.Helper {
 
 			/*bootstrap duallist*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsDualList)
+				new ScriptBundle(BundleElrerioHelper.jsDualList)
 					.Include(RelativeDirectory.jsPlugins + "dualListBox/jquery.bootstrap-duallistbox.js")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.cssDualList)
+				new ScriptBundle(BundleElrerioHelper.cssDualList)
 					.Include(RelativeDirectory.cssPlugins + "dualListBox/bootstrap-duallistbox.min.css")
 				);
 			/*~bootstrap duallist*/
 
 			/*JqGrid*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsJqGrid)
+				new ScriptBundle(BundleElrerioHelper.jsJqGrid)
 					.Include(RelativeDirectory.jsPlugins + "jqGrid/jquery.jqgrid.src.js"
 						, RelativeDirectory.jsPlugins + "jqGrid/jquery.jqgrid.resx.js")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.cssJqGrid)
+				new ScriptBundle(BundleElrerioHelper.cssJqGrid)
 					.Include(RelativeDirectory.cssPlugins + "jqGrid/ui.jqgrid.css")
 				);
 			/*~JqGrid*/
 
 			/*c3*/
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssC3)
+				new StyleBundle(BundleElrerioHelper.cssC3)
 					.Include(RelativeDirectory.cssPlugins + "c3/c3.min.css")
 				);
 
 			// D3 must precede C3, which is built on top of it.
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.c3)
+				new ScriptBundle(BundleElrerioHelper.c3)
 					.Include(RelativeDirectory.jsPlugins + "d3/d3.min.js", RelativeDirectory.jsPlugins + "c3/c3.min.js")
 				);
 			/*~c3*/
 
 			/*switchery*/
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssSwitchery)
+				new StyleBundle(BundleElrerioHelper.cssSwitchery)
 					.Include(RelativeDirectory.cssPlugins + "switchery/switchery.css")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.switchery)
+				new ScriptBundle(BundleElrerioHelper.switchery)
 					.Include(RelativeDirectory.jsPlugins + "switchery/switchery.js")
 				);
 			/*~switchery*/
 
 			/*peity*/
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.peity)
+				new ScriptBundle(BundleElrerioHelper.peity)
 					.Include(RelativeDirectory.jsPlugins + "peity/jquery.peity.min.js")
 				);
 			/*~peity*/
 
 			/*BreadCrumb*/
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssBreadcrumb)
+				new StyleBundle(BundleElrerioHelper.cssBreadcrumb)
 					.Include(RelativeDirectory.cssPlugins + "breadcrumb/BreadCrumb.css")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.breadcrumb)
+				new ScriptBundle(BundleElrerioHelper.breadcrumb)
 					.Include(RelativeDirectory.jsPlugins + "breadcrumb/BreadCrumb.js")
 				);
 			/*~BreadCrumb*/
 
 			/*BootstrapImageGallery*/
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssBootstrapImageGallery)
+				new StyleBundle(BundleElrerioHelper.cssBootstrapImageGallery)
 					.Include(
 						RelativeDirectory.cssPlugins + "BootstrapImageGallery/blueimp-gallery.css",
 						RelativeDirectory.cssPlugins + "BootstrapImageGallery/bootstrap-image-gallery.min.css"
 					));
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.BootstrapImageGallery)
+				new ScriptBundle(BundleElrerioHelper.BootstrapImageGallery)
 					.Include(RelativeDirectory.jsPlugins + "BootstrapImageGallery/jquery.blueimp-gallery.min.js",
 						RelativeDirectory.jsPlugins + "BootstrapImageGallery/bootstrap-image-gallery.js")
 				);
@@ -377,24 +377,24 @@ namespace DORBETRA.Elrerio.Helper {
 		private static void RegisterBundlesFooTable(BundleCollection bundles)
 		{
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsFooTable)
+				new ScriptBundle(BundleElrerioHelper.jsFooTable)
 					.Include(RelativeDirectory.jsPlugins + "footable/footable.all.min.js")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.cssFootable)
+				new ScriptBundle(BundleElrerioHelper.cssFootable)
 					.Include(RelativeDirectory.cssPlugins + "footable/footable.core.css")
 			); 
 		}
 		private static void RegisterBundlesQTip2(BundleCollection bundles)
 		{
             bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsQTip)
+				new ScriptBundle(BundleElrerioHelper.jsQTip)
 					.Include(RelativeDirectory.jsPlugins + "jqTip2/qtip.js")
 				);
 
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.cssQTip)
+				new ScriptBundle(BundleElrerioHelper.cssQTip)
 					.Include(RelativeDirectory.cssPlugins + "jqTip2/qtip.css")
 			);
 		} 
@@ -402,12 +402,12 @@ namespace DORBETRA.Elrerio.Helper {
 		private static void RegisterBundlesSessionManager(BundleCollection bundles)
 		{
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.jsSessionManager)
+				new ScriptBundle(BundleElrerioHelper.jsSessionManager)
 					.Include("~/Scriptsp/Home/SessionManager.js")
 				);
 
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssSessionManager)
+				new StyleBundle(BundleElrerioHelper.cssSessionManager)
 					.Include("~/Content/Views/Home/SessionManager.css")
 			);
 		}
@@ -415,13 +415,13 @@ namespace DORBETRA.Elrerio.Helper {
 
 		private static void RegisterBundlesLadda(BundleCollection bundles) {
 			bundles.Add(
-				new StyleBundle(BundlePyxoomHelper.cssLadda)
+				new StyleBundle(BundleElrerioHelper.cssLadda)
 					.Include(RelativeDirectory.cssPlugins + "ladda/ladda-themeless.min.css")
 				);
 			// Spin must load before Ladda, and the jQuery wrapper last, since each builds on the
 			// one before.
 			bundles.Add(
-				new ScriptBundle(BundlePyxoomHelper.ladda)
+				new ScriptBundle(BundleElrerioHelper.ladda)
 					.Include(RelativeDirectory.jsPlugins + "ladda/spin.min.js",
 						RelativeDirectory.jsPlugins + "ladda/ladda.min.js",
 						RelativeDirectory.jsPlugins + "ladda/ladda.jquery.min.js"
