@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Microsoft.VisualBasic;
 using System.Data;
 using System.Data.Linq.SqlClient;
 using System.Linq.Expressions;
 using DORBETRA.Elrerio.Model.LINQExtensions;
 using DORBETRA.Olympus.Model.BusinessLogic;
-using DORBETRA.Olympus.Model.ExternalServices;
 using ModelIntermediateClasses;
 
 namespace DORBETRA.Elrerio.Model

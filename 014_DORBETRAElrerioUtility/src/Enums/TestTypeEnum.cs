@@ -1,7 +1,7 @@
 namespace DORBETRA.Elrerio.Utility.Enums
 {
     /// <summary>
-    /// Kind of a test in a person's capture list (ExamItem.TestType); no code names a value yet.
+    /// Kind of a test in an exam list (ExamItem.TestType of both MVC sites); no value is named by the callers.
     /// </summary>
     public enum TestTypeEnum
     {
