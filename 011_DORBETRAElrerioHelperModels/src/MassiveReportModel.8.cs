@@ -31,7 +31,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             // This builds a typed dataset of interpretation rows for one report code. Every row
             // carries the same set of localized section labels, so the Crystal Reports layout can
             // read its labels from whichever row it binds to.
-            using (var dtint = new DataSets.dsInterpretaciones())
+            using (var dtint = new dsInterpretaciones())
             {
                 // Only the interpretations whose abv matches the requested report code are used.
                 var result = dtInterpretaciones.Where(i => i.abv == tipoReporte).Select(i => i);

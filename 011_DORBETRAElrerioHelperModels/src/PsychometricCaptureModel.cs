@@ -12,7 +12,7 @@ using Utility = DORBETRA.Elrerio.Utility;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {
-    public class PsychometricCaptureModel : BaseModel
+    public partial class PsychometricCaptureModel : BaseModel
     {
         #region Save Exam Data Methods
 
@@ -22,7 +22,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             // any submitted question id are deleted first. The delete matches the two lists
             // independently, so with several exams in one batch a question sent for one exam also
             // clears it on the others.
-            var examIds = tqa.Select(f => f.e).Distinct().ToArray();
+            var examIds = tqa.Select(f => (long)f.e).Distinct().ToArray();
             var questDelIds = tqa.Select(f => f.q).ToArray();
             var respons = context.Respuestas_examen_persona.Where(f => examIds.Contains(f.id_examen_persona) && questDelIds.Contains(f.id_preguntas_prueba));
 

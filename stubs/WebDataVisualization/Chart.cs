@@ -78,12 +78,14 @@ namespace System.Web.UI.DataVisualization.Charting
     {
         public T this[string name] { get { return this.First(e => e.Name == name); } }
 
-        public T Add(string name)
+        public T Add(string item)
         {
-            var e = new T { Name = name };
+            var e = new T { Name = item };
             Add(e);
             return e;
         }
+
+        public T FindByName(string name) { return this.FirstOrDefault(e => e.Name == name); }
 
         public int IndexOf(string name) { return this.ToList().FindIndex(e => e.Name == name); }
     }

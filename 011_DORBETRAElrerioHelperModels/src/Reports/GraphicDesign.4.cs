@@ -177,7 +177,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 };
 
                 string errorRecord = string.Empty;
-                byte[] fileB = GraphicKostick.CreateGraphic(config, ref errorRecord);
+                byte[] fileB = GraphicKostick.CreateGraphic(config, out errorRecord);
 
                 using (MemoryStream StreamFile = new MemoryStream())
                 {

@@ -18,7 +18,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         /// </summary>
         public DataTable GetGraficaIPM(long examID, int personProcessID, int Posicion1, int Posicion2)
         {
-            using (var datab = new Model.Entities())
+            using (var datab = new Models.Entities())
             {
                 DataTable table =
                         (from REP in datab.Resultado_Examen_Persona_Proceso
@@ -121,7 +121,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         /// </summary>
         public DataTable GetObservacionesEntrevista(int personaProcesoID)
         {
-            using (Model.Entities db = new Model.Entities())
+            using (Models.Entities db = new Models.Entities())
             {
                 DataTable tabla = new DataTable();
                 DataColumn col = new DataColumn("categoria", typeof(int));
@@ -167,11 +167,11 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         public bool IsSolidCompetencesIndicators(long ppid)
         {
             bool isValid = false;
-            using (Model.Entities db = new Model.Entities())
+            using (Models.Entities db = new Models.Entities())
             {
                 // SingleOrDefault throws if more than one indicator row exists for the same person
                 // process.
-                Model.Indicadores_Competencias indiSolido = db.Indicadores_Competencias.Where(p => p.id_persona_proceso == ppid).SingleOrDefault();
+                Models.Indicadores_Competencias indiSolido = db.Indicadores_Competencias.Where(p => p.id_persona_proceso == ppid).SingleOrDefault();
                 // Only "SI", after trimming surrounding spaces, counts as solid; a missing row or
                 // a null or empty value gives false.
                 if (indiSolido != null && indiSolido.solidez != null && indiSolido.solidez != string.Empty && indiSolido.solidez.Trim() == "SI")
@@ -185,7 +185,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
         public DataTable GetEvaluateTechnicalCourses(int personProcessID)
         {
-            using (Model.Entities datab = new Model.Entities())
+            using (Models.Entities datab = new Models.Entities())
             {
                 var resultTable = (from ct in datab.Curso_Tecnico
 
@@ -207,7 +207,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
         public DataTable GetPerfilesComparativo(int userID)
         {
-            using (Model.Entities datab = new Model.Entities())
+            using (Models.Entities datab = new Models.Entities())
             {
                 var perfiles = (from TRCP in datab.Temporal_Resultado_Competencia_Persona
                             where TRCP.id_usuario == userID
