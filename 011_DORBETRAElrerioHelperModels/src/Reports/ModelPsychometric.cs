@@ -5,7 +5,7 @@ using System;
 using System.Linq;
 
 namespace DORBETRA.Elrerio.Helper.Models.Reports {
-    public class ModelPsychometric : BaseModel {
+    public partial class ModelPsychometric : BaseModel {
 
         public int GetSectionAnswered(int sectionQuestionnaireID, long personExamID) {
             using (Entities dc = new Entities()) {
