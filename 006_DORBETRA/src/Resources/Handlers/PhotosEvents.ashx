@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="DORBETRA.Olympus.Application.Resources.Handlers.PhotosEvents" %>

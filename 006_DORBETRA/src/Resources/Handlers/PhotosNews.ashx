@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="DORBETRA.Minoza.Application.Resources.Handlers.PhotosNews" %>
