@@ -12,7 +12,7 @@ namespace DORBETRA.Elrerio.Model
     /// Tracking of people, processes and vacancies: their histories, counts and the data the
     /// tracking reports read.
     /// </summary>
-    public class ModelTracking : ModelBase
+    public partial class ModelTracking : ModelBase
     {
         /// <summary>
         /// The events of the company the person can see (public ones and those the person
