@@ -322,7 +322,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         /// <param name="log">Cadena de texto con los avances de resultados.</param>
         /// <param name="error">Cadena de texto con la descripción del error.</param>
         private static void LogUpd(Entities context, int generateMassiveReportId,
-            ProcessReportStatus status, string log, string error)
+            ProcessReportStatus status, string log, string error = "")
         {
             // The end time is stored as Central Standard Time (Mexico), whatever the time zone of
             // the server. FilesExpiredDrop compares against this same value.

@@ -113,7 +113,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         // Only person-process ids that have competence results are kept, each once.
         return context.Resultado_Competencia_Persona_Proceso
           .Where(pp => ppIds.Contains(pp.id_persona_proceso))
-          .Select(pp => pp.id_persona_proceso).Distinct().ToArray();
+          .Select(pp => (long)pp.id_persona_proceso).Distinct().ToArray();
       }
     }
 

@@ -279,7 +279,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         /// Returns the first unused item whose psychometric variable differs from varPsyc, or any
         /// unused item when varPsyc is null; null when none qualifies.
         /// </summary>
-        private int? GetValues_IdVarPsichometric(List<ResultExamPersonState> dtTemp, int? varPsyc) {
+        private int? GetValues_IdVarPsichometric(List<ResultExamPersonState> dtTemp, int? varPsyc = null) {
             foreach (var item in dtTemp) {
                 if (!item.usado) {
                     if (!varPsyc.HasValue) {

@@ -38,7 +38,7 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
             public string proveedor { get => Get<string>(); set => Set(value); }
             public string sede { get => Get<string>(); set => Set(value); }
             public string liga { get => Get<string>(); set => Set(value); }
-            public string valor { get => Get<string>(); set => Set(value); }
+            public decimal valor { get => Get<decimal>(); set => Set(value); }
             public string language { get => Get<string>(); set => Set(value); }
         }
 

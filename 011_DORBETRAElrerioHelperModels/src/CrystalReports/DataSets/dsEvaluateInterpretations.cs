@@ -71,7 +71,7 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
             public string levelDesName { get => Get<string>(); set => Set(value); }
             public string definition { get => Get<string>(); set => Set(value); }
             public decimal rango { get => Get<decimal>(); set => Set(value); }
-            public string valor { get => Get<string>(); set => Set(value); }
+            public decimal valor { get => Get<decimal>(); set => Set(value); }
             public string ActionsTip { get => Get<string>(); set => Set(value); }
             public string Actions { get => Get<string>(); set => Set(value); }
             public string CompetencesTo { get => Get<string>(); set => Set(value); }

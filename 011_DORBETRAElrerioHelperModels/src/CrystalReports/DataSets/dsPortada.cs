@@ -239,7 +239,7 @@ namespace DORBETRA.Elrerio.Helper.CrystalReports.DataSets
             public string puesto_nombre { get => Get<string>(); set => Set(value); }
             public int puesto_Id { get => Get<int>(); set => Set(value); }
             public int nivel_organizacional_id { get => Get<int>(); set => Set(value); }
-            public string fecha_aplicacion { get => Get<string>(); set => Set(value); }
+            public System.DateTime fecha_aplicacion { get => Get<System.DateTime>(); set => Set(value); }
             public byte[] empresa_logo { get => Get<byte[]>(); set => Set(value); }
             public string empresa_paginaWeb { get => Get<string>(); set => Set(value); }
             public string persona_sexo { get => Get<string>(); set => Set(value); }
