@@ -18,7 +18,7 @@ namespace DORBETRA.Elrerio.Helper
             routes.MapRoute(
                 "Default",
                 "{controller}/{action}/{id}",
-                new {controller = "Home", action = "Index", id = UrlParameter.Optional});
+                new {controller = "Home", action = "Login", id = UrlParameter.Optional});
         }
     }
 }
