@@ -96,7 +96,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 return people.Select(p => new InterviewerItem
                 {
                     PersonId = p.id_persona,
-                    FullName = Encryption.DecryptFullName(GetFullName(p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno)),
+                    FullName = GetFullName(p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno),
                     Competences = new string[0],
                     LstCompetences = new List<CompetenceItem>()
                 }).ToList();

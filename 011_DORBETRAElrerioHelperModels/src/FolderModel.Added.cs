@@ -42,7 +42,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 return people.Select(p => new SelectListItem
                 {
                     Value = p.id_persona.ToString(),
-                    Text = Encryption.DecryptFullName(GetFullName(p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno)),
+                    Text = GetFullName(p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno),
                     Selected = recruiters.Contains(p.id_persona)
                 }).ToList();
             }

@@ -280,7 +280,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                     id_vacante = f.v == null ? 0 : f.v.id_vacante,
                     observacion = f.v == null ? null : f.v.observacion,
                     puesto = f.Position,
-                    responsable = f.r == null ? string.Empty : Encryption.DecryptFullName(GetFullName(f.r.primer_nombre, f.r.segundo_nombre, f.r.apellido_paterno, f.r.apellido_materno)),
+                    responsable = f.r == null ? string.Empty : GetFullName(f.r.primer_nombre, f.r.segundo_nombre, f.r.apellido_paterno, f.r.apellido_materno),
                     hasInteractive = f.Interactive,
                     isEnglish = f.English,
                     mainMessage = welcome == null ? string.Empty : Encryption.Decrypt(welcome)

@@ -64,7 +64,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                                            select b.nombre).FirstOrDefault()
                              }).ToList();
 
-                string name = Encryption.DecryptFullName(GetFullName(person.p.primer_nombre, person.p.segundo_nombre, person.p.apellido_paterno, person.p.apellido_materno));
+                string name = GetFullName(person.p.primer_nombre, person.p.segundo_nombre, person.p.apellido_paterno, person.p.apellido_materno);
                 DateTime birthday;
                 string age = DateTime.TryParseExact(person.p.fecha_nacimiento, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out birthday)
                     ? GetAge(birthday).ToString() : string.Empty;

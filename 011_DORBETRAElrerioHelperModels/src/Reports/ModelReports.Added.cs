@@ -746,7 +746,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                              select rf.Rendimiento).FirstOrDefault();
                 foreach (var r in rows)
                     table.Rows.Add(Encryption.Decrypt(r.nombre), Encryption.Decrypt(r.descripcion), "", r.rec?.valor_perfil?.ToString(), r.rec?.valor_persona?.ToString(),
-                        r.rec?.rendimiento?.ToString(), final?.ToString(), Encryption.DecryptFullName(GetFullName(r.p.primer_nombre, r.p.segundo_nombre, r.p.apellido_paterno, r.p.apellido_materno)), "", "");
+                        r.rec?.rendimiento?.ToString(), final?.ToString(), GetFullName(r.p.primer_nombre, r.p.segundo_nombre, r.p.apellido_paterno, r.p.apellido_materno), "", "");
             }
             return table;
         }
@@ -768,7 +768,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                             select new { o, p }).ToList();
                 foreach (var r in rows)
                 {
-                    string name = Encryption.DecryptFullName(GetFullName(r.p.primer_nombre, r.p.segundo_nombre, r.p.apellido_paterno, r.p.apellido_materno));
+                    string name = GetFullName(r.p.primer_nombre, r.p.segundo_nombre, r.p.apellido_paterno, r.p.apellido_materno);
                     string text = strengths ? r.o.fortalezas : opportunities ? r.o.oportunidades : r.o.conclusiones;
                     table.Rows.Add(strengths ? "F" : opportunities ? "O" : "C", text, name);
                 }
