@@ -216,9 +216,10 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The sections of a questionnaire that the exam has not answered yet, in their order.
+        /// The sections of a questionnaire that the exam has not answered yet, in their order,
+        /// each with the page (ruta) that shows it.
         /// </summary>
-        private DataTable GetSectionsTest(int questionnaireID, long personTestID)
+        public DataTable GetSectionsTest(int questionnaireID, long personTestID)
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
@@ -239,7 +240,8 @@ namespace DORBETRA.Elrerio.Model
                             scv.seccion_descripcion,
                             scv.instrucciones_largas_texto,
                             scv.instrucciones_cortas_texto,
-                            scv.id_idioma
+                            scv.id_idioma,
+                            ruta = context.Paginas_Web.Where(p => p.id_pagina == scv.id_pagina).Select(p => p.ruta).FirstOrDefault()
                         }).ToList()
                        .Select(s => new
                        {
@@ -254,9 +256,38 @@ namespace DORBETRA.Elrerio.Model
                            seccion_descripcion = Decrypt(s.seccion_descripcion),
                            instrucciones_largas_texto = Decrypt(s.instrucciones_largas_texto),
                            instrucciones_cortas_texto = Decrypt(s.instrucciones_cortas_texto),
-                           s.id_idioma
+                           s.id_idioma,
+                           s.ruta
                        }).AsDataTable();
             }
+        }
+
+        /// <summary>
+        /// Gives a person process the tests of its job position (those of the position's
+        /// psychometric configuration, or else those of its level) and the extra tests. With
+        /// retaked, a test the person already completed in another process is reused.
+        /// </summary>
+        public void ProgramJobPositionTests(int companyID, int personID, int personProcessID, Puesto jobPosition, IEnumerable<int> extraTests, bool retaked, bool useCleaverOperative)
+        {
+            List<int> tests = GetConfigPsiPuestoByIdPuesto(jobPosition.id_puesto).Rows.Count == 0
+                ? GetTestsListByLevelTrack(companyID, jobPosition.id_nivel_organizacional ?? 0)
+                : GetTestsListByPosition(companyID, jobPosition.id_puesto);
+            System.Collections.ArrayList configuration = new System.Collections.ArrayList();
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                foreach (int test in tests.Union(extraTests ?? new int[0]))
+                {
+                    long? done = !retaked ? null : (from PP in context.Persona_Proceso
+                                                    join PPE in context.Persona_Proceso_Examen on PP.id_persona_proceso equals PPE.id_persona_proceso
+                                                    join EP in context.Examen_persona on PPE.id_examen_persona equals EP.id_examen_persona
+                                                    join C in context.Cuestionario on EP.id_cuestionario equals C.id_cuestionario
+                                                    where PP.id_persona == personID && PP.id_persona_proceso != personProcessID && C.id_prueba == test && EP.completada == true
+                                                    orderby EP.fecha_contestado descending
+                                                    select (long?)EP.id_examen_persona).FirstOrDefault();
+                    configuration.Add(new ConfigExamenPersona { TestID = test, InteractiveMode = true, Active = true, Retaked = done != null, RetakedExamID = (int?)done });
+                }
+            }
+            SavePsychometricTest(new[] { personProcessID }, configuration, useCleaverOperative, companyID, false);
         }
     }
 }
