@@ -1,0 +1,11 @@
+<%@ Page Language="C#" Inherits="ZalviTor.Common.CloseSession" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server"><title>CloseSession</title></head>
+<body>
+    <form id="form1" runat="server">
+        <asp:ScriptManager ID="scpScriptManager" runat="server" />
+
+    </form>
+</body>
+</html>

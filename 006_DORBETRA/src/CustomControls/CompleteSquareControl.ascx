@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="OlympusInteractive.CustomControls.CompleteSquareControl" %>
+<asp:Literal ID="ltlAnswersJS" runat="server" />
