@@ -86,9 +86,9 @@
             </ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
         <asp:Panel ID="pnlPager" runat="server" ></asp:Panel>
-        <asp:LinkButton ID="lnkBackPage" runat="server" />
+        <asp:LinkButton ID="lnkBackPage" runat="server" CommandName="BACK_PAGE" OnCommand="OnCommand" />
         <asp:DropDownList ID="ddlSelectedPage" runat="server" OnSelectedIndexChanged="ddlSelectedPage_SelectedIndexChanged" AutoPostBack="true" />
-        <asp:LinkButton ID="lnkNextPage" runat="server" />
+        <asp:LinkButton ID="lnkNextPage" runat="server" CommandName="NEXT_PAGE" OnCommand="OnCommand" />
         <asp:Button ID="hiddenTargetControlForModalPopup1" runat="server" />
         <ajaxToolkit:ModalPopupExtender ID="ampprogrammaticModalPopup1" runat="server" TargetControlID="ampprogrammaticModalPopup1Target" />
         <asp:Panel ID="pnlJobPosition" runat="server" ></asp:Panel>

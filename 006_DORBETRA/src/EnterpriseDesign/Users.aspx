@@ -8,7 +8,7 @@
         <asp:Label ID="Label1" runat="server" />
         <asp:Repeater ID="rptTypeUsers" runat="server" >
             <ItemTemplate>
-                <asp:ImageButton ID="imgDelete" runat="server" />
+
             </ItemTemplate>
         </asp:Repeater>
         <asp:Label ID="lblSearchTitle" runat="server" />
@@ -56,13 +56,13 @@
         <asp:HiddenField ID="hdnFiltersUsers" runat="server" />
         <asp:GridView ID="dtgEmployees" runat="server" OnRowDataBound="dtgEmployees_RowDataBound" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
-
+                <asp:ImageButton ID="imgDelete" runat="server" />
             </ItemTemplate></asp:TemplateField><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /></Columns>
         </asp:GridView>
         <asp:Panel ID="pnlPager" runat="server" ></asp:Panel>
-        <asp:LinkButton ID="lnkBackPage" runat="server" />
+        <asp:LinkButton ID="lnkBackPage" runat="server" CommandName="BACK_PAGE" OnCommand="OnCommand" />
         <asp:DropDownList ID="ddlSelectedPage" runat="server" OnSelectedIndexChanged="ddlSelectedPage_SelectedIndexChanged" AutoPostBack="true" />
-        <asp:LinkButton ID="lnkNextPage" runat="server" />
+        <asp:LinkButton ID="lnkNextPage" runat="server" CommandName="NEXT_PAGE" OnCommand="OnCommand" />
         <asp:HiddenField ID="hf_user" runat="server" />
         <asp:HiddenField ID="hf_pwd" runat="server" />
         <asp:HiddenField ID="HdnIsUpdate" runat="server" />

@@ -36,9 +36,7 @@
         <asp:UpdatePanel ID="udpOrganizationalLevelHelp" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:GridView ID="dtgOrganizationalLevels" runat="server" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
-                <asp:TextBox ID="txtInactiveWorkplaces" runat="server" />
-                <asp:LinkButton ID="btnSelectClasicProfile" runat="server" OnClick="btnSelectClasicProfile_Click" />
-                <asp:Repeater ID="repLifoRespuestas" runat="server" />
+
             </ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
         <ajaxToolkit:PopupControlExtender ID="ppcOrganizationalsLevelsHelp" runat="server" TargetControlID="ppcOrganizationalsLevelsHelpTarget" PopupControlID="pnlOrganizationalLevelHelp" />
@@ -119,7 +117,8 @@
         <asp:Label ID="Label3" runat="server" />
         <asp:Repeater ID="rep_perfiles_clasicos" runat="server" OnItemDataBound="rep_perfiles_clasicos_ItemDataBound" >
             <ItemTemplate>
-
+                <asp:TextBox ID="txtInactiveWorkplaces" runat="server" />
+                <asp:LinkButton ID="btnSelectClasicProfile" runat="server" OnClick="btnSelectClasicProfile_Click" />
             </ItemTemplate>
         </asp:Repeater>
         <asp:Panel ID="pnlCuestionario_Cleaver" runat="server" ></asp:Panel>
@@ -131,7 +130,7 @@
         </asp:Repeater>
         <asp:Repeater ID="repLifoQuestionnaire" runat="server" >
             <ItemTemplate>
-
+                <asp:Repeater ID="repLifoRespuestas" runat="server" />
             </ItemTemplate>
         </asp:Repeater>
         <asp:Panel ID="CompetenceProfile" runat="server" ></asp:Panel>

@@ -36,9 +36,9 @@
             </ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
         <asp:Panel ID="pnlPager" runat="server" ></asp:Panel>
-        <asp:LinkButton ID="lnkBackPage" runat="server" />
+        <asp:LinkButton ID="lnkBackPage" runat="server" CommandName="BACK_PAGE" OnCommand="OnCommand" />
         <asp:DropDownList ID="ddlSelectedPage" runat="server" OnSelectedIndexChanged="ddlSelectedPage_SelectedIndexChanged" AutoPostBack="true" />
-        <asp:LinkButton ID="lnkNextPage" runat="server" />
+        <asp:LinkButton ID="lnkNextPage" runat="server" CommandName="NEXT_PAGE" OnCommand="OnCommand" />
         <asp:HiddenField ID="hdfCurrentPage" runat="server" />
         <asp:HiddenField ID="hdnFoundRegisters" runat="server" />
         <asp:HiddenField ID="hdnFiltersUniversity" runat="server" />

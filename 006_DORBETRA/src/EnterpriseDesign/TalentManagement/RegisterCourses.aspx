@@ -28,9 +28,9 @@
             </ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
         <asp:Panel ID="pnlPager" runat="server" ></asp:Panel>
-        <asp:LinkButton ID="lnkBackPage" runat="server" />
+        <asp:LinkButton ID="lnkBackPage" runat="server" CommandName="BACK_PAGE" OnCommand="OnCommand" />
         <asp:DropDownList ID="ddlSelectedPage" runat="server" OnSelectedIndexChanged="ddlSelectedPage_SelectedIndexChanged" AutoPostBack="true" />
-        <asp:LinkButton ID="lnkNextPage" runat="server" />
+        <asp:LinkButton ID="lnkNextPage" runat="server" CommandName="NEXT_PAGE" OnCommand="OnCommand" />
         <asp:UpdatePanel ID="updCombo" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:HiddenField ID="hdnCurrentCompetences" runat="server" />
         <asp:HiddenField ID="hdnCurrentOrgLevels" runat="server" />

@@ -21,13 +21,6 @@
                 <asp:Panel ID="pnlCompetenceContainer" runat="server" />
                 <asp:GridView ID="gvwCiudades" runat="server" />
                 <asp:GridView ID="gvwAdicionales" runat="server" />
-                <asp:Label ID="lblCompetence" runat="server" />
-                <asp:HiddenField ID="hdfKeyElelementID" runat="server" />
-                <asp:HiddenField ID="hdfVarCompetenceID" runat="server" />
-                <asp:RadioButton ID="rb1" runat="server" />
-                <asp:RadioButton ID="rb2" runat="server" />
-                <asp:RadioButton ID="rb4" runat="server" />
-                <asp:RadioButton ID="rb5" runat="server" />
             </ItemTemplate>
         </asp:Repeater>
         <asp:UpdatePanel ID="udpList" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -77,7 +70,13 @@
         </asp:GridView>
         <asp:GridView ID="gvEvaluacion" runat="server" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
-
+                <asp:Label ID="lblCompetence" runat="server" />
+                <asp:HiddenField ID="hdfKeyElelementID" runat="server" />
+                <asp:HiddenField ID="hdfVarCompetenceID" runat="server" />
+                <asp:RadioButton ID="rb1" runat="server" />
+                <asp:RadioButton ID="rb2" runat="server" />
+                <asp:RadioButton ID="rb4" runat="server" />
+                <asp:RadioButton ID="rb5" runat="server" />
             </ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
         <asp:Button ID="bnt_cancel" runat="server" OnClick="bnt_cancel_Click" />

@@ -60,15 +60,10 @@
         <asp:UpdatePanel ID="udpPersonList" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:GridView ID="gdvPeopleSearch" runat="server" OnRowDataBound="gdvPeopleSearch_RowDataBound" OnPageIndexChanging="gdvPeopleSearch_PageIndexChanging" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
-                <uc:WebProgressBar ID="webInterviewProgressBar" runat="server" />
-                <uc:WebProgressBar ID="webPsichometryProgressBar" runat="server" />
-                <asp:CheckBox ID="chkSelected" runat="server" />
                 <asp:Label ID="lblFullName" runat="server" />
                 <asp:Label ID="lblDescription" runat="server" />
                 <asp:LinkButton ID="btnSelectCandidate" runat="server" />
                 <asp:Label ID="lblGender" runat="server" />
-                <asp:CheckBox ID="chkCheckedCandidate" runat="server" />
-                <asp:HiddenField ID="hdfCheckedCandidateID" runat="server" />
             </ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
         <asp:ImageButton ID="btnAdvancedSearch_CleanControls" runat="server" OnClick="btnAdvancedSearch_CleanControls_Click" />
@@ -127,13 +122,17 @@
         <asp:HiddenField ID="hdnAllCandidatesCons" runat="server" />
         <asp:GridView ID="gdvPeople" runat="server" OnRowCreated="gdvPeople_RowCreated" OnRowDataBound="gdvPeople_RowDataBound" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
-
+                <uc:WebProgressBar ID="webInterviewProgressBar" runat="server" />
+                <uc:WebProgressBar ID="webPsichometryProgressBar" runat="server" />
+                <asp:CheckBox ID="chkSelected" runat="server" />
+                <asp:CheckBox ID="chkCheckedCandidate" runat="server" />
+                <asp:HiddenField ID="hdfCheckedCandidateID" runat="server" />
             </ItemTemplate></asp:TemplateField><asp:TemplateField /></Columns>
         </asp:GridView>
         <asp:Panel ID="pnlPager" runat="server" ></asp:Panel>
-        <asp:LinkButton ID="lnkBackPage" runat="server" />
+        <asp:LinkButton ID="lnkBackPage" runat="server" CommandName="BACK_PAGE" OnCommand="OnCommand" />
         <asp:DropDownList ID="ddlSelectedPage" runat="server" OnSelectedIndexChanged="ddlSelectedPage_SelectedIndexChanged" AutoPostBack="true" />
-        <asp:LinkButton ID="lnkNextPage" runat="server" />
+        <asp:LinkButton ID="lnkNextPage" runat="server" CommandName="NEXT_PAGE" OnCommand="OnCommand" />
         <asp:Panel ID="pnlProgrammingControl" runat="server" ></asp:Panel>
         <uc:PsychometricProgrammingControl ID="psiProgramminControl" runat="server" />
         <asp:Button ID="btnCloseProgrammingControl" runat="server" OnClick="btnCloseProgrammingControl_Click" />

@@ -43,9 +43,6 @@
         <asp:GridView ID="dtgInterviews" runat="server" OnPageIndexChanging="dtgInterviews_PageIndexChanging" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
                 <asp:HyperLink ID="hplJobPositionName" runat="server" />
-                <asp:Label ID="lblStatus" runat="server" />
-                <asp:Image ID="imgInbox" runat="server" />
-                <asp:Button ID="btnJobPositionName" runat="server" />
             </ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
         <div id="DashboardColumn_Avisos" runat="server"></div>
@@ -123,7 +120,9 @@
         <asp:UpdatePanel ID="udpRequisitions" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:GridView ID="gdvRequisitions" runat="server" OnRowDataBound="gdvRequisitions_RowDataBound" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
-
+                <asp:Label ID="lblStatus" runat="server" />
+                <asp:Image ID="imgInbox" runat="server" />
+                <asp:Button ID="btnJobPositionName" runat="server" />
             </ItemTemplate></asp:TemplateField><asp:TemplateField /><asp:TemplateField /></Columns>
         </asp:GridView>
         <asp:Panel ID="divRequisitionForm" runat="server" ></asp:Panel>

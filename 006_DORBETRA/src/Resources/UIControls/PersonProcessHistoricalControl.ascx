@@ -6,7 +6,7 @@
 <asp:Image ID="imgCheckMark" runat="server" />
 <asp:Image ID="imgCheckMarkBlue" runat="server" />
 <asp:Image ID="imgCheckMarkEmpty" runat="server" />
-<asp:LinkButton ID="imgSectionReport" runat="server" />
+<asp:LinkButton ID="imgSectionReport" runat="server" CommandName="E" OnCommand="OnCommand" />
 <ajaxToolkit:PopupControlExtender ID="ppeSectionReportFormats" runat="server" TargetControlID="ppeSectionReportFormatsTarget" PopupControlID="pnlSectionReportFormats" />
 <asp:Panel ID="pnlSectionReportFormats" runat="server" ></asp:Panel>
 <asp:CheckBoxList ID="chlSectionReport2" runat="server" />
@@ -14,13 +14,13 @@
 <ajaxToolkit:PopupControlExtender ID="ppeReportFormats" runat="server" TargetControlID="ppeReportFormatsTarget" PopupControlID="pnlReportFormats" />
 <asp:Panel ID="pnlReportFormats" runat="server" ></asp:Panel>
 <asp:Label ID="lblFileFormatText" runat="server" />
-<asp:ImageButton ID="lnkMMPIPdfReport" runat="server" />
-<asp:LinkButton ID="lnkPDF" runat="server" />
-<asp:ImageButton ID="lnkMMPIWordReport" runat="server" />
+<asp:ImageButton ID="lnkMMPIPdfReport" runat="server" CommandName="FR" OnCommand="OnCommand" />
+<asp:LinkButton ID="lnkPDF" runat="server" CommandName="P" OnCommand="OnCommand" />
+<asp:ImageButton ID="lnkMMPIWordReport" runat="server" CommandName="E" OnCommand="OnCommand" />
 <asp:LinkButton ID="lnkWord" runat="server" />
-<asp:ImageButton ID="ImageButton1" runat="server" />
+<asp:ImageButton ID="ImageButton1" runat="server" CommandName="E" OnCommand="OnCommand" />
 <asp:LinkButton ID="LinkButton1" runat="server" />
-<asp:ImageButton ID="ImageButton2" runat="server" />
+<asp:ImageButton ID="ImageButton2" runat="server" CommandName="E" OnCommand="OnCommand" />
 <asp:LinkButton ID="LinkButton2" runat="server" />
 <asp:HiddenField ID="hdnCurrentImagePath" runat="server" />
 <asp:HiddenField ID="hdnShowComp" runat="server" />

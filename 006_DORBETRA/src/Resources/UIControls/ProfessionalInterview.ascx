@@ -4,15 +4,15 @@
 <asp:HiddenField ID="hdnIsProfVisible" runat="server" />
 <asp:DataList ID="gvDomainRangeValues" runat="server" >
     <ItemTemplate>
-        <asp:HiddenField ID="hdfcaractId" runat="server" />
-        <asp:HiddenField ID="hdfCaracId" runat="server" />
+
     </ItemTemplate>
 </asp:DataList>
 <asp:UpdatePanel ID="udpExperiencia" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 <asp:RadioButtonList ID="rngo_dominio_Expreriencia" runat="server" />
 <asp:GridView ID="gvExperienciaProfesional" runat="server" OnRowDataBound="gvExperienciaProfesional_RowDataBound" AutoGenerateColumns="true" >
     <Columns><asp:TemplateField><ItemTemplate>
-
+        <asp:HiddenField ID="hdfcaractId" runat="server" />
+        <asp:HiddenField ID="hdfCaracId" runat="server" />
     </ItemTemplate></asp:TemplateField></Columns>
 </asp:GridView>
 <asp:HiddenField ID="hdnExperienciaSeccion" runat="server" />
