@@ -37,7 +37,7 @@
         <asp:TextBox ID="txtAdvancedSearch_BirthdayDate" runat="server" />
         <asp:RequiredFieldValidator ID="rfvBirthdayDate" runat="server" ValidationGroup="rfvBirthdayDate" ErrorMessage="*" ControlToValidate="txtAdvancedSearch_BirthdayDate" />
         <asp:Label ID="lblFormat" runat="server" />
-        <asp:CustomValidator ID="cvBirthdate" runat="server" ValidationGroup="cvBirthdate" ErrorMessage="*" />
+        <asp:CustomValidator ID="cvBirthdate" runat="server" ValidationGroup="cvBirthdate" ErrorMessage="*" OnServerValidate="ValidateBirthDate" />
         <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="MaskedEditExtender1Target" Mask="99/99/9999" MaskType="Date" />
         <asp:Label ID="lblAdvancedSearch_EmailText" runat="server" />
         <asp:TextBox ID="txtAdvancedSearch_Email" runat="server" />
@@ -62,7 +62,8 @@
             <Columns><asp:TemplateField><ItemTemplate>
                 <asp:Label ID="lblFullName" runat="server" />
                 <asp:Label ID="lblDescription" runat="server" />
-                <asp:LinkButton ID="btnSelectCandidate" runat="server" />
+                <asp:LinkButton ID="btnSelectCandidate" runat="server" Text="Seleccionar" CommandName="PERSON_SELECTED" OnCommand="OnCommand"
+                    CommandArgument='<%# Eval("id_persona") + "&" + Eval("identificador_personal") + "&" + Eval("primer_nombre") + "&" + Eval("segundo_nombre") + "&" + Eval("apellido_paterno") + "&" + Eval("apellido_materno") + "&" + Eval("fecha_nacimiento") + "&" + Eval("sexo") + "&" + Eval("correo_electronico") %>' />
                 <asp:Label ID="lblGender" runat="server" />
             </ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
@@ -126,9 +127,11 @@
                 <uc:WebProgressBar ID="webPsichometryProgressBar" runat="server" />
                 <asp:CheckBox ID="chkSelected" runat="server" />
                 <asp:CheckBox ID="chkCheckedCandidate" runat="server" />
-                <asp:HiddenField ID="hdfCheckedCandidateID" runat="server" />
+                <asp:HiddenField ID="hdfCheckedCandidateID" runat="server" Value='<%# Eval("id_persona_proceso") %>' />
+                <asp:Label ID="lblCandidateName" runat="server" />
             </ItemTemplate></asp:TemplateField><asp:TemplateField /></Columns>
         </asp:GridView>
+        <asp:LinkButton ID="lknProgrammingInterviews" runat="server" Text="Programar entrevistas" OnClick="lknProgrammingInterviews_Click" />
         <asp:Panel ID="pnlPager" runat="server" ></asp:Panel>
         <asp:LinkButton ID="lnkBackPage" runat="server" CommandName="BACK_PAGE" OnCommand="OnCommand" />
         <asp:DropDownList ID="ddlSelectedPage" runat="server" OnSelectedIndexChanged="ddlSelectedPage_SelectedIndexChanged" AutoPostBack="true" />
