@@ -10,11 +10,27 @@
         <asp:UpdatePanel ID="up_competencias" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:ImageButton ID="btn_add" runat="server" OnClick="btn_AddOnClick" />
         <asp:Label ID="Label1" runat="server" />
-        <asp:GridView ID="gv_CompetencesList" runat="server" OnRowDataBound="gv_CompetencesList_RowDataBound" AutoGenerateColumns="true" >
-            <Columns><asp:TemplateField><ItemTemplate>
-                <asp:ImageButton ID="imgEstatus" runat="server" />
-                <asp:Label ID="lbl_CompetenceNameB" runat="server" />
-            </ItemTemplate></asp:TemplateField><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /></Columns>
+        <asp:GridView ID="gv_CompetencesList" runat="server" OnRowDataBound="gv_CompetencesList_RowDataBound" AutoGenerateColumns="false">
+            <Columns>
+                <asp:TemplateField HeaderText="Competencia"><ItemTemplate>
+                    <asp:Label ID="lbl_CompetenceNameB" runat="server" Text='<%# Eval("nombre") %>' />
+                    <asp:LinkButton ID="lnkEditCompetence" runat="server" Text="Editar" CommandName="EDIT_COMPETENCE" CommandArgument='<%# Eval("id_competencia") %>' OnCommand="OnCommand" />
+                </ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="Estatus"><ItemTemplate>
+                    <asp:ImageButton ID="imgEstatus" runat="server" AlternateText="Estatus" CommandName="COMPETENCE_CHANGE_STATUS" CommandArgument='<%# Eval("id_competencia") %>' OnCommand="OnCommand" />
+                </ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="Descriptores"><ItemTemplate>
+                    <asp:LinkButton ID="lnkDescriptor" runat="server" Text="Descriptores" CommandName="OPTION_DESCRIPTOR" CommandArgument='<%# Eval("id_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
+                    <asp:LinkButton ID="lnkInterpretation" runat="server" Text="Interpretaciones" CommandName="OPTION_INTERPRETATION" CommandArgument='<%# Eval("id_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
+                </ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="Elementos clave"><ItemTemplate>
+                    <asp:LinkButton ID="lnkElement" runat="server" Text="Elementos clave" CommandName="OPTION_ELEMENT" CommandArgument='<%# Eval("id_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
+                </ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="Preguntas"><ItemTemplate>
+                    <asp:LinkButton ID="lnkQuestion" runat="server" Text="Preguntas" CommandName="OPTION_QUESTION" CommandArgument='<%# Eval("id_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
+                </ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="Entrevista"><ItemTemplate></ItemTemplate></asp:TemplateField>
+            </Columns>
         </asp:GridView>
         <asp:Button ID="btn_grados_evidencia" runat="server" OnClick="btn_grados_evidencia_Click" />
         <asp:Button ID="btn_sugerencias" runat="server" OnClick="btn_sugerencias_Click" />
