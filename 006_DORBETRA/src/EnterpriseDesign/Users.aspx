@@ -54,10 +54,24 @@
         <asp:HiddenField ID="hdnCurrentPage" runat="server" />
         <asp:HiddenField ID="hdnTotalRegisters" runat="server" />
         <asp:HiddenField ID="hdnFiltersUsers" runat="server" />
-        <asp:GridView ID="dtgEmployees" runat="server" OnRowDataBound="dtgEmployees_RowDataBound" AutoGenerateColumns="true" >
-            <Columns><asp:TemplateField><ItemTemplate>
-                <asp:ImageButton ID="imgDelete" runat="server" />
-            </ItemTemplate></asp:TemplateField><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /></Columns>
+        <asp:GridView ID="dtgEmployees" runat="server" OnRowDataBound="dtgEmployees_RowDataBound" AutoGenerateColumns="false">
+            <Columns>
+                <asp:BoundField DataField="identificador_personal" HeaderText="Identificador" />
+                <asp:TemplateField HeaderText="Nombre"><ItemTemplate><%# Eval("primer_nombre") %> <%# Eval("segundo_nombre") %> <%# Eval("apellido_paterno") %> <%# Eval("apellido_materno") %></ItemTemplate></asp:TemplateField>
+                <asp:BoundField DataField="correo_electronico" HeaderText="Correo" />
+                <asp:TemplateField HeaderText="Editar"><ItemTemplate>
+                    <asp:LinkButton ID="lnkEdit" runat="server" Text="Editar" CommandName="EDIT_ACCOUNT" OnCommand="OnCommand"
+                        CommandArgument='<%# Eval("id_usuario") + "|" + Eval("id_rol") + "|" + Eval("id_persona") + "|" + Eval("identificador_personal") + "|" + Eval("login") + "|" + Eval("codigo") + "|" + Eval("bit_autorizador") + "|" + Eval("bit_rh") + "|" + Eval("primer_nombre") + "|" + Eval("segundo_nombre") + "|" + Eval("apellido_paterno") + "|" + Eval("apellido_materno") + "|" + Eval("correo_electronico") + "|" + Eval("sexo") %>' />
+                </ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="Enviar cuenta"><ItemTemplate>
+                    <asp:LinkButton ID="lnkSendAccount" runat="server" Text="Enviar" CommandName="SEND_ACCOUNT" CommandArgument='<%# Eval("id_persona") %>' OnCommand="OnCommand" />
+                </ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="Activo"><ItemTemplate>
+                    <asp:ImageButton ID="imgDelete" runat="server" AlternateText="Activar/desactivar" CommandName="RELEASE_WORKPLACE" OnCommand="OnCommand"
+                        CommandArgument='<%# Eval("id_usuario") + "|" + Eval("id_rol") + "|" + Eval("id_persona") + "|" + Eval("bit_activo") %>' />
+                </ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="Requisiciones"><ItemTemplate></ItemTemplate></asp:TemplateField>
+            </Columns>
         </asp:GridView>
         <asp:Panel ID="pnlPager" runat="server" ></asp:Panel>
         <asp:LinkButton ID="lnkBackPage" runat="server" CommandName="BACK_PAGE" OnCommand="OnCommand" />
@@ -68,4 +82,6 @@
         <asp:HiddenField ID="HdnIsUpdate" runat="server" />
         <asp:HiddenField ID="hdfUserTypeId" runat="server" />
         <asp:HiddenField ID="hdfUsers" runat="server" />
+        <asp:Button ID="btnUpdateAccount" runat="server" Text="Actualizar cuenta" OnClick="btnUpdateAccount_Click" CausesValidation="false" />
+        <asp:Button ID="btnCancel" runat="server" Text="Cancelar" OnClick="btnCancel_Click" CausesValidation="false" />
 </asp:Content>
