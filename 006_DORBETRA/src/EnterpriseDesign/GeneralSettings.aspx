@@ -62,7 +62,7 @@
         <asp:CheckBox ID="chkCorreoUnificado" runat="server" />
         <asp:UpdatePanel ID="udpColores" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:ImageButton ID="imgsavemessage" runat="server" />
-        <asp:DropDownList ID="ddlTextInteractiveLanguage" runat="server" />
+        <asp:DropDownList ID="ddlTextInteractiveLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTextInteractiveLanguage_Change" />
         <asp:Panel ID="pnlTextos" runat="server" ></asp:Panel>
         <div id="divWelcomeText" runat="server"></div>
         <asp:TextBox ID="txtWelcomeText" runat="server" />
@@ -79,7 +79,7 @@
         <asp:UpdatePanel ID="updPrivacy" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:ImageButton ID="imgSavePrivacy" runat="server" />
         <asp:Label ID="Label1" runat="server" />
-        <asp:DropDownList ID="ddlTextPrivacityLanguage" runat="server" />
+        <asp:DropDownList ID="ddlTextPrivacityLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTextPrivacityLanguage_Change" />
         <asp:Panel ID="pnlPrivacy" runat="server" ></asp:Panel>
         <div id="div1" runat="server"></div>
         <asp:TextBox ID="txbPrivacy" runat="server" />
@@ -87,7 +87,7 @@
         <asp:UpdatePanel ID="updInterPrivacy" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:ImageButton ID="ImageButton1" runat="server" />
         <asp:Label ID="Label2" runat="server" />
-        <asp:DropDownList ID="ddlTextInternPrivacityLanguage" runat="server" />
+        <asp:DropDownList ID="ddlTextInternPrivacityLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTextInternPrivacityLanguage_Change" />
         <asp:Panel ID="PanelInterPrivacy" runat="server" ></asp:Panel>
         <div id="div3" runat="server"></div>
         <asp:TextBox ID="txbPrivacyIn" runat="server" />
@@ -108,4 +108,8 @@
         <asp:TextBox ID="HtmlEditorExtender1Target" runat="server" style="display:none" />
         <asp:TextBox ID="HtmlEditorExtender2Target" runat="server" style="display:none" />
         <asp:Button ID="modalMessageTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:Button ID="btnSaveMessage" runat="server" Text="Guardar mensaje" OnClick="btnSaveMessage_Click" CausesValidation="false" />
+        <asp:Button ID="btnSavePrivacy" runat="server" Text="Guardar aviso de privacidad" OnClick="btnSavePrivacy_Click" CausesValidation="false" />
+        <asp:Button ID="btnSaveInternPrivacy" runat="server" Text="Guardar aviso de privacidad interno" OnClick="btnSaveInternPrivacy_Click" CausesValidation="false" />
+        <asp:Button ID="btnSaveGlobalConfig" runat="server" Text="Guardar configuración" OnClick="btnSaveGlobalConfig_Click" CausesValidation="false" />
 </asp:Content>

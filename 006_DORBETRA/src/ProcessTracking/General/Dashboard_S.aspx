@@ -257,4 +257,5 @@
         <asp:Button ID="mpeEventsTarget" runat="server" style="display:none" CausesValidation="false" />
         <asp:Button ID="mpeDocumentosTarget" runat="server" style="display:none" CausesValidation="false" />
         <asp:Button ID="modalChangePassTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:LinkButton ID="lnkAddCandidate" runat="server" Text="Agregar candidato" OnClick="lnkAddCandidate_Click" CausesValidation="false" />
 </asp:Content>
