@@ -6,4 +6,5 @@
         <ajaxToolkit:ModalPopupExtender ID="mpeAddPerson" runat="server" TargetControlID="mpeAddPersonTarget" />
         <uc:AddPersonControl ID="personalInformationControl" runat="server" />
         <asp:Button ID="mpeAddPersonTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:Button ID="btnShowAddPersonControl" runat="server" Text="btnShowAddPersonControl" OnClick="btnShowAddPersonControl_Click" CausesValidation="false" />
 </asp:Content>

@@ -15,3 +15,4 @@
 <asp:HiddenField ID="hdnSectionPos" runat="server" />
 <asp:TextBox ID="MskExtTarget" runat="server" style="display:none" />
 <asp:TextBox ID="MaskedEditValidator1Target" runat="server" style="display:none" />
+        <asp:Button ID="btnSaveSecti" runat="server" Text="btnSaveSecti" OnClick="btnSaveSection_Click" CausesValidation="false" />

@@ -3,7 +3,7 @@
         <asp:ImageButton ID="btnSaveParameters" runat="server" />
         <asp:Button ID="btn_target" runat="server" />
         <asp:UpdatePanel ID="up_Add_edit" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <asp:CustomValidator ID="val_Name" runat="server" ValidationGroup="val_Name" ErrorMessage="*" />
+        <asp:CustomValidator ID="val_Name" runat="server" OnServerValidate="Val_Name_Validate" ValidationGroup="val_Name" ErrorMessage="*" />
         <asp:Label ID="lbl_nombre_" runat="server" />
         <asp:TextBox ID="tb_Nombre" runat="server" />
         <asp:Label ID="lblbased" runat="server" />
@@ -29,4 +29,5 @@
         <asp:HiddenField ID="hf_Genericos" runat="server" />
         <asp:CheckBox ID="cb_GenericsCurrent" runat="server" />
         <sec:SecurityWebControl ID="SecurityWebControl1" runat="server" />
+        <asp:Button ID="btnGuardar" runat="server" Text="btnGuardar" OnClick="btnGuardar_Click" CausesValidation="false" />
 </asp:Content>

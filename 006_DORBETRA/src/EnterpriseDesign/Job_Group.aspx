@@ -18,7 +18,7 @@
         <asp:TextBox ID="tb_Nombre" runat="server" />
         <asp:CheckBox ID="cb_Activo" runat="server" />
         <asp:Label ID="Label1" runat="server" />
-        <asp:CustomValidator ID="val_JobGroupName" runat="server" ValidationGroup="val_JobGroupName" ErrorMessage="*" />
+        <asp:CustomValidator ID="val_JobGroupName" runat="server" OnServerValidate="Val_JobGroupName_Validate" ValidationGroup="val_JobGroupName" ErrorMessage="*" />
         <asp:ImageButton ID="btnGuardar" runat="server" OnClick="btnGuardar_Click" />
         <asp:ImageButton ID="btn_Close" runat="server" />
         <sec:SecurityWebControl ID="SecurityWebControl1" runat="server" />

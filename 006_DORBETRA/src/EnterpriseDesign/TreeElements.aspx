@@ -9,4 +9,6 @@
         <asp:Label ID="lblRegistros_Encontrados" runat="server" />
         <asp:TextBox ID="tb_Nombre" runat="server" />
         <asp:UpdatePanel ID="up_EUA" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+        <asp:Button ID="btnGuardar" runat="server" Text="btnGuardar" OnClick="btnGuardar_Click" CausesValidation="false" />
+        <asp:Button ID="btnEliminar" runat="server" Text="btnEliminar" OnClick="btnEliminar_Click" CausesValidation="false" />
 </asp:Content>

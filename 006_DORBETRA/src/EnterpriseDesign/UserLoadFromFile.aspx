@@ -33,4 +33,5 @@
         </asp:GridView>
         <asp:Button ID="modJobPositionTarget" runat="server" style="display:none" CausesValidation="false" />
         <asp:Button ID="modalMessageTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:ImageButton ID="CreateExampleFile" runat="server" AlternateText="CreateExampleFile" OnClick="CreateExampleFile_Click" CausesValidation="false" />
 </asp:Content>

@@ -5,4 +5,6 @@
         <asp:Button ID="btnSaveCompanyRelationJP" runat="server" />
         <asp:HiddenField ID="hdnOrgLevelsAllJP" runat="server" />
         <asp:HiddenField ID="hdnOrgLevelsSelJP" runat="server" />
+        <asp:Button ID="GetCompanyRelationJP" runat="server" Text="GetCompanyRelationJP" OnClick="GetCompanyRelationJP_Click" CausesValidation="false" />
+        <asp:Button ID="SaveCompanyRelationJP" runat="server" Text="SaveCompanyRelationJP" OnClick="SaveCompanyRelationJP_Click" CausesValidation="false" />
 </asp:Content>

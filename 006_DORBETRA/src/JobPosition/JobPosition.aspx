@@ -54,7 +54,7 @@
         <asp:HiddenField ID="hf_ClasicoSeleccionado" runat="server" />
         <asp:ImageButton ID="btnCancelJobPosition" runat="server" OnClick="btnCancelJobPosition_Click" />
         <asp:ImageButton ID="btnSaveJobPosition" runat="server" OnClick="btnSaveJobPosition_Click" />
-        <asp:CustomValidator ID="cv_cProfile" runat="server" ValidationGroup="cv_cProfile" ErrorMessage="*" />
+        <asp:CustomValidator ID="cv_cProfile" runat="server" OnServerValidate="ValidateProfile" ValidationGroup="cv_cProfile" ErrorMessage="*" />
         <asp:Panel ID="pnlHeadJobPosition" runat="server" ></asp:Panel>
         <asp:Panel ID="pnlHeadJobPosition_Title" runat="server" ></asp:Panel>
         <asp:Label ID="lblHeadJobPosition_Title" runat="server" />
@@ -169,4 +169,9 @@
         <asp:Button ID="modHeadJobPositionTarget" runat="server" style="display:none" CausesValidation="false" />
         <asp:Button ID="mpePerfilesClasicosTarget" runat="server" style="display:none" CausesValidation="false" />
         <asp:Button ID="mpeCuestionarioCleaverTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:Button ID="btn_addPsycometricProfile" runat="server" Text="btn_addPsycometricProfile" OnClick="btn_addPsycometricProfile_click" CausesValidation="false" />
+        <asp:Button ID="btn_remove_PsycometricCompare" runat="server" Text="btn_remove_PsycometricCompare" OnClick="btn_remove_PsycometricCompare_Click" CausesValidation="false" />
+        <asp:Button ID="btn_refreshPsycometricChart" runat="server" Text="btn_refreshPsycometricChart" OnClick="btn_refreshPsycometricChart_Click" CausesValidation="false" />
+        <asp:Button ID="btn_addCompetenceProfile" runat="server" Text="btn_addCompetenceProfile" OnClick="btn_addCompetenceProfile_click" CausesValidation="false" />
+        <asp:Button ID="btn_remove_CompetenceCompare" runat="server" Text="btn_remove_CompetenceCompare" OnClick="btn_remove_CompetenceCompare_Click" CausesValidation="false" />
 </asp:Content>

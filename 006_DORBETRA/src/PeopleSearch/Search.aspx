@@ -224,4 +224,6 @@
         <asp:Button ID="modUserColumnsTarget" runat="server" style="display:none" CausesValidation="false" />
         <asp:Button ID="mpeWorkingTarget" runat="server" style="display:none" CausesValidation="false" />
         <asp:Button ID="ppeSectionReportFormatsTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:Button ID="btnCancelMovePeople" runat="server" Text="btnCancelMovePeople" OnClick="btnCancelMovePeople_Click" CausesValidation="false" />
+        <asp:Button ID="btnReportList" runat="server" Text="btnReportList" OnClick="btnReportList_Click" CausesValidation="false" />
 </asp:Content>

@@ -16,4 +16,6 @@
         <asp:TreeView ID="TreeBusinessStructure" runat="server" />
         <asp:HiddenField ID="hdfEditElementId" runat="server" />
         <asp:TextBox ID="filAdministrativeElementNameTarget" runat="server" style="display:none" />
+        <asp:Button ID="btnGuardar" runat="server" Text="btnGuardar" OnClick="btnGuardar_Click" CausesValidation="false" />
+        <asp:Button ID="btnEliminar" runat="server" Text="btnEliminar" OnClick="btnEliminar_Click" CausesValidation="false" />
 </asp:Content>

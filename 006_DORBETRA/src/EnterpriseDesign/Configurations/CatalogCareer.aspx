@@ -14,7 +14,7 @@
         <asp:Panel ID="pnlCareerList" runat="server" ></asp:Panel>
         <asp:Label ID="lblTitle" runat="server" />
         <asp:Label ID="lblFoundRegisters" runat="server" />
-        <asp:GridView ID="gvCareers" runat="server" OnRowEditing="gvCareers_RowEditing" OnRowDataBound="gvCareers_RowDataBound" AutoGenerateColumns="true" >
+        <asp:GridView ID="gvCareers" runat="server" OnRowDeleting="gvCareers_RowDeleting1" OnRowEditing="gvCareers_RowEditing" OnRowDataBound="gvCareers_RowDataBound" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
                 <asp:ImageButton ID="imgEdit" runat="server" />
                 <asp:ImageButton ID="imgDelete" runat="server" />

@@ -5,7 +5,7 @@
         <asp:ImageButton ID="btn_acept" runat="server" OnClick="btn_acept_Click" />
         <asp:ImageButton ID="btn_Cancel" runat="server" OnClick="btn_Cancel_Click" />
         <asp:CustomValidator ID="RangesValidator" runat="server" ValidationGroup="RangesValidator" ErrorMessage="*" />
-        <asp:DropDownList ID="ddlTextInteractiveLanguage" runat="server" />
+        <asp:DropDownList ID="ddlTextInteractiveLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTextInteractiveLanguage_Change" />
         <asp:Label ID="lbl_ranges" runat="server" />
         <asp:GridView ID="dtgRangos" runat="server" OnRowDataBound="dtgRangos_RowDataBound" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>

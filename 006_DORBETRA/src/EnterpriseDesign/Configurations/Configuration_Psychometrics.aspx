@@ -38,7 +38,7 @@
         </asp:Repeater>
         <asp:TextBox ID="TxtTotal" runat="server" />
         <asp:Panel ID="pnlCompetencesConfiguration" runat="server" ></asp:Panel>
-        <asp:DropDownList ID="ddl_CompetencesConfigurations" runat="server" />
+        <asp:DropDownList ID="ddl_CompetencesConfigurations" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddl_CompetencesConfigurations_Index_Changed" />
         <asp:ImageButton ID="btnReturn" runat="server" OnClick="btnReturn_Click" />
         <asp:UpdateProgress ID="UpdateProgress1" runat="server" ><ProgressTemplate>...</ProgressTemplate></asp:UpdateProgress>
         <asp:UpdatePanel ID="up_hf" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>

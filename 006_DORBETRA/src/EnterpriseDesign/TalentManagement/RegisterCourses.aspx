@@ -40,4 +40,5 @@
         <asp:Button ID="btnSaveLinkingCourses" runat="server" OnClick="btnSaveLinkingCourses_Click" />
         <asp:DropDownList ID="ddlCoursesList" runat="server" />
         <asp:HiddenField ID="hdnLinkingCourses" runat="server" />
+        <asp:Button ID="btnHdnRefreshDdlCourses" runat="server" Text="btnHdnRefreshDdlCourses" OnClick="btnHdnRefreshDdlCourses_Click" CausesValidation="false" />
 </asp:Content>

@@ -93,4 +93,8 @@
         <asp:HiddenField ID="hf_BoundInterpretationID" runat="server" />
         <asp:Panel ID="pnl_Comments" runat="server" ></asp:Panel>
         <sec:SecurityWebControl ID="SecurityWebControl1" runat="server" />
+        <asp:Button ID="bnt_Save" runat="server" Text="bnt_Save" OnClick="bnt_Save_Click" CausesValidation="false" />
+        <asp:Button ID="btn_SaveComments" runat="server" Text="btn_SaveComments" OnClick="btn_SaveComments_Click" CausesValidation="false" />
+        <asp:ImageButton ID="imMan" runat="server" AlternateText="imMan" OnClick="imMan_Click" CausesValidation="false" />
+        <asp:ImageButton ID="imd_Profesional" runat="server" AlternateText="imd_Profesional" OnClick="imd_Profesional_Click" CausesValidation="false" />
 </asp:Content>

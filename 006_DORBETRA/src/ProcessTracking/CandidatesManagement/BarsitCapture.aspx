@@ -24,4 +24,5 @@
         <mula:MuLaHidden ID="hdnValidValues" runat="server" />
         <asp:Literal ID="LTSetDisable" runat="server" />
         <sec:SecurityWebControl ID="SecurityWebControl1" runat="server" />
+        <asp:Button ID="btnCalculate" runat="server" Text="btnCalculate" OnClick="btnCalculate_Click" CausesValidation="false" />
 </asp:Content>

@@ -52,4 +52,5 @@
         <asp:Literal ID="LTSetDisable" runat="server" />
         <sec:SecurityWebControl ID="SecurityWebControl1" runat="server" />
         <asp:TextBox ID="MskExtTarget" runat="server" style="display:none" />
+        <asp:Button ID="btnCalculate" runat="server" Text="btnCalculate" OnClick="btnCalculate_Click" CausesValidation="false" />
 </asp:Content>

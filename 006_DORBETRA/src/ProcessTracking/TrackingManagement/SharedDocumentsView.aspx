@@ -35,4 +35,5 @@
         <ajaxToolkit:ModalPopupExtender ID="modUserColumns" runat="server" TargetControlID="modUserColumnsTarget" PopupControlID="pnlUserColumns" />
         <asp:Button ID="lnkMockUserColumns" runat="server" />
         <asp:Button ID="modUserColumnsTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:Button ID="btnReportList" runat="server" Text="btnReportList" OnClick="btnReportList_Click" CausesValidation="false" />
 </asp:Content>

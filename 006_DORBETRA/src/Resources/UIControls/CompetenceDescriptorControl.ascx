@@ -23,3 +23,4 @@
 <asp:HiddenField ID="hdnCompanyID" runat="server" />
 <asp:HiddenField ID="hdnCompetenceID" runat="server" />
 <asp:TextBox ID="rfvFavoriteNameTarget" runat="server" style="display:none" />
+        <asp:Button ID="btnSaveDescriptor" runat="server" Text="btnSaveDescriptor" OnClick="btnSaveDescriptor_Click" CausesValidation="false" />

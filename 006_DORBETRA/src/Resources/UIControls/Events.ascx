@@ -34,3 +34,5 @@
 <asp:UpdatePanel ID="upEventos" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updBtnGuardar" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 <asp:Button ID="modal_MensajeTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:Button ID="btnCancelar" runat="server" Text="btnCancelar" OnClick="btnCancelar_Click" CausesValidation="false" />
+        <asp:Button ID="btnOk" runat="server" Text="btnOk" OnClick="btnOk_Click" CausesValidation="false" />

@@ -16,3 +16,4 @@
 <asp:HiddenField ID="hdnEvidenceGradeID" runat="server" />
 <asp:ValidationSummary ID="sumFavoritesSummaryValidation" runat="server" />
 <asp:TextBox ID="rfvFolderNameTarget" runat="server" style="display:none" />
+        <asp:Button ID="btnGradeEvidenceSave" runat="server" Text="btnGradeEvidenceSave" OnClick="btnGradeEvidenceSave_Click" CausesValidation="false" />

@@ -28,3 +28,5 @@
         <asp:Label ID="lblResumeTest" runat="server" />
     </ItemTemplate></asp:TemplateField><asp:TemplateField /><asp:TemplateField /></Columns>
 </asp:GridView>
+        <asp:Button ID="btnSetGeneralOptions" runat="server" Text="btnSetGeneralOptions" OnClick="btnSetGeneralOptions_Click" CausesValidation="false" />
+        <asp:Button ID="btnResetOptions" runat="server" Text="btnResetOptions" OnClick="btnResetOptions_Click" CausesValidation="false" />

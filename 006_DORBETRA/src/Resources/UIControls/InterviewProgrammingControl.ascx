@@ -52,3 +52,4 @@
     </ItemTemplate></asp:TemplateField></Columns>
 </asp:GridView>
 <asp:Button ID="popFileFormatsTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:Button ID="btnSaveApuntes" runat="server" Text="btnSaveApuntes" OnClick="btnSaveApuntes_click" CausesValidation="false" />

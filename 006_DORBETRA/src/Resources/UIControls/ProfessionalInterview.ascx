@@ -92,3 +92,7 @@
 <asp:HiddenField ID="hdnValidator" runat="server" />
 <asp:HiddenField ID="hdnValidatorParcial" runat="server" />
 <asp:Button ID="modal_Mensaje_confirm_saveTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:Button ID="btn_agrega_Experiencia" runat="server" Text="btn_agrega_Experiencia" OnClick="btn_agrega_Experiencia_Click" CausesValidation="false" />
+        <asp:Button ID="btn_Agrega_Logro" runat="server" Text="btn_Agrega_Logro" OnClick="btn_Agrega_Logro_Click" CausesValidation="false" />
+        <asp:Button ID="btn_agrega_formaci" runat="server" Text="btn_agrega_formaci" OnClick="btn_agrega_formacion_Click" CausesValidation="false" />
+        <asp:Button ID="btn_agrega_conocimiento" runat="server" Text="btn_agrega_conocimiento" OnClick="btn_agrega_conocimiento_Click" CausesValidation="false" />

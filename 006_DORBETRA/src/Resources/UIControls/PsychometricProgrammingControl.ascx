@@ -125,3 +125,5 @@
 <asp:Button ID="mpeMessageTarget" runat="server" style="display:none" CausesValidation="false" />
 <asp:Button ID="modalMessageTarget" runat="server" style="display:none" CausesValidation="false" />
 <asp:Button ID="modCredentialsTarget" runat="server" style="display:none" CausesValidation="false" />
+        <asp:Button ID="btnCancelarButton" runat="server" Text="btnCancelar" OnClick="btnCancelar_Clic" CausesValidation="false" />
+        <asp:Button ID="btnContinuarButton" runat="server" Text="btnContinuar" OnClick="btnContinuar_Clic" CausesValidation="false" />

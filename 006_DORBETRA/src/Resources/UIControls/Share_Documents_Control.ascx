@@ -23,3 +23,4 @@
 <asp:HiddenField ID="hdnIsTraking" runat="server" />
 <asp:TextBox ID="calBeginRegisterDateTarget" runat="server" style="display:none" />
 <asp:TextBox ID="mevDateTarget" runat="server" style="display:none" />
+        <asp:Button ID="btn_Guardar" runat="server" Text="btn_Guardar" OnClick="btn_Guardar_Click" CausesValidation="false" />
