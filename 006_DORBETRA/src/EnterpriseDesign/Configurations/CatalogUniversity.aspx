@@ -29,7 +29,7 @@
         <asp:Panel ID="pnlUniversityList" runat="server" ></asp:Panel>
         <asp:Label ID="lblTitle2" runat="server" />
         <asp:Label ID="lblFoundRegisters" runat="server" />
-        <asp:GridView ID="gvUniversity" runat="server" OnRowDataBound="gvUniversity_RowDataBound1" OnRowDataBound="gvUniversity_RowDataBound" OnRowDeleting="gvUniversity_RowDeleting" AutoGenerateColumns="true" >
+        <asp:GridView ID="gvUniversity" runat="server" OnRowDataBound="gvUniversity_RowDataBound" OnRowDeleting="gvUniversity_RowDeleting" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
                 <asp:LinkButton ID="universidad" runat="server" />
                 <asp:ImageButton ID="imgDelete" runat="server" />

@@ -15,7 +15,7 @@
 <ajaxToolkit:CalendarExtender ID="CalendarExtender1" runat="server" TargetControlID="CalendarExtender1Target" />
 <asp:Button ID="btnSearchPeople" runat="server" OnClick="btnSearchPeople_OnClick" />
 <asp:UpdatePanel ID="upGriedView" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-<asp:GridView ID="gvDocuments" runat="server" OnPageIndexChanged="gvDocuments_PageIndexChanged" OnRowCommand="gvDocuments_RowCommand" AutoGenerateColumns="true" >
+<asp:GridView ID="gvDocuments" runat="server" OnPageIndexChanging="gvDocuments_PageIndexChanged" OnRowCommand="gvDocuments_RowCommand" AutoGenerateColumns="true" >
     <Columns><asp:TemplateField><ItemTemplate>
 
     </ItemTemplate></asp:TemplateField></Columns>
