@@ -7,6 +7,7 @@ cd "$(dirname "$0")/.."
 top="$PWD"; run="$top/run"; bin=/usr/lib/postgresql/15/bin
 port=${PGPORT:-55432}; tport=${TDSPORT:-1433}
 mkdir -p "$run"
+exec 9> "$run/db.lock"; flock 9   # one start at a time (test fixtures start it side by side)
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 pgdir="$run"
 # PostgreSQL refuses root: the cluster belongs to the user postgres, who must reach the folder.
@@ -22,7 +23,7 @@ mkdir -p "$data" "$sock"
 [ -f "$data/PG_VERSION" ] || as_pg "$bin/initdb" -D "$data" -U postgres --auth=trust -E UTF8 --locale=C.UTF-8 >/dev/null
 # A server already answering on the port (this tree's or another's) is used as it is.
 if ! as_pg "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 && ! "$bin/pg_isready" -q -h 127.0.0.1 -p "$port"; then
-  as_pg "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k $sock" start >/dev/null
+  as_pg "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k $sock" start >/dev/null 9>&-
 fi
 psql=("$bin/psql" -h 127.0.0.1 -p "$port" -U postgres -v ON_ERROR_STOP=1 -q)
 # The database is made anew when it is missing or db/*.sql changed since it was loaded.
@@ -44,7 +45,7 @@ fi
 (echo > "/dev/tcp/127.0.0.1/$tport") 2>/dev/null && exit 0
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly >/dev/null
 nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll "$tport" \
-  "Host=127.0.0.1;Port=$port;Username=postgres;Database=Elrerio;Include Error Detail=true" > "$run/sqlserver.log" 2>&1 &
+  "Host=127.0.0.1;Port=$port;Username=postgres;Database=Elrerio;Include Error Detail=true" > "$run/sqlserver.log" 2>&1 9>&- &
 echo $! > "$run/sqlserver.pid"
 for _ in $(seq 60); do
   (echo > "/dev/tcp/127.0.0.1/$tport") 2>/dev/null && exit 0

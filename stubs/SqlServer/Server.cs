@@ -255,10 +255,10 @@ class Session
             }
             else
             {
-                int status = Call(name, ps.Select(p => (p.Name.TrimStart('@'), p)).ToList(), out var outs);
+                int status = Call(name, ps.Select(p => (p.Name.TrimStart('@').TrimEnd(), p)).ToList(), out var outs);   // SQL Server ignores trailing spaces in names
                 w.B(0x79); w.I32(status);
-                foreach (var p in ps.Where(p => p.Output && outs.TryGetValue(p.Name.TrimStart('@'), out _)))
-                    p.Value = outs[p.Name.TrimStart('@')];
+                foreach (var p in ps.Where(p => p.Output && outs.TryGetValue(p.Name.TrimStart('@').TrimEnd(), out _)))
+                    p.Value = outs[p.Name.TrimStart('@').TrimEnd()];
             }
             for (int i = 0; i < ps.Count; i++) if (ps[i].Output) w.ReturnValue(i, ps[i]);
             lastDone = -1;
@@ -308,7 +308,12 @@ class Session
         {
             using var rd = cmd.ExecuteReader();
             if (retSet || (!rows && retType is not ("integer" or "void")))
-                WriteResults(rd, true, "");
+            {
+                // A row-returning function's OUT/INOUT parameters are columns of its rows: the last row gives their values.
+                var last = WriteResults(rd, true, "");
+                for (int i = 0; i < argNames.Length; i++)
+                    if (Mode(i) is "o" or "b" && last != null && last.TryGetValue(argNames[i], out var v)) outValues[argNames[i]] = v;
+            }
             else if (rd.Read())
             {
                 if (retType == "integer" && !rows) status = rd.IsDBNull(0) ? 0 : rd.GetInt32(0);
@@ -435,8 +440,10 @@ class Session
         }
     }
 
-    void WriteResults(NpgsqlDataReader rd, bool inProc, string tsql)
+    // Writes every result set; returns the last row of the first one by column name (null without rows).
+    Dictionary<string, object> WriteResults(NpgsqlDataReader rd, bool inProc, string tsql)
     {
+        Dictionary<string, object> last = null;
         do
         {
             if (rd.FieldCount == 0) { rowCount = rd.RecordsAffected; Done(inProc, 0xC3, rowCount); continue; }
@@ -455,7 +462,7 @@ class Session
                     case "tinyint": c.Kind = Kind.Int; c.Len = 1; break;
                     case "int2": c.Kind = Kind.Int; c.Len = 2; break;
                     case "int4": c.Kind = Kind.Int; c.Len = 4; break;
-                    case "int8": c.Kind = Kind.Int; c.Len = sc.TableOID == 0 && !tsql.Contains("bigint", StringComparison.OrdinalIgnoreCase) && !tsql.Contains("count_big", StringComparison.OrdinalIgnoreCase) && fitsInt ? 4 : 8; break;
+                    case "int8": c.Kind = Kind.Int; c.Len = sc.TableOID == 0 && tsql != "" && !tsql.Contains("bigint", StringComparison.OrdinalIgnoreCase) && !tsql.Contains("count_big", StringComparison.OrdinalIgnoreCase) && fitsInt ? 4 : 8; break;
                     case "bool": c.Kind = Kind.Bit; break;
                     case "float4": c.Kind = Kind.Float; c.Len = 4; break;
                     case "float8": c.Kind = Kind.Float; c.Len = 8; break;
@@ -478,8 +485,14 @@ class Session
             }
             w.ColMetadata(cols);
             foreach (var r in rows) w.Row(cols, r);
+            if (last == null && rows.Count > 0)
+            {
+                last = new(StringComparer.OrdinalIgnoreCase);
+                for (int i = 0; i < cols.Count; i++) last[cols[i].Name] = rows[^1][i];
+            }
             rowCount = rows.Count;
             Done(inProc, 0xC1, rows.Count);
         } while (rd.NextResult());
+        return last;
     }
 }

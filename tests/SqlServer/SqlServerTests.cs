@@ -1,182 +1,82 @@
 using System;
-using System.ComponentModel.DataAnnotations;
+using System.Configuration;
 using System.Data;
-using System.Data.Entity;
-using System.Data.Linq;
-using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using Ef = System.ComponentModel.DataAnnotations.Schema;
+using System.Xml.Linq;
+using Entities = DORBETRA.Elrerio.GestionInteractive.Models.Entities;
+using DORBETRA.Elrerio.Model;
+using DORBETRA.Olympus.Model.BusinessLogic;
 using Xunit;
 
 namespace Tests.SqlServer
 {
-    // Starts PostgreSQL and the SQL Server stand-in (build/db.sh) and makes the tests' own schema tds_test.
+    // Starts the database (build/db.sh, through the GestionInteractive fixture, which also gives the "Entities" connection
+    // string) and gives the test run the main site's own app settings from its Web.config (CONNECTION_STRING_KEY,
+    // DATABASE_OWNER, ...), the stand-in's port from TDSPORT as db.sh takes it.
     public class SqlServerFixture
     {
-        public const string Cs = "Data Source=127.0.0.1,1433;Initial Catalog=Elrerio;User ID=sa;Password=x";
+        static readonly string Port = Environment.GetEnvironmentVariable("TDSPORT") ?? "1433";
+        public static readonly string Cs = "Data Source=127.0.0.1," + Port + ";Initial Catalog=Elrerio;User ID=sa;Password=x";
 
         public SqlServerFixture()
         {
+            new Tests.GestionInteractive.DatabaseFixture();
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            Run(root, "bash", "build/db.sh start");
-            Run(root, "/usr/lib/postgresql/15/bin/psql", "-h 127.0.0.1 -p 55432 -U postgres -d Elrerio -v ON_ERROR_STOP=1 -q -f tests/SqlServer/schema.sql");
-        }
-
-        static void Run(string dir, string file, string args)
-        {
-            var p = Process.Start(new ProcessStartInfo(file, args) { WorkingDirectory = dir, UseShellExecute = false });
-            p.WaitForExit();
-            if (p.ExitCode != 0) throw new InvalidOperationException(file + " " + args + " failed");
+            foreach (var add in XDocument.Load(Path.Combine(root, "006_DORBETRA/src/Web.config")).Root.Element("appSettings").Elements("add"))
+                ConfigurationManager.AppSettings[add.Attribute("key").Value] = add.Attribute("value").Value.Replace(",1433;", "," + Port + ";");
         }
     }
 
     [CollectionDefinition("SqlServer")]
     public class SqlServerCollection : ICollectionFixture<SqlServerFixture> { }
 
-    [Table(Name = "tds_test.Item")]
-    public class Item
-    {
-        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int Id;
-        [Column(DbType = "NVarChar(50) NOT NULL")] public string Name;
-        [Column] public bool Active;
-        [Column(DbType = "TinyInt")] public byte? Level;
-        [Column(DbType = "Decimal(10,2)")] public decimal? Price;
-        [Column(DbType = "DateTime")] public DateTime? Made;
-    }
-
-    public class ItemRow { [Column] public int Id; [Column] public string Name; }
-
-    public class ItemContext : DataContext
-    {
-        public ItemContext() : base(SqlServerFixture.Cs) { }
-        public Table<Item> Items => GetTable<Item>();
-
-        [Function(Name = "tds_test.CountItems")]
-        public int CountItems([Parameter(Name = "Active", DbType = "Bit")] bool? active) =>
-            (int)ExecuteMethodCall(this, (MethodInfo)MethodBase.GetCurrentMethod(), active).ReturnValue;
-
-        [Function(Name = "tds_test.ListItems")]
-        public ISingleResult<ItemRow> ListItems([Parameter(Name = "MinPrice", DbType = "Decimal(10,2)")] decimal? minPrice) =>
-            (ISingleResult<ItemRow>)ExecuteMethodCall(this, (MethodInfo)MethodBase.GetCurrentMethod(), minPrice).ReturnValue;
-    }
-
-    [Ef.Table("Item", Schema = "tds_test")]
-    public class EfItem
-    {
-        [Key, Ef.DatabaseGenerated(Ef.DatabaseGeneratedOption.Identity)] public int Id { get; set; }
-        public string Name { get; set; }
-        public bool Active { get; set; }
-        public decimal? Price { get; set; }
-    }
-
-    public class EfContext : DbContext
-    {
-        static EfContext() { Database.SetInitializer<EfContext>(null); }
-        public EfContext() : base(new SqlConnection(SqlServerFixture.Cs + ";MultipleActiveResultSets=True"), true) { }
-        public DbSet<EfItem> Items { get; set; }
-    }
-
+    // The program's data layer against PostgreSQL through the SQL Server stand-in, on the seed data of db/.
     [Collection("SqlServer")]
     public class SqlServerTests
     {
         public SqlServerTests(SqlServerFixture fixture) { }
 
+        // University catalog (LINQ to SQL): a new university gets its identity, is linked to the company by it and listed.
         [Fact]
-        public void LinqToSqlInsertGetsIdentityAndUpdateQueryDeleteFindRow()
+        public void New_university_gets_its_identity_and_is_listed_for_the_company()
         {
-            using (var db = new ItemContext())
-            {
-                var item = new Item { Name = "l2s 'one'", Active = true, Level = 3, Price = 12.5m, Made = DateTime.Now };
-                db.Items.InsertOnSubmit(item);
-                db.SubmitChanges();
-                Assert.True(item.Id > 0);
-                item.Price = 13m;
-                db.SubmitChanges();
-                var found = db.Items.Where(x => x.Active && x.Name.StartsWith("l2s")).OrderByDescending(x => x.Id).Take(1).Single();
-                Assert.Equal(new object[] { item.Id, (byte?)3, 13m }, new object[] { found.Id, found.Level, found.Price });
-                Assert.Equal(1, db.Items.OrderBy(x => x.Id).Skip(0).Take(5).Count(x => x.Id == item.Id));
-                db.Items.DeleteOnSubmit(item);
-                db.SubmitChanges();
-                Assert.False(db.Items.Any(x => x.Id == item.Id));
-            }
+            var model = new ModelEnterpriseDesign();
+            var university = new Universidades { id_estado = 1, siglas = "UP", nombre_universidad = "Universidad " + Guid.NewGuid().ToString("N") };
+            model.UpdateUniversity(university, 1, false);
+            Assert.True(university.id_universidad > 3);
+            var listed = model.GetCurrentUniversitys(1, university.nombre_universidad, "", 0, 1, 10);
+            Assert.Equal(university.id_universidad, (int)Assert.Single(listed.Rows.Cast<DataRow>())["id_universidad"]);
         }
 
+        // An acronym longer than its column: SQL Server's truncation error comes back from SubmitChanges; nothing is saved.
         [Fact]
-        public void LinqToSqlFunctionsReturnStatusAndRows()
+        public void Too_long_acronym_comes_back_as_SqlException()
         {
-            using (var db = new ItemContext())
-            {
-                db.Items.InsertOnSubmit(new Item { Name = "l2s fn", Active = false, Price = 900m });
-                db.SubmitChanges();
-                Assert.Equal(db.Items.Count(x => !x.Active), db.CountItems(false));
-                Assert.Equal(new[] { "l2s fn" }, db.ListItems(800m).Select(x => x.Name).ToArray());
-            }
+            var model = new ModelEnterpriseDesign();
+            string name = "Universidad " + Guid.NewGuid().ToString("N");
+            var e = Assert.Throws<SqlException>(() => model.UpdateUniversity(new Universidades { id_estado = 1, siglas = "DEMASIADO LARGA", nombre_universidad = name }, 1, false));
+            Assert.Equal(8152, e.Number);
+            Assert.False(model.ExistUniversity(name, 0));
         }
 
+        // My vacancies (stored procedure through SqlClient): the count comes back in the output parameter and matches the rows.
         [Fact]
-        public void EntityFrameworkSavesAndQueries()
+        public void My_vacancies_count_comes_back_in_the_output_parameter()
         {
-            using (var db = new EfContext())
-            {
-                var item = new EfItem { Name = "ef one", Active = true, Price = 2.25m };
-                db.Items.Add(item);
-                db.SaveChanges();
-                Assert.True(item.Id > 0);
-            }
-            using (var db = new EfContext())
-                Assert.Equal(2.25m, db.Items.Where(x => x.Name == "ef one").Select(x => x.Price).First());
+            var tracking = new TrackingBusinessComponent();
+            Assert.Equal(1, tracking.GetMyVacanciesRowCount(1, null, null, null, null, false, null, null, null, null, 1, 10, "1"));
+            Assert.Equal(1, tracking.GetMyVacancies(1, null, null, null, null, false, null, null, null, null, 1, 10, "1").Rows.Count);
         }
 
+        // Scoring of the Cleaver test (EF6 function import of GestionInteractive's Entities): one result per variable.
         [Fact]
-        public void StoredProcedureGivesOutputParameterAndReturnValue()
+        public void Cleaver_scoring_gives_a_result_per_variable()
         {
-            using (var c = new SqlConnection(SqlServerFixture.Cs))
-            {
-                c.Open();
-                var cmd = new SqlCommand("tds_test.AddItem", c) { CommandType = CommandType.StoredProcedure };
-                cmd.Parameters.AddWithValue("@Name", "proc one");
-                cmd.Parameters.AddWithValue("@Price", 3.5m);
-                var id = cmd.Parameters.Add("@NewId", SqlDbType.Int);
-                id.Direction = ParameterDirection.Output;
-                var ret = cmd.Parameters.Add("@RETURN_VALUE", SqlDbType.Int);
-                ret.Direction = ParameterDirection.ReturnValue;
-                cmd.ExecuteNonQuery();
-                var count = new SqlCommand("SELECT COUNT(*) FROM [tds_test].[Item]", c).ExecuteScalar();
-                Assert.Equal(new object[] { "proc one", count }, new[] { new SqlCommand("SELECT Name FROM tds_test.Item WHERE Id = " + id.Value, c).ExecuteScalar(), ret.Value });
-            }
-        }
-
-        [Theory]
-        [InlineData("SELECT * FROM [tds_test].[Missing]", 208)]
-        [InlineData("INSERT INTO tds_test.Item(Name, Active) VALUES (N'dup', 1); INSERT INTO tds_test.Item(Name, Active) VALUES (N'dup', 1)", 2627)]
-        [InlineData("EXEC [tds_test].[NoSuchProc] @a = 1", 2812)]
-        public void ErrorsComeBackAsSqlException(string sql, int number)
-        {
-            using (var c = new SqlConnection(SqlServerFixture.Cs))
-            {
-                c.Open();
-                Assert.Equal(number, Assert.Throws<SqlException>(() => new SqlCommand(sql, c).ExecuteNonQuery()).Number);
-            }
-        }
-
-        [Fact]
-        public void TransactionSurvivesFailedStatementAndRollsBack()
-        {
-            using (var c = new SqlConnection(SqlServerFixture.Cs))
-            {
-                c.Open();
-                var t = c.BeginTransaction();
-                new SqlCommand("INSERT INTO tds_test.Item(Name, Active) VALUES (N'tx', 1)", c, t).ExecuteNonQuery();
-                Assert.Throws<SqlException>(() => new SqlCommand("SELECT * FROM tds_test.Missing", c, t).ExecuteScalar());
-                Assert.Equal(1, new SqlCommand("SELECT COUNT(*) FROM tds_test.Item WHERE Name = N'tx'", c, t).ExecuteScalar());
-                t.Rollback();
-                Assert.Equal(0, new SqlCommand("SELECT COUNT(*) FROM tds_test.Item WHERE Name = N'tx'", c).ExecuteScalar());
-            }
+            using (var context = new Entities())
+                Assert.Equal(new[] { 1, 2, 3, 4 }, context.Resultado_Examen_Persona_SaveP1_SP(1L, 1).Select(r => r.id_var_psicometrica).OrderBy(x => x).ToArray());
         }
     }
 }
