@@ -1,5 +1,6 @@
 -- Seed data: one company (id 1) with its parameters, contract, roles, pages, menus, one user of each role, languages and catalogs.
--- Encrypted columns (logins, passwords, names, contract fields, parameter names) hold the project's Encryption output.
+-- Encrypted columns (logins, passwords, names, birth dates, contract fields, parameter names and values, locations, test, psychometric variable,
+-- competence and configuration names) hold the project's Encryption output.
 BEGIN;
 INSERT INTO "ElrerioUser"."Idioma_Catalogo" ("id_idioma", "nombre", "codigo", "seleccionableEnIU", "id_texto") VALUES
 (1, 'Español', 'es-MX', true, 1001),
@@ -89,22 +90,22 @@ INSERT INTO "ElrerioUser"."Tipo_pregunta" ("id_tipo_pregunta", "nombre", "descri
 (2, 'Opción múltiple', 'Varias respuestas', 2, false),
 (3, 'Abierta', 'Texto libre', 1, false);
 INSERT INTO "ElrerioUser"."Prueba" ("id_prueba", "nombre", "nombre_estudio", "abreviatura", "orden", "tiempo_autoguardado", "manejo_tiempo", "columnas_por_renglon", "desplegar_instrucciones", "descripcion", "bit_perfilable", "integral", "id_tipo_prueba", "bit_movil", "id_texto_nombre", "id_texto_nomestudio", "bilingue") VALUES
-(1, 'Cleaver', 'DISC', 'P1', 1, 60, 0, 1, true, 'DISC', true, false, 1, false, 1031, 1032, false),
-(2, 'Gordon', 'Perfil e inventario de personalidad', 'P2', 2, 60, 0, 1, true, 'Perfil e inventario de personalidad', true, false, 1, false, 1033, 1034, false),
-(3, 'Inteligencia abstracta', 'Razonamiento abstracto', 'P3', 3, 60, 0, 1, true, 'Razonamiento abstracto', true, false, 2, false, 1035, 1036, false),
-(4, 'Valores', 'Estudio de valores', 'P4', 4, 60, 0, 1, true, 'Estudio de valores', true, false, 3, false, 1037, 1038, false),
-(5, 'Beta', 'Inteligencia no verbal', 'P5', 5, 60, 0, 1, true, 'Inteligencia no verbal', true, false, 2, false, 1039, 1040, false),
-(6, 'Terman', 'Inteligencia', 'P6', 6, 60, 0, 1, true, 'Inteligencia', true, false, 2, false, 1041, 1042, false),
-(7, 'MMPI', 'Inventario multifásico', 'P7', 7, 60, 0, 1, true, 'Inventario multifásico', true, false, 1, false, 1043, 1044, false),
-(8, 'Allport', 'Valores', 'P8', 8, 60, 0, 1, true, 'Valores', true, false, 3, false, 1045, 1046, false),
-(9, 'Raven', 'Matrices progresivas', 'P9', 9, 60, 0, 1, true, 'Matrices progresivas', true, false, 2, false, 1047, 1048, false),
-(10, 'CP', 'Competencias', 'P10', 10, 60, 0, 1, true, 'Competencias', true, false, 1, false, 1049, 1050, false),
-(11, 'Barsit', 'Inteligencia rápida', 'P11', 11, 60, 0, 1, true, 'Inteligencia rápida', true, false, 2, false, 1051, 1052, false),
-(12, 'LIFO', 'Orientaciones de vida', 'P12', 12, 60, 0, 1, true, 'Orientaciones de vida', true, false, 1, false, 1053, 1054, false),
-(13, 'PPV', 'Preferencias', 'P13', 13, 60, 0, 1, true, 'Preferencias', true, false, 1, false, 1055, 1056, false),
-(14, 'CP corto', 'Competencias (corto)', 'P14', 14, 60, 0, 1, true, 'Competencias (corto)', true, false, 1, false, 1057, 1058, false),
-(15, 'Wonderlic', 'Habilidad cognitiva', 'P15', 15, 60, 0, 1, true, 'Habilidad cognitiva', true, false, 2, false, 1059, 1060, false),
-(16, 'Kostick', 'Percepción y preferencias', 'P16', 16, 60, 0, 1, true, 'Percepción y preferencias', true, false, 1, false, 1061, 1062, false);
+(1, '6ockb9UlLQWUG7x0Efq0og==', 'DISC', 'P1', 1, 60, 0, 1, true, 'DISC', true, false, 1, false, 1031, 1032, false),
+(2, 'BIKiomvBoFH8zltXM4+N2g==', 'Perfil e inventario de personalidad', 'P2', 2, 60, 0, 1, true, 'Perfil e inventario de personalidad', true, false, 1, false, 1033, 1034, false),
+(3, 'j6edv3CAxrqyVyYqmeGFjpD97eFw74bwvTclNDARXkE=', 'Razonamiento abstracto', 'P3', 3, 60, 0, 1, true, 'Razonamiento abstracto', true, false, 2, false, 1035, 1036, false),
+(4, 'sIOHF8S8jowIBFpuODYAWw==', 'Estudio de valores', 'P4', 4, 60, 0, 1, true, 'Estudio de valores', true, false, 3, false, 1037, 1038, false),
+(5, 'zYznIJTEZ4YokT8ZJ4LR6Q==', 'Inteligencia no verbal', 'P5', 5, 60, 0, 1, true, 'Inteligencia no verbal', true, false, 2, false, 1039, 1040, false),
+(6, 'AoJg/1DOhyBQ75Qns70yng==', 'Inteligencia', 'P6', 6, 60, 0, 1, true, 'Inteligencia', true, false, 2, false, 1041, 1042, false),
+(7, 'uBXoNVTyzpjznOIh6LaBSw==', 'Inventario multifásico', 'P7', 7, 60, 0, 1, true, 'Inventario multifásico', true, false, 1, false, 1043, 1044, false),
+(8, '1m/Eo+S3ddcTHtMtUyK3CQ==', 'Valores', 'P8', 8, 60, 0, 1, true, 'Valores', true, false, 3, false, 1045, 1046, false),
+(9, 'Pc5rqnje8BB5i6NTTnkEMw==', 'Matrices progresivas', 'P9', 9, 60, 0, 1, true, 'Matrices progresivas', true, false, 2, false, 1047, 1048, false),
+(10, '3iH9LUjwKzZFJy6nA0tstA==', 'Competencias', 'P10', 10, 60, 0, 1, true, 'Competencias', true, false, 1, false, 1049, 1050, false),
+(11, 'DoI7igiAHxDACOx47BC6RQ==', 'Inteligencia rápida', 'P11', 11, 60, 0, 1, true, 'Inteligencia rápida', true, false, 2, false, 1051, 1052, false),
+(12, 'HWPTyia8pkLLE8EGf/4C8A==', 'Orientaciones de vida', 'P12', 12, 60, 0, 1, true, 'Orientaciones de vida', true, false, 1, false, 1053, 1054, false),
+(13, 'q3LaVkuLnhcFGlg86/WdrA==', 'Preferencias', 'P13', 13, 60, 0, 1, true, 'Preferencias', true, false, 1, false, 1055, 1056, false),
+(14, 'zuQLnoIrz3a82jDOUTQ5Aw==', 'Competencias (corto)', 'P14', 14, 60, 0, 1, true, 'Competencias (corto)', true, false, 1, false, 1057, 1058, false),
+(15, 'IUkHQAOrau9F3pRA2LOEKA==', 'Habilidad cognitiva', 'P15', 15, 60, 0, 1, true, 'Habilidad cognitiva', true, false, 2, false, 1059, 1060, false),
+(16, 'XcKuGkdm+wGfqicfy4tlow==', 'Percepción y preferencias', 'P16', 16, 60, 0, 1, true, 'Percepción y preferencias', true, false, 1, false, 1061, 1062, false);
 INSERT INTO "ElrerioUser"."Cuestionario" ("id_cuestionario", "id_prueba", "descripcion", "fecha_creado") VALUES
 (1, 1, 'Cuestionario Cleaver', '2024-01-01'),
 (2, 2, 'Cuestionario Gordon', '2024-01-01'),
@@ -137,7 +138,7 @@ INSERT INTO "ElrerioUser"."Configuracion_Psi" ("id_configuracion_psi", "nombre",
 INSERT INTO "ElrerioUser"."Empresa" ("id_empresa", "id_ciudad", "nombre", "descripcion", "fecha_actualizacion", "name_eng", "description_eng", "id_configuracion_psi", "direccion", "horario_entrada", "horario_salida", "horario_i_salida", "horario_i_entrada", "dia_ini_sem", "dia_fin_sem", "telefono", "url_pagina_empresa", "id_texto_inicio", "id_texto_inicio_instrucciones") VALUES
 (1, 1, 'Empresa Demo', 'Empresa de demostración', '2024-01-01', 'Demo Company', 'Demo company', 1, 'Av. Reforma 1, Ciudad de México', '09:00', '18:00', '14:00', '15:00', 1, 5, '5555555555', 'http://127.0.0.1/', 'Bienvenido', 'Conteste cada prueba con calma');
 INSERT INTO "ElrerioUser"."Parametros" ("id_empresa", "Tope_Rendimiento", "Codigo_Puesto_automatico", "Prefijo_Codigo_Puesto", "Consec_Codigo_Puesto", "Mostrar_descriptores", "edad_predefinida_beta", "rangos_psi", "rangos_comp", "Ediciones_Permitidas", "ubicacion", "ubicacion_int", "bit_psi_puestos", "bit_links_aplicacion", "bit_opcion_descriptor", "tope_cursos", "bit_seleccionar_puesto", "bit_informacion_interactive", "bit_competencia_seccionada", "bit_descarga_reporte", "bit_cierre_automatico", "tope_cursos_evaluado") VALUES
-(1, true, true, 'PUE', 1, true, 25, 3, 3, 3, 'http://127.0.0.1:8081/', 'http://127.0.0.1:8082/', true, true, true, 5, true, true, false, true, false, 5);
+(1, true, true, 'PUE', 1, true, 25, 3, 3, 3, 'qxKoqBBnqG7QJH1ganANp8D5BVopET6erIhtm9PH6ZA=', 'qxKoqBBnqG7QJH1ganANp/eK/NNDTdi+/Imay/sf8gI=', true, true, true, 5, true, true, false, true, false, 5);
 INSERT INTO "ElrerioUser"."Parametros_Empresa" ("id_parametro", "nombre_parametro") VALUES
 (1, 'MnPwzR6WEw/iltFJWXhRWj8vTAFg6M7YZho0F+n3USg='),
 (2, 'tAIc0ThgV/XalDov/Tkr+Q=='),
@@ -147,13 +148,13 @@ INSERT INTO "ElrerioUser"."Parametros_Empresa" ("id_parametro", "nombre_parametr
 (6, 'INHR9krnvJf1lEuj8wauy31HpigQnBOgpR0CpDweRsU='),
 (7, '+K5nIKnbOFoP2E4VkGtPO4yJ4bJITR8RRW2nQo7CM0w=');
 INSERT INTO "ElrerioUser"."Empresa_Parametros_Empresa" ("id_empresa", "id_parametro", "valor", "fecha_registro") VALUES
-(1, 1, '90', '2024-01-01'),
-(1, 2, 'false', '2024-01-01'),
-(1, 3, 'false', '2024-01-01'),
-(1, 4, '100', '2024-01-01'),
-(1, 5, '1', '2024-01-01'),
-(1, 6, 'false', '2024-01-01'),
-(1, 7, 'false', '2024-01-01');
+(1, 1, 'kQszH7l+IIp8X6c2lZ2fjg==', '2024-01-01'),
+(1, 2, 't+oyu396VI34sT3nE8Hcxg==', '2024-01-01'),
+(1, 3, 't+oyu396VI34sT3nE8Hcxg==', '2024-01-01'),
+(1, 4, 'CPD6bVtowaJCfqymTBEUuA==', '2024-01-01'),
+(1, 5, '6qFGON51T4WoSJQJzXfq2Q==', '2024-01-01'),
+(1, 6, 't+oyu396VI34sT3nE8Hcxg==', '2024-01-01'),
+(1, 7, 't+oyu396VI34sT3nE8Hcxg==', '2024-01-01');
 INSERT INTO "ElrerioUser"."Contratos" ("id_contrato", "id_tipo_licencia", "id_empresa", "nombre_vendedor", "email_vendedor", "telefono_vendedor", "primer_nombre_contacto", "apellido_paterno_contacto", "email_contacto", "telefono_contacto", "fecha_registro", "fecha_inicio", "fecha_vencimiento", "fecha_vencimiento_temporal", "no_evaluaciones_contratadas", "no_evaluaciones_disponibles", "bit_activo", "bit_cancelado", "usuarios_concurrentes") VALUES
 (1, 1, 1, 'Ventas', 'ventas@example.com', '5555555555', 'Ana', 'López', 'contacto@example.com', '5555555555', 'Ad0yjnlgrGWcRjeeczV+vQ==', 'Ad0yjnlgrGWcRjeeczV+vQ==', 'mgjVSbVXNqNXxDaJ00aGYg==', 'mgjVSbVXNqNXxDaJ00aGYg==', 'rWU+7ogG9aOcyOnbFPJL0Q==', 'rWU+7ogG9aOcyOnbFPJL0Q==', 'Wiick7Iu+25m4iClfqofng==', false, 10);
 INSERT INTO "ElrerioUser"."Contratos_Modulo" ("id_contrato", "id_modulo") VALUES
@@ -425,16 +426,16 @@ INSERT INTO "ElrerioUser"."Contratos_Usuarios" ("id_contrato", "id_rol", "usuari
 (1, 3, 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w=='),
 (1, 4, 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==');
 INSERT INTO "ElrerioUser"."Persona" ("id_persona", "id_ciudad_actual", "id_escolaridad", "identificador_personal", "primer_nombre", "apellido_paterno", "apellido_materno", "sexo", "correo_electronico", "fecha_registro", "bit_candidato", "id_empresa", "bit_RH", "bit_generico", "bit_autoriza", "bit_all", "eliminado", "recurso_clave", "fecha_nacimiento", "bit_reporte_normalizacion") VALUES
-(1, 1, 4, 'ID001', 'rdMxbTTjZ5xXiuAWduNpFQ==', '4i+Rc4bXyGBf9WJBMKdEWQ==', 'cQOCzRrVtc+rEWIgXaivXQ==', 'F', 'admin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, '1990-01-01', false),
-(2, 1, 4, 'ID002', 'DOqXwf1mhhNfEO7XdeI/Xw==', 'cQlO5Gxv8b4fkjmtWDXaww==', 'uue3ZF1YD4XhqEzQ/VsKWQ==', 'M', 'supervisor@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(3, 1, 4, 'ID003', 'Xqu57g+3RZRoTUec4Pbcvw==', 'BcpqzvYQjzIVXrVAw4kKYg==', '9g1BEYSBmlwZ3PUWQQEa1Q==', 'F', 'consulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(4, 1, 4, 'ID004', '4oMuGzmbPxbMjeJ1YAGTdg==', 'uo6qNmZe0Nbkj9w+/kDwjQ==', 'NFNGaEQJJragwvLWXCfcDA==', 'M', 'captura@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(5, 1, 4, 'ID005', '3NPv451W/T5uZy/pZv678w==', '2AyFyLiNS885MW9W2h7Evg==', 'VuRjAX9mhJYFdKS+A+g80A==', 'F', 'candidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, '1990-01-01', false),
-(6, 1, 4, 'ID006', 'iiTUIA0VyPP6E2TCfZBi7g==', '05Rom6uIWflLRoXQYLOOeg==', '+5PraXEu7M2f8BsjEaTQyw==', 'M', 'superadmin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, '1990-01-01', false),
-(7, 1, 4, 'ID007', '45OwG7STKoPGq4L6L9lUgw==', 'kM28SScOah3eoCek6o3e0w==', '9NhTDggcc9UgvzkWmFcjNQ==', 'F', 'helperadmin@example.com', '2024-01-01', false, 1, true, false, true, false, false, false, '1990-01-01', false),
-(8, 1, 4, 'ID008', 'gR5IPgxHCX2YkrzmTquV2g==', 'ZPS9UHhl9mnP0b33wRKIBg==', 'CVxFgNfA9hv3REjE7dyd8g==', 'M', 'colaborador@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(9, 1, 4, 'ID009', 'JWtgOna/L6KwBRRUlN8ZNA==', '+YfrMQ3FcKyoHF9zDAMZ1w==', 'Se/ujqsCsTGHCeomqgvLTg==', 'F', 'helperconsulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, '1990-01-01', false),
-(10, 1, 4, 'ID010', 'IcExF2S8OxXF7HcNvxPoxQ==', 'pqaIhHAKLXzb1inntVUghA==', 'EsHVayyMWnb93PrN/8vmpA==', 'M', 'helpercandidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, '1990-01-01', false);
+(1, 1, 4, 'ID001', 'rdMxbTTjZ5xXiuAWduNpFQ==', '4i+Rc4bXyGBf9WJBMKdEWQ==', 'cQOCzRrVtc+rEWIgXaivXQ==', 'F', 'admin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(2, 1, 4, 'ID002', 'DOqXwf1mhhNfEO7XdeI/Xw==', 'cQlO5Gxv8b4fkjmtWDXaww==', 'uue3ZF1YD4XhqEzQ/VsKWQ==', 'M', 'supervisor@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(3, 1, 4, 'ID003', 'Xqu57g+3RZRoTUec4Pbcvw==', 'BcpqzvYQjzIVXrVAw4kKYg==', '9g1BEYSBmlwZ3PUWQQEa1Q==', 'F', 'consulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(4, 1, 4, 'ID004', '4oMuGzmbPxbMjeJ1YAGTdg==', 'uo6qNmZe0Nbkj9w+/kDwjQ==', 'NFNGaEQJJragwvLWXCfcDA==', 'M', 'captura@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(5, 1, 4, 'ID005', '3NPv451W/T5uZy/pZv678w==', '2AyFyLiNS885MW9W2h7Evg==', 'VuRjAX9mhJYFdKS+A+g80A==', 'F', 'candidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(6, 1, 4, 'ID006', 'iiTUIA0VyPP6E2TCfZBi7g==', '05Rom6uIWflLRoXQYLOOeg==', '+5PraXEu7M2f8BsjEaTQyw==', 'M', 'superadmin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(7, 1, 4, 'ID007', '45OwG7STKoPGq4L6L9lUgw==', 'kM28SScOah3eoCek6o3e0w==', '9NhTDggcc9UgvzkWmFcjNQ==', 'F', 'helperadmin@example.com', '2024-01-01', false, 1, true, false, true, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(8, 1, 4, 'ID008', 'gR5IPgxHCX2YkrzmTquV2g==', 'ZPS9UHhl9mnP0b33wRKIBg==', 'CVxFgNfA9hv3REjE7dyd8g==', 'M', 'colaborador@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(9, 1, 4, 'ID009', 'JWtgOna/L6KwBRRUlN8ZNA==', '+YfrMQ3FcKyoHF9zDAMZ1w==', 'Se/ujqsCsTGHCeomqgvLTg==', 'F', 'helperconsulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(10, 1, 4, 'ID010', 'IcExF2S8OxXF7HcNvxPoxQ==', 'pqaIhHAKLXzb1inntVUghA==', 'EsHVayyMWnb93PrN/8vmpA==', 'M', 'helpercandidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false);
 INSERT INTO "ElrerioUser"."Usuario" ("id_usuario", "id_persona", "id_empresa", "login", "password", "bit_activo", "fecha_actualizacion", "todas_empresas", "fecha_expiracion") VALUES
 (1, 1, 1, 'GXCWuFMDOg/7bOxBmLj2cQ==', 'M5X4fRci2+m+P1QlKBGQQw==', true, '2024-01-01', false, '2099-12-31'),
 (2, 2, 1, 'MZBQR1g2bPYPETCS8Xpt0w==', 'JPFxrvNrul0wlo57JI8nbw==', true, '2024-01-01', false, '2099-12-31'),
@@ -474,10 +475,10 @@ INSERT INTO "ElrerioUser"."Examen_persona" ("id_examen_persona", "id_cuestionari
 INSERT INTO "ElrerioUser"."Persona_Proceso_Examen" ("id_persona_proceso", "id_examen_persona", "fecha_registro", "bit_retomado") VALUES
 (1, 1, '2024-01-01', false);
 INSERT INTO "ElrerioUser"."Var_Psicometricas" ("id_var_psicometrica", "id_prueba", "nombre", "codigo", "id_texto", "posicionamiento", "tipo") VALUES
-(1, 1, 'Dominio', 'D', 1083, 1, 'N'),
-(2, 1, 'Influencia', 'I', 1084, 2, 'N'),
-(3, 1, 'Estabilidad', 'S', 1085, 3, 'N'),
-(4, 1, 'Cumplimiento', 'C', 1086, 4, 'N');
+(1, 1, 'AmbHN3yz0QARAjeDu3nztw==', 'D', 1083, 1, 'N'),
+(2, 1, 'ZtqBjW872lkTt0TUGGmnuw==', 'I', 1084, 2, 'N'),
+(3, 1, '10AkX7VpQdBgEfS5cNQhqA==', 'S', 1085, 3, 'N'),
+(4, 1, 'gLkUMA9X43Tqj8OjB5kFYg==', 'C', 1086, 4, 'N');
 INSERT INTO "ElrerioUser"."Seccion_Cuestionario" ("id_seccion_cuestionario", "id_cuestionario", "nombre_texto_id", "instrucciones_cortas_texto_id", "instrucciones_largas_texto_id", "tiempo_minutos", "columnas_por_renglon", "posicionamiento", "desplegar_instrucciones") VALUES
 (1, 1, 1087, 1088, 1089, 10, 4, 1, true);
 INSERT INTO "ElrerioUser"."Preguntas_prueba" ("id_preguntas_prueba", "id_cuestionario", "id_texto", "id_tipo_pregunta", "posicionamiento", "isDemo", "id_seccion_cuestionario") VALUES
@@ -539,13 +540,13 @@ INSERT INTO "ElrerioUser"."Color_Detalle" ("id_color", "id_rango_color", "rango"
 (5, 2, 2, 'Medio', 'Cubre parcialmente', 'FFFF00', 'Amarillo', 60, 79, 0, false, false, 1115, 1116, 1117),
 (6, 2, 3, 'Alto', 'Cubre el perfil', '00B050', 'Verde', 80, 1000, 0, false, false, 1118, 1119, 1120);
 INSERT INTO "ElrerioUser"."Tipo_Competencia" ("id_tipo_competencia", "nombre", "name", "abreviatura") VALUES
-(1, 'Genérica', 'Generic', 'GEN'),
-(2, 'Técnica', 'Technical', 'TEC');
+(1, 'A3S10a9QgnP8iDAXPK0QIA==', 'Generic', 'GEN'),
+(2, '8b3+4dsnnzDBaL+ln8e8xA==', 'Technical', 'TEC');
 INSERT INTO "ElrerioUser"."Var_Competencias" ("id_var_competencia", "id_tipo_competencia", "nombre", "name", "descripcion", "description", "bit_Generica", "bit_adicional", "code", "id_texto", "id_texto_desc") VALUES
-(1, 1, 'Liderazgo', 'Leadership', 'Dirige y orienta al equipo', 'Leads the team', true, false, 'LID', 1121, 1122),
-(2, 1, 'Trabajo en equipo', 'Teamwork', 'Colabora con otros', 'Works with others', true, false, 'TEQ', 1123, 1124);
+(1, 1, '5BSEqRyV7BDa80s3T3D8Cg==', 'Leadership', '7k6UoyghLtAnfyTbB5F+AI4NDJ1UTozxjC39YWDtIA0=', 'Leads the team', true, false, 'LID', 1121, 1122),
+(2, 1, 'MS8llY6CtNgSL9D8YDXKRWspnRFjxjrT/yM3FoY+Bjc=', 'Teamwork', 'cfZLUkIIrwul8N4lYil4BHdiBe+4pNAaegXVjK+W5Og=', 'Works with others', true, false, 'TEQ', 1123, 1124);
 INSERT INTO "ElrerioUser"."Configuracion_Comp" ("id_configuracion_comp", "nombre", "fecha_creacion", "id_persona_crea", "bit_generica", "code", "id_empresa") VALUES
-(1, 'General', '2024-01-01', 1, true, 'GEN', 1);
+(1, 'lP5VHtGvXqLggGBtYYSvzQ==', '2024-01-01', 1, true, 'GEN', 1);
 INSERT INTO "ElrerioUser"."Nivel_Configuracion_Comp" ("id_empresa", "id_nivel_organizacional", "id_configuracion_comp", "bit_activa") VALUES
 (1, 1, 1, true),
 (1, 2, 1, true),
