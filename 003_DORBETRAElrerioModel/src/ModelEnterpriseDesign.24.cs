@@ -33,7 +33,7 @@ namespace DORBETRA.Elrerio.Model
                                   ENO.bit_activo,
                                   NO.bit_publico,
                                   NO.id_nivel_basado,
-                                  bit_generico = NO.bit_generico ?? false,
+                                  NO.bit_generico,
                                   empresa_creo_nivel = context.Persona.Where(p => p.id_persona == NO.id_persona_crea).Select(p => (int?)p.id_empresa).FirstOrDefault() ?? 0,
                                   configuracionComp = configuration
                               }).ToList();
@@ -46,7 +46,7 @@ namespace DORBETRA.Elrerio.Model
                     l.bit_activo,
                     l.bit_publico,
                     l.id_nivel_basado,
-                    l.bit_generico,
+                    bit_generico = l.bit_generico ?? false,
                     l.empresa_creo_nivel,
                     configuracionComp = l.configuracionComp == null ? string.Empty : Decrypt(l.configuracionComp),
                     nombreConConfig = string.Empty
