@@ -10,7 +10,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
     /// own values, runs one procedure and, where a column is stored encrypted, decrypts it in place
     /// on the returned table.
     /// </summary>
-    public class ReportsBusinessComponent : BaseBusinessComponent
+    public partial class ReportsBusinessComponent : BaseBusinessComponent
     {
         public DataTable GetData(string TestCode, int PersonProcessID, string strKey)
         {
