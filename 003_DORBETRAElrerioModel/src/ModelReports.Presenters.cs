@@ -111,5 +111,39 @@ namespace DORBETRA.Elrerio.Model
         {
             return new ReportsBusinessComponent().GetResultadosEntrevista(personProcessID, EncryptionKeyCode);
         }
+    
+        /// <summary>
+        /// The cover of the integral report.
+        /// </summary>
+        public DataTable GetInfoFrontIntegral(int personProcessID, string culture)
+        {
+            return new ReportsBusinessComponent().GetPortada(0, personProcessID, "INT", EncryptionKeyCode);
+        }
+
+        /// <summary>
+        /// The cover of the IPM (P7) report.
+        /// </summary>
+        public DataTable GetInfoFrontIPM(int personProcessID, int examID)
+        {
+            return new ReportsBusinessComponent().GetPortada(examID, personProcessID, "P7", EncryptionKeyCode);
+        }
+
+        /// <summary>
+        /// The cover of a test's report.
+        /// </summary>
+        public DataTable GetInfoFrontGenerica(int personProcessID, int examID, string reportType, string culture)
+        {
+            return new ReportsBusinessComponent().GetPortada(examID, personProcessID, reportType, EncryptionKeyCode);
+        }
+
+        public DataTable GetProfesionalInterviewFront(int personProcessID, int personID)
+        {
+            return new ReportsBusinessComponent().GetPortada(personProcessID, personID);
+        }
+
+        public DataTable GetLanguagesPerson(int personProcessID)
+        {
+            return new ReportsBusinessComponent().GetIdiomasPersona(personProcessID);
+        }
     }
 }
