@@ -1,0 +1,89 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Web.Mvc;
+using System.Xml.Linq;
+using DORBETRA.Elrerio.Helper.Classes.Security;
+using DORBETRA.Elrerio.Helper.Classes.ViewModels;
+using DORBETRA.Elrerio.Helper.Controllers;
+using DORBETRA.Elrerio.Helper.Models;
+using DORBETRA.Elrerio.Utility;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.Helper
+{
+    // Manual capture of a person's answers (the seed's test P1, exam 1 of process 1) through the capture pages, as a
+    // signed-in user of company 1 does it. The Helper's EF context runs in its own application domain with the site's
+    // "Entities" connection string, so it does not meet the other site's context of the same name.
+    [Collection("SqlServer")]
+    public class CaptureTests
+    {
+        [Fact]
+        public void Captured_answers_close_the_exam_and_cleaning_opens_it()
+        {
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            var web = XDocument.Load(Path.Combine(root, "011_DORBETRAElrerioHelperModels/src/Web.config")).Root;
+            var config = new XDocument(new XElement("configuration", web.Element("configSections"), web.Element("connectionStrings"), web.Element("entityFramework")));
+            var file = Path.GetTempFileName();
+            config.Save(file);
+
+            // The program keeps birth dates encrypted (the exam's calculation decrypts it).
+            Sql("UPDATE ElrerioUser.Persona SET fecha_nacimiento = @d WHERE id_persona = (SELECT id_persona FROM ElrerioUser.Persona_Proceso WHERE id_persona_proceso = 1)",
+                Encryption.Encrypt("01/01/1990"));
+            var domain = AppDomain.CreateDomain("Helper", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = file });
+            try
+            {
+                var job = (CaptureJob)domain.CreateInstanceAndUnwrap(typeof(CaptureJob).Assembly.FullName, typeof(CaptureJob).FullName);
+
+                Assert.Equal(new[] { "_Capture", "True", "False" }, job.Run());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Sql("UPDATE ElrerioUser.Persona SET fecha_nacimiento = @d WHERE id_persona = (SELECT id_persona FROM ElrerioUser.Persona_Proceso WHERE id_persona_proceso = 1)", "1990-01-01");
+                File.Delete(file);
+            }
+        }
+
+        static void Sql(string text, string value)
+        {
+            using (var cn = new SqlConnection(SqlServerFixture.Cs))
+            {
+                cn.Open();
+                var cmd = new SqlCommand(text, cn);
+                cmd.Parameters.AddWithValue("@d", value);
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+
+    public class CaptureJob : MarshalByRefObject
+    {
+        class SignedIn : CaptureController
+        {
+            public SignedIn() { Identity = new PyxoomHelperIdentity("captura", 4, 1, "CA", "captura", false) { LanguageId = 1 }; }
+        }
+
+        // The capture page of the exam, its answers (one "more" and one "less" per question) and the section saved,
+        // the exam's state, then the exam cleaned and its state again.
+        public string[] Run()
+        {
+            var controller = new SignedIn();
+            var view = (PartialViewResult)controller.Capture(1, 1);
+            var test = (TestQuestionaireViewModel)view.Model;
+            var answers = test.Set.Questions.SelectMany(q => new[]
+            {
+                new { e = 1, q = q.QuestionId, a = q.Answers[0].AnswerId, M = 1, l = 0 },
+                new { e = 1, q = q.QuestionId, a = q.Answers[1].AnswerId, M = 0, l = 1 }
+            });
+            controller.Save(Newtonsoft.Json.JsonConvert.SerializeObject(answers), "[{\"e\":1,\"s\":" + test.Set.SectionId + ",\"t\":90}]", 1);
+            var closed = ProcessModel.GetTestsActual(1).Single(t => t.id_examen_persona == 1).completada;
+            new PsychometricCaptureModel().CleanTest(1, 1);
+            var open = ProcessModel.GetTestsActual(1).Single(t => t.id_examen_persona == 1).completada;
+            return new[] { view.ViewName, closed.ToString(), open.ToString() };
+        }
+    }
+}
