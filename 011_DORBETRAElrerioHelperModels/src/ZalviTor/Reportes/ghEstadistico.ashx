@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="ghEstadistico.ashx.cs" Class="ZalviTor.Reportes.ghEstadistico" %>
