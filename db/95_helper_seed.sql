@@ -1,0 +1,8 @@
+-- The company parameter the Helper's massive registration reads (KeyExpirationDays, names and values stored encrypted
+-- by the program's Encryption): accounts made there stay valid 6 days.
+INSERT INTO "ElrerioUser"."Parametros_Empresa" ("id_parametro", "nombre_parametro")
+SELECT coalesce(max("id_parametro"), 0) + 1, 'KDqyYiecRsnoDmGBhjV39uff6r+mxuUzuFzCvxCsI2I=' FROM "ElrerioUser"."Parametros_Empresa"
+WHERE NOT EXISTS (SELECT 1 FROM "ElrerioUser"."Parametros_Empresa" WHERE "nombre_parametro" = 'KDqyYiecRsnoDmGBhjV39uff6r+mxuUzuFzCvxCsI2I=');
+INSERT INTO "ElrerioUser"."Empresa_Parametros_Empresa" ("id_empresa", "id_parametro", "valor", "fecha_registro")
+SELECT 1, "id_parametro", '8dNzZgTnZgn+ID2uqrFTIA==', now() FROM "ElrerioUser"."Parametros_Empresa" p
+WHERE "nombre_parametro" = 'KDqyYiecRsnoDmGBhjV39uff6r+mxuUzuFzCvxCsI2I=' AND NOT EXISTS (SELECT 1 FROM "ElrerioUser"."Empresa_Parametros_Empresa" e WHERE e."id_empresa" = 1 AND e."id_parametro" = p."id_parametro");
