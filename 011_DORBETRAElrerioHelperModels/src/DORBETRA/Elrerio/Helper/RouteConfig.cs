@@ -15,10 +15,13 @@ namespace DORBETRA.Elrerio.Helper
             routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
 
             // With no segments, a request goes to Home/Index; the id segment may be left off.
+            // The site opens on the sign-in page (HomeController has no Index).
+            routes.MapRoute("Root", "", new {controller = "Home", action = "Login"});
+
             routes.MapRoute(
                 "Default",
                 "{controller}/{action}/{id}",
-                new {controller = "Home", action = "Login", id = UrlParameter.Optional});
+                new {controller = "Home", action = "Index", id = UrlParameter.Optional});
         }
     }
 }
