@@ -148,7 +148,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 LastName = Encryption.Decrypt(row.p.apellido_paterno),
                 LastNameSecond = Encryption.Decrypt(row.p.apellido_materno),
                 Gender = row.p.sexo,
-                BirthdayStr = row.p.fecha_nacimiento,
+                BirthdayStr = Encryption.Decrypt(row.p.fecha_nacimiento),
                 Phone = row.p.telefono_movil ?? row.p.telefono_particular,
                 JobPositionId = row.pp.id_puesto ?? 0,
                 JobPositionName = row.JobPosition,
@@ -165,9 +165,6 @@ namespace DORBETRA.Elrerio.Helper.Models
                 Evidence = row.pp.bit_Evidencia ?? false,
                 EvidenceReq = row.pp.bit_EvidenciaReq ?? false
             };
-            DateTime birthday;
-            if (DateTime.TryParseExact(row.p.fecha_nacimiento, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out birthday))
-                profile.Birthday = birthday;
             return profile;
         }
 
@@ -287,7 +284,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 p.apellido_materno = string.IsNullOrEmpty(lastNameSecond) ? null : Encryption.Encrypt(lastNameSecond);
                 p.sexo = gender;
                 p.correo_electronico = email;
-                p.fecha_nacimiento = birthDate;
+                p.fecha_nacimiento = Encryption.Encrypt(birthDate);
                 p.telefono_movil = phone;
                 p.Notas = notes;
                 p.recurso_clave = keyResource ?? false;

@@ -211,8 +211,8 @@ namespace DORBETRA.Elrerio.Helper.Models
                                      apellido_materno = P.apellido_materno
                                  }).SingleOrDefault();
 
-                return Utility.Encryption.DecryptFullName(GetFullName(nameParts.primer_nombre, nameParts.segundo_nombre,
-                        nameParts.apellido_paterno, nameParts.apellido_materno));
+                return GetFullName(nameParts.primer_nombre, nameParts.segundo_nombre,
+                        nameParts.apellido_paterno, nameParts.apellido_materno);
             }
         }
 

@@ -214,7 +214,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 segundo_nombre = Encryption.Decrypt(f.p.segundo_nombre),
                 apellido_paterno = Encryption.Decrypt(f.p.apellido_paterno),
                 apellido_materno = Encryption.Decrypt(f.p.apellido_materno),
-                fecha_nacimiento = f.p.fecha_nacimiento,
+                fecha_nacimiento = Encryption.Decrypt(f.p.fecha_nacimiento),
                 sexo = f.p.sexo,
                 carrera = f.p.carrera,
                 institucion = f.p.institucion_educativa,
@@ -231,7 +231,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             };
             info.nombre_persona = string.Join(" ", new[] { info.primer_nombre, info.segundo_nombre, info.apellido_paterno, info.apellido_materno }.Where(s => !string.IsNullOrEmpty(s)));
             DateTime birthday;
-            if (DateTime.TryParseExact(f.p.fecha_nacimiento, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out birthday))
+            if (DateTime.TryParseExact(info.fecha_nacimiento, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out birthday))
                 info.edad = (DateTime.Today.AddTicks(-birthday.Ticks).Year - 1).ToString();
             return info;
         }
