@@ -26,7 +26,7 @@
         <ajaxToolkit:FilteredTextBoxExtender ID="FilterFirstLastName" runat="server" TargetControlID="txtFirstLastName" />
         <asp:TextBox ID="txtSecondLastName" runat="server" />
         <ajaxToolkit:FilteredTextBoxExtender ID="FilterSecondLastName" runat="server" TargetControlID="txtSecondLastName" />
-        <asp:RadioButtonList ID="GenderRbl" runat="server" />
+        <asp:RadioButtonList ID="GenderRbl" runat="server"><asp:ListItem Text="Masculino" Value="M" /><asp:ListItem Text="Femenino" Value="F" /></asp:RadioButtonList>
         <asp:DropDownList ID="ddlTipoUsuario" runat="server" OnSelectedIndexChanged="ddlTipoUsuario_SelectedIndexChanged" AutoPostBack="true" />
         <asp:CustomValidator ID="TypeValidator" runat="server" ValidationGroup="TypeValidator" ErrorMessage="*" />
         <asp:CustomValidator ID="UserQtyValidator" runat="server" ValidationGroup="UserQtyValidator" ErrorMessage="*" />

@@ -29,7 +29,7 @@
         <asp:UpdatePanel ID="udpProcessStatus" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:DropDownList ID="ddlEstatusProceso" runat="server" />
         <asp:Label ID="lblDictamen" runat="server" />
-        <asp:DropDownList ID="ddlDictamen" runat="server" />
+        <asp:DropDownList ID="ddlDictamen" runat="server"><asp:ListItem Text="Sin dictamen" Value="0" /><asp:ListItem Text="Recomendable" Value="1" /><asp:ListItem Text="No Recomendable" Value="2" /></asp:DropDownList>
         <asp:Button ID="btnSaveStatus" runat="server" OnClick="btnSaveStatus_Click" />
         <asp:UpdatePanel ID="upCtrlHistorico" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
         <asp:UpdatePanel ID="updHistorico" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -44,7 +44,7 @@
         <asp:RegularExpressionValidator ID="regEmail" runat="server" ValidationGroup="regEmail" ErrorMessage="*" ControlToValidate="txtAdvancedSearch_Email" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ValidationGroup="RequiredFieldValidator2" ErrorMessage="*" ControlToValidate="RequiredFieldValidator2Target" />
         <asp:Label ID="lblAdvancedSearch_GenderText" runat="server" />
-        <asp:RadioButtonList ID="rblAdvancedSearch_Gender" runat="server" />
+        <asp:RadioButtonList ID="rblAdvancedSearch_Gender" runat="server"><asp:ListItem Text="Masculino" Value="M" /><asp:ListItem Text="Femenino" Value="F" /></asp:RadioButtonList>
         <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ValidationGroup="RequiredFieldValidator3" ErrorMessage="*" ControlToValidate="RequiredFieldValidator3Target" />
         <asp:Label ID="lblAdvancedSearch_FullNameText" runat="server" />
         <asp:TextBox ID="txtAdvancedSearch_FirstName" runat="server" />
