@@ -37,7 +37,7 @@
         <asp:Button ID="btnHideAddPerson" runat="server" OnClick="btnHideAddPerson_Click" />
         <asp:Panel ID="pnlMySearch" runat="server" ></asp:Panel>
         <asp:UpdatePanel ID="udpMySearch" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <asp:GridView ID="gdvMySearch" runat="server" OnSelectedIndexChanged="gdvMySearch_SelectedIndexChanged" AutoPostBack="true" AutoGenerateColumns="true" >
+        <asp:GridView ID="gdvMySearch" runat="server" OnSelectedIndexChanged="gdvMySearch_SelectedIndexChanged" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
                 <asp:HiddenField ID="hdnCode" runat="server" />
             </ItemTemplate></asp:TemplateField></Columns>
