@@ -98,6 +98,7 @@ class Col
         DateTime d => d,
         DateTimeOffset o => o.LocalDateTime,
         DateOnly o => o.ToDateTime(TimeOnly.MinValue),
+        TimeOnly o => new DateTime(o.Ticks),
         _ => Convert.ToDateTime(v, CultureInfo.InvariantCulture)
     };
 }

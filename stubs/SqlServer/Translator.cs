@@ -81,10 +81,11 @@ class Translator
     public readonly List<string> Used = new();
     readonly Func<string, bool> isParam;
     readonly Func<string, string> special;
+    readonly Func<string, bool> isIntParam;
 
-    public Translator(List<Tok> toks, Func<string, bool> isParam, Func<string, string> special)
+    public Translator(List<Tok> toks, Func<string, bool> isParam, Func<string, string> special, Func<string, bool> isIntParam = null)
     {
-        t = toks; this.isParam = isParam; this.special = special;
+        t = toks; this.isParam = isParam; this.special = special; this.isIntParam = isIntParam ?? (_ => false);
         match = new int[t.Count + 1];
         var st = new Stack<int>();
         for (int i = 0; i < t.Count; i++)
@@ -184,6 +185,12 @@ class Translator
                     Put("CAST(count(" + Emit(i + 2, close) + ") AS integer)");
                     i = close;
                 }
+                else if ((U == "ISNULL" || U == "COALESCE") && Args(i + 2, close).Any(IsIntParam))
+                {
+                    // SQL Server types COALESCE(bit, int) int (LINQ to SQL's "?? false" sends the int 0 and reads an int): the others become integer.
+                    Put("coalesce(" + string.Join(", ", Args(i + 2, close).Select(a => IsIntParam(a) ? Emit(a.From, a.To) : "CAST(" + Emit(a.From, a.To) + " AS integer)")) + ")");
+                    i = close;
+                }
                 else if (U is "DATEADD" or "DATEDIFF" or "DATEPART" or "DATENAME")
                 {
                     Put(U.ToLowerInvariant() + "('" + t[i + 2].S.Trim('\'') + "'");
@@ -199,6 +206,21 @@ class Translator
             if (after.TryGetValue(i, out var post)) Put(post);
         }
         return sb.ToString();
+    }
+
+    bool IsIntParam((int From, int To) a) => a.To - a.From == 1 && t[a.From].T == 'v' && isIntParam(t[a.From].S);
+
+    // The arguments (token ranges) between from and to, split at the commas of that level.
+    List<(int From, int To)> Args(int from, int to)
+    {
+        var l = new List<(int, int)>();
+        for (int i = from, d = 0, start = from; i <= to; i++)
+        {
+            if (i == to || (d == 0 && t[i].S == ",")) { l.Add((start, i)); start = i + 1; continue; }
+            if (t[i].S == "(") d++;
+            if (t[i].S == ")") d--;
+        }
+        return l;
     }
 
     // T-SQL type name at t[from..to) -> PostgreSQL type.

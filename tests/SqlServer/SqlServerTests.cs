@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Web;
 using System.Xml.Linq;
 using Entities = DORBETRA.Elrerio.GestionInteractive.Models.Entities;
 using DORBETRA.Elrerio.Model;
@@ -22,6 +23,8 @@ namespace Tests.SqlServer
 
         public SqlServerFixture()
         {
+            // The program reads its settings as ASP.NET serves them: started, its configuration system holds them for the run.
+            _ = HttpRuntime.AppDomainAppVirtualPath;
             new Tests.GestionInteractive.DatabaseFixture();
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
@@ -49,6 +52,22 @@ namespace Tests.SqlServer
             Assert.True(university.id_universidad > 3);
             var listed = model.GetCurrentUniversitys(1, university.nombre_universidad, "", 0, 1, 10);
             Assert.Equal(university.id_universidad, (int)Assert.Single(listed.Rows.Cast<DataRow>())["id_universidad"]);
+        }
+
+        // Organizational levels of the company (LINQ to SQL, "bit_generico ?? false": SQL Server's COALESCE of bit and int).
+        [Fact]
+        public void Organizational_levels_of_the_company_are_listed()
+        {
+            var levels = new ModelEnterpriseDesign().GetOrganizationalsLevels(1, true);
+            Assert.Equal(new[] { 1, 2, 3 }, levels.Rows.Cast<DataRow>().Select(r => (int)r["id_nivel_organizacional"]).OrderBy(x => x).ToArray());
+        }
+
+        // Sign-in reads the user's company, its office hours (time columns) among them.
+        [Fact]
+        public void Company_of_the_user_is_read_with_its_hours()
+        {
+            var company = Assert.Single(new ModelSecurityManager().GetCompanyInfo(1, 1).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "Empresa Demo", new TimeSpan(9, 0, 0) }, new[] { company["nombre"], company["horario_entrada"] });
         }
 
         // An acronym longer than its column: SQL Server's truncation error comes back from SubmitChanges; nothing is saved.
