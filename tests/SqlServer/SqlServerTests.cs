@@ -54,7 +54,7 @@ namespace Tests.SqlServer
             Assert.Equal(university.id_universidad, (int)Assert.Single(listed.Rows.Cast<DataRow>())["id_universidad"]);
         }
 
-        // Organizational levels of the company (LINQ to SQL, "bit_generico ?? false": SQL Server's COALESCE of bit and int).
+        // Organizational levels of the company (LINQ to SQL: derived tables, correlated TOP 1 lookups under COALESCE).
         [Fact]
         public void Organizational_levels_of_the_company_are_listed()
         {
