@@ -377,7 +377,7 @@ class Session
 
     void Statement(List<Tok> s, Dictionary<string, Col> prm, bool inProc)
     {
-        var tr = new Translator(s, prm.ContainsKey, Special, n => prm.TryGetValue(n, out var c) && c.Kind == Kind.Int && c.Len == 4);
+        var tr = new Translator(s, prm.ContainsKey, Special, n => prm.TryGetValue(n, out var c) ? c : null);
         string sql = tr.Run();
         int curCmd = s[0].U switch { "INSERT" => 0xC3, "UPDATE" => 0xC5, "DELETE" => 0xC4, _ => 0xC1 };
         using var cmd = new NpgsqlCommand(sql, pg);

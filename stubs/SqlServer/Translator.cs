@@ -81,11 +81,11 @@ class Translator
     public readonly List<string> Used = new();
     readonly Func<string, bool> isParam;
     readonly Func<string, string> special;
-    readonly Func<string, bool> isIntParam;
+    readonly Func<string, Col> paramOf;
 
-    public Translator(List<Tok> toks, Func<string, bool> isParam, Func<string, string> special, Func<string, bool> isIntParam = null)
+    public Translator(List<Tok> toks, Func<string, bool> isParam, Func<string, string> special, Func<string, Col> paramOf = null)
     {
-        t = toks; this.isParam = isParam; this.special = special; this.isIntParam = isIntParam ?? (_ => false);
+        t = toks; this.isParam = isParam; this.special = special; this.paramOf = paramOf ?? (_ => null);
         match = new int[t.Count + 1];
         var st = new Stack<int>();
         for (int i = 0; i < t.Count; i++)
@@ -198,6 +198,13 @@ class Translator
                 }
                 else Put(Functions.TryGetValue(U, out var f) ? f : U.ToLowerInvariant());
             }
+            else if (k.S == "=" && IsDateTimeCondition(i, to))
+            {
+                // SQL Server's datetime keeps 1/300 s: a value written with more (PostgreSQL's now()) and read back rounded matches within half a step.
+                string p = Emit(i + 1, i + 2);
+                Put($"BETWEEN {p} - interval '1667 microseconds' AND {p} + interval '1667 microseconds'");
+                i++;
+            }
             else if (k.T == 'i' && (U == "INSERT" || U == "DELETE") && i + 1 < to && !t[i + 1].Is(U == "INSERT" ? "INTO" : "FROM")) Put(U + (U == "INSERT" ? " INTO" : " FROM"));
             else if (k.T == 'i' && U == "COLLATE") i++;   // collations stay SQL Server's
             else if (k.T == 'i' && U == "LIKE") Put("ILIKE");   // SQL Server's collation compares without case
@@ -208,7 +215,18 @@ class Translator
         return sb.ToString();
     }
 
-    bool IsIntParam((int From, int To) a) => a.To - a.From == 1 && t[a.From].T == 'v' && isIntParam(t[a.From].S);
+    bool IsIntParam((int From, int To) a) => a.To - a.From == 1 && t[a.From].T == 'v' && paramOf(t[a.From].S) is { Kind: Kind.Int, Len: 4 };
+
+    // t[i] is "=" of a condition "column = @datetime" (the column follows "(", WHERE, AND, OR or ON).
+    bool IsDateTimeCondition(int i, int to)
+    {
+        if (i + 1 >= to || t[i + 1].T != 'v' || paramOf(t[i + 1].S) is not { Kind: Kind.DateTime }) return false;
+        if (i + 2 < to && !(t[i + 2].S == ")" || t[i + 2].Is("AND") || t[i + 2].Is("OR"))) return false;
+        int j = i - 1;
+        if (j < 0 || t[j].T is not ('b' or 'i' or 'q')) return false;
+        while (j >= 2 && t[j - 1].S == ".") j -= 2;
+        return j > 0 && (t[j - 1].S == "(" || t[j - 1].Is("WHERE") || t[j - 1].Is("AND") || t[j - 1].Is("OR") || t[j - 1].Is("ON"));
+    }
 
     // The arguments (token ranges) between from and to, split at the commas of that level.
     List<(int From, int To)> Args(int from, int to)

@@ -70,6 +70,22 @@ namespace Tests.SqlServer
             Assert.Equal(new object[] { "Empresa Demo", new TimeSpan(9, 0, 0) }, new[] { company["nombre"], company["horario_entrada"] });
         }
 
+        // An account set by the corporate page (procedure, its update date from PostgreSQL's clock), then its password changed
+        // (LINQ to SQL finds the row by all its read values, the datetime among them).
+        [Fact]
+        public void Password_changes_after_the_account_was_set_by_procedure()
+        {
+            var users = new DataTable();
+            users.Columns.Add("id_usuario", typeof(int)); users.Columns.Add("login"); users.Columns.Add("password");
+            users.Rows.Add(4, "captura", "Captura2024!");
+            new ModelCorporative().UpdateRecentUsers(users);
+            var security = new ModelSecurityManager();
+            security.UpdatePassword(4, "Nueva2024!");
+            using (var context = new ElrerioDataContext())
+                Assert.Equal("Nueva2024!", security.Decrypt(context.Usuario.Single(u => u.id_usuario == 4).password));
+            security.UpdatePassword(4, "Captura2024!");
+        }
+
         // An acronym longer than its column: SQL Server's truncation error comes back from SubmitChanges; nothing is saved.
         [Fact]
         public void Too_long_acronym_comes_back_as_SqlException()
