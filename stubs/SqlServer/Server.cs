@@ -202,7 +202,7 @@ class Session
     void Begin(string isolation = "")
     {
         if (tranCount++ > 0) return;
-        Pg("BEGIN" + isolation);
+        Pg("BEGIN" + isolation + "; SET CONSTRAINTS ALL IMMEDIATE");   // SQL Server checks keys at each statement
         w.EnvChange(8, BitConverter.GetBytes(++tranId), Array.Empty<byte>());
     }
 
@@ -211,9 +211,9 @@ class Session
         if (tranCount == 0) throw new TsqlException(3902, $"The {(commit ? "COMMIT" : "ROLLBACK")} TRANSACTION request has no corresponding BEGIN TRANSACTION.");
         if (!commit && savepoints.Contains(name)) { Pg($"ROLLBACK TO SAVEPOINT \"{name}\""); return; }
         if (commit && --tranCount > 0) return;
-        Pg(commit ? "COMMIT" : "ROLLBACK");
         tranCount = 0; savepoints.Clear();
         w.EnvChange(commit ? 9 : 10, Array.Empty<byte>(), BitConverter.GetBytes(tranId));
+        Pg(commit ? "COMMIT" : "ROLLBACK");
     }
 
     void Save(string name) { Pg($"SAVEPOINT \"{name}\""); savepoints.Add(name); }

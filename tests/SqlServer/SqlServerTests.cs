@@ -86,14 +86,17 @@ namespace Tests.SqlServer
             security.UpdatePassword(4, "Captura2024!");
         }
 
-        // An acronym longer than its column: SQL Server's truncation error comes back from SubmitChanges; nothing is saved.
-        [Fact]
-        public void Too_long_acronym_comes_back_as_SqlException()
+        // A university the database refuses (an acronym longer than its column, a state that does not exist): SQL Server's
+        // error comes back from SubmitChanges as SqlException and nothing is saved.
+        [Theory]
+        [InlineData("DEMASIADO LARGA", 1, 8152)]
+        [InlineData("UX", 999, 547)]
+        public void Refused_university_comes_back_as_SqlException(string acronym, int state, int number)
         {
             var model = new ModelEnterpriseDesign();
             string name = "Universidad " + Guid.NewGuid().ToString("N");
-            var e = Assert.Throws<SqlException>(() => model.UpdateUniversity(new Universidades { id_estado = 1, siglas = "DEMASIADO LARGA", nombre_universidad = name }, 1, false));
-            Assert.Equal(8152, e.Number);
+            var e = Assert.Throws<SqlException>(() => model.UpdateUniversity(new Universidades { id_estado = state, siglas = acronym, nombre_universidad = name }, 1, false));
+            Assert.Equal(number, e.Number);
             Assert.False(model.ExistUniversity(name, 0));
         }
 
