@@ -202,7 +202,7 @@ class Session
     void Begin(string isolation = "")
     {
         if (tranCount++ > 0) return;
-        Pg("BEGIN" + isolation);
+        Pg("BEGIN" + isolation + "; SET CONSTRAINTS ALL IMMEDIATE");   // SQL Server checks keys at each statement
         w.EnvChange(8, BitConverter.GetBytes(++tranId), Array.Empty<byte>());
     }
 
@@ -211,9 +211,9 @@ class Session
         if (tranCount == 0) throw new TsqlException(3902, $"The {(commit ? "COMMIT" : "ROLLBACK")} TRANSACTION request has no corresponding BEGIN TRANSACTION.");
         if (!commit && savepoints.Contains(name)) { Pg($"ROLLBACK TO SAVEPOINT \"{name}\""); return; }
         if (commit && --tranCount > 0) return;
-        Pg(commit ? "COMMIT" : "ROLLBACK");
         tranCount = 0; savepoints.Clear();
         w.EnvChange(commit ? 9 : 10, Array.Empty<byte>(), BitConverter.GetBytes(tranId));
+        Pg(commit ? "COMMIT" : "ROLLBACK");
     }
 
     void Save(string name) { Pg($"SAVEPOINT \"{name}\""); savepoints.Add(name); }
@@ -377,7 +377,7 @@ class Session
 
     void Statement(List<Tok> s, Dictionary<string, Col> prm, bool inProc)
     {
-        var tr = new Translator(s, prm.ContainsKey, Special);
+        var tr = new Translator(s, prm.ContainsKey, Special, n => prm.TryGetValue(n, out var c) ? c : null);
         string sql = tr.Run();
         int curCmd = s[0].U switch { "INSERT" => 0xC3, "UPDATE" => 0xC5, "DELETE" => 0xC4, _ => 0xC1 };
         using var cmd = new NpgsqlCommand(sql, pg);
