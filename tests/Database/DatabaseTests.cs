@@ -1,29 +1,23 @@
 using System.Data;
-using System.Linq;
 using System.Data.SqlClient;
+using System.Linq;
+using DORBETRA.Elrerio.Model;
 using DORBETRA.Elrerio.Utility;
+using DORBETRA.Olympus.Model.BusinessLogic;
 using Tests.SqlServer;
 using Xunit;
 
 namespace Tests.ElrerioDatabase
 {
-    // The database of db/ (schema, procedures, seed) through the SQL Server stand-in, called as the program calls it.
+    // The database of db/ (schema, procedures, seed) through the SQL Server stand-in, called by the program's own model and
+    // business components (settings from the main site's Web.config, set by the SqlServer fixture).
     [Collection("SqlServer")]
     public class DatabaseTests
     {
-        static DataTable Proc(string name, params (string, object)[] args)
-        {
-            using (var cn = new SqlConnection(SqlServerFixture.Cs))
-            {
-                var cmd = new SqlCommand(name, cn) { CommandType = CommandType.StoredProcedure };
-                foreach (var a in args) cmd.Parameters.AddWithValue("@" + a.Item1, a.Item2);
-                var dt = new DataTable();
-                new SqlDataAdapter(cmd).Fill(dt);
-                return dt;
-            }
-        }
+        public DatabaseTests(SqlServerFixture fixture) { }
 
-        // Sign-in as SecurityBusinessComponent.BeginSession does it: login and password encrypted, the role decides the site.
+        // Sign-in as SecurityBusinessComponent.BeginSession sends it (which needs the licence key's encryption key, so it is
+        // called here through SqlClient): login and password encrypted, the role decides the site.
         [Theory]
         [InlineData("admin", "Admin2024!", false, "FA")]
         [InlineData("candidato", "Candidato2024!", true, "PA")]
@@ -31,33 +25,64 @@ namespace Tests.ElrerioDatabase
         [InlineData("candidato", "Candidato2024!", false, null)]
         public void SignIn(string login, string password, bool interactive, string role)
         {
-            var dt = Proc("ElrerioUser.Usuario_Get_SP", ("LOGIN", Encryption.Encrypt(login)), ("PASSWORD", Encryption.Encrypt(password)),
-                ("IS_INTERACTIVE", interactive), ("AUTH", true));
+            var dt = new DataTable();
+            using (var cn = new SqlConnection(SqlServerFixture.Cs))
+            {
+                var cmd = new SqlCommand("ElrerioUser.Usuario_Get_SP", cn) { CommandType = CommandType.StoredProcedure };
+                cmd.Parameters.AddWithValue("@LOGIN ", Encryption.Encrypt(login));
+                cmd.Parameters.AddWithValue("@PASSWORD", Encryption.Encrypt(password));
+                cmd.Parameters.AddWithValue("@IS_INTERACTIVE", interactive);
+                cmd.Parameters.AddWithValue("@AUTH", true);
+                new SqlDataAdapter(cmd).Fill(dt);
+            }
             Assert.Equal(role, dt.Rows.Count == 0 ? null : (string)dt.Rows[0]["codigo_rol"]);
+        }
+
+        // A seeded catalog through the model (LINQ to SQL).
+        [Fact]
+        public void Lists_the_countries()
+        {
+            Assert.Equal(new[] { "México", "Estados Unidos" }, new ModelBase().GetCountries().OrderBy(c => c.Key).Select(c => c.Value).ToArray());
+        }
+
+        // A new career gets its identity, is linked to the company and listed; deleted, it is gone.
+        [Fact]
+        public void Saves_lists_and_deletes_a_career()
+        {
+            var model = new ModelEnterpriseDesign();
+            var career = new Carreras { descripcion = "Actuaría " + System.Guid.NewGuid().ToString("N"), bit_generico = 0, bit_publico = 0 };
+            model.UpdateCareer(career, 1, false);
+            Assert.Equal(career.descripcion, model.GetCurrentCareers(1)[career.id_carrera.ToString()]);
+            model.DeleteCareer(career.id_carrera);
+            Assert.False(model.GetCurrentCareers(1).ContainsKey(career.id_carrera.ToString()));
         }
 
         // A candidate's answers to the seed test P1 are scored per variable and give the process its psychometric yield.
         [Fact]
-        public void ScoresTestAndYield()
+        public void Scores_test_and_yield()
         {
-            using (var cn = new SqlConnection(SqlServerFixture.Cs))
+            using (var context = new ElrerioDataContext())
             {
-                cn.Open();
-                new SqlCommand(@"DELETE FROM ElrerioUser.Respuestas_examen_persona WHERE id_examen_persona = 1;
-                    INSERT INTO ElrerioUser.Respuestas_examen_persona (id_examen_persona, id_preguntas_prueba, id_respuestas_prueba, resp_mas, resp_menos)
-                    VALUES (1, 1, 1, 1, 0), (1, 1, 4, 0, 1), (1, 2, 5, 1, 0), (1, 2, 6, 0, 1)", cn).ExecuteNonQuery();
+                context.Respuestas_examen_persona.DeleteAllOnSubmit(context.Respuestas_examen_persona.Where(r => r.id_examen_persona == 1));
+                context.Respuestas_examen_persona.InsertAllOnSubmit(new[] { (1, 1, 1, 0), (1, 4, 0, 1), (2, 5, 1, 0), (2, 6, 0, 1) }.Select(a =>
+                    new Respuestas_examen_persona { id_examen_persona = 1, id_preguntas_prueba = a.Item1, id_respuestas_prueba = a.Item2, resp_mas = a.Item3, resp_menos = a.Item4 }));
+                context.SubmitChanges();
             }
-            var scores = Proc("ElrerioUser.Resultado_Examen_Persona_SaveP1_SP", ("EXAM_ID", 1L), ("PERSON_PROCESS_ID", 1));
+            var rules = new InteractiveBusinessComponent();
+            var scores = rules.CalculateP1Results(1, 1);
             Assert.Equal(new[] { 2, -1, 0, -1 }, new[] { 0, 1, 2, 3 }.Select(i => (int)scores.Rows[i]["valor"]).ToArray());
-            Proc("ElrerioUser.Resultado_Examen_Persona_CalculateIndicators_SP", ("EXAM_ID", 1L), ("PERSON_PROCESS_ID", 1));
-            object none = System.DBNull.Value;
-            var people = Proc("ElrerioUser.Procesos_GetFilterPeople_SP", ("QUICKSEARCH", none), ("VACANT_ID", 0), ("NAMES", none), ("FIRSTLASTNAME", none), ("SECONDLASTNAME", none),
-                ("LEVEL_ID", none), ("JOB_POSITION_ID", none), ("CRITICALRESOURCE", false), ("PERSON_STATUS_ID", none), ("UNIVERSITY_ID", none), ("CAREER_ID", none), ("IDENTIFICADOR", none),
-                ("BEGIN_DATE", none), ("END_DATE", none), ("BEGIN_YIELD_RANGE", 0m), ("END_YIELD_RANGE", 0m), ("LOGGED_PERSON_ID", 1), ("COMPANY_ID", 1), ("CURRENT_PAGE", 1), ("MAX_ROWS", 10),
-                ("ESTATUS_PROCESO", 0), ("VACANCY", none), ("LANGUAGEID", 1), ("pEncryptionKeyCode", none));
-            Assert.Equal(1, people.Rows.Count);
-            Assert.True((bool)people.Rows[0]["CLE_prueba"]);
-            Assert.Equal(75m, (decimal)people.Rows[0]["rendimiento_psi"]);
+            rules.CalculateExamResults(1, 1);
+            using (var context = new ElrerioDataContext())
+                Assert.Equal(75, context.Indicadores_Psicometria.Single(i => i.id_persona_proceso == 1).rendimiento);
+        }
+
+        // The statistical report's filters (ReportsBusinessComponent): each filter chosen, named, with its category.
+        [Fact]
+        public void Statistical_report_names_the_filters()
+        {
+            var dt = new ReportsBusinessComponent().GetEstaditicoFiltros(1, null, null, null, 1, "2024-01-01", null, 10, 90, 1, null, null, null, null, null, 1);
+            Assert.Equal(new[] { "Vacante de analista|1", "Operativo|1", "2024-01-01|2", "10 - 90|2" },
+                dt.Rows.Cast<DataRow>().Select(r => r["valor"] + "|" + r["categoria"]).ToArray());
         }
     }
 }
