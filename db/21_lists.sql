@@ -1,10 +1,10 @@
 -- List and chart procedures of the reports (variables, ranges, languages, chart points), requisitions, notices and companies, as functions in "ElrerioUser".
-CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_GetList_SP"("id_examen_persona" bigint)
+CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_GetList_SP"("id_examen_persona" bigint, "id_idioma" integer DEFAULT NULL)
 RETURNS TABLE(id_var_psicometrica integer, nombre varchar, codigo varchar, posicionamiento integer, tipo varchar, valor integer, percentil integer, rango integer) LANGUAGE sql STABLE AS $$
 SELECT v.id_var_psicometrica, v.nombre, v.codigo, v.posicionamiento, v.tipo, r.valor, r.percentil, r.rango_persona FROM "ElrerioUser"."Examen_persona" e JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario
 JOIN "ElrerioUser"."Var_Psicometricas" v ON v.id_prueba = c.id_prueba LEFT JOIN "ElrerioUser"."Resultado_Examen_Persona_Proceso" r ON r.id_examen_persona = e.id_examen_persona AND r.id_var_psicometrica = v.id_var_psicometrica
 WHERE e.id_examen_persona = $1 ORDER BY v.posicionamiento $$;
-CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_AllportGetList_SP"("id_examen_persona" bigint)
+CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_AllportGetList_SP"("id_examen_persona" bigint, "id_idioma" integer DEFAULT NULL)
 RETURNS TABLE(id_var_psicometrica integer, nombre varchar, codigo varchar, posicionamiento integer, tipo varchar, valor integer, percentil integer, rango integer) LANGUAGE sql STABLE AS $$
 SELECT * FROM "ElrerioUser"."Var_Psicometricas_GetList_SP"($1) ORDER BY valor DESC NULLS LAST, posicionamiento $$;
 CREATE FUNCTION "ElrerioUser"."Rangos_Percentil_GetCodeList_SP"("id_idioma" integer, "id_examen_persona" bigint)
@@ -66,14 +66,18 @@ BEGIN
   RETURN QUERY SELECT c.id_requisicion_comentario, c.id_persona, concat_ws(' ', p.primer_nombre, p.apellido_paterno, p.apellido_materno)::varchar, c.comentario, c.fecha_registro
   FROM "ElrerioUser"."Requisicion_Comentarios" c LEFT JOIN "ElrerioUser"."Persona" p ON p.id_persona = c.id_persona WHERE c.id_requisicion = $1 ORDER BY c.fecha_registro;
 END $$;
+-- The corporate company's companies: contract dates (encrypted), users per role "FA:available,contracted|SP:...|CN:..." (encrypted counts),
+-- active users; estatus and color are filled in by the caller.
 CREATE FUNCTION "ElrerioUser"."Empresa_GetCompanies_SP"("COMPANY_ID" integer, "COMPANY_NAME" varchar, "B_DATE" timestamp, "E_DATE" timestamp, "STRUCTURE_ID" integer)
-RETURNS TABLE(id_empresa integer, nombre varchar, ubicacion varchar, fecha_actualizacion timestamp, id_estructura_negocio integer, id_persona integer, login varchar, password varchar, codigo varchar, activa boolean) LANGUAGE sql STABLE AS $$
-SELECT e.id_empresa, e.nombre, e.direccion, e.fecha_actualizacion, e.id_estructura_negocio, a.id_persona, a.login, a.password, 'FA'::varchar,
-  EXISTS (SELECT 1 FROM "ElrerioUser"."Usuario" u WHERE u.id_empresa = e.id_empresa AND u.bit_activo)
-FROM "ElrerioUser"."Empresa" e LEFT JOIN "ElrerioUser"."Corporativo_Empresa" ce ON ce.id_empresa = e.id_empresa LEFT JOIN "ElrerioUser"."Corporativo" co ON co.id_corporativo = ce.id_corporativo
-LEFT JOIN LATERAL (SELECT u.id_persona, u.login, u.password FROM "ElrerioUser"."Usuario" u JOIN "ElrerioUser"."Usuario_Roles" ur ON ur.id_usuario = u.id_usuario JOIN "ElrerioUser"."Rol" r ON r.id_rol = ur.id_rol
-  WHERE u.id_empresa = e.id_empresa AND r.codigo = 'FA' ORDER BY u.id_usuario LIMIT 1) a ON true
-WHERE (e.id_empresa = $1 OR co.id_empresa = $1) AND ($2 IS NULL OR e.nombre ILIKE '%' || $2 || '%') AND ($3 IS NULL OR e.fecha_actualizacion >= $3) AND ($4 IS NULL OR e.fecha_actualizacion < $4 + interval '1 day')
+RETURNS TABLE(id_empresa integer, nombre varchar, fecha_actualizacion timestamp, id_estructura_negocio integer, fecha_inicio varchar, fecha_fin varchar, usuarios text, usuarios_activos integer,
+  estatus varchar, color varchar) LANGUAGE sql STABLE AS $$
+SELECT e.id_empresa, e.nombre, e.fecha_actualizacion, e.id_estructura_negocio, c.fecha_inicio, c.fecha_vencimiento,
+  (SELECT string_agg(r.codigo || ':' || cu.usuarios_disponibles || ',' || cu.usuarios_contratados, '|' ORDER BY array_position(ARRAY['FA', 'SP', 'CN'], r.codigo::text))
+    FROM "ElrerioUser"."Contratos_Usuarios" cu JOIN "ElrerioUser"."Rol" r ON r.id_rol = cu.id_rol WHERE cu.id_contrato = c.id_contrato AND r.codigo IN ('FA', 'SP', 'CN')),
+  (SELECT count(*)::integer FROM "ElrerioUser"."Usuario" u WHERE u.id_empresa = e.id_empresa AND u.bit_activo), NULL::varchar, NULL::varchar
+FROM "ElrerioUser"."Empresa" e LEFT JOIN LATERAL (SELECT * FROM "ElrerioUser"."Contratos" x WHERE x.id_empresa = e.id_empresa ORDER BY x.id_contrato DESC LIMIT 1) c ON true
+WHERE (e.id_empresa = $1 OR e.id_empresa IN (SELECT ce.id_empresa FROM "ElrerioUser"."Corporativo_Empresa" ce JOIN "ElrerioUser"."Corporativo" co ON co.id_corporativo = ce.id_corporativo
+    WHERE co.id_empresa = $1)) AND ($2 IS NULL OR e.nombre ILIKE '%' || $2 || '%') AND ($3 IS NULL OR e.fecha_actualizacion >= $3) AND ($4 IS NULL OR e.fecha_actualizacion < $4 + interval '1 day')
   AND ($5 IS NULL OR e.id_estructura_negocio = $5) ORDER BY e.nombre $$;
 CREATE FUNCTION "ElrerioUser"."Empresa_GetUsers_SP"("COMPANY_ID" integer, "PERSON_ID" integer)
 RETURNS TABLE(id_empresa integer, id_persona integer, login varchar, password varchar, codigo varchar, ubicacion varchar, usuarios_contratados text, usuarios_disponibles text) LANGUAGE sql STABLE AS $$

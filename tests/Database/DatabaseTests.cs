@@ -76,6 +76,18 @@ namespace Tests.ElrerioDatabase
                 Assert.Equal(75, context.Indicadores_Psicometria.Single(i => i.id_persona_proceso == 1).rendimiento);
         }
 
+        // A corporate contract's user counts per role are saved encrypted and listed decrypted with the contract's state.
+        [Fact]
+        public void Corporate_contract_users_are_saved_and_listed()
+        {
+            var model = new ModelCorporative();
+            model.UpdateCorpContract(1, "12", "7", "10", "10", "10", "10");
+            var company = model.getCompaniesFromCorporative(1, null, null, null, null).Rows[0];
+            model.UpdateCorpContract(1, "10", "10", "10", "10", "10", "10");
+            Assert.Equal("FA:7,12|SP:10,10|CN:10,10", company["usuarios"]);
+            Assert.Equal("OK", company["estatus"]);
+        }
+
         // The statistical report's filters (ReportsBusinessComponent): each filter chosen, named, with its category.
         [Fact]
         public void Statistical_report_names_the_filters()
