@@ -48,9 +48,11 @@ CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_SaveP15_SP"("EXAM_ID" in
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_SaveP16_SP"("id_persona_proceso" bigint, "id_examen_persona" bigint) RETURNS void LANGUAGE sql AS $$ SELECT FROM "ElrerioUser"."Resultado_Examen_Persona_Calcular"($2, $1::integer) $$;
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_CleaverCalcularIndicadores_SP"("LANGUAGE_ID" integer, "PERSON_PROCESS_ID" integer, "EXAM_ID" bigint, "COMPANY_ID" integer) RETURNS SETOF "ElrerioUser"."Resultado_Examen_Persona_Proceso"
 LANGUAGE sql AS $$ SELECT * FROM "ElrerioUser"."Resultado_Examen_Persona_Calcular"($3, $2) $$;
-CREATE FUNCTION "ElrerioUser"."Persona_Proceso_RecalculateResults_SP"("PERSON_PROCESS_ID" integer, "CODE" varchar, "BIRTHDATE" varchar) RETURNS void LANGUAGE sql AS $$
+-- (the main site's model sends BIRTHDATE, the Helper's EF import BIRTHDAY)
+CREATE FUNCTION "ElrerioUser"."Persona_Proceso_RecalculateResults_SP"("PERSON_PROCESS_ID" integer, "CODE" varchar, "BIRTHDATE" varchar DEFAULT NULL, "BIRTHDAY" varchar DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$
 SELECT FROM "ElrerioUser"."Persona_Proceso_Examen" x JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = x.id_examen_persona JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario
-JOIN "ElrerioUser"."Prueba" p ON p.id_prueba = c.id_prueba CROSS JOIN LATERAL "ElrerioUser"."Resultado_Examen_Persona_Calcular"(e.id_examen_persona, $1, $3) r
+JOIN "ElrerioUser"."Prueba" p ON p.id_prueba = c.id_prueba CROSS JOIN LATERAL "ElrerioUser"."Resultado_Examen_Persona_Calcular"(e.id_examen_persona, $1, coalesce($3, $4)) r
 WHERE x.id_persona_proceso = $1 AND e.completada AND ($2 IS NULL OR $2 = '' OR p.abreviatura = $2) $$;
 CREATE FUNCTION "ElrerioUser"."Examen_Persona_Update_Completed_Seccions_SP"("PERSON_PROCESS_ID" integer) RETURNS void LANGUAGE sql AS $$
 UPDATE "ElrerioUser"."Examen_persona" e SET completada = true, fecha_contestado = coalesce(e.fecha_contestado, now()) FROM "ElrerioUser"."Persona_Proceso_Examen" x
