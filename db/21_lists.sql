@@ -34,10 +34,13 @@ SELECT * FROM "ElrerioUser"."Grafica_Puntos"($1, $4, 1) g WHERE g.posicionamient
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_GetCleaverByExamID_SP"("ID_PERSONA_PROCESO" integer, "ID_EXAMEN_PERSONA" bigint)
 RETURNS TABLE(id_var_psicometrica integer, variable varchar, codigo varchar, posicionamiento integer, valor integer, percentil integer, rango integer, valor_perfil numeric) LANGUAGE sql STABLE AS $$
 SELECT * FROM "ElrerioUser"."Grafica_Puntos"($1, $2, 1) $$;
-CREATE FUNCTION "ElrerioUser"."GraficaPersonaCompetencias_GetVarCompetencias_SP"("ID_IDIOMA" integer, "ID_PERSONA_PROCESO" integer)
-RETURNS TABLE(id_var_competencia integer, competencia varchar, codigo varchar, valor numeric, valor_perfil numeric, rendimiento numeric, clave boolean) LANGUAGE sql STABLE AS $$
-SELECT r.id_var_competencia, coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = c.id_texto AND ti.id_idioma = $1), c.nombre)::varchar, c.code, r.valor, r.rango_perfil, r.rendimiento, r.clave
-FROM "PyxoomUser"."Resultado_Competencia_Persona_Proceso" r JOIN "ElrerioUser"."Var_Competencias" c ON c.id_var_competencia = r.id_var_competencia WHERE r.id_persona_proceso = $2 ORDER BY r.id_var_competencia $$;
+-- The competencies of a process's chart in one row: ID (how many) and their names (encrypted) in Y1..Y60, which the callers decrypt.
+DO $$ BEGIN
+EXECUTE format('CREATE FUNCTION "ElrerioUser"."GraficaPersonaCompetencias_GetVarCompetencias_SP"("ID_IDIOMA" integer, "ID_PERSONA_PROCESO" integer) RETURNS TABLE("ID" integer, %s)
+  LANGUAGE sql STABLE AS %L', (SELECT string_agg(format('"Y%s" varchar', i), ', ') FROM generate_series(1, 60) i),
+  format('SELECT cardinality(a.n), %s FROM (SELECT coalesce(array_agg(c.nombre ORDER BY r.id_var_competencia), ''{}'') n FROM "PyxoomUser"."Resultado_Competencia_Persona_Proceso" r
+    JOIN "ElrerioUser"."Var_Competencias" c ON c.id_var_competencia = r.id_var_competencia WHERE r.id_persona_proceso = $2) a', (SELECT string_agg(format('a.n[%s]', i), ', ') FROM generate_series(1, 60) i)));
+END $$;
 CREATE FUNCTION "ElrerioUser"."Cleaver_Resultados_Examen_GetByPersonID_SP"("PERSON_PROCESS_ID" integer)
 RETURNS TABLE(id_var_psicometrica integer, variable varchar, codigo varchar, puntos integer, percentil integer, rango integer, percentil_valor double precision, porcentaje_valor double precision) LANGUAGE sql STABLE AS $$
 SELECT v.id_var_psicometrica, v.nombre, v.codigo, r.valor, r.percentil, r.rango_persona, c.percentil_valor, c.porcentaje_valor FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r
