@@ -36,14 +36,15 @@ BEGIN
   END IF;
   RETURN QUERY SELECT * FROM arbol_tmp;
 END $$;
-CREATE FUNCTION "ElrerioUser"."Resultado_Competencias_Save_SP"("PERSON_PROCESS_ID" integer) RETURNS SETOF "PyxoomUser"."Resultado_Competencia_Persona_Proceso" LANGUAGE plpgsql AS $$
+-- (the competency tree of the process, as the reports read it)
+CREATE FUNCTION "ElrerioUser"."Resultado_Competencias_Save_SP"("PERSON_PROCESS_ID" integer)
+RETURNS TABLE(id_var_competencia integer, "Competencia" varchar, codigo varchar, "Prueba" varchar, "Var1" varchar, "Var2" varchar, "Resultado_Persona" integer, "Rango_Conversion" integer, "Peso" numeric(18,2), "Peso_Prorrateado" numeric(18,2), "Resultado_Var" numeric(18,2), "Resultado_Comp" numeric(18,2)) LANGUAGE plpgsql AS $$
 DECLARE v_emp integer; v_niv integer; v_conf integer;
 BEGIN
   SELECT va.id_empresa, pu.id_nivel_organizacional INTO v_emp, v_niv FROM "ElrerioUser"."Persona_Proceso" pp JOIN "ElrerioUser"."Vacante" va ON va.id_vacante = pp.id_vacante
   LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto) WHERE pp.id_persona_proceso = $1;
   SELECT n.id_configuracion_comp INTO v_conf FROM "ElrerioUser"."Nivel_Configuracion_Comp" n WHERE n.id_empresa = v_emp AND n.id_nivel_organizacional = v_niv AND n.bit_activa LIMIT 1;
-  IF v_conf IS NOT NULL THEN PERFORM "ElrerioUser"."Resultado_Competencia_Persona_Save_SP"($1, v_conf, v_emp, v_niv, NULL); END IF;
-  RETURN QUERY SELECT * FROM "PyxoomUser"."Resultado_Competencia_Persona_Proceso" WHERE id_persona_proceso = $1;
+  IF v_conf IS NOT NULL THEN RETURN QUERY SELECT * FROM "ElrerioUser"."Resultado_Competencia_Persona_Save_SP"($1, v_conf, v_emp, v_niv, NULL); END IF;
 END $$;
 CREATE FUNCTION "ElrerioUser"."Brechas_Competencia"("PERSON_PROCESS_ID" integer)
 RETURNS TABLE(id_var_competencia integer, id_nivel_organizacional integer, id_nivel_desarrollo integer, brecha numeric) LANGUAGE sql STABLE AS $$

@@ -90,8 +90,8 @@ LEFT JOIN "ElrerioUser"."Contratos" c ON c.id_empresa = u.id_empresa LEFT JOIN "
 WHERE u.id_empresa = $1 AND ($2 IS NULL OR u.id_persona = $2) ORDER BY u.id_usuario $$;
 CREATE FUNCTION "ElrerioUser"."Empresa_Off_Company"("COMPANY_ID" integer, "ACTIVE" boolean) RETURNS void LANGUAGE sql AS $$
 UPDATE "ElrerioUser"."Usuario" SET bit_activo = $2, fecha_actualizacion = now() WHERE id_empresa = $1 $$;
-CREATE FUNCTION "ElrerioUser"."Accion_Empresa_GetCompanyActions_SP"() RETURNS TABLE(id_empresa integer, id_accion_empresa integer, nombre_accion varchar, descripcion varchar, bit_activo boolean, codigo varchar, usuarios_contratados text, usuarios_disponibles text)
+CREATE FUNCTION "ElrerioUser"."Accion_Empresa_GetCompanyActions_SP"() RETURNS TABLE(id_empresa integer, id_accion_empresa integer, nombre_accion varchar, descripcion varchar, bit_activo boolean, codigo varchar, usuarios_contratados text, usuarios_disponibles text, descripcion_accion varchar)
 LANGUAGE sql STABLE AS $$
-SELECT ea.id_empresa, a.id_accion_empresa, a.nombre_accion, a.descripcion, ea.bit_activo, r.codigo, cu.usuarios_contratados, cu.usuarios_disponibles FROM "ElrerioUser"."Empresa_Accion_Empresa" ea
+SELECT ea.id_empresa, a.id_accion_empresa, a.nombre_accion, a.descripcion, ea.bit_activo, r.codigo, cu.usuarios_contratados, cu.usuarios_disponibles, a.descripcion FROM "ElrerioUser"."Empresa_Accion_Empresa" ea
 JOIN "ElrerioUser"."Accion_Empresa" a ON a.id_accion_empresa = ea.id_accion_empresa LEFT JOIN "ElrerioUser"."Contratos" c ON c.id_empresa = ea.id_empresa
 LEFT JOIN "ElrerioUser"."Contratos_Usuarios" cu ON cu.id_contrato = c.id_contrato LEFT JOIN "ElrerioUser"."Rol" r ON r.id_rol = cu.id_rol ORDER BY ea.id_empresa, a.id_accion_empresa $$;

@@ -35,9 +35,12 @@ FROM "ElrerioUser"."Examen_persona" ex JOIN "ElrerioUser"."Cuestionario" c ON c.
 JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = $1 LEFT JOIN "ElrerioUser"."Indicadores" i ON i.id_examen_persona = ex.id_examen_persona AND i.id_persona_proceso = $1
 LEFT JOIN "ElrerioUser"."Puesto_Configuracion_Psi" cp ON cp."id_Puesto" = pp.id_puesto AND cp.bit_activa LEFT JOIN "ElrerioUser"."Prueba_Configuracion_Psi" pc ON pc.id_configuracion_psi = cp.id_configuracion_psi AND pc.id_prueba = pr.id_prueba
 WHERE ex.id_examen_persona = $2 AND ($3 IS NULL OR pr.abreviatura = $3) $$;
-CREATE FUNCTION "ElrerioUser"."Examen_Get_ByPersonID_SP"("PERSON_PROCESS_ID" integer, "CODE" varchar)
-RETURNS TABLE(id_examen_persona bigint, id_cuestionario integer, id_prueba integer, abreviatura varchar, completada boolean, activa boolean, calculado boolean, fecha_contestado timestamp) LANGUAGE sql STABLE AS $$
-SELECT ex.id_examen_persona, ex.id_cuestionario, pr.id_prueba, pr.abreviatura, ex.completada, ex.activa, ex.calculado, ex.fecha_contestado FROM "ElrerioUser"."Persona_Proceso_Examen" x
+CREATE FUNCTION "ElrerioUser"."Examen_Get_ByPersonID_SP"("PERSON_PROCESS_ID" integer, "CODE" varchar DEFAULT NULL)
+RETURNS TABLE(id_examen_persona bigint, id_cuestionario integer, id_prueba integer, abreviatura varchar, completada boolean, activa boolean, calculado boolean, fecha_contestado timestamp,
+  "Prueba" varchar, baremo varchar) LANGUAGE sql STABLE AS $$
+SELECT ex.id_examen_persona, ex.id_cuestionario, pr.id_prueba, pr.abreviatura, ex.completada, ex.activa, ex.calculado, ex.fecha_contestado, pr.nombre,
+  (SELECT b.nombre FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r JOIN "ElrerioUser"."Baremo" b ON b.id_baremo = r.id_baremo WHERE r.id_examen_persona = ex.id_examen_persona LIMIT 1)
+FROM "ElrerioUser"."Persona_Proceso_Examen" x
 JOIN "ElrerioUser"."Examen_persona" ex ON ex.id_examen_persona = x.id_examen_persona JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = ex.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba
 WHERE x.id_persona_proceso = $1 AND ($2 IS NULL OR $2 = '' OR pr.abreviatura = $2) ORDER BY ex.id_examen_persona DESC $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_Excel_GetPuestoNivel_ByProfileID_SP"("PROFILE_ID" integer)
