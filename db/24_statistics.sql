@@ -64,17 +64,17 @@ SELECT (row_number() OVER (ORDER BY c.id_var_competencia))::integer, c.id_var_co
   count(*) FILTER (WHERE round(r.valor * 2) = 8)::integer, count(*) FILTER (WHERE round(r.valor * 2) = 9)::integer, count(*) FILTER (WHERE round(r.valor * 2) >= 10)::integer
 FROM "PyxoomUser"."Resultado_Competencia_Persona_Proceso" r JOIN "ElrerioUser"."Var_Competencias" c ON c.id_var_competencia = r.id_var_competencia
 WHERE r.id_persona_proceso = ANY($1) GROUP BY c.id_var_competencia, c.code, c.nombre $$;
-CREATE FUNCTION "ElrerioUser"."Reporte_GetPortadaInfo_Estadistico_SP"("VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer, "ADMINISTRATIVE_ELEMENT_ID" integer,
-  "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" timestamp, "END_EVALUATION_DATE" timestamp, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric, "COMPANY_ID" integer,
-  "EVENT_ID" integer, "PERSON_ID" integer, "JOB_POSITION_ID" integer, "PERSON_NAME" varchar, "CARRER_ID" integer, "UNIVERSITY_ID" integer, "ALIAS" varchar)
+CREATE FUNCTION "ElrerioUser"."Reporte_GetPortadaInfo_Estadistico_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
+  "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL, "COMPANY_ID" integer DEFAULT NULL,
+  "EVENT_ID" integer DEFAULT NULL, "PERSON_ID" integer DEFAULT NULL, "JOB_POSITION_ID" integer DEFAULT NULL, "PERSON_NAME" varchar DEFAULT NULL, "CARRER_ID" integer DEFAULT NULL, "UNIVERSITY_ID" integer DEFAULT NULL, "ALIAS" varchar DEFAULT NULL)
 RETURNS TABLE(nombre varchar, logo bytea, muestra integer, prom_rendimiento numeric) LANGUAGE sql STABLE AS $$
 SELECT coalesce(nullif($17, ''), e.nombre)::varchar, e.logo, count(ic.id_persona_proceso)::integer, round(coalesce(avg(ic.rendimiento), 0), 2)
 FROM "ElrerioUser"."Empresa" e LEFT JOIN "ElrerioUser"."fnEstadistico_Procesos"($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16) f(id) ON true
 LEFT JOIN "ElrerioUser"."Indicadores_Competencias" ic ON ic.id_persona_proceso = f.id WHERE e.id_empresa = $10 GROUP BY e.nombre, e.logo $$;
 -- The filters chosen, as label and value (categoria 1: the vacancy and job filters; 2: the others).
-CREATE FUNCTION "ElrerioUser"."Reporte_Filtros_EstadisticoCompetencias_Get_SP"("EVENT_ID" integer, "VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer,
-  "ADMINISTRATIVE_ELEMENT_ID" integer, "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" varchar, "END_EVALUATION_DATE" varchar, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric,
-  "COMPANY_ID" integer, "JOB_POSITION_ID" integer, "PERSON_NAME" varchar, "CARRER_ID" integer, "UNIVERSITY_ID" integer, "ID_IDIOMA" integer)
+CREATE FUNCTION "ElrerioUser"."Reporte_Filtros_EstadisticoCompetencias_Get_SP"("EVENT_ID" integer DEFAULT NULL, "VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL,
+  "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL, "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" varchar DEFAULT NULL, "END_EVALUATION_DATE" varchar DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL,
+  "COMPANY_ID" integer DEFAULT NULL, "JOB_POSITION_ID" integer DEFAULT NULL, "PERSON_NAME" varchar DEFAULT NULL, "CARRER_ID" integer DEFAULT NULL, "UNIVERSITY_ID" integer DEFAULT NULL, "ID_IDIOMA" integer DEFAULT NULL)
 RETURNS TABLE(nombre varchar, valor varchar, categoria integer) LANGUAGE sql STABLE AS $$
 SELECT x.n::varchar, x.v::varchar, x.c FROM (VALUES
   ('Vacante', (SELECT coalesce(v.observacion, p.nombre) FROM "ElrerioUser"."Vacante" v LEFT JOIN "ElrerioUser"."Puesto" p ON p.id_puesto = v.id_puesto WHERE v.id_vacante = coalesce($2, $1)), 1),
@@ -89,19 +89,19 @@ SELECT x.n::varchar, x.v::varchar, x.c FROM (VALUES
   ('Carrera', (SELECT c.descripcion FROM "ElrerioUser"."Carreras" c WHERE c.id_carrera = $14), 2),
   ('Universidad', (SELECT u.nombre_universidad FROM "ElrerioUser"."Universidades" u WHERE u.id_universidad = $15), 2)) x(n, v, c)
 WHERE x.v IS NOT NULL $$;
-CREATE FUNCTION "ElrerioUser"."Filtros_EstadisticoCompetencias_SP"("VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer, "ADMINISTRATIVE_ELEMENT_ID" integer,
-  "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" timestamp, "END_EVALUATION_DATE" timestamp, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric)
+CREATE FUNCTION "ElrerioUser"."Filtros_EstadisticoCompetencias_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
+  "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL)
 RETURNS TABLE(nombre varchar, valor varchar) LANGUAGE sql STABLE AS $$
 SELECT f.nombre, f.valor FROM "ElrerioUser"."Reporte_Filtros_EstadisticoCompetencias_Get_SP"(NULL, $1, $2, $3, $4, $5, $6::date::varchar, $7::date::varchar, $8, $9, NULL, NULL, NULL, NULL, NULL, NULL) f $$;
-CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_Promedios_Get_SP"("VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer, "ADMINISTRATIVE_ELEMENT_ID" integer,
-  "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" timestamp, "END_EVALUATION_DATE" timestamp, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric, "COMPANY_ID" integer,
-  "PERSON_ID" integer, "EVENT_ID" integer, "JOB_POSITION_ID" integer, "PERSON_NAME" varchar, "CARRER_ID" integer, "UNIVERSITY_ID" integer, "ID_IDIOMA" integer DEFAULT NULL)
+CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_Promedios_Get_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
+  "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL, "COMPANY_ID" integer DEFAULT NULL,
+  "PERSON_ID" integer DEFAULT NULL, "EVENT_ID" integer DEFAULT NULL, "JOB_POSITION_ID" integer DEFAULT NULL, "PERSON_NAME" varchar DEFAULT NULL, "CARRER_ID" integer DEFAULT NULL, "UNIVERSITY_ID" integer DEFAULT NULL, "ID_IDIOMA" integer DEFAULT NULL)
 RETURNS TABLE(orden integer, id_var_competencia integer, code varchar, nombre varchar, promedio numeric, moda varchar, dstd numeric, bit_central boolean) LANGUAGE sql STABLE AS $$
 SELECT s.orden, s.id_var_competencia, s.code, s.nombre, s.promedio, s.moda, s.dstd, s.bit_central
 FROM "ElrerioUser"."fnEstadistico_Competencias"(ARRAY(SELECT "ElrerioUser"."fnEstadistico_Procesos"($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $12, $11, $13, $14, $15, $16)), $10) s ORDER BY s.orden $$;
-CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_DistFrec_SP"("VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer, "ADMINISTRATIVE_ELEMENT_ID" integer,
-  "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" timestamp, "END_EVALUATION_DATE" timestamp, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric, "COMPANY_ID" integer,
-  "PERSON_ID" integer, "EVENT_ID" integer, "JOB_POSITION_ID" integer, "PERSON_NAME" varchar, "CARRER_ID" integer, "UNIVERSITY_ID" integer, "ID_IDIOMA" integer)
+CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_DistFrec_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
+  "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL, "COMPANY_ID" integer DEFAULT NULL,
+  "PERSON_ID" integer DEFAULT NULL, "EVENT_ID" integer DEFAULT NULL, "JOB_POSITION_ID" integer DEFAULT NULL, "PERSON_NAME" varchar DEFAULT NULL, "CARRER_ID" integer DEFAULT NULL, "UNIVERSITY_ID" integer DEFAULT NULL, "ID_IDIOMA" integer DEFAULT NULL)
 RETURNS TABLE(consecutivo integer, code varchar, nombre varchar, "C1" integer, "C1_5" integer, "C2" integer, "C2_5" integer, "C3" integer, "C3_5" integer, "C4" integer, "C4_5" integer, "C5" integer,
   "bDesencriptar" boolean) LANGUAGE sql STABLE AS $$
 SELECT s.orden, s.code, s.nombre, s."C1", s."C1_5", s."C2", s."C2_5", s."C3", s."C3_5", s."C4", s."C4_5", s."C5", true
