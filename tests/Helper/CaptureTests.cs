@@ -28,7 +28,7 @@ namespace Tests.Helper
             var web = XDocument.Load(Path.Combine(root, "011_DORBETRAElrerioHelperModels/src/Web.config")).Root;
             var config = new XDocument(new XElement("configuration", web.Element("configSections"), web.Element("connectionStrings"), web.Element("entityFramework")));
             var file = Path.GetTempFileName();
-            config.Save(file);
+            File.WriteAllText(file, config.ToString().Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";"));   // the stand-in's port, as db.sh takes it
 
             // The program keeps birth dates encrypted (the exam's calculation decrypts it).
             Sql("UPDATE ElrerioUser.Persona SET fecha_nacimiento = @d WHERE id_persona = (SELECT id_persona FROM ElrerioUser.Persona_Proceso WHERE id_persona_proceso = 1)",
