@@ -210,30 +210,76 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The tests assigned to a person's process with their exam; abbreviation filters to one
-        /// test when it is not empty.
+        /// The tests assigned to a person's process with their exam (abbreviation filters to one
+        /// test when it is not empty), each row with the person's name, sex, age and position and
+        /// the norm (baremo) of the exam's results.
         /// </summary>
         public DataTable GetAllTestCodes(int personProcessID, string abbreviation)
         {
             using (ElrerioDataContext ctx = new ElrerioDataContext())
             {
-                return (from ppe in ctx.Persona_Proceso_Examen
-                        join ep in ctx.Examen_persona on ppe.id_examen_persona equals ep.id_examen_persona
-                        join c in ctx.Cuestionario on ep.id_cuestionario equals c.id_cuestionario
-                        join p in ctx.Prueba on c.id_prueba equals p.id_prueba
-                        where ppe.id_persona_proceso == personProcessID && (abbreviation == "" || p.abreviatura == abbreviation)
-                        orderby p.orden
-                        select new
-                        {
-                            ep.id_examen_persona,
-                            p.id_prueba,
-                            p.abreviatura,
-                            ep.id_cuestionario,
-                            completada = ep.completada ?? false,
-                            ep.calculado,
-                            ep.interactive
-                        }).ToList().AsDataTable();
+                var rows = (from ppe in ctx.Persona_Proceso_Examen
+                            join pp in ctx.Persona_Proceso on ppe.id_persona_proceso equals pp.id_persona_proceso
+                            join per in ctx.Persona on pp.id_persona equals per.id_persona
+                            join ep in ctx.Examen_persona on ppe.id_examen_persona equals ep.id_examen_persona
+                            join c in ctx.Cuestionario on ep.id_cuestionario equals c.id_cuestionario
+                            join p in ctx.Prueba on c.id_prueba equals p.id_prueba
+                            where ppe.id_persona_proceso == personProcessID && (abbreviation == "" || p.abreviatura == abbreviation)
+                            orderby p.orden
+                            select new
+                            {
+                                ep.id_examen_persona,
+                                p.id_prueba,
+                                p.abreviatura,
+                                ep.id_cuestionario,
+                                ep.completada,
+                                ep.calculado,
+                                ep.interactive,
+                                ep.fecha_contestado,
+                                p.nombre,
+                                per.primer_nombre,
+                                per.apellido_paterno,
+                                per.apellido_materno,
+                                per.sexo,
+                                per.fecha_nacimiento,
+                                puesto = ctx.Puesto.Where(j => j.id_puesto == pp.id_puesto).Select(j => j.nombre).FirstOrDefault(),
+                                baremo = (from r in ctx.Resultado_Examen_Persona_Proceso
+                                          join b in ctx.Baremo on r.id_baremo equals b.id_baremo
+                                          where r.id_examen_persona == ep.id_examen_persona && r.id_persona_proceso == personProcessID
+                                          select b.nombre).FirstOrDefault()
+                            }).ToList();
+                return rows.Select(r => new
+                {
+                    r.id_examen_persona,
+                    r.id_prueba,
+                    r.abreviatura,
+                    r.id_cuestionario,
+                    completada = r.completada ?? false,
+                    r.calculado,
+                    r.interactive,
+                    r.fecha_contestado,
+                    prueba = Decrypt(r.nombre),
+                    nombre = (Decrypt(r.primer_nombre) + " " + Decrypt(r.apellido_paterno) + " " + Decrypt(r.apellido_materno)).Trim(),
+                    sexo = Decrypt(r.sexo),
+                    edad = Age(Decrypt(r.fecha_nacimiento)),
+                    r.puesto,
+                    r.baremo
+                }).AsDataTable();
             }
+        }
+
+        /// <summary>
+        /// Whole years from a birth date written as text to today; empty when it is no date.
+        /// </summary>
+        private static string Age(string birthDate)
+        {
+            System.DateTime born;
+            if (!System.DateTime.TryParse(birthDate, out born))
+                return string.Empty;
+            int years = System.DateTime.Today.Year - born.Year;
+            if (born.Date > System.DateTime.Today.AddYears(-years))
+                years--;
+            return years.ToString();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using DORBETRA.Olympus.Model.BusinessLogic;
 
 namespace DORBETRA.Elrerio.Model
@@ -144,6 +145,15 @@ namespace DORBETRA.Elrerio.Model
         public DataTable GetLanguagesPerson(int personProcessID)
         {
             return new ReportsBusinessComponent().GetIdiomasPersona(personProcessID);
+        }
+    
+        /// <summary>
+        /// The names of the tests the person's process has completed, comma separated.
+        /// </summary>
+        public string GetTestsSubmitted(int personProcessID)
+        {
+            return string.Join(", ", new ModelPsychometric().GetAllTestCodes(personProcessID, "").Select("completada = true")
+                                                            .Select(r => r["prueba"].ToString()));
         }
     }
 }
