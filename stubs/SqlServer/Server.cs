@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.Json.Nodes;
 using Npgsql;
 using NpgsqlTypes;
 
@@ -295,7 +296,7 @@ class Session
             if (i < 0 && argName == "") i = Enumerable.Range(0, types.Length).Where(j => Mode(j) is "i" or "b" or "v").Skip(values.Count).FirstOrDefault(-1);
             if (i < 0) throw new TsqlException(8145, $"@{argName} is not a parameter for procedure {proc}.");
             if (Mode(i) == "o") continue;
-            values.Add(value);
+            values.Add(value.Type == 0xF3 ? new Col { Kind = Kind.NVarChar, Value = TableJson(nsp, argNames[i], (List<object[]>)value.Value) } : value);
             sql.Append(sql.Length > 0 ? ", " : "").Append($"\"{argNames[i]}\" => ${values.Count}::{types[i]}");
         }
         bool hasOut = modes.Any(m => m is "o" or "b");
@@ -306,6 +307,7 @@ class Session
         int status = 0;
         Guarded(() =>
         {
+            if (retType == "refcursor") { Cursors(cmd); return 0; }
             using var rd = cmd.ExecuteReader();
             if (retSet || (!rows && retType is not ("integer" or "void")))
             {
@@ -325,6 +327,44 @@ class Session
         // An OUT parameter "ROWCOUNT" gives the rows the procedure changed (what ExecuteNonQuery returns).
         if (outs.TryGetValue("ROWCOUNT", out var changed) && changed is int or long) Done(true, 0xC4, rowCount = Convert.ToInt64(changed));
         return status;
+    }
+
+    // A table-valued parameter as jsonb: one object per row, keyed by the column names of its table type, the composite type named
+    // like the parameter in the procedure's schema.
+    static string TableJson(string nsp, string param, List<object[]> rows)
+    {
+        using var mc = Program.Pg.OpenConnection();
+        using var c = new NpgsqlCommand(@"SELECT ARRAY(SELECT a.attname::text FROM pg_type t JOIN pg_namespace n ON n.oid = t.typnamespace
+            JOIN pg_attribute a ON a.attrelid = t.typrelid AND a.attnum > 0 AND NOT a.attisdropped WHERE n.nspname = $1 AND t.typname = $2 ORDER BY a.attnum)", mc);
+        c.Parameters.AddWithValue(nsp); c.Parameters.AddWithValue(param);
+        var names = (string[])c.ExecuteScalar();
+        var json = new JsonArray();
+        foreach (var r in rows)
+        {
+            if (r.Length != names.Length) throw new TsqlException(213, $"Column name or number of supplied values does not match table definition of {nsp}.{param}.");
+            json.Add(new JsonObject(names.Select((n, j) => KeyValuePair.Create(n, r[j] is DBNull ? null : (JsonNode)JsonValue.Create(r[j])))));
+        }
+        return json.ToJsonString();
+    }
+
+    // A function that returns refcursors: each cursor's rows are a result set of their own, in order, fetched in the call's transaction.
+    void Cursors(NpgsqlCommand cmd)
+    {
+        bool own = tranCount == 0;
+        if (own) Pg("BEGIN");
+        try
+        {
+            var names = new List<string>();
+            using (var rd = cmd.ExecuteReader()) while (rd.Read()) names.Add(rd.GetString(0));
+            foreach (var n in names)
+            {
+                using (var f = new NpgsqlCommand($"FETCH ALL FROM \"{n.Replace("\"", "\"\"")}\"", pg))
+                using (var rd = f.ExecuteReader()) WriteResults(rd, true, "");
+                Pg($"CLOSE \"{n.Replace("\"", "\"\"")}\"");
+            }
+            if (own) Pg("COMMIT");
+        }
+        catch { if (own) Pg("ROLLBACK"); throw; }
     }
 
     static NpgsqlParameter ToPg(Col c) => new()

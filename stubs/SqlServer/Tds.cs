@@ -12,7 +12,7 @@ class Col
 {
     public string Name = "";
     public Kind Kind;
-    public int Len;
+    public int Len, Type;
     public byte Prec = 38, Scale;
     public bool Output;
     public object Value = DBNull.Value;
@@ -186,16 +186,73 @@ class R
     {
         var c = new Col { Name = BVar() };
         c.Output = (B() & 1) != 0;
-        int type = B();
+        TypeInfo(c);
+        if (c.Type == 0xF3) c.Value = Table();
+        else Value(c);
+        return c;
+    }
+
+    // A table-valued parameter (TVP_TYPE_INFO and its rows): the rows' values (SqlClient sends no column names).
+    List<object[]> Table()
+    {
+        BVar(); BVar(); BVar();
+        var cols = new List<Col>();
+        int n = U16();
+        for (int i = 0; n != 0xFFFF && i < n; i++) { I32(); U16(); var c = new Col(); TypeInfo(c); BVar(); cols.Add(c); }
+        while (D[P] != 0) { int t = B(), k = U16(); Bytes(k * (t == 0x10 ? 3 : 2)); }   // TVP_ORDER_UNIQUE, TVP_COLUMN_ORDERING
+        P++;
+        var rows = new List<object[]>();
+        while (B() == 1) rows.Add(cols.Select(c => { Value(c); return c.Value; }).ToArray());
+        return rows;
+    }
+
+    public void TypeInfo(Col c)
+    {
+        int type = c.Type = B();
+        switch (type)
+        {
+            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
+                c.Kind = type switch { 0x26 => Kind.Int, 0x68 => Kind.Bit, 0x6D => Kind.Float, 0x6F => Kind.DateTime, 0x24 => Kind.Guid, _ => Kind.Decimal };
+                c.Len = B();
+                if (type == 0x6E) { c.Prec = 19; c.Scale = 4; }
+                break;
+            case 0x6A: case 0x6C: B(); c.Kind = Kind.Decimal; c.Prec = (byte)B(); c.Scale = (byte)B(); break;
+            case 0x28: c.Kind = Kind.Date; break;
+            case 0x29: case 0x2A: case 0x2B: c.Scale = (byte)B(); c.Kind = type == 0x29 ? Kind.Time : Kind.DateTime2; break;
+            case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0xA5: case 0xAD:
+                {
+                    int max = U16();
+                    bool bin = type == 0xA5 || type == 0xAD, uni = type == 0xE7 || type == 0xEF;
+                    if (!bin) Bytes(5);
+                    c.Kind = bin ? Kind.VarBinary : Kind.NVarChar;
+                    c.Len = max == 0xFFFF ? -1 : uni ? max / 2 : max;
+                    break;
+                }
+            case 0x23: case 0x63: case 0x22:
+                I32();
+                if (type != 0x22) Bytes(5);
+                c.Kind = type == 0x22 ? Kind.VarBinary : Kind.NVarChar; c.Len = -1;
+                break;
+            case 0xF1:
+                if (B() != 0) { BVar(); BVar(); Ucs(U16()); }
+                c.Kind = Kind.NVarChar; c.Len = -1;
+                break;
+            case 0xF3: c.Kind = Kind.NVarChar; c.Len = -1; break;
+            default: throw new NotSupportedException($"parameter type 0x{type:X2} of {c.Name}");
+        }
+    }
+
+    // The value of a parameter or TVP column whose TYPE_INFO c holds.
+    public void Value(Col c)
+    {
+        int type = c.Type;
+        c.Value = DBNull.Value;
         long Le(byte[] b) { long l = 0; for (int i = b.Length - 1; i >= 0; i--) l = l << 8 | b[i]; return l; }
         switch (type)
         {
             case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
                 {
-                    int max = B(), n = B();
-                    c.Kind = type switch { 0x26 => Kind.Int, 0x68 => Kind.Bit, 0x6D => Kind.Float, 0x6F => Kind.DateTime, 0x24 => Kind.Guid, _ => Kind.Decimal };
-                    c.Len = max;
-                    if (type == 0x6E) { c.Prec = 19; c.Scale = 4; }
+                    int n = B();
                     if (n == 0) break;
                     var b = Bytes(n);
                     c.Value = type switch
@@ -212,7 +269,6 @@ class R
                 }
             case 0x6A: case 0x6C:
                 {
-                    B(); c.Kind = Kind.Decimal; c.Prec = (byte)B(); c.Scale = (byte)B();
                     int n = B();
                     if (n == 0) break;
                     int sign = B();
@@ -221,14 +277,13 @@ class R
                     c.Value = sign == 0 ? -d : d;
                     break;
                 }
-            case 0x28: c.Kind = Kind.Date; if (B() == 3) c.Value = DateTime.MinValue.AddDays(Le(Bytes(3))); break;
+            case 0x28: if (B() == 3) c.Value = DateTime.MinValue.AddDays(Le(Bytes(3))); break;
             case 0x29: case 0x2A: case 0x2B:
                 {
-                    int scale = B(), n = B();
-                    c.Kind = type == 0x29 ? Kind.Time : Kind.DateTime2;
+                    int n = B();
                     if (n == 0) break;
                     int tl = type == 0x29 ? n : type == 0x2A ? n - 3 : n - 5;
-                    long t = Le(Bytes(tl)) * (long)Math.Pow(10, 7 - scale);
+                    long t = Le(Bytes(tl)) * (long)Math.Pow(10, 7 - c.Scale);
                     if (type == 0x29) { c.Value = new TimeSpan(t); break; }
                     var dt = DateTime.MinValue.AddDays(Le(Bytes(3))).AddTicks(t);
                     if (type == 0x2B) { int off = (short)U16(); c.Value = new DateTimeOffset(dt, TimeSpan.Zero).ToOffset(TimeSpan.FromMinutes(off)).DateTime; }
@@ -237,22 +292,15 @@ class R
                 }
             case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0xA5: case 0xAD:
                 {
-                    int max = U16();
                     bool bin = type == 0xA5 || type == 0xAD, uni = type == 0xE7 || type == 0xEF;
-                    if (!bin) Bytes(5);
-                    c.Kind = bin ? Kind.VarBinary : Kind.NVarChar;
-                    c.Len = max == 0xFFFF ? -1 : uni ? max / 2 : max;
                     byte[] b;
-                    if (max == 0xFFFF) b = Plp();
+                    if (c.Len < 0) b = Plp();
                     else { int n = U16(); b = n == 0xFFFF ? null : Bytes(n); }
                     if (b != null) c.Value = bin ? b : uni ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);
                     break;
                 }
             case 0x23: case 0x63: case 0x22:
                 {
-                    I32();
-                    if (type != 0x22) Bytes(5);
-                    c.Kind = type == 0x22 ? Kind.VarBinary : Kind.NVarChar; c.Len = -1;
                     int n = I32();
                     if (n == -1) break;
                     var b = Bytes(n);
@@ -261,14 +309,10 @@ class R
                 }
             case 0xF1:
                 {
-                    if (B() != 0) { BVar(); BVar(); Ucs(U16()); }
-                    c.Kind = Kind.NVarChar; c.Len = -1;
                     var b = Plp();
                     if (b != null) c.Value = Encoding.Unicode.GetString(b);
                     break;
                 }
-            default: throw new NotSupportedException($"parameter type 0x{type:X2} of {c.Name}");
         }
-        return c;
     }
 }
