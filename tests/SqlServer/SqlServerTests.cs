@@ -116,5 +116,31 @@ namespace Tests.SqlServer
             using (var context = new Entities())
                 Assert.Equal(new[] { 1, 2, 3, 4 }, context.Resultado_Examen_Persona_SaveP1_SP(1L, 1).Select(r => r.id_var_psicometrica).OrderBy(x => x).ToArray());
         }
+
+        // The Helper's check before its statistical report: the chosen processes go to the procedure as a table-valued parameter
+        // (the seed's process 1 has no solid competency results), in the Helper's own application domain as CaptureTests runs it.
+        [Fact]
+        public void Statistical_report_check_sends_the_processes_as_a_table()
+        {
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            var web = XDocument.Load(Path.Combine(root, "011_DORBETRAElrerioHelperModels/src/Web.config")).Root;
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, new XDocument(new XElement("configuration", web.Element("configSections"), web.Element("connectionStrings"), web.Element("entityFramework")))
+                .ToString().Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";"));
+            var domain = AppDomain.CreateDomain("Statistics", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = file });
+            try { Assert.Equal(false, ((StatisticsJob)domain.CreateInstanceAndUnwrap(typeof(StatisticsJob).Assembly.FullName, typeof(StatisticsJob).FullName)).Run("1")); }
+            finally { AppDomain.Unload(domain); File.Delete(file); }
+        }
+    }
+
+    public class StatisticsJob : MarshalByRefObject
+    {
+        class SignedIn : DORBETRA.Elrerio.Helper.Controllers.MassiveReportController
+        {
+            public SignedIn() { Identity = new DORBETRA.Elrerio.Helper.Classes.Security.PyxoomHelperIdentity("captura", 4, 1, "CA", "captura", false) { LanguageId = 1 }; }
+        }
+
+        public object Run(string processes) => new SignedIn().StadisticalReportSolid(processes).Data;
     }
 }
