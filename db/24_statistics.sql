@@ -328,8 +328,8 @@ BEGIN
       INSERT INTO "ElrerioUser"."Usuario" (id_persona, id_empresa, login, password, bit_activo, fecha_actualizacion, todas_empresas, fecha_expiracion)
       VALUES (v_per, $1, l->>'cuentaNueva', l->>'contrasenaNueva', true, now(), false, now() + make_interval(days => coalesce($3, 0))) RETURNING "Usuario".id_usuario INTO v_usr;
       INSERT INTO "ElrerioUser"."Usuario_Roles" (id_usuario, id_rol) SELECT v_usr, min(r.id_rol) FROM "ElrerioUser"."Rol" r WHERE r.codigo = 'PA';
-      INSERT INTO "ElrerioUser"."Persona_Proceso" (id_persona, id_puesto, id_vacante, id_reclutador, id_estatus_persona, id_estatus_proceso, fecha_registro, "bit_Evidencia", "bit_EvidenciaReq")
-      VALUES (v_per, v_pue, v_vac, v_rec, 1, 1, now(), (l->>'Evidencia')::boolean, (l->>'EvidenciaRequerida')::boolean) RETURNING "Persona_Proceso".id_persona_proceso INTO v_pp;
+      INSERT INTO "ElrerioUser"."Persona_Proceso" (id_persona, id_puesto, id_vacante, id_reclutador, id_estatus_persona, id_estatus_proceso, fecha_registro, envio_datos, bit_recordado, "bit_Evidencia", "bit_EvidenciaReq")
+      VALUES (v_per, v_pue, v_vac, v_rec, 1, 1, now(), 0, false, (l->>'Evidencia')::boolean, (l->>'EvidenciaRequerida')::boolean) RETURNING "Persona_Proceso".id_persona_proceso INTO v_pp;
     END IF;
     RETURN QUERY SELECT v_msg <> '', nullif(v_msg, '')::varchar, coalesce(v_vac, 0), coalesce(v_pue, 0), coalesce(v_niv, 0), coalesce(v_per, 0), coalesce(v_pp, 0)::bigint, coalesce(v_usr, 0), 0::bigint, false, false;
   END LOOP;
