@@ -264,8 +264,8 @@ BEGIN
     LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto) LEFT JOIN "ElrerioUser"."Nivel_Organizacional" n ON n.id_nivel_organizacional = pu.id_nivel_organizacional%s
     ORDER BY u.o', vals, lats));
 END $$;
--- The psychometric report of each listed process ("1,2,3") as JSON texts: the person, the cover, the interpretations, the indicators of
--- each test and the results of each variable (the member names of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp,
+-- The psychometric report of each listed process ("1,2,3") as JSON texts: the person, the cover, the interpretations (of the tests
+-- whose report procedure gives categoria and texto), the indicators of each test and the results of each variable (the member names of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp,
 -- ReportPsiIndicadores and ReportPsiGraphInfo).
 CREATE FUNCTION "ElrerioUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer, "pEncryptionKeyCode" varchar DEFAULT NULL)
 RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$
@@ -278,7 +278,18 @@ SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi
       JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE pe.id_persona_proceso = pp.id_persona_proceso),
     'Lan', (SELECT i.codigo FROM "ElrerioUser"."Idioma_Catalogo" i WHERE i.id_idioma = $3), 'Ren', ip.rendimiento::text, 'Exc', ip.excedente::text, 'Cla', ip.clasificacion, 'RGB', ip.rgb, 'Col', ip.color,
     'PCt', NULL, 'PVt', NULL, 'Bev', NULL)::text,
-  '[]',
+  coalesce((WITH x AS (SELECT pr.abreviatura abv, pe.id_persona_proceso ppi, pe.id_examen_persona iep, pr.orden o FROM "ElrerioUser"."Persona_Proceso_Examen" pe
+      JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = pe.id_examen_persona JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario
+      JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE pe.id_persona_proceso = pp.id_persona_proceso)
+    SELECT json_agg(json_build_object('abv', t.abv, 'categoria', t.categoria::text, 'texto', t.texto, 'tipo', NULL) ORDER BY t.o, t.categoria) FROM (SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Cleaver_Get_SP"($3, x.ppi, x.iep) i WHERE x.abv = 'P1'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Gordon_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P2'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Abstracta_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P3'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Valores_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P4'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Beta_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P5'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Terman_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P6'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Allport_Get_SP"(x.iep, x.ppi, $3) i WHERE x.abv = 'P8'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Raven_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P9'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Barsit_Get_SP"(x.iep, x.ppi, $3) i WHERE x.abv = 'P11') t), '[]')::text,
   coalesce((SELECT json_agg(json_build_object('abv', pr.abreviatura, 'rdm', i.rendimiento::text, 'dtec', NULL, 'ci', NULL, 'efi', NULL, 'peso', NULL, 'ags', NULL, 'rcp', NULL, 'iep', i.id_examen_persona,
       'cls', i.clasificacion, 'aci', NULL, 'err', NULL, 'ajt', NULL) ORDER BY pr.orden) FROM "ElrerioUser"."Indicadores" i JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = i.id_examen_persona
     JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE i.id_persona_proceso = pp.id_persona_proceso), '[]')::text,
