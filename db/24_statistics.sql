@@ -265,14 +265,16 @@ BEGIN
     ORDER BY u.o', vals, lats));
 END $$;
 -- The psychometric report of each listed process ("1,2,3") as JSON texts: the person, the cover, the interpretations (of the tests
--- whose report procedure gives categoria and texto), the indicators of each test and the results of each variable (the member names of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp,
--- ReportPsiIndicadores and ReportPsiGraphInfo).
+-- whose report procedure gives categoria and texto), the indicators of each test and the results of each variable (the member names
+-- of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp, ReportPsiIndicadores and ReportPsiGraphInfo); the age (Ano) from the
+-- birth date kept with pEncryptionKeyCode (PersonaEncriptada).
 CREATE FUNCTION "ElrerioUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer, "pEncryptionKeyCode" varchar DEFAULT NULL)
 RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$
 SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi', pu.id_puesto, 'loi', pu.id_nivel_organizacional, 'ptp', 0, 'vid', pp.id_vacante, 'iev', coalesce(va.bit_evento, false),
     'pfn', concat_ws(' ', p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno), 'pnf', p.primer_nombre, 'pnl', p.apellido_paterno, 'jpn', pu.nombre, 'gen', p.sexo,
     'photo', encode(p.fotografia, 'base64'))::text,
-  json_build_object('Ano', 0, 'Esc', coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = es.id_texto_esc AND ti.id_idioma = $3), es.id_texto), 'Ins', coalesce(un.nombre_universidad, p.institucion_educativa),
+  json_build_object('Ano', coalesce((SELECT date_part('year', age(to_date(d.f, 'DD/MM/YYYY')))::integer FROM "ElrerioUser"."PersonaEncriptada" x,
+      LATERAL (SELECT pgp_sym_decrypt(x.fecha_nacimiento, $4) f) d WHERE $4 IS NOT NULL AND x.id_persona = p.id_persona AND d.f ~ '^\d\d/\d\d/\d{4}$' LIMIT 1), 0), 'Esc', coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = es.id_texto_esc AND ti.id_idioma = $3), es.id_texto), 'Ins', coalesce(un.nombre_universidad, p.institucion_educativa),
     'Car', p.carrera, 'Emp', p.ultima_empresa, 'UPu', p.ultimo_puesto, 'Fec', to_char(pp.fecha_registro, 'DD/MM/YYYY'), 'Pto', pu.nombre,
     'Pru', (SELECT string_agg(pr.abreviatura, ',' ORDER BY pr.orden) FROM "ElrerioUser"."Persona_Proceso_Examen" pe JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = pe.id_examen_persona
       JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE pe.id_persona_proceso = pp.id_persona_proceso),
