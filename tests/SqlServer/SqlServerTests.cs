@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Web;
 using System.Xml.Linq;
 using Entities = DORBETRA.Elrerio.GestionInteractive.Models.Entities;
 using DORBETRA.Elrerio.Model;
@@ -22,6 +23,8 @@ namespace Tests.SqlServer
 
         public SqlServerFixture()
         {
+            // The program reads its settings as ASP.NET serves them: started, its configuration system holds them for the run.
+            _ = HttpRuntime.AppDomainAppVirtualPath;
             new Tests.GestionInteractive.DatabaseFixture();
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
@@ -51,14 +54,49 @@ namespace Tests.SqlServer
             Assert.Equal(university.id_universidad, (int)Assert.Single(listed.Rows.Cast<DataRow>())["id_universidad"]);
         }
 
-        // An acronym longer than its column: SQL Server's truncation error comes back from SubmitChanges; nothing is saved.
+        // Organizational levels of the company (LINQ to SQL: derived tables, correlated TOP 1 lookups under COALESCE).
         [Fact]
-        public void Too_long_acronym_comes_back_as_SqlException()
+        public void Organizational_levels_of_the_company_are_listed()
+        {
+            var levels = new ModelEnterpriseDesign().GetOrganizationalsLevels(1, true);
+            Assert.Equal(new[] { 1, 2, 3 }, levels.Rows.Cast<DataRow>().Select(r => (int)r["id_nivel_organizacional"]).OrderBy(x => x).ToArray());
+        }
+
+        // Sign-in reads the user's company, its office hours (time columns) among them.
+        [Fact]
+        public void Company_of_the_user_is_read_with_its_hours()
+        {
+            var company = Assert.Single(new ModelSecurityManager().GetCompanyInfo(1, 1).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "Empresa Demo", new TimeSpan(9, 0, 0) }, new[] { company["nombre"], company["horario_entrada"] });
+        }
+
+        // An account set by the corporate page (procedure, its update date from PostgreSQL's clock), then its password changed
+        // (LINQ to SQL finds the row by all its read values, the datetime among them).
+        [Fact]
+        public void Password_changes_after_the_account_was_set_by_procedure()
+        {
+            var users = new DataTable();
+            users.Columns.Add("id_usuario", typeof(int)); users.Columns.Add("login"); users.Columns.Add("password");
+            users.Rows.Add(4, "captura", "Captura2024!");
+            new ModelCorporative().UpdateRecentUsers(users);
+            var security = new ModelSecurityManager();
+            security.UpdatePassword(4, "Nueva2024!");
+            using (var context = new ElrerioDataContext())
+                Assert.Equal("Nueva2024!", security.Decrypt(context.Usuario.Single(u => u.id_usuario == 4).password));
+            security.UpdatePassword(4, "Captura2024!");
+        }
+
+        // A university the database refuses (an acronym longer than its column, a state that does not exist): SQL Server's
+        // error comes back from SubmitChanges as SqlException and nothing is saved.
+        [Theory]
+        [InlineData("DEMASIADO LARGA", 1, 8152)]
+        [InlineData("UX", 999, 547)]
+        public void Refused_university_comes_back_as_SqlException(string acronym, int state, int number)
         {
             var model = new ModelEnterpriseDesign();
             string name = "Universidad " + Guid.NewGuid().ToString("N");
-            var e = Assert.Throws<SqlException>(() => model.UpdateUniversity(new Universidades { id_estado = 1, siglas = "DEMASIADO LARGA", nombre_universidad = name }, 1, false));
-            Assert.Equal(8152, e.Number);
+            var e = Assert.Throws<SqlException>(() => model.UpdateUniversity(new Universidades { id_estado = state, siglas = acronym, nombre_universidad = name }, 1, false));
+            Assert.Equal(number, e.Number);
             Assert.False(model.ExistUniversity(name, 0));
         }
 
