@@ -2742,3 +2742,22 @@ CREATE TABLE "ElrerioUser"."ShortURL" (
   "bit_Interno" boolean,
   PRIMARY KEY ("id")
 );
+CREATE TABLE "ElrerioUser"."ConfiguracionCompetencias" (
+  "id_var_competencia" integer NOT NULL,
+  "id_var_psicometrica1" integer NOT NULL,
+  "id_var_psicometrica" integer,
+  "id_var_psicometrica2" integer,
+  "id_prueba" integer,
+  "id_rango_prueba" integer,
+  "valorPresion1" integer,
+  "valorPresion2" integer,
+  "zonaPresion1" integer,
+  "zonaPresion2" integer,
+  "rango_persona" integer,
+  "minimoZona1" integer,
+  "maximoZona1" integer,
+  "minimoZona2" integer,
+  "maximoZona2" integer,
+  "peso" numeric(18,2),
+  PRIMARY KEY ("id_var_competencia", "id_var_psicometrica1")
+);
