@@ -266,15 +266,15 @@ BEGIN
 END $$;
 -- The psychometric report of each listed process ("1,2,3") as JSON texts: the person, the cover, the interpretations (of the tests
 -- whose report procedure gives categoria and texto), the indicators of each test and the results of each variable (the member names
--- of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp, ReportPsiIndicadores and ReportPsiGraphInfo); the age (Ano) from the
--- birth date kept with pEncryptionKeyCode (PersonaEncriptada).
+-- of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp, ReportPsiIndicadores and ReportPsiGraphInfo); the names and the age (Ano)
+-- from the person's data kept with pEncryptionKeyCode (PersonaEncriptada), where given.
 CREATE FUNCTION "ElrerioUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer, "pEncryptionKeyCode" varchar DEFAULT NULL)
 RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$
 SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi', pu.id_puesto, 'loi', pu.id_nivel_organizacional, 'ptp', 0, 'vid', pp.id_vacante, 'iev', coalesce(va.bit_evento, false),
-    'pfn', concat_ws(' ', p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno), 'pnf', p.primer_nombre, 'pnl', p.apellido_paterno, 'jpn', pu.nombre, 'gen', p.sexo,
+    'pfn', CASE WHEN k.n IS NULL THEN concat_ws(' ', p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno) ELSE concat_ws(' ', k.n, nullif(k.ap, ''), nullif(k.am, '')) END,
+    'pnf', coalesce(k.n, p.primer_nombre), 'pnl', coalesce(k.ap, p.apellido_paterno), 'jpn', pu.nombre, 'gen', p.sexo,
     'photo', encode(p.fotografia, 'base64'))::text,
-  json_build_object('Ano', coalesce((SELECT date_part('year', age(to_date(d.f, 'DD/MM/YYYY')))::integer FROM "ElrerioUser"."PersonaEncriptada" x,
-      LATERAL (SELECT pgp_sym_decrypt(x.fecha_nacimiento, $4) f) d WHERE $4 IS NOT NULL AND x.id_persona = p.id_persona AND d.f ~ '^\d\d/\d\d/\d{4}$' LIMIT 1), 0), 'Esc', coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = es.id_texto_esc AND ti.id_idioma = $3), es.id_texto), 'Ins', coalesce(un.nombre_universidad, p.institucion_educativa),
+  json_build_object('Ano', CASE WHEN k.f ~ '^\d\d/\d\d/\d{4}$' THEN date_part('year', age(to_date(k.f, 'DD/MM/YYYY')))::integer ELSE 0 END, 'Esc', coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = es.id_texto_esc AND ti.id_idioma = $3), es.id_texto), 'Ins', coalesce(un.nombre_universidad, p.institucion_educativa),
     'Car', p.carrera, 'Emp', p.ultima_empresa, 'UPu', p.ultimo_puesto, 'Fec', to_char(pp.fecha_registro, 'DD/MM/YYYY'), 'Pto', pu.nombre,
     'Pru', (SELECT string_agg(pr.abreviatura, ',' ORDER BY pr.orden) FROM "ElrerioUser"."Persona_Proceso_Examen" pe JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = pe.id_examen_persona
       JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE pe.id_persona_proceso = pp.id_persona_proceso),
@@ -303,7 +303,9 @@ SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi
 FROM unnest(string_to_array($2, ',')) WITH ORDINALITY u(x, o) JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = trim(u.x)::integer JOIN "ElrerioUser"."Persona" p ON p.id_persona = pp.id_persona
 LEFT JOIN "ElrerioUser"."Vacante" va ON va.id_vacante = pp.id_vacante LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto)
 LEFT JOIN "ElrerioUser"."Escolaridad" es ON es.id_escolaridad = p.id_escolaridad LEFT JOIN "ElrerioUser"."Universidades" un ON un.id_universidad = p.id_universidad
-LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = pp.id_persona_proceso ORDER BY u.o $$;
+LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = pp.id_persona_proceso
+LEFT JOIN LATERAL (SELECT pgp_sym_decrypt(x.primer_nombre, $4) n, pgp_sym_decrypt(x.apellido_paterno, $4) ap, pgp_sym_decrypt(x.apellido_materno, $4) am, pgp_sym_decrypt(x.fecha_nacimiento, $4) f
+  FROM "ElrerioUser"."PersonaEncriptada" x WHERE $4 IS NOT NULL AND x.id_persona = p.id_persona LIMIT 1) k ON true ORDER BY u.o $$;
 CREATE FUNCTION "PyxoomUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer)
 RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$ SELECT * FROM "ElrerioUser"."GetJsonReportPsiInfo"($1, $2, $3) $$;
 -- The massive person load: each row of the table-valued parameter ptLinea (jsonb: one object per row, keyed by column name) gives a
