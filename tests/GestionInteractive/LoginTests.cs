@@ -32,7 +32,8 @@ namespace Tests.GestionInteractive
         }
     }
 
-    public class LoginTests : IClassFixture<DatabaseFixture>
+    [Collection("SqlServer")]
+    public class LoginTests
     {
         [Fact]
         public void Login_page_shows_the_sign_in_view_with_the_languages()
