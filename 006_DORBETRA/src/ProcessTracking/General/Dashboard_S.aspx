@@ -258,4 +258,13 @@
         <asp:Button ID="mpeDocumentosTarget" runat="server" style="display:none" CausesValidation="false" />
         <asp:Button ID="modalChangePassTarget" runat="server" style="display:none" CausesValidation="false" />
         <asp:LinkButton ID="lnkAddCandidate" runat="server" Text="Agregar candidato" OnClick="lnkAddCandidate_Click" CausesValidation="false" />
+        <asp:LinkButton ID="lnkRecordarseleccionados" runat="server" Text="Recordar evaluación a los seleccionados" CommandName="RECORDARSELECCIONADOS" OnCommand="OnCommandAvisos" CausesValidation="false" />
+        <asp:LinkButton ID="lnkDescartarseleccionados" runat="server" Text="Descartar seleccionados" CommandName="DESCARTARSELECCIONADOS" OnCommand="OnCommandAvisos" CausesValidation="false" />
+        <asp:LinkButton ID="lnkDescartarprocseleccionados" runat="server" Text="Descartar seleccionados en proceso" CommandName="DESCARTARPROCSELECCIONADOS" OnCommand="OnCommandAvisos" CausesValidation="false" />
+        <asp:LinkButton ID="lnkEnbolsaseleccionados" runat="server" Text="Enviar a bolsa los seleccionados" CommandName="ENBOLSASELECCIONADOS" OnCommand="OnCommandAvisos" CausesValidation="false" />
+        <asp:LinkButton ID="lnkEnbolsaprocseleccionados" runat="server" Text="Enviar a bolsa los seleccionados en proceso" CommandName="ENBOLSAPROCSELECCIONADOS" OnCommand="OnCommandAvisos" CausesValidation="false" />
+        <asp:LinkButton ID="lnkReactivarseleccionados" runat="server" Text="Reactivar seleccionados" CommandName="REACTIVARSELECCIONADOS" OnCommand="OnCommandAvisos" CausesValidation="false" />
+        <asp:LinkButton ID="lnkConcluirseleccionados" runat="server" Text="Concluir vacantes seleccionadas" CommandName="CONCLUIRSELECCIONADOS" OnCommand="OnCommandAvisos" CausesValidation="false" />
+        <asp:LinkButton ID="lnkCancelarseleccionados" runat="server" Text="Cancelar vacantes seleccionadas" CommandName="CANCELARSELECCIONADOS" OnCommand="OnCommandAvisos" CausesValidation="false" />
+        <asp:LinkButton ID="lnkDesactivarseleccionados" runat="server" Text="Desactivar documentos seleccionados" CommandName="DESACTIVARSELECCIONADOS" OnCommand="OnCommandAvisos" CausesValidation="false" />
 </asp:Content>
