@@ -1,10 +1,10 @@
 -- List and chart procedures of the reports (variables, ranges, languages, chart points), requisitions, notices and companies, as functions in "ElrerioUser".
-CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_GetList_SP"("id_examen_persona" bigint)
+CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_GetList_SP"("id_examen_persona" bigint, "id_idioma" integer DEFAULT NULL)
 RETURNS TABLE(id_var_psicometrica integer, nombre varchar, codigo varchar, posicionamiento integer, tipo varchar, valor integer, percentil integer, rango integer) LANGUAGE sql STABLE AS $$
 SELECT v.id_var_psicometrica, v.nombre, v.codigo, v.posicionamiento, v.tipo, r.valor, r.percentil, r.rango_persona FROM "ElrerioUser"."Examen_persona" e JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario
 JOIN "ElrerioUser"."Var_Psicometricas" v ON v.id_prueba = c.id_prueba LEFT JOIN "ElrerioUser"."Resultado_Examen_Persona_Proceso" r ON r.id_examen_persona = e.id_examen_persona AND r.id_var_psicometrica = v.id_var_psicometrica
 WHERE e.id_examen_persona = $1 ORDER BY v.posicionamiento $$;
-CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_AllportGetList_SP"("id_examen_persona" bigint)
+CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_AllportGetList_SP"("id_examen_persona" bigint, "id_idioma" integer DEFAULT NULL)
 RETURNS TABLE(id_var_psicometrica integer, nombre varchar, codigo varchar, posicionamiento integer, tipo varchar, valor integer, percentil integer, rango integer) LANGUAGE sql STABLE AS $$
 SELECT * FROM "ElrerioUser"."Var_Psicometricas_GetList_SP"($1) ORDER BY valor DESC NULLS LAST, posicionamiento $$;
 CREATE FUNCTION "ElrerioUser"."Rangos_Percentil_GetCodeList_SP"("id_idioma" integer, "id_examen_persona" bigint)
@@ -34,10 +34,13 @@ SELECT * FROM "ElrerioUser"."Grafica_Puntos"($1, $4, 1) g WHERE g.posicionamient
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_GetCleaverByExamID_SP"("ID_PERSONA_PROCESO" integer, "ID_EXAMEN_PERSONA" bigint)
 RETURNS TABLE(id_var_psicometrica integer, variable varchar, codigo varchar, posicionamiento integer, valor integer, percentil integer, rango integer, valor_perfil numeric) LANGUAGE sql STABLE AS $$
 SELECT * FROM "ElrerioUser"."Grafica_Puntos"($1, $2, 1) $$;
-CREATE FUNCTION "ElrerioUser"."GraficaPersonaCompetencias_GetVarCompetencias_SP"("ID_IDIOMA" integer, "ID_PERSONA_PROCESO" integer)
-RETURNS TABLE(id_var_competencia integer, competencia varchar, codigo varchar, valor numeric, valor_perfil numeric, rendimiento numeric, clave boolean) LANGUAGE sql STABLE AS $$
-SELECT r.id_var_competencia, coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = c.id_texto AND ti.id_idioma = $1), c.nombre)::varchar, c.code, r.valor, r.rango_perfil, r.rendimiento, r.clave
-FROM "PyxoomUser"."Resultado_Competencia_Persona_Proceso" r JOIN "ElrerioUser"."Var_Competencias" c ON c.id_var_competencia = r.id_var_competencia WHERE r.id_persona_proceso = $2 ORDER BY r.id_var_competencia $$;
+-- The competencies of a process's chart in one row: ID (how many) and their names (encrypted) in Y1..Y60, which the callers decrypt.
+DO $$ BEGIN
+EXECUTE format('CREATE FUNCTION "ElrerioUser"."GraficaPersonaCompetencias_GetVarCompetencias_SP"("ID_IDIOMA" integer, "ID_PERSONA_PROCESO" integer) RETURNS TABLE("ID" integer, %s)
+  LANGUAGE sql STABLE AS %L', (SELECT string_agg(format('"Y%s" varchar', i), ', ') FROM generate_series(1, 60) i),
+  format('SELECT cardinality(a.n), %s FROM (SELECT coalesce(array_agg(c.nombre ORDER BY r.id_var_competencia), ''{}'') n FROM "PyxoomUser"."Resultado_Competencia_Persona_Proceso" r
+    JOIN "ElrerioUser"."Var_Competencias" c ON c.id_var_competencia = r.id_var_competencia WHERE r.id_persona_proceso = $2) a', (SELECT string_agg(format('a.n[%s]', i), ', ') FROM generate_series(1, 60) i)));
+END $$;
 CREATE FUNCTION "ElrerioUser"."Cleaver_Resultados_Examen_GetByPersonID_SP"("PERSON_PROCESS_ID" integer)
 RETURNS TABLE(id_var_psicometrica integer, variable varchar, codigo varchar, puntos integer, percentil integer, rango integer, percentil_valor double precision, porcentaje_valor double precision) LANGUAGE sql STABLE AS $$
 SELECT v.id_var_psicometrica, v.nombre, v.codigo, r.valor, r.percentil, r.rango_persona, c.percentil_valor, c.porcentaje_valor FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r
@@ -66,14 +69,18 @@ BEGIN
   RETURN QUERY SELECT c.id_requisicion_comentario, c.id_persona, concat_ws(' ', p.primer_nombre, p.apellido_paterno, p.apellido_materno)::varchar, c.comentario, c.fecha_registro
   FROM "ElrerioUser"."Requisicion_Comentarios" c LEFT JOIN "ElrerioUser"."Persona" p ON p.id_persona = c.id_persona WHERE c.id_requisicion = $1 ORDER BY c.fecha_registro;
 END $$;
+-- The corporate company's companies: contract dates (encrypted), users per role "FA:available,contracted|SP:...|CN:..." (encrypted counts),
+-- active users; estatus and color are filled in by the caller.
 CREATE FUNCTION "ElrerioUser"."Empresa_GetCompanies_SP"("COMPANY_ID" integer, "COMPANY_NAME" varchar, "B_DATE" timestamp, "E_DATE" timestamp, "STRUCTURE_ID" integer)
-RETURNS TABLE(id_empresa integer, nombre varchar, ubicacion varchar, fecha_actualizacion timestamp, id_estructura_negocio integer, id_persona integer, login varchar, password varchar, codigo varchar, activa boolean) LANGUAGE sql STABLE AS $$
-SELECT e.id_empresa, e.nombre, e.direccion, e.fecha_actualizacion, e.id_estructura_negocio, a.id_persona, a.login, a.password, 'FA'::varchar,
-  EXISTS (SELECT 1 FROM "ElrerioUser"."Usuario" u WHERE u.id_empresa = e.id_empresa AND u.bit_activo)
-FROM "ElrerioUser"."Empresa" e LEFT JOIN "ElrerioUser"."Corporativo_Empresa" ce ON ce.id_empresa = e.id_empresa LEFT JOIN "ElrerioUser"."Corporativo" co ON co.id_corporativo = ce.id_corporativo
-LEFT JOIN LATERAL (SELECT u.id_persona, u.login, u.password FROM "ElrerioUser"."Usuario" u JOIN "ElrerioUser"."Usuario_Roles" ur ON ur.id_usuario = u.id_usuario JOIN "ElrerioUser"."Rol" r ON r.id_rol = ur.id_rol
-  WHERE u.id_empresa = e.id_empresa AND r.codigo = 'FA' ORDER BY u.id_usuario LIMIT 1) a ON true
-WHERE (e.id_empresa = $1 OR co.id_empresa = $1) AND ($2 IS NULL OR e.nombre ILIKE '%' || $2 || '%') AND ($3 IS NULL OR e.fecha_actualizacion >= $3) AND ($4 IS NULL OR e.fecha_actualizacion < $4 + interval '1 day')
+RETURNS TABLE(id_empresa integer, nombre varchar, fecha_actualizacion timestamp, id_estructura_negocio integer, fecha_inicio varchar, fecha_fin varchar, usuarios text, usuarios_activos integer,
+  estatus varchar, color varchar) LANGUAGE sql STABLE AS $$
+SELECT e.id_empresa, e.nombre, e.fecha_actualizacion, e.id_estructura_negocio, c.fecha_inicio, c.fecha_vencimiento,
+  (SELECT string_agg(r.codigo || ':' || cu.usuarios_disponibles || ',' || cu.usuarios_contratados, '|' ORDER BY array_position(ARRAY['FA', 'SP', 'CN'], r.codigo::text))
+    FROM "ElrerioUser"."Contratos_Usuarios" cu JOIN "ElrerioUser"."Rol" r ON r.id_rol = cu.id_rol WHERE cu.id_contrato = c.id_contrato AND r.codigo IN ('FA', 'SP', 'CN')),
+  (SELECT count(*)::integer FROM "ElrerioUser"."Usuario" u WHERE u.id_empresa = e.id_empresa AND u.bit_activo), NULL::varchar, NULL::varchar
+FROM "ElrerioUser"."Empresa" e LEFT JOIN LATERAL (SELECT * FROM "ElrerioUser"."Contratos" x WHERE x.id_empresa = e.id_empresa ORDER BY x.id_contrato DESC LIMIT 1) c ON true
+WHERE (e.id_empresa = $1 OR e.id_empresa IN (SELECT ce.id_empresa FROM "ElrerioUser"."Corporativo_Empresa" ce JOIN "ElrerioUser"."Corporativo" co ON co.id_corporativo = ce.id_corporativo
+    WHERE co.id_empresa = $1)) AND ($2 IS NULL OR e.nombre ILIKE '%' || $2 || '%') AND ($3 IS NULL OR e.fecha_actualizacion >= $3) AND ($4 IS NULL OR e.fecha_actualizacion < $4 + interval '1 day')
   AND ($5 IS NULL OR e.id_estructura_negocio = $5) ORDER BY e.nombre $$;
 CREATE FUNCTION "ElrerioUser"."Empresa_GetUsers_SP"("COMPANY_ID" integer, "PERSON_ID" integer)
 RETURNS TABLE(id_empresa integer, id_persona integer, login varchar, password varchar, codigo varchar, ubicacion varchar, usuarios_contratados text, usuarios_disponibles text) LANGUAGE sql STABLE AS $$
@@ -83,8 +90,8 @@ LEFT JOIN "ElrerioUser"."Contratos" c ON c.id_empresa = u.id_empresa LEFT JOIN "
 WHERE u.id_empresa = $1 AND ($2 IS NULL OR u.id_persona = $2) ORDER BY u.id_usuario $$;
 CREATE FUNCTION "ElrerioUser"."Empresa_Off_Company"("COMPANY_ID" integer, "ACTIVE" boolean) RETURNS void LANGUAGE sql AS $$
 UPDATE "ElrerioUser"."Usuario" SET bit_activo = $2, fecha_actualizacion = now() WHERE id_empresa = $1 $$;
-CREATE FUNCTION "ElrerioUser"."Accion_Empresa_GetCompanyActions_SP"() RETURNS TABLE(id_empresa integer, id_accion_empresa integer, nombre_accion varchar, descripcion varchar, bit_activo boolean, codigo varchar, usuarios_contratados text, usuarios_disponibles text)
+CREATE FUNCTION "ElrerioUser"."Accion_Empresa_GetCompanyActions_SP"() RETURNS TABLE(id_empresa integer, id_accion_empresa integer, nombre_accion varchar, descripcion varchar, bit_activo boolean, codigo varchar, usuarios_contratados text, usuarios_disponibles text, descripcion_accion varchar)
 LANGUAGE sql STABLE AS $$
-SELECT ea.id_empresa, a.id_accion_empresa, a.nombre_accion, a.descripcion, ea.bit_activo, r.codigo, cu.usuarios_contratados, cu.usuarios_disponibles FROM "ElrerioUser"."Empresa_Accion_Empresa" ea
+SELECT ea.id_empresa, a.id_accion_empresa, a.nombre_accion, a.descripcion, ea.bit_activo, r.codigo, cu.usuarios_contratados, cu.usuarios_disponibles, a.descripcion FROM "ElrerioUser"."Empresa_Accion_Empresa" ea
 JOIN "ElrerioUser"."Accion_Empresa" a ON a.id_accion_empresa = ea.id_accion_empresa LEFT JOIN "ElrerioUser"."Contratos" c ON c.id_empresa = ea.id_empresa
 LEFT JOIN "ElrerioUser"."Contratos_Usuarios" cu ON cu.id_contrato = c.id_contrato LEFT JOIN "ElrerioUser"."Rol" r ON r.id_rol = cu.id_rol ORDER BY ea.id_empresa, a.id_accion_empresa $$;

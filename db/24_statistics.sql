@@ -64,17 +64,17 @@ SELECT (row_number() OVER (ORDER BY c.id_var_competencia))::integer, c.id_var_co
   count(*) FILTER (WHERE round(r.valor * 2) = 8)::integer, count(*) FILTER (WHERE round(r.valor * 2) = 9)::integer, count(*) FILTER (WHERE round(r.valor * 2) >= 10)::integer
 FROM "PyxoomUser"."Resultado_Competencia_Persona_Proceso" r JOIN "ElrerioUser"."Var_Competencias" c ON c.id_var_competencia = r.id_var_competencia
 WHERE r.id_persona_proceso = ANY($1) GROUP BY c.id_var_competencia, c.code, c.nombre $$;
-CREATE FUNCTION "ElrerioUser"."Reporte_GetPortadaInfo_Estadistico_SP"("VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer, "ADMINISTRATIVE_ELEMENT_ID" integer,
-  "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" timestamp, "END_EVALUATION_DATE" timestamp, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric, "COMPANY_ID" integer,
-  "EVENT_ID" integer, "PERSON_ID" integer, "JOB_POSITION_ID" integer, "PERSON_NAME" varchar, "CARRER_ID" integer, "UNIVERSITY_ID" integer, "ALIAS" varchar)
+CREATE FUNCTION "ElrerioUser"."Reporte_GetPortadaInfo_Estadistico_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
+  "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL, "COMPANY_ID" integer DEFAULT NULL,
+  "EVENT_ID" integer DEFAULT NULL, "PERSON_ID" integer DEFAULT NULL, "JOB_POSITION_ID" integer DEFAULT NULL, "PERSON_NAME" varchar DEFAULT NULL, "CARRER_ID" integer DEFAULT NULL, "UNIVERSITY_ID" integer DEFAULT NULL, "ALIAS" varchar DEFAULT NULL)
 RETURNS TABLE(nombre varchar, logo bytea, muestra integer, prom_rendimiento numeric) LANGUAGE sql STABLE AS $$
 SELECT coalesce(nullif($17, ''), e.nombre)::varchar, e.logo, count(ic.id_persona_proceso)::integer, round(coalesce(avg(ic.rendimiento), 0), 2)
 FROM "ElrerioUser"."Empresa" e LEFT JOIN "ElrerioUser"."fnEstadistico_Procesos"($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16) f(id) ON true
 LEFT JOIN "ElrerioUser"."Indicadores_Competencias" ic ON ic.id_persona_proceso = f.id WHERE e.id_empresa = $10 GROUP BY e.nombre, e.logo $$;
 -- The filters chosen, as label and value (categoria 1: the vacancy and job filters; 2: the others).
-CREATE FUNCTION "ElrerioUser"."Reporte_Filtros_EstadisticoCompetencias_Get_SP"("EVENT_ID" integer, "VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer,
-  "ADMINISTRATIVE_ELEMENT_ID" integer, "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" varchar, "END_EVALUATION_DATE" varchar, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric,
-  "COMPANY_ID" integer, "JOB_POSITION_ID" integer, "PERSON_NAME" varchar, "CARRER_ID" integer, "UNIVERSITY_ID" integer, "ID_IDIOMA" integer)
+CREATE FUNCTION "ElrerioUser"."Reporte_Filtros_EstadisticoCompetencias_Get_SP"("EVENT_ID" integer DEFAULT NULL, "VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL,
+  "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL, "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" varchar DEFAULT NULL, "END_EVALUATION_DATE" varchar DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL,
+  "COMPANY_ID" integer DEFAULT NULL, "JOB_POSITION_ID" integer DEFAULT NULL, "PERSON_NAME" varchar DEFAULT NULL, "CARRER_ID" integer DEFAULT NULL, "UNIVERSITY_ID" integer DEFAULT NULL, "ID_IDIOMA" integer DEFAULT NULL)
 RETURNS TABLE(nombre varchar, valor varchar, categoria integer) LANGUAGE sql STABLE AS $$
 SELECT x.n::varchar, x.v::varchar, x.c FROM (VALUES
   ('Vacante', (SELECT coalesce(v.observacion, p.nombre) FROM "ElrerioUser"."Vacante" v LEFT JOIN "ElrerioUser"."Puesto" p ON p.id_puesto = v.id_puesto WHERE v.id_vacante = coalesce($2, $1)), 1),
@@ -89,19 +89,19 @@ SELECT x.n::varchar, x.v::varchar, x.c FROM (VALUES
   ('Carrera', (SELECT c.descripcion FROM "ElrerioUser"."Carreras" c WHERE c.id_carrera = $14), 2),
   ('Universidad', (SELECT u.nombre_universidad FROM "ElrerioUser"."Universidades" u WHERE u.id_universidad = $15), 2)) x(n, v, c)
 WHERE x.v IS NOT NULL $$;
-CREATE FUNCTION "ElrerioUser"."Filtros_EstadisticoCompetencias_SP"("VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer, "ADMINISTRATIVE_ELEMENT_ID" integer,
-  "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" timestamp, "END_EVALUATION_DATE" timestamp, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric)
+CREATE FUNCTION "ElrerioUser"."Filtros_EstadisticoCompetencias_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
+  "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL)
 RETURNS TABLE(nombre varchar, valor varchar) LANGUAGE sql STABLE AS $$
 SELECT f.nombre, f.valor FROM "ElrerioUser"."Reporte_Filtros_EstadisticoCompetencias_Get_SP"(NULL, $1, $2, $3, $4, $5, $6::date::varchar, $7::date::varchar, $8, $9, NULL, NULL, NULL, NULL, NULL, NULL) f $$;
-CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_Promedios_Get_SP"("VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer, "ADMINISTRATIVE_ELEMENT_ID" integer,
-  "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" timestamp, "END_EVALUATION_DATE" timestamp, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric, "COMPANY_ID" integer,
-  "PERSON_ID" integer, "EVENT_ID" integer, "JOB_POSITION_ID" integer, "PERSON_NAME" varchar, "CARRER_ID" integer, "UNIVERSITY_ID" integer, "ID_IDIOMA" integer DEFAULT NULL)
+CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_Promedios_Get_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
+  "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL, "COMPANY_ID" integer DEFAULT NULL,
+  "PERSON_ID" integer DEFAULT NULL, "EVENT_ID" integer DEFAULT NULL, "JOB_POSITION_ID" integer DEFAULT NULL, "PERSON_NAME" varchar DEFAULT NULL, "CARRER_ID" integer DEFAULT NULL, "UNIVERSITY_ID" integer DEFAULT NULL, "ID_IDIOMA" integer DEFAULT NULL)
 RETURNS TABLE(orden integer, id_var_competencia integer, code varchar, nombre varchar, promedio numeric, moda varchar, dstd numeric, bit_central boolean) LANGUAGE sql STABLE AS $$
 SELECT s.orden, s.id_var_competencia, s.code, s.nombre, s.promedio, s.moda, s.dstd, s.bit_central
 FROM "ElrerioUser"."fnEstadistico_Competencias"(ARRAY(SELECT "ElrerioUser"."fnEstadistico_Procesos"($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $12, $11, $13, $14, $15, $16)), $10) s ORDER BY s.orden $$;
-CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_DistFrec_SP"("VACANCY_ID" integer, "VACANCY_STATUS_ID" integer, "PROCESS_PERSON_STATUS_ID" integer, "ADMINISTRATIVE_ELEMENT_ID" integer,
-  "ORGANIZATIONAL_LEVEL_ID" integer, "BEGIN_EVALUATION_DATE" timestamp, "END_EVALUATION_DATE" timestamp, "BEGIN_YIELD_RANGE" numeric, "END_YIELD_RANGE" numeric, "COMPANY_ID" integer,
-  "PERSON_ID" integer, "EVENT_ID" integer, "JOB_POSITION_ID" integer, "PERSON_NAME" varchar, "CARRER_ID" integer, "UNIVERSITY_ID" integer, "ID_IDIOMA" integer)
+CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_DistFrec_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
+  "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL, "COMPANY_ID" integer DEFAULT NULL,
+  "PERSON_ID" integer DEFAULT NULL, "EVENT_ID" integer DEFAULT NULL, "JOB_POSITION_ID" integer DEFAULT NULL, "PERSON_NAME" varchar DEFAULT NULL, "CARRER_ID" integer DEFAULT NULL, "UNIVERSITY_ID" integer DEFAULT NULL, "ID_IDIOMA" integer DEFAULT NULL)
 RETURNS TABLE(consecutivo integer, code varchar, nombre varchar, "C1" integer, "C1_5" integer, "C2" integer, "C2_5" integer, "C3" integer, "C3_5" integer, "C4" integer, "C4_5" integer, "C5" integer,
   "bDesencriptar" boolean) LANGUAGE sql STABLE AS $$
 SELECT s.orden, s.code, s.nombre, s."C1", s."C1_5", s."C2", s."C2_5", s."C3", s."C3_5", s."C4", s."C4_5", s."C5", true
@@ -264,21 +264,34 @@ BEGIN
     LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto) LEFT JOIN "ElrerioUser"."Nivel_Organizacional" n ON n.id_nivel_organizacional = pu.id_nivel_organizacional%s
     ORDER BY u.o', vals, lats));
 END $$;
--- The psychometric report of each listed process ("1,2,3") as JSON texts: the person, the cover, the interpretations, the indicators of
--- each test and the results of each variable (the member names of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp,
--- ReportPsiIndicadores and ReportPsiGraphInfo).
+-- The psychometric report of each listed process ("1,2,3") as JSON texts: the person, the cover, the interpretations (of the tests
+-- whose report procedure gives categoria and texto), the indicators of each test and the results of each variable (the member names
+-- of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp, ReportPsiIndicadores and ReportPsiGraphInfo); the names and the age (Ano)
+-- from the person's data kept with pEncryptionKeyCode (PersonaEncriptada), where given.
 CREATE FUNCTION "ElrerioUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer, "pEncryptionKeyCode" varchar DEFAULT NULL)
 RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$
 SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi', pu.id_puesto, 'loi', pu.id_nivel_organizacional, 'ptp', 0, 'vid', pp.id_vacante, 'iev', coalesce(va.bit_evento, false),
-    'pfn', concat_ws(' ', p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno), 'pnf', p.primer_nombre, 'pnl', p.apellido_paterno, 'jpn', pu.nombre, 'gen', p.sexo,
+    'pfn', CASE WHEN k.n IS NULL THEN concat_ws(' ', p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno) ELSE concat_ws(' ', k.n, nullif(k.ap, ''), nullif(k.am, '')) END,
+    'pnf', coalesce(k.n, p.primer_nombre), 'pnl', coalesce(k.ap, p.apellido_paterno), 'jpn', pu.nombre, 'gen', p.sexo,
     'photo', encode(p.fotografia, 'base64'))::text,
-  json_build_object('Ano', 0, 'Esc', coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = es.id_texto_esc AND ti.id_idioma = $3), es.id_texto), 'Ins', coalesce(un.nombre_universidad, p.institucion_educativa),
+  json_build_object('Ano', CASE WHEN k.f ~ '^\d\d/\d\d/\d{4}$' THEN date_part('year', age(to_date(k.f, 'DD/MM/YYYY')))::integer ELSE 0 END, 'Esc', coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = es.id_texto_esc AND ti.id_idioma = $3), es.id_texto), 'Ins', coalesce(un.nombre_universidad, p.institucion_educativa),
     'Car', p.carrera, 'Emp', p.ultima_empresa, 'UPu', p.ultimo_puesto, 'Fec', to_char(pp.fecha_registro, 'DD/MM/YYYY'), 'Pto', pu.nombre,
     'Pru', (SELECT string_agg(pr.abreviatura, ',' ORDER BY pr.orden) FROM "ElrerioUser"."Persona_Proceso_Examen" pe JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = pe.id_examen_persona
       JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE pe.id_persona_proceso = pp.id_persona_proceso),
     'Lan', (SELECT i.codigo FROM "ElrerioUser"."Idioma_Catalogo" i WHERE i.id_idioma = $3), 'Ren', ip.rendimiento::text, 'Exc', ip.excedente::text, 'Cla', ip.clasificacion, 'RGB', ip.rgb, 'Col', ip.color,
     'PCt', NULL, 'PVt', NULL, 'Bev', NULL)::text,
-  '[]',
+  coalesce((WITH x AS (SELECT pr.abreviatura abv, pe.id_persona_proceso ppi, pe.id_examen_persona iep, pr.orden o FROM "ElrerioUser"."Persona_Proceso_Examen" pe
+      JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = pe.id_examen_persona JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario
+      JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE pe.id_persona_proceso = pp.id_persona_proceso)
+    SELECT json_agg(json_build_object('abv', t.abv, 'categoria', t.categoria::text, 'texto', t.texto, 'tipo', NULL) ORDER BY t.o, t.categoria) FROM (SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Cleaver_Get_SP"($3, x.ppi, x.iep) i WHERE x.abv = 'P1'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Gordon_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P2'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Abstracta_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P3'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Valores_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P4'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Beta_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P5'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Terman_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P6'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Allport_Get_SP"(x.iep, x.ppi, $3) i WHERE x.abv = 'P8'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Raven_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P9'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Barsit_Get_SP"(x.iep, x.ppi, $3) i WHERE x.abv = 'P11') t), '[]')::text,
   coalesce((SELECT json_agg(json_build_object('abv', pr.abreviatura, 'rdm', i.rendimiento::text, 'dtec', NULL, 'ci', NULL, 'efi', NULL, 'peso', NULL, 'ags', NULL, 'rcp', NULL, 'iep', i.id_examen_persona,
       'cls', i.clasificacion, 'aci', NULL, 'err', NULL, 'ajt', NULL) ORDER BY pr.orden) FROM "ElrerioUser"."Indicadores" i JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = i.id_examen_persona
     JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE i.id_persona_proceso = pp.id_persona_proceso), '[]')::text,
@@ -290,7 +303,9 @@ SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi
 FROM unnest(string_to_array($2, ',')) WITH ORDINALITY u(x, o) JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = trim(u.x)::integer JOIN "ElrerioUser"."Persona" p ON p.id_persona = pp.id_persona
 LEFT JOIN "ElrerioUser"."Vacante" va ON va.id_vacante = pp.id_vacante LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto)
 LEFT JOIN "ElrerioUser"."Escolaridad" es ON es.id_escolaridad = p.id_escolaridad LEFT JOIN "ElrerioUser"."Universidades" un ON un.id_universidad = p.id_universidad
-LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = pp.id_persona_proceso ORDER BY u.o $$;
+LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = pp.id_persona_proceso
+LEFT JOIN LATERAL (SELECT pgp_sym_decrypt(x.primer_nombre, $4) n, pgp_sym_decrypt(x.apellido_paterno, $4) ap, pgp_sym_decrypt(x.apellido_materno, $4) am, pgp_sym_decrypt(x.fecha_nacimiento, $4) f
+  FROM "ElrerioUser"."PersonaEncriptada" x WHERE $4 IS NOT NULL AND x.id_persona = p.id_persona LIMIT 1) k ON true ORDER BY u.o $$;
 CREATE FUNCTION "PyxoomUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer)
 RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$ SELECT * FROM "ElrerioUser"."GetJsonReportPsiInfo"($1, $2, $3) $$;
 -- The massive person load: each row of the table-valued parameter ptLinea (jsonb: one object per row, keyed by column name) gives a
