@@ -61,7 +61,7 @@
                 <asp:BoundField DataField="correo_electronico" HeaderText="Correo" />
                 <asp:TemplateField HeaderText="Editar"><ItemTemplate>
                     <asp:LinkButton ID="lnkEdit" runat="server" Text="Editar" CommandName="EDIT_ACCOUNT" OnCommand="OnCommand"
-                        CommandArgument='<%# Eval("id_usuario") + "|" + Eval("id_rol") + "|" + Eval("id_persona") + "|" + Eval("identificador_personal") + "|" + Eval("login") + "|" + Eval("codigo") + "|" + Eval("bit_autorizador") + "|" + Eval("bit_rh") + "|" + Eval("primer_nombre") + "|" + Eval("segundo_nombre") + "|" + Eval("apellido_paterno") + "|" + Eval("apellido_materno") + "|" + Eval("correo_electronico") + "|" + Eval("sexo") %>' />
+                        CommandArgument='<%# Eval("id_usuario") + "|" + Eval("id_rol") + "|" + Eval("id_persona") + "|" + Eval("identificador_personal") + "|" + Eval("login") + "|" + Eval("codigo_rol") + "||" + "|" + Eval("primer_nombre") + "|" + Eval("segundo_nombre") + "|" + Eval("apellido_paterno") + "|" + Eval("apellido_materno") + "|" + Eval("correo_electronico") + "|" %>' />
                 </ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="Enviar cuenta"><ItemTemplate>
                     <asp:LinkButton ID="lnkSendAccount" runat="server" Text="Enviar" CommandName="SEND_ACCOUNT" CommandArgument='<%# Eval("id_persona") %>' OnCommand="OnCommand" />
