@@ -9,7 +9,7 @@
         <div id="divLimitadoUsuarios" runat="server" style="display:none">
             <asp:Repeater ID="rptTypeUsers" runat="server">
                 <HeaderTemplate><table></HeaderTemplate>
-                <ItemTemplate><tr><td><%# Eval("codigoLicencia") %></td></tr></ItemTemplate>
+                <ItemTemplate><tr><td><%# Eval("descripcion") %></td><td><%# Eval("usuarios_contratados") %></td><td><%# Eval("usuarios_disponibles") %></td></tr></ItemTemplate>
                 <FooterTemplate></table></FooterTemplate>
             </asp:Repeater>
         </div>

@@ -14,20 +14,20 @@
             <Columns>
                 <asp:TemplateField HeaderText="Competencia"><ItemTemplate>
                     <asp:Label ID="lbl_CompetenceNameB" runat="server" Text='<%# Eval("nombre") %>' />
-                    <asp:LinkButton ID="lnkEditCompetence" runat="server" Text="Editar" CommandName="EDIT_COMPETENCE" CommandArgument='<%# Eval("id_competencia") %>' OnCommand="OnCommand" />
+                    <asp:LinkButton ID="lnkEditCompetence" runat="server" Text="Editar" CommandName="EDIT_COMPETENCE" CommandArgument='<%# Eval("id_var_competencia") %>' OnCommand="OnCommand" />
                 </ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="Estatus"><ItemTemplate>
-                    <asp:ImageButton ID="imgEstatus" runat="server" AlternateText="Estatus" CommandName="COMPETENCE_CHANGE_STATUS" CommandArgument='<%# Eval("id_competencia") %>' OnCommand="OnCommand" />
+                    <asp:ImageButton ID="imgEstatus" runat="server" AlternateText="Estatus" CommandName="COMPETENCE_CHANGE_STATUS" CommandArgument='<%# Eval("id_var_competencia") %>' OnCommand="OnCommand" />
                 </ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="Descriptores"><ItemTemplate>
-                    <asp:LinkButton ID="lnkDescriptor" runat="server" Text="Descriptores" CommandName="OPTION_DESCRIPTOR" CommandArgument='<%# Eval("id_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
-                    <asp:LinkButton ID="lnkInterpretation" runat="server" Text="Interpretaciones" CommandName="OPTION_INTERPRETATION" CommandArgument='<%# Eval("id_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
+                    <asp:LinkButton ID="lnkDescriptor" runat="server" Text="Descriptores" CommandName="OPTION_DESCRIPTOR" CommandArgument='<%# Eval("id_var_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
+                    <asp:LinkButton ID="lnkInterpretation" runat="server" Text="Interpretaciones" CommandName="OPTION_INTERPRETATION" CommandArgument='<%# Eval("id_var_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
                 </ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="Elementos clave"><ItemTemplate>
-                    <asp:LinkButton ID="lnkElement" runat="server" Text="Elementos clave" CommandName="OPTION_ELEMENT" CommandArgument='<%# Eval("id_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
+                    <asp:LinkButton ID="lnkElement" runat="server" Text="Elementos clave" CommandName="OPTION_ELEMENT" CommandArgument='<%# Eval("id_var_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
                 </ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="Preguntas"><ItemTemplate>
-                    <asp:LinkButton ID="lnkQuestion" runat="server" Text="Preguntas" CommandName="OPTION_QUESTION" CommandArgument='<%# Eval("id_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
+                    <asp:LinkButton ID="lnkQuestion" runat="server" Text="Preguntas" CommandName="OPTION_QUESTION" CommandArgument='<%# Eval("id_var_competencia") + "|" + Eval("nombre") %>' OnCommand="OnCommand" />
                 </ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="Entrevista"><ItemTemplate></ItemTemplate></asp:TemplateField>
             </Columns>
