@@ -11,7 +11,7 @@ namespace DORBETRA.Elrerio.Model
     /// <summary>
     /// Clase de acceso a los datos de los reportes
     /// </summary>
-    public class ModelReportsMasive : ModelBase
+    public partial class ModelReportsMasive : ModelBase
     {
         #region Globales de Reportes
 

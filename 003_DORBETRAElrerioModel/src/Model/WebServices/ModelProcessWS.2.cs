@@ -12,7 +12,7 @@ namespace Model.WebServices
         /// The tests a company can give: in the cloud those of its contracts, on premises those
         /// assigned to it.
         /// </summary>
-        public static List<IdCodeName> TestList(bool isCloud, int companyId)
+        public List<IdCodeName> TestList(bool isCloud, int companyId)
         {
             using (PyxoomDataContext context = new PyxoomDataContext())
             {
