@@ -1,0 +1,34 @@
+using DORBETRA.Elrerio.Model;
+using Model.WebServices;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.ElrerioDatabase
+{
+    // Model members behind the main site's competence report and its process web service, over the seed.
+    [Collection("SqlServer")]
+    public class ReportsWebServicesTests
+    {
+        public ReportsWebServicesTests(SqlServerFixture fixture) { }
+
+        // The seeded candidate process: its person, position and vacancy (the vacancy found from the process when none is given).
+        [Fact]
+        public void Person_info_of_a_process()
+        {
+            var info = ModelReportsMasive.GetPersonInfo(1, 0, "es-MX");
+            Assert.Equal(new[] { 1, 5, 1, 1 }, new[] { info.ppi, info.pid, info.jpi, info.vid });
+        }
+
+        // A web service user's Guid gives its company; a new Guid retires the old one.
+        [Fact]
+        public void Guid_gives_the_user_until_replaced()
+        {
+            var model = new ModelProcessWS();
+            string first = model.UserGenerateGuid("admin", "Admin2024!").Description;
+            Assert.Equal(1, ModelProcessWS.UserGetInfo(first).CompanyId);
+            string second = model.UserGenerateGuid("admin", "Admin2024!").Description;
+            Assert.Null(ModelProcessWS.UserGetInfo(first));
+            Assert.NotNull(ModelProcessWS.UserGetInfo(second));
+        }
+    }
+}
