@@ -363,7 +363,7 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 int languageId = LanguageOf(culture);
-                var tests = TestsOf(context, lPP);
+                var tests = TestsOf(context, lPP).ToList();
                 return (from V in context.Var_Psicometricas
                         join P in context.Prueba on V.id_prueba equals P.id_prueba
                         where tests.Contains(V.id_prueba)
@@ -389,7 +389,7 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 int languageId = LanguageOf(culture);
-                var tests = TestsOf(context, lPP);
+                var tests = TestsOf(context, lPP).ToList();
                 return context.Rangos_percentil.Where(r => tests.Contains(r.id_prueba) && r.rango != null).ToList()
                               .GroupBy(r => r.rango.Value).OrderBy(g => g.Key).Select(g => g.First())
                               .Select(r => new RangesPsiList

@@ -33,33 +33,38 @@ namespace Model.WebServices
         {
             using (PyxoomDataContext context = new PyxoomDataContext())
             {
+                var tests = (from P in context.Persona
+                             join PP in context.Persona_Proceso on P.id_persona equals PP.id_persona
+                             join PPE in context.Persona_Proceso_Examen on PP.id_persona_proceso equals PPE.id_persona_proceso
+                             join EP in context.Examen_persona on PPE.id_examen_persona equals EP.id_examen_persona
+                             join C in context.Cuestionario on EP.id_cuestionario equals C.id_cuestionario
+                             join T in context.Prueba on C.id_prueba equals T.id_prueba
+                             where P.identificador_personal == identifier
+                             select new { PP.id_persona_proceso, T.abreviatura }).ToList();
                 return (from P in context.Persona
                         join PP in context.Persona_Proceso on P.id_persona equals PP.id_persona
                         join PU in context.Puesto on PP.id_puesto equals PU.id_puesto into pus
                         from PU in pus.DefaultIfEmpty()
+                        join IP in context.Indicadores_Psicometria on PP.id_persona_proceso equals IP.id_persona_proceso into ips
+                        from IP in ips.DefaultIfEmpty()
+                        join IC in context.Indicadores_Competencias on PP.id_persona_proceso equals IC.id_persona_proceso into ics
+                        from IC in ics.DefaultIfEmpty()
                         where P.identificador_personal == identifier && (P.id_empresa == companyId || P.id_empresa == corporativeId)
                         select new
                         {
-                            P, PP.id_persona_proceso, JobPosition = PU.nombre,
-                            Psi = context.Indicadores_Psicometria.Where(f => f.id_persona_proceso == PP.id_persona_proceso).Select(f => (double?)f.rendimiento).FirstOrDefault(),
-                            Comp = context.Indicadores_Competencias.Where(f => f.id_persona_proceso == PP.id_persona_proceso).Select(f => f.rendimiento).FirstOrDefault(),
-                            Tests = (from PPE in context.Persona_Proceso_Examen
-                                     join EP in context.Examen_persona on PPE.id_examen_persona equals EP.id_examen_persona
-                                     join C in context.Cuestionario on EP.id_cuestionario equals C.id_cuestionario
-                                     join T in context.Prueba on C.id_prueba equals T.id_prueba
-                                     where PPE.id_persona_proceso == PP.id_persona_proceso
-                                     select T.abreviatura).ToList()
+                            PP.id_persona_proceso, P.primer_nombre, P.segundo_nombre, P.apellido_paterno, P.apellido_materno,
+                            JobPosition = PU.nombre, Psi = (double?)IP.rendimiento, Comp = (decimal?)IC.rendimiento
                         }).ToList()
                        .Select(f => new CandidateResult
                        {
                            PersonProcessId = f.id_persona_proceso,
-                           NameFirst = sDecrypt(f.P.primer_nombre),
-                           NameSecond = sDecrypt(f.P.segundo_nombre),
-                           LastnameFirst = sDecrypt(f.P.apellido_paterno),
-                           LastnameSecod = sDecrypt(f.P.apellido_materno),
+                           NameFirst = sDecrypt(f.primer_nombre),
+                           NameSecond = sDecrypt(f.segundo_nombre),
+                           LastnameFirst = sDecrypt(f.apellido_paterno),
+                           LastnameSecod = sDecrypt(f.apellido_materno),
                            YieldPsi = f.Psi ?? 0,
                            YieldComp = ConvertDecimalToDouble(f.Comp),
-                           Tests = string.Join("|", f.Tests),
+                           Tests = string.Join("|", tests.Where(t => t.id_persona_proceso == f.id_persona_proceso).Select(t => t.abreviatura)),
                            JobPosition = f.JobPosition
                        }).ToList();
             }
