@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Web.Mvc;
@@ -8,8 +7,6 @@ using DORBETRA.Elrerio.Helper.Classes.Security;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.Models;
-using DORBETRA.Elrerio.Utility;
-using Tests.SqlServer;
 using Xunit;
 
 namespace Tests.Helper
@@ -30,9 +27,6 @@ namespace Tests.Helper
             var file = Path.GetTempFileName();
             File.WriteAllText(file, config.ToString().Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";"));   // the stand-in's port, as db.sh takes it
 
-            // The program keeps birth dates encrypted (the exam's calculation decrypts it).
-            Sql("UPDATE ElrerioUser.Persona SET fecha_nacimiento = @d WHERE id_persona = (SELECT id_persona FROM ElrerioUser.Persona_Proceso WHERE id_persona_proceso = 1)",
-                Encryption.Encrypt("01/01/1990"));
             var domain = AppDomain.CreateDomain("Helper", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = file });
             try
             {
@@ -43,19 +37,7 @@ namespace Tests.Helper
             finally
             {
                 AppDomain.Unload(domain);
-                Sql("UPDATE ElrerioUser.Persona SET fecha_nacimiento = @d WHERE id_persona = (SELECT id_persona FROM ElrerioUser.Persona_Proceso WHERE id_persona_proceso = 1)", "1990-01-01");
                 File.Delete(file);
-            }
-        }
-
-        static void Sql(string text, string value)
-        {
-            using (var cn = new SqlConnection(SqlServerFixture.Cs))
-            {
-                cn.Open();
-                var cmd = new SqlCommand(text, cn);
-                cmd.Parameters.AddWithValue("@d", value);
-                cmd.ExecuteNonQuery();
             }
         }
     }
@@ -67,10 +49,11 @@ namespace Tests.Helper
             public SignedIn() { Identity = new PyxoomHelperIdentity("captura", 4, 1, "CA", "captura", false) { LanguageId = 1 }; }
         }
 
-        // The capture page of the exam, its answers (one "more" and one "less" per question) and the section saved,
+        // The exam cleaned (as another run or a try may have left it closed), the capture page of the exam, its answers (one "more" and one "less" per question) and the section saved,
         // the exam's state, then the exam cleaned and its state again.
         public string[] Run()
         {
+            new PsychometricCaptureModel().CleanTest(1, 1);
             var controller = new SignedIn();
             var view = (PartialViewResult)controller.Capture(1, 1);
             var test = (TestQuestionaireViewModel)view.Model;
