@@ -23,6 +23,7 @@ site="$1"
 [ -f build/db.sh ] && bash build/db.sh start
 [ -f build/services.sh ] && bash build/services.sh start
 export MONO_IOMAP=all
+export TZDIR="$top/build/zoneinfo"   # Mono finds zones by file name: the Windows name the code asks for, linked to its zone
 fport=$((port + 1000))
 [ -f "$run/fastcgi-$site.pid" ] && kill "$(cat "$run/fastcgi-$site.pid")" 2>/dev/null || true
 nohup fastcgi-mono-server4 /applications=/:"$top/$root/" /socket=tcp:127.0.0.1:$fport \

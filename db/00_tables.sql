@@ -1464,7 +1464,7 @@ CREATE TABLE "ElrerioUser"."Vacante" (
   "id_empresa" integer NOT NULL,
   "bit_default" boolean NOT NULL,
   "Eliminado" boolean,
-  "IdPadre" integer,
+  "IdPadre" integer NOT NULL,
   "Nivel" public.tinyint NOT NULL,
   PRIMARY KEY ("id_vacante")
 );

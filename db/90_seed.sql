@@ -464,8 +464,8 @@ INSERT INTO "ElrerioUser"."Puesto" ("id_puesto", "id_perfil", "id_nivel_organiza
 (1, 1, 2, 2, 1, 1, 'PUE1', 'Analista de Recursos Humanos', 'Reclutamiento y selección', '2024-01-01', false, 1);
 INSERT INTO "ElrerioUser"."Puesto_Empresa" ("id_empresa", "id_puesto") VALUES
 (1, 1);
-INSERT INTO "ElrerioUser"."Vacante" ("id_vacante", "id_puesto", "id_estatus", "id_responsable", "id_jefe_vacante", "fecha_activacion", "fecha_meta", "observacion", "fast_tracking", "bit_evento", "bit_publico", "id_empresa", "bit_default", "Eliminado", "Nivel") VALUES
-(1, 1, 1, 2, 1, '2024-01-01', '2099-12-31', 'Vacante de analista', false, false, true, 1, true, false, 0);
+INSERT INTO "ElrerioUser"."Vacante" ("id_vacante", "id_puesto", "id_estatus", "id_responsable", "id_jefe_vacante", "fecha_activacion", "fecha_meta", "observacion", "fast_tracking", "bit_evento", "bit_publico", "id_empresa", "bit_default", "Eliminado", "IdPadre", "Nivel") VALUES
+(1, 1, 1, 2, 1, '2024-01-01', '2099-12-31', 'Vacante de analista', false, false, true, 1, true, false, 0, 0);
 INSERT INTO "ElrerioUser"."Reclutador" ("id_reclutador", "id_persona", "id_vacante", "fecha_inicio", "fecha_meta", "recursos_asignados", "recursos_contratados") VALUES
 (1, 2, 1, '2024-01-01', '2099-12-31', 1, 0);
 INSERT INTO "ElrerioUser"."Persona_Proceso" ("id_persona_proceso", "id_persona", "id_puesto", "id_vacante", "id_reclutador", "id_estatus_persona", "id_estatus_proceso", "fecha_registro", "envio_datos", "bit_contado", "bit_recordado") VALUES

@@ -6,3 +6,6 @@ WHERE NOT EXISTS (SELECT 1 FROM "ElrerioUser"."Parametros_Empresa" WHERE "nombre
 INSERT INTO "ElrerioUser"."Empresa_Parametros_Empresa" ("id_empresa", "id_parametro", "valor", "fecha_registro")
 SELECT 1, "id_parametro", '8dNzZgTnZgn+ID2uqrFTIA==', now() FROM "ElrerioUser"."Parametros_Empresa" p
 WHERE "nombre_parametro" = 'KDqyYiecRsnoDmGBhjV39uff6r+mxuUzuFzCvxCsI2I=' AND NOT EXISTS (SELECT 1 FROM "ElrerioUser"."Empresa_Parametros_Empresa" e WHERE e."id_empresa" = 1 AND e."id_parametro" = p."id_parametro");
+-- The states of a massive report process (the Helper's ProcessReportStatus, whose numbers are stored).
+INSERT INTO "ElrerioUser"."Proceso_Reporte_Estatus" ("id_estatus", "estatus") VALUES
+(1, 'Registrado'), (2, 'En proceso'), (3, 'Terminado'), (4, 'Descargado'), (5, 'Eliminado'), (6, 'Error'), (7, 'Compilando'), (8, 'SP_Stop');

@@ -31,7 +31,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 {
                     TestId = f.p.id_prueba,
                     PersonExamId = f.ep.id_examen_persona,
-                    Name = f.p.nombre,
+                    Name = Encryption.Decrypt(f.p.nombre),
                     IsInteractive = f.ep.interactive ?? false,
                     IsAdditional = !profileTests.Contains(f.p.id_prueba),
                     IsRetaked = f.bit_retomado,
@@ -353,7 +353,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                              join p in context.Prueba.ToList() on pe.id_prueba equals p.id_prueba
                              where !assigned.Contains(p.id_prueba) && (!english || p.bilingue)
                              orderby p.orden
-                             select new TestsProfile { id_prueba = p.id_prueba, nombre = p.nombre, abreviatura = p.abreviatura, isAditional = true, isBilingual = p.bilingue }).ToList();
+                             select new TestsProfile { id_prueba = p.id_prueba, nombre = Encryption.Decrypt(p.nombre), abreviatura = p.abreviatura, isAditional = true, isBilingual = p.bilingue }).ToList();
                 foreach (var item in tests)
                 {
                     TestEnum code;

@@ -139,6 +139,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         {
             foreach (var item in tests)
             {
+                item.nombre = Encryption.Decrypt(item.nombre);
                 TestEnum test;
                 if (Enum.TryParse(item.abreviatura, out test))
                     item.CodeName = TestAbrDictionary.GetAbr(test, true);

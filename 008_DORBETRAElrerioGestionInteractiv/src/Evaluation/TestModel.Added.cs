@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using DORBETRA.Elrerio.GestionInteractive.Classes;
+using DORBETRA.Elrerio.Utility;
 
 namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
 {
@@ -41,7 +42,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                     Completed = r.completada ?? false,
                     InProgress = r.started && r.completada != true,
                     Abbreviatura = r.abreviatura,
-                    Name = r.nombre,
+                    Name = Encryption.Decrypt(r.nombre),
                     Time = r.minutes.HasValue ? decimal.Round(r.minutes.Value).ToString() + " min" : string.Empty
                 }).ToList();
             }

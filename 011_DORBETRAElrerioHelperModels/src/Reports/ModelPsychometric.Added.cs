@@ -69,7 +69,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 string age = DateTime.TryParseExact(Encryption.Decrypt(person.p.fecha_nacimiento), "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out birthday)
                     ? GetAge(birthday).ToString() : string.Empty;
                 foreach (var t in tests)
-                    table.Rows.Add(t.abreviatura, t.nombre, t.completada ?? false, (object)t.fecha_contestado ?? DBNull.Value, t.Baremo, name, person.p.sexo, age, person.Position);
+                    table.Rows.Add(t.abreviatura, Encryption.Decrypt(t.nombre), t.completada ?? false, (object)t.fecha_contestado ?? DBNull.Value, t.Baremo, name, person.p.sexo, age, person.Position);
             }
             return table;
         }

@@ -570,7 +570,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                             orderby p.orden, v.posicionamiento
                             select new { p.abreviatura, v.codigo, v.nombre, v.id_texto, r.valor, r.rango_persona, r.rango_perfil, r.percentil, r.clave }).ToList();
                 foreach (var r in rows)
-                    table.Rows.Add(r.abreviatura, r.codigo, Text(context, r.id_texto, languageID) ?? r.nombre, r.valor ?? 0, r.rango_persona ?? 0, r.rango_perfil ?? 0, r.percentil ?? 0, r.clave ?? false);
+                    table.Rows.Add(r.abreviatura, r.codigo, Text(context, r.id_texto, languageID) ?? Encryption.Decrypt(r.nombre), r.valor ?? 0, r.rango_persona ?? 0, r.rango_perfil ?? 0, r.percentil ?? 0, r.clave ?? false);
             }
             return table;
         }
@@ -588,7 +588,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                                           join p in context.Prueba on c.id_prueba equals p.id_prueba
                                           where ppe.id_persona_proceso == personProcessID && ep.completada == true
                                           orderby p.orden
-                                          select p.nombre).ToList());
+                                          select p.nombre).ToList().Select(Encryption.Decrypt));
             }
         }
 
@@ -694,7 +694,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                             join p in context.Prueba on c.id_prueba equals p.id_prueba
                             where ppe.id_persona_proceso == personProcessID && ep.completada == true && p.abreviatura == "P14"
                             select p.nombre).FirstOrDefault();
-                return name == null ? string.Empty : " (" + name + ")|";
+                return name == null ? string.Empty : " (" + Encryption.Decrypt(name) + ")|";
             }
         }
 
