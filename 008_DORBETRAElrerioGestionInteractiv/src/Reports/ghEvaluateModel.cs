@@ -788,7 +788,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                                         }).ToList().Select(p => new
                                         {
                                             id_var_competencia = p.id_var_competencia,
-                                            nombre = Encryption.Decrypt(p.nombre),
+                                            competencia = Encryption.Decrypt(p.nombre),
                                             valor = p.valor
                                         });
 
@@ -840,7 +840,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                                             select new
                                             {
                                                 id_var_competencia = p.id_var_competencia,
-                                                nombre = Encryption.Decrypt(p.nombre),
+                                                competencia = Encryption.Decrypt(p.nombre),
                                                 valor = p.valor
                                             }).ToList();
 
