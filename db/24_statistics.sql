@@ -264,21 +264,34 @@ BEGIN
     LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto) LEFT JOIN "ElrerioUser"."Nivel_Organizacional" n ON n.id_nivel_organizacional = pu.id_nivel_organizacional%s
     ORDER BY u.o', vals, lats));
 END $$;
--- The psychometric report of each listed process ("1,2,3") as JSON texts: the person, the cover, the interpretations, the indicators of
--- each test and the results of each variable (the member names of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp,
--- ReportPsiIndicadores and ReportPsiGraphInfo).
+-- The psychometric report of each listed process ("1,2,3") as JSON texts: the person, the cover, the interpretations (of the tests
+-- whose report procedure gives categoria and texto), the indicators of each test and the results of each variable (the member names
+-- of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp, ReportPsiIndicadores and ReportPsiGraphInfo); the names and the age (Ano)
+-- from the person's data kept with pEncryptionKeyCode (PersonaEncriptada), where given.
 CREATE FUNCTION "ElrerioUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer, "pEncryptionKeyCode" varchar DEFAULT NULL)
 RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$
 SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi', pu.id_puesto, 'loi', pu.id_nivel_organizacional, 'ptp', 0, 'vid', pp.id_vacante, 'iev', coalesce(va.bit_evento, false),
-    'pfn', concat_ws(' ', p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno), 'pnf', p.primer_nombre, 'pnl', p.apellido_paterno, 'jpn', pu.nombre, 'gen', p.sexo,
+    'pfn', CASE WHEN k.n IS NULL THEN concat_ws(' ', p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno) ELSE concat_ws(' ', k.n, nullif(k.ap, ''), nullif(k.am, '')) END,
+    'pnf', coalesce(k.n, p.primer_nombre), 'pnl', coalesce(k.ap, p.apellido_paterno), 'jpn', pu.nombre, 'gen', p.sexo,
     'photo', encode(p.fotografia, 'base64'))::text,
-  json_build_object('Ano', 0, 'Esc', coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = es.id_texto_esc AND ti.id_idioma = $3), es.id_texto), 'Ins', coalesce(un.nombre_universidad, p.institucion_educativa),
+  json_build_object('Ano', CASE WHEN k.f ~ '^\d\d/\d\d/\d{4}$' THEN date_part('year', age(to_date(k.f, 'DD/MM/YYYY')))::integer ELSE 0 END, 'Esc', coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti WHERE ti.id_texto = es.id_texto_esc AND ti.id_idioma = $3), es.id_texto), 'Ins', coalesce(un.nombre_universidad, p.institucion_educativa),
     'Car', p.carrera, 'Emp', p.ultima_empresa, 'UPu', p.ultimo_puesto, 'Fec', to_char(pp.fecha_registro, 'DD/MM/YYYY'), 'Pto', pu.nombre,
     'Pru', (SELECT string_agg(pr.abreviatura, ',' ORDER BY pr.orden) FROM "ElrerioUser"."Persona_Proceso_Examen" pe JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = pe.id_examen_persona
       JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE pe.id_persona_proceso = pp.id_persona_proceso),
     'Lan', (SELECT i.codigo FROM "ElrerioUser"."Idioma_Catalogo" i WHERE i.id_idioma = $3), 'Ren', ip.rendimiento::text, 'Exc', ip.excedente::text, 'Cla', ip.clasificacion, 'RGB', ip.rgb, 'Col', ip.color,
     'PCt', NULL, 'PVt', NULL, 'Bev', NULL)::text,
-  '[]',
+  coalesce((WITH x AS (SELECT pr.abreviatura abv, pe.id_persona_proceso ppi, pe.id_examen_persona iep, pr.orden o FROM "ElrerioUser"."Persona_Proceso_Examen" pe
+      JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = pe.id_examen_persona JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario
+      JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE pe.id_persona_proceso = pp.id_persona_proceso)
+    SELECT json_agg(json_build_object('abv', t.abv, 'categoria', t.categoria::text, 'texto', t.texto, 'tipo', NULL) ORDER BY t.o, t.categoria) FROM (SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Cleaver_Get_SP"($3, x.ppi, x.iep) i WHERE x.abv = 'P1'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Gordon_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P2'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Abstracta_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P3'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Valores_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P4'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Beta_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P5'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Terman_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P6'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Allport_Get_SP"(x.iep, x.ppi, $3) i WHERE x.abv = 'P8'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Raven_Get_SP"(x.ppi, x.iep, $3) i WHERE x.abv = 'P9'
+      UNION ALL SELECT x.abv, i.categoria, i.texto, x.o FROM x, LATERAL "ElrerioUser"."Reporte_Interpretaciones_Barsit_Get_SP"(x.iep, x.ppi, $3) i WHERE x.abv = 'P11') t), '[]')::text,
   coalesce((SELECT json_agg(json_build_object('abv', pr.abreviatura, 'rdm', i.rendimiento::text, 'dtec', NULL, 'ci', NULL, 'efi', NULL, 'peso', NULL, 'ags', NULL, 'rcp', NULL, 'iep', i.id_examen_persona,
       'cls', i.clasificacion, 'aci', NULL, 'err', NULL, 'ajt', NULL) ORDER BY pr.orden) FROM "ElrerioUser"."Indicadores" i JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = i.id_examen_persona
     JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE i.id_persona_proceso = pp.id_persona_proceso), '[]')::text,
@@ -290,7 +303,9 @@ SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi
 FROM unnest(string_to_array($2, ',')) WITH ORDINALITY u(x, o) JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = trim(u.x)::integer JOIN "ElrerioUser"."Persona" p ON p.id_persona = pp.id_persona
 LEFT JOIN "ElrerioUser"."Vacante" va ON va.id_vacante = pp.id_vacante LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto)
 LEFT JOIN "ElrerioUser"."Escolaridad" es ON es.id_escolaridad = p.id_escolaridad LEFT JOIN "ElrerioUser"."Universidades" un ON un.id_universidad = p.id_universidad
-LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = pp.id_persona_proceso ORDER BY u.o $$;
+LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = pp.id_persona_proceso
+LEFT JOIN LATERAL (SELECT pgp_sym_decrypt(x.primer_nombre, $4) n, pgp_sym_decrypt(x.apellido_paterno, $4) ap, pgp_sym_decrypt(x.apellido_materno, $4) am, pgp_sym_decrypt(x.fecha_nacimiento, $4) f
+  FROM "ElrerioUser"."PersonaEncriptada" x WHERE $4 IS NOT NULL AND x.id_persona = p.id_persona LIMIT 1) k ON true ORDER BY u.o $$;
 CREATE FUNCTION "PyxoomUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer)
 RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$ SELECT * FROM "ElrerioUser"."GetJsonReportPsiInfo"($1, $2, $3) $$;
 -- The massive person load: each row of the table-valued parameter ptLinea (jsonb: one object per row, keyed by column name) gives a
@@ -328,8 +343,8 @@ BEGIN
       INSERT INTO "ElrerioUser"."Usuario" (id_persona, id_empresa, login, password, bit_activo, fecha_actualizacion, todas_empresas, fecha_expiracion)
       VALUES (v_per, $1, l->>'cuentaNueva', l->>'contrasenaNueva', true, now(), false, now() + make_interval(days => coalesce($3, 0))) RETURNING "Usuario".id_usuario INTO v_usr;
       INSERT INTO "ElrerioUser"."Usuario_Roles" (id_usuario, id_rol) SELECT v_usr, min(r.id_rol) FROM "ElrerioUser"."Rol" r WHERE r.codigo = 'PA';
-      INSERT INTO "ElrerioUser"."Persona_Proceso" (id_persona, id_puesto, id_vacante, id_reclutador, id_estatus_persona, id_estatus_proceso, fecha_registro, "bit_Evidencia", "bit_EvidenciaReq")
-      VALUES (v_per, v_pue, v_vac, v_rec, 1, 1, now(), (l->>'Evidencia')::boolean, (l->>'EvidenciaRequerida')::boolean) RETURNING "Persona_Proceso".id_persona_proceso INTO v_pp;
+      INSERT INTO "ElrerioUser"."Persona_Proceso" (id_persona, id_puesto, id_vacante, id_reclutador, id_estatus_persona, id_estatus_proceso, fecha_registro, envio_datos, bit_recordado, "bit_Evidencia", "bit_EvidenciaReq")
+      VALUES (v_per, v_pue, v_vac, v_rec, 1, 1, now(), 0, false, (l->>'Evidencia')::boolean, (l->>'EvidenciaRequerida')::boolean) RETURNING "Persona_Proceso".id_persona_proceso INTO v_pp;
     END IF;
     RETURN QUERY SELECT v_msg <> '', nullif(v_msg, '')::varchar, coalesce(v_vac, 0), coalesce(v_pue, 0), coalesce(v_niv, 0), coalesce(v_per, 0), coalesce(v_pp, 0)::bigint, coalesce(v_usr, 0), 0::bigint, false, false;
   END LOOP;
