@@ -20,19 +20,23 @@ namespace Tests.Helper
         [Fact]
         public void Captured_answers_close_the_exam_and_cleaning_opens_it()
         {
+            Assert.Equal(new[] { "_Capture", "True", "False" }, InHelper<CaptureJob, string[]>(job => job.Run()));
+        }
+
+        // Runs a job in an application domain with the site's settings (the stand-in's port as db.sh takes it).
+        internal static TResult InHelper<TJob, TResult>(Func<TJob, TResult> run) where TJob : MarshalByRefObject
+        {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
             var web = XDocument.Load(Path.Combine(root, "011_DORBETRAElrerioHelperModels/src/Web.config")).Root;
-            var config = new XDocument(new XElement("configuration", web.Element("configSections"), web.Element("connectionStrings"), web.Element("entityFramework")));
+            var config = new XDocument(new XElement("configuration", web.Element("configSections"), web.Element("connectionStrings"), web.Element("appSettings"), web.Element("entityFramework")));
             var file = Path.GetTempFileName();
-            File.WriteAllText(file, config.ToString().Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";"));   // the stand-in's port, as db.sh takes it
+            File.WriteAllText(file, config.ToString().Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";"));
 
             var domain = AppDomain.CreateDomain("Helper", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = file });
             try
             {
-                var job = (CaptureJob)domain.CreateInstanceAndUnwrap(typeof(CaptureJob).Assembly.FullName, typeof(CaptureJob).FullName);
-
-                Assert.Equal(new[] { "_Capture", "True", "False" }, job.Run());
+                return run((TJob)domain.CreateInstanceAndUnwrap(typeof(TJob).Assembly.FullName, typeof(TJob).FullName));
             }
             finally
             {
