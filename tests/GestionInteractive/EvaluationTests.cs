@@ -3,8 +3,10 @@ using System.Linq;
 using System.Text;
 using System.Web.Mvc;
 using DORBETRA.Elrerio.GestionInteractive.Classes;
+using DORBETRA.Elrerio.GestionInteractive.Classes.ViewModel;
 using DORBETRA.Elrerio.GestionInteractive.Controllers;
 using DORBETRA.Elrerio.GestionInteractive.Models.Reports;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace Tests.GestionInteractive
@@ -26,6 +28,33 @@ namespace Tests.GestionInteractive
             var list = (List<ExamItem>)((ViewResult)new SignedIn().TestList()).Model;
 
             Assert.Equal(new[] { "P1 Cleaver" }, list.Select(e => e.Abbreviatura + " " + e.Name));
+        }
+
+        // Answering: the test's questions, one "more" and one "less" answer per question saved, and the exam closed (reopened
+        // before and after with the Helper's cleaning, as a run or try may have left it closed or scored).
+        [Fact]
+        public void Answered_test_is_closed()
+        {
+            Helper.CaptureTests.InHelper<Helper.CaptureJob, bool>(job => job.Clean());
+            try
+            {
+                var controller = new SignedIn();
+                var test = (TestQuestionaireViewModel)((ViewResult)controller.Test(1)).Model;
+                var answers = test.Set.Questions.SelectMany(q => new[]
+                {
+                    new { e = 1, q = q.QuestionId, a = q.Answers[0].AnswerId, M = 1, l = 0 },
+                    new { e = 1, q = q.QuestionId, a = q.Answers[1].AnswerId, M = 0, l = 1 }
+                });
+
+                var saved = (ResponseMessage)controller.Save(JsonConvert.SerializeObject(answers), "[{\"e\":1,\"s\":" + test.Set.SectionId + ",\"t\":90}]").Data;
+
+                Assert.True(saved.IsSuccess, saved.Msg);
+                Assert.True(((List<ExamItem>)((ViewResult)new SignedIn().TestList()).Model).Single().Completed);
+            }
+            finally
+            {
+                Helper.CaptureTests.InHelper<Helper.CaptureJob, bool>(job => job.Clean());
+            }
         }
 
         // The evaluation report of the process: a PDF with the candidate's and the position's names.

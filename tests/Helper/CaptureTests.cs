@@ -55,6 +55,8 @@ namespace Tests.Helper
 
         // The exam cleaned (as another run or a try may have left it closed), the capture page of the exam, its answers (one "more" and one "less" per question) and the section saved,
         // the exam's state, then the exam cleaned and its state again.
+        public bool Clean() { new PsychometricCaptureModel().CleanTest(1, 1); return true; }
+
         public string[] Run()
         {
             new PsychometricCaptureModel().CleanTest(1, 1);
