@@ -74,6 +74,7 @@ namespace Tests.ElrerioDatabase
             rules.CalculateExamResults(1, 1);
             using (var context = new ElrerioDataContext())
                 Assert.Equal(75, context.Indicadores_Psicometria.Single(i => i.id_persona_proceso == 1).rendimiento);
+            Tests.Helper.CaptureTests.InHelper<Tests.Helper.CaptureJob, bool>(job => job.Clean());   // the exam open again for the candidate
         }
 
         // A corporate contract's user counts per role are saved encrypted and listed decrypted with the contract's state.

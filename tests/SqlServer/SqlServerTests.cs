@@ -109,12 +109,14 @@ namespace Tests.SqlServer
             Assert.Equal(1, tracking.GetMyVacancies(1, null, null, null, null, false, null, null, null, null, 1, 10, "1").Rows.Count);
         }
 
-        // Scoring of the Cleaver test (EF6 function import of GestionInteractive's Entities): one result per variable.
+        // Scoring of the Cleaver test (EF6 function import of GestionInteractive's Entities): one result per variable (the
+        // exam, marked scored, is then reopened with the Helper's cleaning so that the candidate can still answer it).
         [Fact]
         public void Cleaver_scoring_gives_a_result_per_variable()
         {
             using (var context = new Entities())
                 Assert.Equal(new[] { 1, 2, 3, 4 }, context.Resultado_Examen_Persona_SaveP1_SP(1L, 1).Select(r => r.id_var_psicometrica).OrderBy(x => x).ToArray());
+            Tests.Helper.CaptureTests.InHelper<Tests.Helper.CaptureJob, bool>(job => job.Clean());
         }
 
         // The Helper's check before its statistical report: the chosen processes go to the procedure as a table-valued parameter
