@@ -15,3 +15,6 @@ INSERT INTO "ElrerioUser"."Parametros_Empresa" ("id_parametro", "nombre_parametr
 SELECT max("id_parametro") + 1, 'gXHd8Hde2lEElc8fXEF83g==' FROM "ElrerioUser"."Parametros_Empresa";
 INSERT INTO "ElrerioUser"."Empresa_Parametros_Empresa" ("id_empresa", "id_parametro", "valor", "fecha_registro")
 SELECT 1, "id_parametro", 'qre4yiFQ9es8zc130vpHaw==', now() FROM "ElrerioUser"."Parametros_Empresa" WHERE "nombre_parametro" = 'gXHd8Hde2lEElc8fXEF83g==';
+-- The searchable copy of the candidate's name and birth date that the program writes when it saves a person
+-- (PersonaEncriptadaInsUpd, with the key of the sites' SQLKeyCode setting), so that the people search finds her by name.
+SELECT "ElrerioUser"."PersonaEncriptadaInsUpd"(5, 'Elena', 'Torres', 'Vega', '01/01/1990', 'Elrerio');

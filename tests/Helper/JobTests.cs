@@ -46,7 +46,7 @@ namespace Tests.Helper
             switch (job)
             {
                 case "people":
-                    var filter = new FilterProcess { registerDate = "2000-01-01", endDateRegister = "2099-12-31", userId = 7 };
+                    var filter = new FilterProcess { quicksearch = "Elena", registerDate = "2000-01-01", endDateRegister = "2099-12-31", userId = 7 };
                     return string.Join(",", ProcessModel.GetPeople(filter, 1, 20, 1, 1, ConfigurationManager.AppSettings["SQLKeyCode"]).Select(p => p.Name));
                 case "process page":
                     return string.Join(",", ((SearchViewModel)((ViewResult)SignedIn<ProcessController>().Index()).Model).StatusProcessList.Select(i => i.Text));
