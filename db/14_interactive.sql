@@ -30,11 +30,11 @@ SELECT c.id_pregunta, c.pregunta, c.id_var_psicometrica, v.codigo, (SELECT r.res
 FROM "ElrerioUser"."Cuestionario_Prueba" c LEFT JOIN "ElrerioUser"."Var_Psicometricas" v ON v.id_var_psicometrica = c.id_var_psicometrica
 LEFT JOIN "ElrerioUser"."Detalle_Cuestionario" d ON d.id_pregunta = c.id_pregunta AND d.id_perfil = $1 ORDER BY c.id_pregunta $$;
 CREATE FUNCTION "ElrerioUser"."Examen_Persona_GetList_SP"("ID_IDIOMA" integer, "ID_PERSONA_PROCESO" integer)
-RETURNS TABLE(id_examen_persona bigint, id_prueba integer, abreviatura varchar, nombre varchar, completada boolean, activa boolean, fecha_programacion timestamp, fecha_contestado timestamp, calculado boolean) LANGUAGE sql STABLE AS $$
-SELECT e.id_examen_persona, p.id_prueba, p.abreviatura, coalesce(t.texto, p.nombre)::varchar, e.completada, e.activa, e.fecha_programacion, e.fecha_contestado, e.calculado
+RETURNS TABLE(examenes varchar) LANGUAGE sql STABLE AS $$
+SELECT string_agg(coalesce(t.texto, p.nombre), ', ' ORDER BY p.orden)::varchar
 FROM "ElrerioUser"."Persona_Proceso_Examen" x JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = x.id_examen_persona JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario
 JOIN "ElrerioUser"."Prueba" p ON p.id_prueba = c.id_prueba LEFT JOIN "ElrerioUser"."Texto_idioma" t ON t.id_texto = p.id_texto_nombre AND t.id_idioma = $1
-WHERE x.id_persona_proceso = $2 ORDER BY p.orden $$;
+WHERE x.id_persona_proceso = $2 HAVING count(*) > 0 $$;
 CREATE FUNCTION "ElrerioUser"."GetPersonProcessWithCompReport"("sPP" varchar, "isComp" boolean) RETURNS TABLE("Column1" integer) LANGUAGE sql STABLE AS $$
 SELECT pp.id_persona_proceso FROM "ElrerioUser"."Persona_Proceso" pp WHERE pp.id_persona_proceso::text = ANY (regexp_split_to_array($1, '[,|; ]+'))
   AND CASE WHEN $2 THEN EXISTS (SELECT 1 FROM "ElrerioUser"."Indicadores_Competencias" i WHERE i.id_persona_proceso = pp.id_persona_proceso)
@@ -42,7 +42,8 @@ SELECT pp.id_persona_proceso FROM "ElrerioUser"."Persona_Proceso" pp WHERE pp.id
 CREATE FUNCTION "ElrerioUser"."PersonaDetalleMasOpcionesSel"("pIdPersona" integer, "pIdIdioma" integer)
 RETURNS TABLE(id_persona integer, domicilio_actual varchar, "Carrera" varchar, "EstadoCivil" varchar, "Escolaridad" varchar, "Nacionalidad" varchar, nombre_universidad varchar) LANGUAGE sql STABLE AS $$
 SELECT p.id_persona, p.domicilio_actual, coalesce(p.carrera, tc.texto)::varchar, tec.texto::varchar, tes.texto::varchar,
-  (SELECT string_agg(n.id_texto_nacionalidad, ', ') FROM "PyxoomUser"."Persona_Nacionalidad" pn JOIN "ElrerioUser"."Nacionalidad" n ON n."Id_Nacionalidad" = pn.id_nacionalidad WHERE pn.id_persona = p.id_persona)::varchar, u.nombre_universidad
+  (SELECT string_agg(tn.texto, ', ') FROM "PyxoomUser"."Persona_Nacionalidad" pn JOIN "ElrerioUser"."Nacionalidad" n ON n."Id_Nacionalidad" = pn.id_nacionalidad
+    JOIN "ElrerioUser"."Texto_idioma" tn ON tn.id_texto = n.id_texto_nacionalidad AND tn.id_idioma = $2 WHERE pn.id_persona = p.id_persona)::varchar, u.nombre_universidad
 FROM "ElrerioUser"."Persona" p LEFT JOIN "ElrerioUser"."Estado_Civil" ec ON ec.id_estado_civil = p.id_estado_civil LEFT JOIN "ElrerioUser"."Texto_idioma" tec ON tec.id_texto = ec.id_texto_descripcion AND tec.id_idioma = $2
 LEFT JOIN "ElrerioUser"."Escolaridad" es ON es.id_escolaridad = p.id_escolaridad LEFT JOIN "ElrerioUser"."Texto_idioma" tes ON tes.id_texto = es.id_texto_esc AND tes.id_idioma = $2
 LEFT JOIN "ElrerioUser"."Carreras" ca ON ca.id_carrera = p.id_titulo_profesional LEFT JOIN "ElrerioUser"."Texto_idioma" tc ON tc.id_texto = ca.id_texto AND tc.id_idioma = $2

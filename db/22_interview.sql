@@ -79,7 +79,9 @@ SELECT p.id_persona, pp.id_persona_proceso, p.primer_nombre, p.segundo_nombre, p
 FROM "ElrerioUser"."Persona" p LEFT JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona = p.id_persona AND (pp.id_persona_proceso = $1 OR $1 IS NULL)
 LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = pp.id_puesto LEFT JOIN "ElrerioUser"."Vacante" v ON v.id_vacante = pp.id_vacante LEFT JOIN "ElrerioUser"."Empresa" e ON e.id_empresa = p.id_empresa
 LEFT JOIN "ElrerioUser"."Escolaridad" es ON es.id_escolaridad = p.id_escolaridad WHERE p.id_persona = coalesce($2, (SELECT x.id_persona FROM "ElrerioUser"."Persona_Proceso" x WHERE x.id_persona_proceso = $1)) $$;
-CREATE FUNCTION "ElrerioUser"."Comentarios_Get_SP"() RETURNS SETOF "ElrerioUser"."Comentarios" LANGUAGE sql STABLE AS $$ SELECT * FROM "ElrerioUser"."Comentarios" ORDER BY id_comentario $$;
+CREATE FUNCTION "ElrerioUser"."Comentarios_Get_SP"("id_usuario" integer, "id_Modulo" integer, "isMail" boolean, "Comment" varchar, "Insert" boolean) RETURNS SETOF "ElrerioUser"."Comentarios" LANGUAGE plpgsql AS $$
+BEGIN IF "Insert" THEN INSERT INTO "ElrerioUser"."Comentarios" ("id_usuario", "id_Modulo", "IsMail", "Comentario") VALUES ($1, $2, $3, $4); END IF;
+RETURN QUERY SELECT * FROM "ElrerioUser"."Comentarios" c ORDER BY c.id_comentario; END $$;
 CREATE FUNCTION "ElrerioUser"."Vacante_GetCurrentIndicators_SP"("STATUS_ID" integer, "PERSON_ID" integer, "ORGANIZATIONAL_LEVEL_ID" integer, "ADMINISTRATIVE_ELEMENT_ID" integer, "BEGIN_DATE" timestamp, "END_DATE" timestamp,
   "FULL_PERSON_NAME" varchar, "ALIAS" varchar, "JOB_POSITION_NAME" varchar, "COMPANY_IDS" varchar)
 RETURNS TABLE(total_vacantes integer, total_candidatos integer, candidatos_en_diagnostico integer, candidatos_contratados integer, candidatos_descartados integer, candidatos_en_bolsa integer,

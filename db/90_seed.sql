@@ -32,8 +32,8 @@ INSERT INTO "ElrerioUser"."Estado_Civil" ("id_estado_civil", "id_texto_descripci
 (4, 1022),
 (5, 1023);
 INSERT INTO "ElrerioUser"."Nacionalidad" ("Id_Nacionalidad", "id_texto_nacionalidad") VALUES
-(1, 'Mexicana'),
-(2, 'Estadounidense');
+(1, 1125),
+(2, 1126);
 INSERT INTO "ElrerioUser"."Universidades" ("id_universidad", "id_estado", "siglas", "nombre_universidad", "bit_generico", "bit_publico") VALUES
 (1, 1, 'UNAM', 'Universidad Nacional Autónoma de México', true, true),
 (2, 1, 'IPN', 'Instituto Politécnico Nacional', true, true),
@@ -563,6 +563,16 @@ INSERT INTO "ElrerioUser"."Variable_Configuracion_Comp" ("id_configuracion_comp"
 INSERT INTO "ElrerioUser"."Detalle_Competencias" ("id_perfil", "id_var_competencia", "valor", "clave", "excluyente", "basica") VALUES
 (1, 1, 3, true, false, true),
 (1, 2, 2, false, false, true);
+INSERT INTO "ElrerioUser"."Resultado_Examen_Persona_Proceso" ("id_examen_persona", "id_persona_proceso", "id_var_psicometrica", "valor", "preguntas_contestadas", "percentil", "rango_persona", "clave", "id_perfil", "id_nivel_organizacional", "id_baremo", "id_vacante") VALUES
+(1, 1, 1, 2, 2, 95, 3, false, 1, 2, 1, 1),
+(1, 1, 2, -1, 1, 25, 1, false, 1, 2, 1, 1),
+(1, 1, 3, 0, 0, 50, 2, false, 1, 2, 1, 1),
+(1, 1, 4, -1, 1, 25, 1, false, 1, 2, 1, 1);
+INSERT INTO "PyxoomUser"."Resultado_Competencia_Persona_Proceso" ("id_persona_proceso", "id_var_competencia", "clave", "valor", "rango_perfil", "id_vacante", "id_perfil", "rendimiento") VALUES
+(1, 1, true, 2.2, 3, 1, 1, 73.33),
+(1, 2, false, 1.5, 2, 1, 1, 75);
+INSERT INTO "ElrerioUser"."Indicadores_Competencias" ("id_persona_proceso", "rendimiento", "rgb", "excedente", "color", "clasificacion", "id_color", "fecha_actualizacion", "solidez", "rendimientoBasico") VALUES
+(1, 74.17, 'FFFF00', 0, 'Amarillo', 'Medio', 5, '2024-01-02', 'NO', 74.17);
 INSERT INTO "ElrerioUser"."Detalle_Psicometria" ("id_perfil", "id_var_psicometria", "valor", "clave") VALUES
 (1, 1, 3, true),
 (1, 2, 2, false),
@@ -704,7 +714,9 @@ INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES
 (1121, NULL),
 (1122, NULL),
 (1123, NULL),
-(1124, NULL);
+(1124, NULL),
+(1125, NULL),
+(1126, NULL);
 INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idioma", "texto") VALUES
 (2002, 1001, 1, 'Español'), (2003, 1001, 2, 'Spanish'),
 (2004, 1002, 1, 'Inglés'), (2005, 1002, 2, 'English'),
@@ -829,7 +841,9 @@ INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idi
 (2242, 1121, 1, 'Liderazgo'), (2243, 1121, 2, 'Leadership'),
 (2244, 1122, 1, 'Dirige y orienta al equipo'), (2245, 1122, 2, 'Leads the team'),
 (2246, 1123, 1, 'Trabajo en equipo'), (2247, 1123, 2, 'Teamwork'),
-(2248, 1124, 1, 'Colabora con otros'), (2249, 1124, 2, 'Works with others');
+(2248, 1124, 1, 'Colabora con otros'), (2249, 1124, 2, 'Works with others'),
+(2250, 1125, 1, 'Mexicana'), (2251, 1125, 2, 'Mexican'),
+(2252, 1126, 1, 'Estadounidense'), (2253, 1126, 2, 'American');
 COMMIT;
 DO $$ DECLARE r record; BEGIN
 FOR r IN SELECT table_schema s, table_name t, column_name c FROM information_schema.columns WHERE is_identity = 'YES' LOOP

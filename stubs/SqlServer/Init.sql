@@ -46,3 +46,10 @@ CREATE OR REPLACE FUNCTION public.serverproperty(p text) RETURNS text LANGUAGE s
   SELECT CASE lower(p) WHEN 'engineedition' THEN '3' WHEN 'productversion' THEN '11.0.3000.0' WHEN 'edition' THEN 'Enterprise Edition' END $$;
 CREATE OR REPLACE FUNCTION public.stuff(s text, st integer, n integer, r text) RETURNS text LANGUAGE sql IMMUTABLE AS
   'SELECT overlay(s placing r from st for n)';
+-- T-SQL compares a bigint with a string by converting the string (LINQ to SQL's join of a text id with id.ToString()).
+CREATE OR REPLACE FUNCTION public.int8_eq_text(a bigint, b text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a = b::bigint';
+DO $$ BEGIN
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'bigint'::regtype AND oprright = 'text'::regtype) THEN
+    CREATE OPERATOR public.= (LEFTARG = bigint, RIGHTARG = text, FUNCTION = public.int8_eq_text);
+  END IF;
+END $$;
