@@ -146,7 +146,14 @@ INSERT INTO "ElrerioUser"."Parametros_Empresa" ("id_parametro", "nombre_parametr
 (4, 'iaw3z0EsH2GFVPLhEK7QErjZk/deQQ5LUEfZ6wmDPVs='),
 (5, 'N3g19wd5GSoZNYzluvmKyw=='),
 (6, 'INHR9krnvJf1lEuj8wauy31HpigQnBOgpR0CpDweRsU='),
-(7, '+K5nIKnbOFoP2E4VkGtPO4yJ4bJITR8RRW2nQo7CM0w=');
+(7, '+K5nIKnbOFoP2E4VkGtPO4yJ4bJITR8RRW2nQo7CM0w='),
+(8, 'QJCnQZQmDzpcp6ia/MTp5Fd7YKwThxphf2Dm1QhKWqM='),
+(9, 'uNgWEgNw71tAZ8Gg5jveHu7JdedaleXIfJaiEXGrxI4='),
+(10, 'IJZVvk/PpjhNkB5Mmav+loG67fsJd2gDc9RBPy1OJvY='),
+(11, 'jkJ1CdJuZSE4PBlaCpcu+4VeOT4gGPYBa0czZDOAyMA='),
+(12, 'v8lRRdeoDJlW6oCF/vBbg7A6qo2krP09nTp+ZH+Lg68='),
+(13, 'kwmgRacUAw9Eiz4IWVQ4qhGXEHvL1aljmHgrJ0czR6U='),
+(14, 'lcRn7BW4qmDSJrDWFaFJKQGRKsnXsN1wynNyFX3HRjU=');
 INSERT INTO "ElrerioUser"."Empresa_Parametros_Empresa" ("id_empresa", "id_parametro", "valor", "fecha_registro") VALUES
 (1, 1, 'kQszH7l+IIp8X6c2lZ2fjg==', '2024-01-01'),
 (1, 2, 't+oyu396VI34sT3nE8Hcxg==', '2024-01-01'),
@@ -154,9 +161,19 @@ INSERT INTO "ElrerioUser"."Empresa_Parametros_Empresa" ("id_empresa", "id_parame
 (1, 4, 'CPD6bVtowaJCfqymTBEUuA==', '2024-01-01'),
 (1, 5, '6qFGON51T4WoSJQJzXfq2Q==', '2024-01-01'),
 (1, 6, 't+oyu396VI34sT3nE8Hcxg==', '2024-01-01'),
-(1, 7, 't+oyu396VI34sT3nE8Hcxg==', '2024-01-01');
+(1, 7, 't+oyu396VI34sT3nE8Hcxg==', '2024-01-01'),
+(1, 8, 'CPD6bVtowaJCfqymTBEUuA==', '2024-01-01'),
+(1, 9, '8dNzZgTnZgn+ID2uqrFTIA==', '2024-01-01'),
+(1, 10, 'D/gUB0dmX2Q0v0mLMX3yhg==', '2024-01-01'),
+(1, 11, 'Wiick7Iu+25m4iClfqofng==', '2024-01-01'),
+(1, 12, 'Wiick7Iu+25m4iClfqofng==', '2024-01-01'),
+(1, 13, 'eBa6nRvZlaxgrwOh9J2JgQ==', '2024-01-01'),
+(1, 14, 'kQszH7l+IIp8X6c2lZ2fjg==', '2024-01-01');
+INSERT INTO "Elrerio"."ConfiguracionUrlApp" ("ConfigUrlAppId", "Nombre", "URL") VALUES
+(1, 'Helper', 'http://127.0.0.1:8083/Home/Login'),
+(2, 'PYXOOMHELPER', 'http://127.0.0.1:8083/Home/Login');
 INSERT INTO "ElrerioUser"."Contratos" ("id_contrato", "id_tipo_licencia", "id_empresa", "nombre_vendedor", "email_vendedor", "telefono_vendedor", "primer_nombre_contacto", "apellido_paterno_contacto", "email_contacto", "telefono_contacto", "fecha_registro", "fecha_inicio", "fecha_vencimiento", "fecha_vencimiento_temporal", "no_evaluaciones_contratadas", "no_evaluaciones_disponibles", "bit_activo", "bit_cancelado", "usuarios_concurrentes") VALUES
-(1, 1, 1, 'Ventas', 'ventas@example.com', '5555555555', 'Ana', 'López', 'contacto@example.com', '5555555555', 'Ad0yjnlgrGWcRjeeczV+vQ==', 'Ad0yjnlgrGWcRjeeczV+vQ==', 'mgjVSbVXNqNXxDaJ00aGYg==', 'mgjVSbVXNqNXxDaJ00aGYg==', 'rWU+7ogG9aOcyOnbFPJL0Q==', 'rWU+7ogG9aOcyOnbFPJL0Q==', 'Wiick7Iu+25m4iClfqofng==', false, 10);
+(1, 1, 1, 'Ventas', 'ventas@example.com', '5555555555', 'Ana', 'López', 'contacto@example.com', '5555555555', 'Ad0yjnlgrGWcRjeeczV+vQ==', 'Ad0yjnlgrGWcRjeeczV+vQ==', 'mgjVSbVXNqNXxDaJ00aGYg==', 'mgjVSbVXNqNXxDaJ00aGYg==', '1000', '1000', 'Wiick7Iu+25m4iClfqofng==', false, 10);
 INSERT INTO "ElrerioUser"."Contratos_Modulo" ("id_contrato", "id_modulo") VALUES
 (1, 1),
 (1, 2),
@@ -205,10 +222,10 @@ INSERT INTO "ElrerioUser"."Unidad_Administrativa" ("id_unidad_adm", "id_empresa"
 INSERT INTO "ElrerioUser"."Elemento_Unidad_Administrativa" ("id_elemento_ua", "id_unidad_adm", "nombre", "fecha_creacion", "bit_Generico", "bit_Activa", "id_empresa") VALUES
 (1, 1, 'General', '2024-01-01', true, true, 1),
 (2, 1, 'Recursos Humanos', '2024-01-01', false, true, 1);
-INSERT INTO "ElrerioUser"."Nivel_Organizacional" ("id_nivel_organizacional", "nombre", "descripcion", "bit_generico", "fecha_creacion", "bit_publico", "bilingue") VALUES
-(1, 'Operativo', 'Nivel operativo', true, '2024-01-01', 1, false),
-(2, 'Mandos medios', 'Supervisión y coordinación', true, '2024-01-01', 1, false),
-(3, 'Directivo', 'Dirección', true, '2024-01-01', 1, false);
+INSERT INTO "ElrerioUser"."Nivel_Organizacional" ("id_nivel_organizacional", "nombre", "descripcion", "bit_generico", "fecha_creacion", "bit_publico", "bilingue", "id_persona_crea") VALUES
+(1, 'Operativo', 'Nivel operativo', true, '2024-01-01', 1, false, 1),
+(2, 'Mandos medios', 'Supervisión y coordinación', true, '2024-01-01', 1, false, 1),
+(3, 'Directivo', 'Dirección', true, '2024-01-01', 1, false, 1);
 INSERT INTO "PyxoomUser"."Empresa_Nivel_Org" ("id_empresa", "id_nivel_organizacional", "bit_activo") VALUES
 (1, 1, true),
 (1, 2, true),
@@ -425,17 +442,17 @@ INSERT INTO "ElrerioUser"."Contratos_Usuarios" ("id_contrato", "id_rol", "usuari
 (1, 2, 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w=='),
 (1, 3, 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w=='),
 (1, 4, 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==', 'OnlHKszzJumvGuh7Qhzl+w==');
-INSERT INTO "ElrerioUser"."Persona" ("id_persona", "id_ciudad_actual", "id_escolaridad", "identificador_personal", "primer_nombre", "apellido_paterno", "apellido_materno", "sexo", "correo_electronico", "fecha_registro", "bit_candidato", "id_empresa", "bit_RH", "bit_generico", "bit_autoriza", "bit_all", "eliminado", "recurso_clave", "fecha_nacimiento", "bit_reporte_normalizacion") VALUES
-(1, 1, 4, 'ID001', 'rdMxbTTjZ5xXiuAWduNpFQ==', '4i+Rc4bXyGBf9WJBMKdEWQ==', 'cQOCzRrVtc+rEWIgXaivXQ==', 'F', 'admin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
-(2, 1, 4, 'ID002', 'DOqXwf1mhhNfEO7XdeI/Xw==', 'cQlO5Gxv8b4fkjmtWDXaww==', 'uue3ZF1YD4XhqEzQ/VsKWQ==', 'M', 'supervisor@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
-(3, 1, 4, 'ID003', 'Xqu57g+3RZRoTUec4Pbcvw==', 'BcpqzvYQjzIVXrVAw4kKYg==', '9g1BEYSBmlwZ3PUWQQEa1Q==', 'F', 'consulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
-(4, 1, 4, 'ID004', '4oMuGzmbPxbMjeJ1YAGTdg==', 'uo6qNmZe0Nbkj9w+/kDwjQ==', 'NFNGaEQJJragwvLWXCfcDA==', 'M', 'captura@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
-(5, 1, 4, 'ID005', '3NPv451W/T5uZy/pZv678w==', '2AyFyLiNS885MW9W2h7Evg==', 'VuRjAX9mhJYFdKS+A+g80A==', 'F', 'candidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
-(6, 1, 4, 'ID006', 'iiTUIA0VyPP6E2TCfZBi7g==', '05Rom6uIWflLRoXQYLOOeg==', '+5PraXEu7M2f8BsjEaTQyw==', 'M', 'superadmin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
-(7, 1, 4, 'ID007', '45OwG7STKoPGq4L6L9lUgw==', 'kM28SScOah3eoCek6o3e0w==', '9NhTDggcc9UgvzkWmFcjNQ==', 'F', 'helperadmin@example.com', '2024-01-01', false, 1, true, false, true, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
-(8, 1, 4, 'ID008', 'gR5IPgxHCX2YkrzmTquV2g==', 'ZPS9UHhl9mnP0b33wRKIBg==', 'CVxFgNfA9hv3REjE7dyd8g==', 'M', 'colaborador@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
-(9, 1, 4, 'ID009', 'JWtgOna/L6KwBRRUlN8ZNA==', '+YfrMQ3FcKyoHF9zDAMZ1w==', 'Se/ujqsCsTGHCeomqgvLTg==', 'F', 'helperconsulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
-(10, 1, 4, 'ID010', 'IcExF2S8OxXF7HcNvxPoxQ==', 'pqaIhHAKLXzb1inntVUghA==', 'EsHVayyMWnb93PrN/8vmpA==', 'M', 'helpercandidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false);
+INSERT INTO "ElrerioUser"."Persona" ("id_persona", "id_ciudad_actual", "id_ciudad_nacimiento", "id_ciudad_institucion", "id_estado_civil", "id_escolaridad", "identificador_personal", "primer_nombre", "apellido_paterno", "apellido_materno", "sexo", "correo_electronico", "fecha_registro", "bit_candidato", "id_empresa", "bit_RH", "bit_generico", "bit_autoriza", "bit_all", "eliminado", "recurso_clave", "fecha_nacimiento", "bit_reporte_normalizacion") VALUES
+(1, 1, 1, 1, 1, 4, 'ID001', 'rdMxbTTjZ5xXiuAWduNpFQ==', '4i+Rc4bXyGBf9WJBMKdEWQ==', 'cQOCzRrVtc+rEWIgXaivXQ==', 'F', 'admin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(2, 1, 1, 1, 1, 4, 'ID002', 'DOqXwf1mhhNfEO7XdeI/Xw==', 'cQlO5Gxv8b4fkjmtWDXaww==', 'uue3ZF1YD4XhqEzQ/VsKWQ==', 'M', 'supervisor@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(3, 1, 1, 1, 1, 4, 'ID003', 'Xqu57g+3RZRoTUec4Pbcvw==', 'BcpqzvYQjzIVXrVAw4kKYg==', '9g1BEYSBmlwZ3PUWQQEa1Q==', 'F', 'consulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(4, 1, 1, 1, 1, 4, 'ID004', '4oMuGzmbPxbMjeJ1YAGTdg==', 'uo6qNmZe0Nbkj9w+/kDwjQ==', 'NFNGaEQJJragwvLWXCfcDA==', 'M', 'captura@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(5, 1, 1, 1, 1, 4, 'ID005', '3NPv451W/T5uZy/pZv678w==', '2AyFyLiNS885MW9W2h7Evg==', 'VuRjAX9mhJYFdKS+A+g80A==', 'F', 'candidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(6, 1, 1, 1, 1, 4, 'ID006', 'iiTUIA0VyPP6E2TCfZBi7g==', '05Rom6uIWflLRoXQYLOOeg==', '+5PraXEu7M2f8BsjEaTQyw==', 'M', 'superadmin@example.com', '2024-01-01', false, 1, true, false, true, true, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(7, 1, 1, 1, 1, 4, 'ID007', '45OwG7STKoPGq4L6L9lUgw==', 'kM28SScOah3eoCek6o3e0w==', '9NhTDggcc9UgvzkWmFcjNQ==', 'F', 'helperadmin@example.com', '2024-01-01', false, 1, true, false, true, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(8, 1, 1, 1, 1, 4, 'ID008', 'gR5IPgxHCX2YkrzmTquV2g==', 'ZPS9UHhl9mnP0b33wRKIBg==', 'CVxFgNfA9hv3REjE7dyd8g==', 'M', 'colaborador@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(9, 1, 1, 1, 1, 4, 'ID009', 'JWtgOna/L6KwBRRUlN8ZNA==', '+YfrMQ3FcKyoHF9zDAMZ1w==', 'Se/ujqsCsTGHCeomqgvLTg==', 'F', 'helperconsulta@example.com', '2024-01-01', false, 1, true, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false),
+(10, 1, 1, 1, 1, 4, 'ID010', 'IcExF2S8OxXF7HcNvxPoxQ==', 'pqaIhHAKLXzb1inntVUghA==', 'EsHVayyMWnb93PrN/8vmpA==', 'M', 'helpercandidato@example.com', '2024-01-01', true, 1, false, false, false, false, false, false, 'PpYGGREZnIxhGQcHM1GtOw==', false);
 INSERT INTO "ElrerioUser"."Usuario" ("id_usuario", "id_persona", "id_empresa", "login", "password", "bit_activo", "fecha_actualizacion", "todas_empresas", "fecha_expiracion") VALUES
 (1, 1, 1, 'GXCWuFMDOg/7bOxBmLj2cQ==', 'M5X4fRci2+m+P1QlKBGQQw==', true, '2024-01-01', false, '2099-12-31'),
 (2, 2, 1, 'MZBQR1g2bPYPETCS8Xpt0w==', 'JPFxrvNrul0wlo57JI8nbw==', true, '2024-01-01', false, '2099-12-31'),
