@@ -96,5 +96,41 @@ namespace Tests.ElrerioDatabase
             Assert.Equal(new[] { "Vacante de analista|1", "Operativo|1", "2024-01-01|2", "10 - 90|2" },
                 dt.Rows.Cast<DataRow>().Select(r => r["valor"] + "|" + r["categoria"]).ToArray());
         }
+
+        // The statistical report's averages per competency over the company's processes with competency results.
+        [Fact]
+        public void Statistical_report_averages_the_competency_results()
+        {
+            var rules = new ReportsBusinessComponent();
+            var dt = rules.GetEstaditicoPromedios(null, null, null, null, null, null, null, null, null, 1, null, rules.EncryptionKeyCode, null, null, null, null, null, 1);
+            Assert.Equal(new[] { "LID|2.2", "TEQ|1.5" }, dt.Rows.Cast<DataRow>().Select(r => r["code"] + "|" + ((decimal)r["promedio"]).ToString("0.#", System.Globalization.CultureInfo.InvariantCulture)).ToArray());
+        }
+
+        // A comment saved through the procedure that also lists them.
+        [Fact]
+        public void Comment_is_saved()
+        {
+            string text = "Comentario " + System.Guid.NewGuid().ToString("N");
+            new GeneralBusinessComponent().SaveComments(1, 2, true, text);
+            using (var context = new ElrerioDataContext())
+                Assert.Equal(1, context.Comentarios.Single(c => c.Comentario == text).id_usuario);
+        }
+
+        // The candidate's exams as one list, and the professional interview's sections (read in their order).
+        [Fact]
+        public void Exam_list_and_professional_interview_are_read()
+        {
+            Assert.Equal("Cleaver", new ReportsBusinessComponent().GetExamList(1));
+            Assert.Single(new ModelReports().GetEntrevistaProfesionalResto(1, 5).Rows.Cast<DataRow>());
+        }
+
+        // Nationalities are text ids, named in the user's language.
+        [Theory]
+        [InlineData(1, "Mexicana")]
+        [InlineData(2, "Mexican")]
+        public void Nationalities_are_named_in_the_language(int language, string name)
+        {
+            Assert.Equal(name, new ModelBase().GetNationalities(language)["1"]);
+        }
     }
 }
