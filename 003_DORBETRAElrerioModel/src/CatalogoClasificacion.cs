@@ -12,5 +12,8 @@ namespace DORBETRA.Elrerio.Model
 	{
 		[Column(DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int id_clasificacion { get; set; }
+
+		[Column(DbType="VarChar(100)")]
+		public string nombre { get; set; }
 	}
 }
