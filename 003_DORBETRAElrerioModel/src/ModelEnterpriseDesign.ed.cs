@@ -59,3 +59,119 @@ namespace DORBETRA.Elrerio.Model
         }
     }
 }
+namespace DORBETRA.Elrerio.Model
+{
+    /// <summary>
+    /// Alta y actualizacion de candidatos desde archivo (cuenta, reclutador dueño y evento).
+    /// </summary>
+    public partial class ModelEnterpriseDesign
+    {
+        /// <summary>
+        /// La vacante del evento (por su nombre; sin nombre, la vacante por defecto de la empresa) y el
+        /// reclutador de la cuenta dueña en ella (se agrega si falta). Regresa el mensaje de error o vacio.
+        /// </summary>
+        private string GetEventAndOwner(ElrerioDataContext context, int companyID, string eventName, string userOwner, out int vacancyID, out int? recruiterID)
+        {
+            vacancyID = context.Vacante.Where(v => v.id_empresa == companyID && !v.Eliminado && (string.IsNullOrEmpty(eventName) ? v.bit_default : v.observacion == eventName))
+                .Select(v => v.id_vacante).FirstOrDefault();
+            recruiterID = null;
+            if (vacancyID == 0)
+                return "Event not found";
+            if (string.IsNullOrEmpty(userOwner))
+                return string.Empty;
+            string login = Encrypt(userOwner);
+            int? ownerPersonID = context.Usuario.Where(u => u.login == login && u.id_empresa == companyID && u.bit_activo).Select(u => (int?)u.id_persona).FirstOrDefault();
+            if (ownerPersonID == null)
+                return "User owner not found";
+            int vacancy = vacancyID;
+            Reclutador recruiter = context.Reclutador.FirstOrDefault(r => r.id_vacante == vacancy && r.id_persona == ownerPersonID);
+            if (recruiter == null)
+            {
+                recruiter = new Reclutador { id_vacante = vacancyID, id_persona = ownerPersonID.Value, fecha_inicio = DateTime.Now, fecha_meta = MaxDate };
+                context.Reclutador.InsertOnSubmit(recruiter);
+                context.SubmitChanges();
+            }
+            recruiterID = recruiter.id_reclutador;
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Registra al candidato con su cuenta (rol PA, vigente los dias dados), su proceso en la vacante
+        /// del evento con el reclutador dueño, y el puesto por codigo o nombre. Regresa "ok" o el error.
+        /// </summary>
+        public string RegisterNewUserUV(Persona person, Usuario user, Puesto jobPosition, string eventName, string userOwner, int daysExpiration, string isIngles)
+        {
+            int personID;
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                string login = Encrypt(user.login);
+                if (context.Usuario.Any(u => u.login == login))
+                    return "The user name already exists";
+                int vacancyID;
+                int? recruiterID;
+                string error = GetEventAndOwner(context, person.id_empresa, eventName, userOwner, out vacancyID, out recruiterID);
+                if (error.Length > 0)
+                    return error;
+
+                person.primer_nombre = Encrypt(person.primer_nombre);
+                person.segundo_nombre = Encrypt(person.segundo_nombre);
+                person.apellido_paterno = Encrypt(person.apellido_paterno);
+                person.apellido_materno = Encrypt(person.apellido_materno);
+                person.fecha_nacimiento = Encrypt(person.fecha_nacimiento);
+                context.Persona.InsertOnSubmit(person);
+                context.SubmitChanges();
+                personID = person.id_persona;
+
+                user.id_persona = personID;
+                user.id_empresa = person.id_empresa;
+                user.login = login;
+                user.password = Encrypt(user.password);
+                user.bit_activo = true;
+                user.todas_empresas = false;
+                user.fecha_actualizacion = DateTime.Now;
+                user.fecha_expiracion = DateTime.Now.AddDays(daysExpiration);
+                context.Usuario.InsertOnSubmit(user);
+                context.SubmitChanges();
+                context.Usuario_Roles.InsertOnSubmit(new Usuario_Roles { id_usuario = user.id_usuario, id_rol = context.Rol.Where(r => r.codigo == "PA").Select(r => r.id_rol).First() });
+
+                Persona_Proceso process = new Persona_Proceso { id_persona = personID, id_vacante = vacancyID, id_reclutador = recruiterID, id_estatus_persona = 1, id_estatus_proceso = 1, fecha_registro = DateTime.Now, envio_datos = 0, bit_recordado = false };
+                context.Persona_Proceso.InsertOnSubmit(process);
+                context.SubmitChanges();
+                context.Persona_Proceso_Bilingue.InsertOnSubmit(new Persona_Proceso_Bilingue { id_persona_proceso = process.id_persona_proceso, bilingue = false });
+                context.SubmitChanges();
+            }
+            if (!string.IsNullOrEmpty(jobPosition.codigo) || !string.IsNullOrEmpty(jobPosition.nombre))
+            {
+                string error = UpdJobPositionToPerson(jobPosition.codigo ?? string.Empty, jobPosition.nombre ?? string.Empty, personID, isIngles);
+                if (error.Length > 0)
+                    return error;
+            }
+            return "ok";
+        }
+
+        /// <summary>
+        /// Pasa el proceso de la persona a la vacante del evento y al reclutador de la cuenta dueña.
+        /// Regresa el mensaje de error o vacio.
+        /// </summary>
+        public string UpdUserOwnerAndEventToPerson(string userOwner, string eventName, int personID)
+        {
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                Persona_Proceso process = context.Persona_Proceso.SingleOrDefault(pp => pp.id_persona == personID);
+                if (process == null)
+                    return "The person has no process";
+                int companyID = context.Persona.Where(p => p.id_persona == personID).Select(p => p.id_empresa).Single();
+                int vacancyID;
+                int? recruiterID;
+                string error = GetEventAndOwner(context, companyID, eventName, userOwner, out vacancyID, out recruiterID);
+                if (error.Length > 0)
+                    return error;
+                process.id_vacante = vacancyID;
+                if (recruiterID != null)
+                    process.id_reclutador = recruiterID;
+                context.SubmitChanges();
+                return string.Empty;
+            }
+        }
+    }
+}

@@ -51,25 +51,11 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// Empleados de la empresa que pueden entrevistar (id_persona, nombre_completo); sin
-        /// allInterviewers, solo los que ya son entrevistadores de alguna vacante de la empresa.
+        /// Responsables y entrevistadores posibles de la empresa (ModelTracking).
         /// </summary>
-        public DataTable GetTrackingChiefOrInterviewers(int companyID, bool allInterviewers)
+        public Dictionary<string, string> GetTrackingChiefOrInterviewers(int companyID, bool allInterviewers)
         {
-            DataTable dt = GetEmployeesPersona(companyID, null, null, null, null, null, null, null, null, null);
-            if (!allInterviewers)
-            {
-                List<int> interviewers;
-                using (ElrerioDataContext context = new ElrerioDataContext())
-                    interviewers = (from EN in context.Entrevistador
-                                    join V in context.Vacante on EN.id_vacante equals V.id_vacante
-                                    where V.id_empresa == companyID
-                                    select EN.id_persona).Distinct().ToList();
-                foreach (DataRow row in dt.Select())
-                    if (!interviewers.Contains((int)row["id_persona"]))
-                        dt.Rows.Remove(row);
-            }
-            return dt;
+            return new ModelTracking().GetTrackingChiefOrInterviewers(companyID, allInterviewers);
         }
 
         /// <summary>
