@@ -1,0 +1,40 @@
+using System.Data;
+using System.Linq;
+using DORBETRA.Elrerio.Model;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.ElrerioDatabase
+{
+    // Job position search and the candidates' load from file, through the model against db/ (seed: company 1, position PUE1,
+    // its default vacancy).
+    [Collection("SqlServer")]
+    public class EnterpriseDesignTests
+    {
+        public EnterpriseDesignTests(SqlServerFixture fixture) { }
+
+        [Theory]
+        [InlineData("PUE1", null, 1)]
+        [InlineData(null, "Analista", 1)]
+        [InlineData("NOEXISTE", null, 0)]
+        public void Job_positions_are_searched_and_paged(string code, string name, int count)
+        {
+            var model = new ModelJobPositions();
+            Assert.Equal(count, model.GetRowCountJP(1, null, null, null, null, null, null, code, name, null, false, false, true, null, null));
+            DataTable page = model.GetJobPositionsWithPage(1, null, null, null, null, null, null, code, name, null, false, false, 1, 10, true, null, null);
+            Assert.Equal(count == 0 ? new string[0] : new[] { "Analista de Recursos Humanos" }, page.Rows.Cast<DataRow>().Select(r => (string)r["nombre"]).ToArray());
+        }
+
+        // A row is refused, and nothing is saved, when its account exists or its event or owner account is unknown.
+        [Theory]
+        [InlineData("admin", "", "", "The user name already exists")]
+        [InlineData("nuevo.usuario", "Evento inexistente", "", "Event not found")]
+        [InlineData("nuevo.usuario", "", "nadie", "User owner not found")]
+        public void Load_from_file_refuses_a_row(string login, string eventName, string owner, string message)
+        {
+            var person = new Persona { id_empresa = 1, primer_nombre = "Ana", apellido_paterno = "Ruiz", fecha_nacimiento = "01/01/1990", sexo = "F" };
+            var user = new Usuario { login = login, password = "Clave2024!" };
+            Assert.Equal(message, new ModelEnterpriseDesign().RegisterNewUserUV(person, user, new Puesto(), eventName, owner, 6, "NO"));
+        }
+    }
+}
