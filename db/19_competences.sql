@@ -9,8 +9,8 @@ WITH r AS (SELECT DISTINCT ON (r.id_var_psicometrica) r.id_var_psicometrica, r.r
         AND e.id_var_psicometrica = vc.id_var_psicometrica AND r.rango_persona BETWEEN e.rango_inf AND e.rango_sup LIMIT 1), r.rango_persona) AS rango_comp
     FROM "ElrerioUser"."Variable_Configuracion_Comp" vc JOIN r ON r.id_var_psicometrica = vc.id_var_psicometrica WHERE vc.id_configuracion_comp = $2 AND (vc.id_empresa IS NULL OR vc.id_empresa = $3)),
   p AS (SELECT t.*, (t.peso / nullif(sum(t.peso) OVER (PARTITION BY t.id_var_competencia), 0))::numeric(18,2) AS prorr FROM t)
-SELECT p.id_var_competencia, coalesce((SELECT ti.texto FROM "ElrerioUser"."Texto_idioma" ti JOIN "ElrerioUser"."Idioma_Catalogo" i ON i.id_idioma = ti.id_idioma WHERE ti.id_texto = c.id_texto AND i.codigo = $5), c.nombre)::varchar,
-  c.code, pr.abreviatura, v.codigo, NULL::varchar, p.rango_persona, p.rango_comp, p.peso, p.prorr, (p.rango_comp * p.prorr)::numeric(18,2), (sum(p.rango_comp * p.prorr) OVER (PARTITION BY p.id_var_competencia))::numeric(18,2)
+SELECT p.id_var_competencia, c.nombre::varchar,
+  c.code, pr.abreviatura, v.nombre, NULL::varchar, p.rango_persona, p.rango_comp, p.peso, p.prorr, (p.rango_comp * p.prorr)::numeric(18,2), (sum(p.rango_comp * p.prorr) OVER (PARTITION BY p.id_var_competencia))::numeric(18,2)
 FROM p JOIN "ElrerioUser"."Var_Competencias" c ON c.id_var_competencia = p.id_var_competencia JOIN "ElrerioUser"."Var_Psicometricas" v ON v.id_var_psicometrica = p.id_var_psicometrica
 JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = v.id_prueba ORDER BY p.id_var_competencia, v.posicionamiento $$;
 CREATE FUNCTION "ElrerioUser"."Resultado_Competencia_Persona_Save_SP"("ProcesoId" integer, "ConfigCompId" integer, "EmpresaId" integer, "NivelId" integer, "CULTURE" varchar)

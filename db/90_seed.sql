@@ -855,10 +855,10 @@ INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idi
 (2236, 1118, 1, 'Alto'), (2237, 1118, 2, 'High'),
 (2238, 1119, 1, 'Cubre el perfil'), (2239, 1119, 2, 'Meets the profile'),
 (2240, 1120, 1, 'Verde'), (2241, 1120, 2, 'Green'),
-(2242, 1121, 1, 'Liderazgo'), (2243, 1121, 2, 'Leadership'),
-(2244, 1122, 1, 'Dirige y orienta al equipo'), (2245, 1122, 2, 'Leads the team'),
-(2246, 1123, 1, 'Trabajo en equipo'), (2247, 1123, 2, 'Teamwork'),
-(2248, 1124, 1, 'Colabora con otros'), (2249, 1124, 2, 'Works with others'),
+(2242, 1121, 1, '5BSEqRyV7BDa80s3T3D8Cg=='), (2243, 1121, 2, 'xwEuh7rFYu6zLQ4/tNrd3g=='),
+(2244, 1122, 1, '7k6UoyghLtAnfyTbB5F+AI4NDJ1UTozxjC39YWDtIA0='), (2245, 1122, 2, 'XBPGImxnjEXmkv54C+wpqg=='),
+(2246, 1123, 1, 'MS8llY6CtNgSL9D8YDXKRWspnRFjxjrT/yM3FoY+Bjc='), (2247, 1123, 2, 'IdoS4c7JSBGmslNZQJlYlw=='),
+(2248, 1124, 1, 'cfZLUkIIrwul8N4lYil4BHdiBe+4pNAaegXVjK+W5Og='), (2249, 1124, 2, '047ifjNXz2Xgc3BlJbZclnghbCeOtSLsspu8zXkZwXY='),
 (2250, 1125, 1, 'Mexicana'), (2251, 1125, 2, 'Mexican'),
 (2252, 1126, 1, 'Estadounidense'), (2253, 1126, 2, 'American');
 COMMIT;
