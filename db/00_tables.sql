@@ -125,6 +125,7 @@ CREATE TABLE "ElrerioUser"."Var_Competencias" (
   "code" varchar(8),
   "id_texto" bigint,
   "id_texto_desc" bigint,
+  "id_tipo_calculo_cleaver" integer,
   PRIMARY KEY ("id_var_competencia")
 );
 CREATE TABLE "ElrerioUser"."Estructura_Negocio" (
@@ -278,6 +279,11 @@ CREATE TABLE "ElrerioUser"."Persona_Usuario" (
   "id_vacante" integer NOT NULL,
   "fecha_registro" timestamp NOT NULL,
   "fecha_Modifica" timestamp,
+  "es_no_aplica_entorno_operacional" boolean NOT NULL DEFAULT false,
+  "es_no_aplica_entorno_social" boolean NOT NULL DEFAULT false,
+  "es_no_aplica_competencias" boolean NOT NULL DEFAULT false,
+  "es_obligatorio" integer NOT NULL DEFAULT 0,
+  "id_tipo_grupo" integer NOT NULL DEFAULT 0,
   PRIMARY KEY ("id_persona_Usuario")
 );
 CREATE TABLE "ElrerioUser"."Columna_Usuario_Documentos" (
