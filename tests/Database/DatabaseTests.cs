@@ -126,6 +126,13 @@ namespace Tests.ElrerioDatabase
             Assert.Single(new ModelReports().GetEntrevistaProfesionalResto(1, 5).Rows.Cast<DataRow>());
         }
 
+        // The interview programming lists the competences of the process's job position (with their Cleaver calculation type).
+        [Fact]
+        public void Interview_lists_the_job_position_competences()
+        {
+            Assert.Equal(new[] { 1, 2 }, new ModelInterview().GetCompetencesByPersonProcess(1, 1).Rows.Cast<DataRow>().Select(r => (int)r["id_var_competencia"]).OrderBy(i => i).ToArray());
+        }
+
         // Nationalities are text ids, named in the user's language.
         [Theory]
         [InlineData(1, "Mexicana")]
