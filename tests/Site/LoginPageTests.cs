@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Specialized;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Tests.Site
+{
+    // Uses the main site on 127.0.0.1:8081, starting it with `bash start.sh main` (database, licence service, fastcgi,
+    // nginx) when it does not answer.
+    public class MainSiteFixture
+    {
+        public const string LoginUrl = "http://127.0.0.1:8081/Common/Login.aspx";
+
+        public MainSiteFixture()
+        {
+            try { Get(); return; }
+            catch (WebException) { }
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "start.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            var p = Process.Start(new ProcessStartInfo("bash", "start.sh main") { WorkingDirectory = root, UseShellExecute = false });
+            p.WaitForExit();
+            if (p.ExitCode != 0) throw new InvalidOperationException("start.sh main failed");
+            for (int i = 0; ; i++)
+            {
+                try { Get(); return; }
+                catch (WebException) when (i < 90) { System.Threading.Thread.Sleep(2000); }
+            }
+        }
+
+        public static string Get()
+        {
+            using (var web = new WebClient { Encoding = Encoding.UTF8 })
+                return web.DownloadString(LoginUrl);
+        }
+
+        // Posts the sign-in form of a fresh copy of the page with the given user name and password.
+        public static string SignIn(string user, string password)
+        {
+            var page = Get();
+            var form = new NameValueCollection();
+            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+            var login = Regex.Match(page, "name=\"([^\"]*logStartSession\\$)UserName\"").Groups[1].Value;
+            form[login + "UserName"] = user;
+            form[login + "Password"] = password;
+            form[login + "LoginButton"] = "Entrar";
+            using (var web = new WebClient { Encoding = Encoding.UTF8 })
+                return Encoding.UTF8.GetString(web.UploadValues(LoginUrl, form));
+        }
+    }
+
+    [CollectionDefinition("MainSite")]
+    public class MainSiteCollection : ICollectionFixture<MainSiteFixture> { }
+
+    [Collection("MainSite")]
+    public class LoginPageTests
+    {
+        [Fact]
+        public void SignInPageShowsItsLoginForm()
+        {
+            var page = MainSiteFixture.Get();
+            Assert.Contains("logStartSession$UserName", page);
+            Assert.Contains("logStartSession$Password", page);
+            Assert.Contains("logStartSession$LoginButton", page);
+        }
+
+        // An empty user name is refused by the page's own validation before the licence check;
+        // a filled-in one reaches the check, which finds no key.
+        [Theory]
+        [InlineData("", "Escriba su usuario.", "Llave no encontrada.")]
+        [InlineData("admin", "Llave no encontrada.", "Escriba su usuario.")]
+        public void SignInAnswers(string user, string shown, string notShown)
+        {
+            var page = MainSiteFixture.SignIn(user, "admin");
+            Assert.Contains(shown, page);
+            Assert.DoesNotContain(notShown, page);
+        }
+    }
+}
