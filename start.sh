@@ -8,7 +8,7 @@ top="$PWD"
 run="$top/run"
 mkdir -p "$run"
 if [ "${1:-}" = stop ]; then
-  for f in "$run"/*.pid; do [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null; rm -f "$f"; done
+  for f in "$run"/*.pid; do [ -f "$f" ] && { kill "$(cat "$f")" 2>/dev/null || true; }; rm -f "$f"; done
   [ -f build/db.sh ] && bash build/db.sh stop || true
   exit 0
 fi
