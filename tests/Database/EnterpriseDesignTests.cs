@@ -36,5 +36,23 @@ namespace Tests.ElrerioDatabase
             var user = new Usuario { login = login, password = "Clave2024!" };
             Assert.Equal(message, new ModelEnterpriseDesign().RegisterNewUserUV(person, user, new Puesto(), eventName, owner, 6, "NO"));
         }
+
+        // The position screen: the position with its profile's competences, and a new position's code or name already taken.
+        [Fact]
+        public void Job_position_is_read_with_its_competence_profile()
+        {
+            var model = new ModelJobPositions();
+            Assert.Equal("PUE1", model.GetJobPositionByID(1, 1).Rows[0]["codigo"]);
+            Assert.Equal(new[] { 1, 2 }, model.GetCompetencesProfileDetailByJobPositionID(1).Rows.Cast<DataRow>().Select(r => (int)r["id_var_competencia"]).OrderBy(i => i).ToArray());
+        }
+
+        [Theory]
+        [InlineData("PUE1", "Otro", true, true)]
+        [InlineData("PUE9", "Otro", true, false)]
+        [InlineData("PUE9", "Analista de Recursos Humanos", false, true)]
+        public void New_job_position_code_or_name_taken(string code, string name, bool byCode, bool taken)
+        {
+            Assert.Equal(taken, new ModelJobPositions().VerifyExistingJobPosition(new Puesto { codigo = code, nombre = name }, byCode, 1));
+        }
     }
 }
