@@ -233,18 +233,18 @@ INSERT INTO "PyxoomUser"."Empresa_Nivel_Org" ("id_empresa", "id_nivel_organizaci
 INSERT INTO "ElrerioUser"."Segmento" ("id_segmento", "id_empresa", "nombre") VALUES
 (1, 1, 'General');
 INSERT INTO "ElrerioUser"."Paginas_Web" ("id_pagina", "id_modulo", "descripcion", "ruta", "opcion_corporativo") VALUES
-(1, 1, 'Login', '~/DORBETRA/Olympus/Application/Common/Login.aspx', 'N'),
-(2, 1, 'Inicio', '~/ZalviTor/Default.aspx', 'N'),
-(3, 3, 'Mis vacantes', '~/DORBETRA/Olympus/Application/ProcessTracking/MyVacancies.aspx', 'N'),
-(4, 3, 'Candidatos', '~/DORBETRA/Olympus/Application/ProcessTracking/Candidates.aspx', 'N'),
-(5, 3, 'Búsqueda de personas', '~/DORBETRA/Olympus/Application/PeopleSearch/Search.aspx', 'N'),
-(6, 2, 'Puestos', '~/DORBETRA/Olympus/Application/JobPosition/JobPosition_JobPosition_List.aspx', 'N'),
-(7, 1, 'Usuarios', '~/DORBETRA/Olympus/Application/EnterpriseDesign/Users.aspx', 'N'),
-(8, 1, 'Configuración general', '~/DORBETRA/Olympus/Application/EnterpriseDesign/GeneralSettings.aspx', 'N'),
-(9, 1, 'Modelo de competencias', '~/DORBETRA/Olympus/Application/EnterpriseDesign/CompetenceModel.aspx', 'N'),
-(10, 1, 'Cuenta', '~/DORBETRA/Olympus/Application/Common/Account_Settings.aspx', 'N'),
-(11, 1, 'Empresas', '~/DORBETRA/Olympus/Application/Security/Companies/Companies.aspx', 'N'),
-(12, 3, 'Tablero', '~/DORBETRA/Olympus/Application/ProcessTracking/Dashboard_S.aspx', 'N');
+(1, 1, 'Login', '~/Common/Login.aspx', 'N'),
+(2, 1, 'Inicio', '~/Default.aspx', 'N'),
+(3, 3, 'Mis vacantes', '~/ProcessTracking/TrackingManagement/MyVacancies.aspx', 'N'),
+(4, 3, 'Candidatos', '~/ProcessTracking/CandidatesManagement/Candidates.aspx', 'N'),
+(5, 3, 'Búsqueda de personas', '~/PeopleSearch/Search.aspx', 'N'),
+(6, 2, 'Puestos', '~/JobPosition/JobPosition_List.aspx', 'N'),
+(7, 1, 'Usuarios', '~/EnterpriseDesign/Users.aspx', 'N'),
+(8, 1, 'Configuración general', '~/EnterpriseDesign/GeneralSettings.aspx', 'N'),
+(9, 1, 'Modelo de competencias', '~/EnterpriseDesign/CompetenceModel.aspx', 'N'),
+(10, 1, 'Cuenta', '~/Common/Account_Settings.aspx', 'N'),
+(11, 1, 'Empresas', '~/EnterpriseDesign/Security/Companies/Companies.aspx', 'N'),
+(12, 3, 'Tablero', '~/ProcessTracking/General/Dashboard_S.aspx', 'N');
 INSERT INTO "ElrerioUser"."Rol" ("id_rol", "descripcion", "bit_activo", "fecha_actualizacion", "description_eng", "Id_Pagina_Default", "codigo", "bit_mostrar", "id_empresa") VALUES
 (1, 'Participante', true, '2024-01-01', 'Participant', 2, 'PA', true, 1),
 (2, 'Administrador', true, '2024-01-01', 'Administrator', 3, 'FA', true, 1),
