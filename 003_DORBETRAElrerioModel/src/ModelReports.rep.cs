@@ -117,8 +117,9 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// Points of the process's competence chart: position, competence, the person's value, the
-        /// profile's and the profile's value of the key competences.
+        /// Points of the process's competence chart, two rows a competence (in id order): the
+        /// person's (rango: its value in tenths, pos_variable_persona: its position) and the
+        /// profile's (pos_variable_perfil, and pos_clave when it is key).
         /// </summary>
         public DataTable GetIndividualCompetenciasGraph(int personProcessID, string culture)
         {
@@ -127,13 +128,10 @@ namespace DORBETRA.Elrerio.Model
                 return context.Resultado_Competencia_Persona_Proceso
                     .Where(r => r.id_persona_proceso == personProcessID)
                     .OrderBy(r => r.id_var_competencia).ToList()
-                    .Select((r, i) => new
+                    .SelectMany((r, i) => new[]
                     {
-                        rango = i + 1,
-                        id_var_competencia = r.id_var_competencia,
-                        pos_variable_persona = r.valor,
-                        pos_variable_perfil = r.rango_perfil,
-                        pos_clave = r.clave == true ? r.rango_perfil : null
+                        new { rango = (int?)Math.Round(r.valor / 10), pos_variable_persona = (int?)(i + 1), pos_variable_perfil = (int?)null, pos_clave = (int?)null, r.id_var_competencia },
+                        new { rango = (int?)Math.Round((r.rango_perfil ?? 0) / 10), pos_variable_persona = (int?)null, pos_variable_perfil = (int?)(i + 1), pos_clave = r.clave == true ? (int?)(i + 1) : null, r.id_var_competencia }
                     }).AsDataTable();
             }
         }
@@ -181,10 +179,11 @@ namespace DORBETRA.Elrerio.Model
                 return (from r in context.Resultados_Entrevista_Competencia
                         join ec in context.Entrevista_VarCompetencias on r.id_entrevista_competencia equals ec.id_entrevista_competencia
                         join ppe in context.Persona_Proceso_Entrevista on ec.id_entrevista equals ppe.id_entrevista
+                        join vc in context.Var_Competencias on ec.id_var_competencia equals vc.id_var_competencia
                         where ppe.id_persona_proceso == personProcessID
-                        orderby ec.id_var_competencia
-                        select new { r.valor_persona, r.valor_perfil }).ToList()
-                        .Select((f, i) => new { rango = i + 1, pos_variable_persona = f.valor_persona, pos_variable_perfil = f.valor_perfil, pos_clave = (decimal?)null })
+                        orderby vc.id_var_competencia
+                        select new { r.valor_persona, r.valor_perfil, vc.nombre }).ToList()
+                        .Select((f, i) => new { posicion = i + 1, f.valor_persona, f.valor_perfil, competencia = Decrypt(f.nombre) })
                         .AsDataTable();
             }
         }
@@ -243,17 +242,19 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The company's people list of the filters (people search), narrowed to the age range.
+        /// The company's people list of the filters (the people search of the tracking component),
+        /// narrowed to the age range (its age of the stored birth date).
         /// </summary>
         public DataTable GetPeopleReport(int companyID, int? levelID, int? jobPositionID, string personName, double? beginRange, double? endRange, DateTime? beginRegisterDate, DateTime? endRegisterDate, int? eventID, int? beginAge, int? endAge, int loggedPersonID)
         {
-            DataTable people = new TrackingBusinessComponent().GetFilteredPeople(null, eventID, null, null, null, levelID, jobPositionID, beginRegisterDate, endRegisterDate, beginRange, endRange, personName, companyID, loggedPersonID, null, 0, null, null, null, false);
+            TrackingBusinessComponent tracking = new TrackingBusinessComponent();
+            DataTable people = tracking.GetFilteredPeople(null, eventID, null, null, null, levelID, jobPositionID, beginRegisterDate, endRegisterDate, beginRange, endRange, personName, companyID, loggedPersonID, null, 0, null, null, null, false);
             if (beginAge == null && endAge == null)
                 return people;
             DataTable result = people.Clone();
             foreach (DataRow row in people.Rows)
             {
-                int age = row["fecha_nacimiento"] == DBNull.Value ? 0 : GetAge(row["fecha_nacimiento"].ToString());
+                int age = row["fecha_nacimiento"] == DBNull.Value ? 0 : tracking.GetAge(row["fecha_nacimiento"].ToString());
                 if ((beginAge == null || age >= beginAge) && (endAge == null || age <= endAge))
                     result.ImportRow(row);
             }
@@ -288,8 +289,9 @@ namespace DORBETRA.Elrerio.Model
                 return (from r in context.Resultado_Competencia_Persona_Proceso
                         join vc in context.Var_Competencias on r.id_var_competencia equals vc.id_var_competencia
                         where r.id_persona_proceso == personProcessID
+                        orderby r.id_var_competencia
                         select new { vc.id_var_competencia, vc.nombre, r.valor }).ToList()
-                        .Select(p => new { p.id_var_competencia, nombre = Decrypt(p.nombre), p.valor }).AsDataTable();
+                        .Select(p => new { p.id_var_competencia, competencia = Decrypt(p.nombre), p.valor }).AsDataTable();
             }
         }
 
@@ -304,8 +306,9 @@ namespace DORBETRA.Elrerio.Model
                 return (from r in context.Resultado_Competencia_Persona_Proceso
                         join vc in context.Var_Competencias on r.id_var_competencia equals vc.id_var_competencia
                         where r.id_persona_proceso == personProcessID && r.id_perfil == profileID
+                        orderby r.id_var_competencia
                         select new { vc.id_var_competencia, vc.nombre, valor = r.rango_perfil }).ToList()
-                        .Select(p => new { p.id_var_competencia, nombre = Decrypt(p.nombre), p.valor }).AsDataTable();
+                        .Select(p => new { p.id_var_competencia, competencia = Decrypt(p.nombre), p.valor }).AsDataTable();
             }
         }
 
