@@ -201,26 +201,11 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The tests of the position's psychometric configuration that the process has not completed.
+        /// The process's tests not yet answered (the massive reports' list; the language is not part of it).
         /// </summary>
         public DataTable GetCompetencesTestsForEvaluate(int personProcessID, int languageID)
         {
-            using (ElrerioDataContext context = new ElrerioDataContext())
-            {
-                var done = (from ppe in context.Persona_Proceso_Examen
-                            join ep in context.Examen_persona on ppe.id_examen_persona equals ep.id_examen_persona
-                            join c in context.Cuestionario on ep.id_cuestionario equals c.id_cuestionario
-                            where ppe.id_persona_proceso == personProcessID && ep.completada == true
-                            select c.id_prueba).ToList();
-                return (from pp in context.Persona_Proceso
-                        join pc in context.Puesto_Configuracion_Psi on pp.id_puesto equals pc.id_Puesto
-                        join cp in context.Prueba_Configuracion_Psi on pc.id_configuracion_psi equals cp.id_configuracion_psi
-                        join p in context.Prueba on cp.id_prueba equals p.id_prueba
-                        where pp.id_persona_proceso == personProcessID && pc.bit_activa == true
-                        select new { p.id_prueba, p.nombre }).ToList()
-                        .Where(p => !done.Contains(p.id_prueba))
-                        .Select(p => new { descripcion = p.nombre }).AsDataTable();
-            }
+            return ModelReportsMasive.GetCompetencesTestsForEvaluate(personProcessID).AsDataTable();
         }
 
         /// <summary>
