@@ -118,8 +118,8 @@ namespace DORBETRA.Elrerio.Model
 
         /// <summary>
         /// Points of the process's competence chart, two rows a competence (in id order): the
-        /// person's (rango: its value in tenths, pos_variable_persona: its position) and the
-        /// profile's (pos_variable_perfil, and pos_clave when it is key).
+        /// person's (rango: its value, pos_variable_persona: its position) and the profile's
+        /// (rango: the profile's value, pos_variable_perfil, and pos_clave when it is key).
         /// </summary>
         public DataTable GetIndividualCompetenciasGraph(int personProcessID, string culture)
         {
@@ -130,8 +130,8 @@ namespace DORBETRA.Elrerio.Model
                     .OrderBy(r => r.id_var_competencia).ToList()
                     .SelectMany((r, i) => new[]
                     {
-                        new { rango = (int?)Math.Round(r.valor / 10), pos_variable_persona = (int?)(i + 1), pos_variable_perfil = (int?)null, pos_clave = (int?)null, r.id_var_competencia },
-                        new { rango = (int?)Math.Round((r.rango_perfil ?? 0) / 10), pos_variable_persona = (int?)null, pos_variable_perfil = (int?)(i + 1), pos_clave = r.clave == true ? (int?)(i + 1) : null, r.id_var_competencia }
+                        new { rango = (decimal?)r.valor, pos_variable_persona = (int?)(i + 1), pos_variable_perfil = (int?)null, pos_clave = (int?)null, r.id_var_competencia },
+                        new { rango = r.rango_perfil, pos_variable_persona = (int?)null, pos_variable_perfil = (int?)(i + 1), pos_clave = r.clave == true ? (int?)(i + 1) : null, r.id_var_competencia }
                     }).AsDataTable();
             }
         }
@@ -189,14 +189,15 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// X labels of the competence chart: one row R1..R10 with the percentages 10 to 100.
+        /// X labels of the competence chart as one row R1..Rn (the competence chart's ranges).
         /// </summary>
         public DataTable GetChartCompetencesRanges(string culture)
         {
+            List<string> ranges = ModelReportsMasive.GetGraphRanges(culture);
             DataTable table = new DataTable();
-            for (int i = 1; i <= 10; i++)
+            for (int i = 1; i <= ranges.Count; i++)
                 table.Columns.Add("R" + i);
-            table.Rows.Add(Enumerable.Range(1, 10).Select(i => (object)(i * 10).ToString()).ToArray());
+            table.Rows.Add(ranges.ToArray<object>());
             return table;
         }
 
