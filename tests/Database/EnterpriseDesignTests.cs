@@ -1,6 +1,7 @@
 using System.Data;
 using System.Linq;
 using DORBETRA.Elrerio.Model;
+using DORBETRA.Olympus.Model.BusinessLogic;
 using Tests.SqlServer;
 using Xunit;
 
@@ -53,6 +54,23 @@ namespace Tests.ElrerioDatabase
         public void New_job_position_code_or_name_taken(string code, string name, bool byCode, bool taken)
         {
             Assert.Equal(taken, new ModelJobPositions().VerifyExistingJobPosition(new Puesto { codigo = code, nombre = name }, byCode, 1));
+        }
+
+        // A new company with its administrator and its contract; a next contract must begin after the current one ends.
+        [Fact]
+        public void Company_is_registered_with_its_contract()
+        {
+            var rules = new EnterpriseDesignBusinessComponent();
+            string name = "Empresa " + System.Guid.NewGuid().ToString("N").Substring(0, 8), email = name.Replace(" ", "") + "@example.com";
+            int id = rules.SaveCompanyInfo(name, 0, new System.DateTime(2030, 12, 31), false, "Luis", null, "Pérez", null, 0, rules.EncryptionKeyCode, false, email);
+            Assert.True(rules.ExistsCompanyName(name, null));
+            var day = new System.DateTime(2025, 1, 1);
+            rules.SaveContract(id, 1, "Ventas", "ventas@example.com", "555", email, "555", day, new System.DateTime(2030, 12, 31), day, day, day, day,
+                100, 2, 1, 1, null, false, 1, false, "Luis", null, "Pérez", null, true, true, false, false, false);
+            Assert.Equal("2030-12-31", rules.GetCompanyContracts(id, true).Rows[0]["fecha_vencimiento"]);
+            Assert.False(rules.ValidateDates(id, new System.DateTime(2030, 6, 1)));
+            Assert.True(rules.ValidateDates(id, new System.DateTime(2031, 1, 1)));
+            Assert.Equal(email, rules.GetCompanySaInfo(id, rules.EncryptionKeyCode)[0]);
         }
     }
 }
