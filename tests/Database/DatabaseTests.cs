@@ -102,6 +102,14 @@ namespace Tests.ElrerioDatabase
         [Fact]
         public void Statistical_report_averages_the_competency_results()
         {
+            using (var cn = new SqlConnection(SqlServerFixture.Cs))   // the seed's values, which an answered or captured test recalculates
+            {
+                cn.Open();
+                var cmd = new SqlCommand("UPDATE PyxoomUser.Resultado_Competencia_Persona_Proceso SET valor = CASE id_var_competencia WHEN 1 THEN @lid ELSE @teq END WHERE id_persona_proceso = 1", cn);
+                cmd.Parameters.AddWithValue("@lid", 2.2m);
+                cmd.Parameters.AddWithValue("@teq", 1.5m);
+                cmd.ExecuteNonQuery();
+            }
             var rules = new ReportsBusinessComponent();
             var dt = rules.GetEstaditicoPromedios(null, null, null, null, null, null, null, null, null, 1, null, rules.EncryptionKeyCode, null, null, null, null, null, 1);
             Assert.Equal(new[] { "LID|2.2", "TEQ|1.5" }, dt.Rows.Cast<DataRow>().Select(r => r["code"] + "|" + ((decimal)r["promedio"]).ToString("0.#", System.Globalization.CultureInfo.InvariantCulture)).ToArray());

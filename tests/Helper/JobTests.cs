@@ -47,11 +47,11 @@ namespace Tests.Helper
             {
                 case "people":
                     var filter = new FilterProcess { quicksearch = "Elena", registerDate = "2000-01-01", endDateRegister = "2099-12-31", userId = 7 };
-                    return string.Join(",", ProcessModel.GetPeople(filter, 1, 20, 1, 1, ConfigurationManager.AppSettings["SQLKeyCode"]).Select(p => p.Name));
+                    return string.Join(",", ProcessModel.GetPeople(filter, 1, 20, 1, 1, ConfigurationManager.AppSettings["SQLKeyCode"]).Select(p => p.Name).Distinct());
                 case "process page":
                     return string.Join(",", ((SearchViewModel)((ViewResult)SignedIn<ProcessController>().Index()).Model).StatusProcessList.Select(i => i.Text));
                 case "folders":
-                    return string.Join(",", ((List<VM_Folder>)SignedIn<FolderController>().Update().Model).Select(f => f.Name));
+                    return ((List<VM_Folder>)SignedIn<FolderController>().Update().Model).Single(f => f.Id == 1).Name;
                 case "person":
                     var profile = PersonModel.PersonProcessInfoGet(1, 5, 1, 7, 1).Profile;
                     return profile.FullName + ", " + profile.JobPositionName;

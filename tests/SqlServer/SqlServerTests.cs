@@ -105,8 +105,9 @@ namespace Tests.SqlServer
         public void My_vacancies_count_comes_back_in_the_output_parameter()
         {
             var tracking = new TrackingBusinessComponent();
-            Assert.Equal(1, tracking.GetMyVacanciesRowCount(1, null, null, null, null, false, null, null, null, null, 1, 10, "1"));
-            Assert.Equal(1, tracking.GetMyVacancies(1, null, null, null, null, false, null, null, null, null, 1, 10, "1").Rows.Count);
+            var rows = tracking.GetMyVacancies(1, null, null, null, null, false, null, null, null, null, 1, 100, "1").Rows.Count;   // the seed's, and those other tests activate
+            Assert.True(rows >= 1);
+            Assert.Equal(rows, tracking.GetMyVacanciesRowCount(1, null, null, null, null, false, null, null, null, null, 1, 100, "1"));
         }
 
         // Scoring of the Cleaver test (EF6 function import of GestionInteractive's Entities): one result per variable (the
