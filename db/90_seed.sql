@@ -233,18 +233,18 @@ INSERT INTO "PyxoomUser"."Empresa_Nivel_Org" ("id_empresa", "id_nivel_organizaci
 INSERT INTO "ElrerioUser"."Segmento" ("id_segmento", "id_empresa", "nombre") VALUES
 (1, 1, 'General');
 INSERT INTO "ElrerioUser"."Paginas_Web" ("id_pagina", "id_modulo", "descripcion", "ruta", "opcion_corporativo") VALUES
-(1, 1, 'Login', '~/DORBETRA/Olympus/Application/Common/Login.aspx', 'N'),
-(2, 1, 'Inicio', '~/ZalviTor/Default.aspx', 'N'),
-(3, 3, 'Mis vacantes', '~/DORBETRA/Olympus/Application/ProcessTracking/MyVacancies.aspx', 'N'),
-(4, 3, 'Candidatos', '~/DORBETRA/Olympus/Application/ProcessTracking/Candidates.aspx', 'N'),
-(5, 3, 'Búsqueda de personas', '~/DORBETRA/Olympus/Application/PeopleSearch/Search.aspx', 'N'),
-(6, 2, 'Puestos', '~/DORBETRA/Olympus/Application/JobPosition/JobPosition_JobPosition_List.aspx', 'N'),
-(7, 1, 'Usuarios', '~/DORBETRA/Olympus/Application/EnterpriseDesign/Users.aspx', 'N'),
-(8, 1, 'Configuración general', '~/DORBETRA/Olympus/Application/EnterpriseDesign/GeneralSettings.aspx', 'N'),
-(9, 1, 'Modelo de competencias', '~/DORBETRA/Olympus/Application/EnterpriseDesign/CompetenceModel.aspx', 'N'),
-(10, 1, 'Cuenta', '~/DORBETRA/Olympus/Application/Common/Account_Settings.aspx', 'N'),
-(11, 1, 'Empresas', '~/DORBETRA/Olympus/Application/Security/Companies/Companies.aspx', 'N'),
-(12, 3, 'Tablero', '~/DORBETRA/Olympus/Application/ProcessTracking/Dashboard_S.aspx', 'N');
+(1, 1, 'Login', '~/Common/Login.aspx', 'N'),
+(2, 1, 'Inicio', '~/Default.aspx', 'N'),
+(3, 3, 'Mis vacantes', '~/ProcessTracking/TrackingManagement/MyVacancies.aspx', 'N'),
+(4, 3, 'Candidatos', '~/ProcessTracking/CandidatesManagement/Candidates.aspx', 'N'),
+(5, 3, 'Búsqueda de personas', '~/PeopleSearch/Search.aspx', 'N'),
+(6, 2, 'Puestos', '~/JobPosition/JobPosition_List.aspx', 'N'),
+(7, 1, 'Usuarios', '~/EnterpriseDesign/Users.aspx', 'N'),
+(8, 1, 'Configuración general', '~/EnterpriseDesign/GeneralSettings.aspx', 'N'),
+(9, 1, 'Modelo de competencias', '~/EnterpriseDesign/CompetenceModel.aspx', 'N'),
+(10, 1, 'Cuenta', '~/Common/Account_Settings.aspx', 'N'),
+(11, 1, 'Empresas', '~/EnterpriseDesign/Security/Companies/Companies.aspx', 'N'),
+(12, 3, 'Tablero', '~/ProcessTracking/General/Dashboard_S.aspx', 'N');
 INSERT INTO "ElrerioUser"."Rol" ("id_rol", "descripcion", "bit_activo", "fecha_actualizacion", "description_eng", "Id_Pagina_Default", "codigo", "bit_mostrar", "id_empresa") VALUES
 (1, 'Participante', true, '2024-01-01', 'Participant', 2, 'PA', true, 1),
 (2, 'Administrador', true, '2024-01-01', 'Administrator', 3, 'FA', true, 1),
@@ -855,10 +855,10 @@ INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idi
 (2236, 1118, 1, 'Alto'), (2237, 1118, 2, 'High'),
 (2238, 1119, 1, 'Cubre el perfil'), (2239, 1119, 2, 'Meets the profile'),
 (2240, 1120, 1, 'Verde'), (2241, 1120, 2, 'Green'),
-(2242, 1121, 1, 'Liderazgo'), (2243, 1121, 2, 'Leadership'),
-(2244, 1122, 1, 'Dirige y orienta al equipo'), (2245, 1122, 2, 'Leads the team'),
-(2246, 1123, 1, 'Trabajo en equipo'), (2247, 1123, 2, 'Teamwork'),
-(2248, 1124, 1, 'Colabora con otros'), (2249, 1124, 2, 'Works with others'),
+(2242, 1121, 1, '5BSEqRyV7BDa80s3T3D8Cg=='), (2243, 1121, 2, 'xwEuh7rFYu6zLQ4/tNrd3g=='),
+(2244, 1122, 1, '7k6UoyghLtAnfyTbB5F+AI4NDJ1UTozxjC39YWDtIA0='), (2245, 1122, 2, 'XBPGImxnjEXmkv54C+wpqg=='),
+(2246, 1123, 1, 'MS8llY6CtNgSL9D8YDXKRWspnRFjxjrT/yM3FoY+Bjc='), (2247, 1123, 2, 'IdoS4c7JSBGmslNZQJlYlw=='),
+(2248, 1124, 1, 'cfZLUkIIrwul8N4lYil4BHdiBe+4pNAaegXVjK+W5Og='), (2249, 1124, 2, '047ifjNXz2Xgc3BlJbZclnghbCeOtSLsspu8zXkZwXY='),
 (2250, 1125, 1, 'Mexicana'), (2251, 1125, 2, 'Mexican'),
 (2252, 1126, 1, 'Estadounidense'), (2253, 1126, 2, 'American');
 COMMIT;
