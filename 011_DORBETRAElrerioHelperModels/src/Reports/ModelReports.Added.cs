@@ -286,7 +286,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                             select new { ep.fecha_contestado, p.nombre, p.nombre_estudio }).FirstOrDefault();
                 if (exam != null)
                 {
-                    info.nombre_estudio = exam.nombre_estudio ?? exam.nombre;
+                    info.nombre_estudio = Encryption.Decrypt(exam.nombre_estudio ?? exam.nombre);
                     info.fecha_contestado = exam.fecha_contestado?.ToString("dd/MM/yyyy");
                 }
                 return new List<PersonInfoReport> { info };
