@@ -199,7 +199,7 @@ namespace DORBETRA.Elrerio.Model
         /// <summary>
         /// Country, state and city of a city: their ids ("country,state,city") or their names.
         /// </summary>
-        private string GetLocationPath(int cityID, bool ids)
+        internal string GetLocationPath(int cityID, bool ids)
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
