@@ -291,5 +291,55 @@ namespace DORBETRA.Elrerio.Model
         {
             new ModelJobPositions().DeleteFilter(filterID);
         }
+
+        /// <summary>
+        /// GetPersonalInformation over every company (the central corporate schema), or the given
+        /// one.
+        /// </summary>
+        public DataTable GetPersonalInformationSchemaCorp(string personalIdentifier, string firstName, string middleName, string firstLastName, string secondLastName, DateTime? birthday, string email, string gender, int? companyID, int? personID)
+        {
+            List<int> companies;
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                companies = context.Empresa.Where(e => companyID == null || e.id_empresa == companyID).Select(e => e.id_empresa).ToList();
+            }
+            DataTable result = new DataTable();
+            foreach (int company in companies)
+                result.Merge(GetPersonalInformation(personalIdentifier, firstName, middleName, firstLastName, secondLastName, birthday == null ? null : birthday.Value.ToShortDateString(), email, gender, company, personID));
+            return result;
+        }
+
+        /// <summary>
+        /// The vacancy's recruiters (GetRecruitersDataGroup).
+        /// </summary>
+        public Dictionary<string, string> GetRecruitersData(int companyID, int vacancyID)
+        {
+            return GetRecruitersDataGroup(companyID, vacancyID);
+        }
+
+        /// <summary>
+        /// The organizational level of the job position, or of the vacancy's when no position is
+        /// given: id_nivel_organizacional, useCleaverOperario of the level's active
+        /// configuration for the company, bilingue.
+        /// </summary>
+        public DataTable GetOrganizationalLevelByPosition(int companyID, int? jobPositionID, int? vacantID, bool isEvent)
+        {
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                int? positionID = jobPositionID ?? context.Vacante.Where(v => v.id_vacante == vacantID).Select(v => v.id_puesto).FirstOrDefault();
+                return (from P in context.Puesto
+                        join N in context.Nivel_Organizacional on P.id_nivel_organizacional equals N.id_nivel_organizacional
+                        where P.id_puesto == positionID
+                        select new
+                        {
+                            N.id_nivel_organizacional,
+                            useCleaverOperario = (from NCP in context.Nivel_Configuracion_Psi
+                                                  join CP in context.Configuracion_Psi on NCP.id_configuracion_psi equals CP.id_configuracion_psi
+                                                  where NCP.id_nivel_organizacional == N.id_nivel_organizacional && NCP.id_empresa == companyID && NCP.bit_activa == true
+                                                  select CP.useCleaverOperario).FirstOrDefault() ?? false,
+                            bilingue = N.bilingue ?? false
+                        }).ToList().AsDataTable();
+            }
+        }
     }
 }
