@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace DORBETRA.Elrerio.Model
+{
+    /// <summary>
+    /// Sharing candidates' documents with other users (Persona_Usuario, Persona_Usuario_documentos).
+    /// </summary>
+    public partial class ModelTracking : ModelBase
+    {
+        /// <summary>
+        /// The documents that can be shared, keyed "id|code|group code" (group: CV, PSI, COM, DV, ENT), with their names.
+        /// </summary>
+        public Dictionary<string, string> GetDocumentsShare()
+        {
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                return (from dv in context.Documento_Vinculado
+                        join tgd in context.Tipo_Grupo_Documento on dv.id_tipo_documento equals tgd.id_tipo_grupo
+                        where tgd.bit_activo
+                        orderby dv.orden
+                        select new { dv.id_documento_vinculado, dv.codigo, grupo = tgd.codigo, dv.nombre_documento }).ToList()
+                       .ToDictionary(d => d.id_documento_vinculado + "|" + d.codigo + "|" + d.grupo, d => Decrypt(d.nombre_documento));
+            }
+        }
+
+        /// <summary>
+        /// The company's active users of the roles documents may be shared with (Configuracion_Compartir_Documentos), by user id.
+        /// </summary>
+        public Dictionary<string, string> GetPeopleForShareDocuments(int companyID)
+        {
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                var people = (from u in context.Usuario
+                              join per in context.Persona on u.id_persona equals per.id_persona
+                              where u.id_empresa == companyID && u.bit_activo
+                                 && (from ur in context.Usuario_Roles
+                                     join r in context.Rol on ur.id_rol equals r.id_rol
+                                     join c in context.Configuracion_Compartir_Documentos on r.codigo equals c.codigo_rol
+                                     where ur.id_usuario == u.id_usuario && c.id_empresa == companyID && c.bit_activo
+                                     select r).Any()
+                              select new { u.id_usuario, per.primer_nombre, per.segundo_nombre, per.apellido_paterno, per.apellido_materno }).ToList();
+                return people.ToDictionary(p => p.id_usuario.ToString(), p => GetFullName(p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno));
+            }
+        }
+
+        /// <summary>
+        /// Shares each chosen document ("id|code|group" values) of each chosen person process with each chosen user
+        /// until the given date; the lists are comma separated.
+        /// </summary>
+        public void SaveShareDocuments(string users, string documents, string personProcesses, int currentUserID, DateTime validUntil, int vacancyID)
+        {
+            Func<string, IEnumerable<int>> ids = s => (s ?? string.Empty).Split(',').Where(x => x.Trim().Length > 0).Select(x => int.Parse(x.Split('|')[0]));
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                foreach (int userID in ids(users))
+                    foreach (int personProcessID in ids(personProcesses))
+                    {
+                        Persona_Usuario shared = new Persona_Usuario { id_usuario = userID, id_persona_proceso = personProcessID, id_usuario_comparte = currentUserID, id_vacante = vacancyID, fecha_registro = DateTime.Now };
+                        context.Persona_Usuario.InsertOnSubmit(shared);
+                        context.SubmitChanges();
+                        context.Persona_Usuario_documentos.InsertAllOnSubmit(ids(documents).Select(d => new Persona_Usuario_documentos { id_persona_Usuario = shared.id_persona_Usuario, id_documento = d, fecha_registro = DateTime.Now, fecha_vigencia = validUntil }));
+                        context.SubmitChanges();
+                    }
+            }
+        }
+    }
+}
