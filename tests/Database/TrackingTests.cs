@@ -21,18 +21,24 @@ namespace Tests.ElrerioDatabase
         {
             var model = new ModelTracking();
             Assert.Contains("1", model.GetTrackingResponsibles(1, false).Keys);
-            var vacancy = new Vacante { id_puesto = 1, id_estatus = 1, id_responsable = 2, id_jefe_vacante = 1, id_empresa = 1, fecha_activacion = DateTime.Today, fecha_meta = DateTime.Today.AddDays(10), observacion = "Prueba" };
-            model.ActivateTracking(vacancy, new List<Reclutador> { new Reclutador { id_persona = 1, fecha_inicio = DateTime.Today, fecha_meta = DateTime.Today.AddDays(10), recursos_asignados = 2, recursos_contratados = 0 } },
+            var vacancy = new Vacante { id_puesto = 1, id_estatus = 1, id_responsable = 2, id_jefe_vacante = 3, id_empresa = 1, fecha_activacion = DateTime.Today, fecha_meta = DateTime.Today.AddDays(10), observacion = "Prueba" };
+            model.ActivateTracking(vacancy, new List<Reclutador> { new Reclutador { id_persona = 3, fecha_inicio = DateTime.Today, fecha_meta = DateTime.Today.AddDays(10), recursos_asignados = 2, recursos_contratados = 0 } },
                 new List<Entrevistador> { new Entrevistador { id_persona = 3 } });
             DataRow row = model.GetTrackingInformation(vacancy.id_vacante, 2).Rows[0];
             Assert.Equal(new object[] { true, false, 0, "Prueba" }, new[] { row["responsable_general"], row["jefe_vacante"], row["id_reclutador"], row["descripcion_vacante"] });
-            Assert.Equal(1, model.GetTrackingRecruitersInfo(vacancy.id_vacante).Select("id_persona = 1").Length);
+            Assert.Equal(1, model.GetTrackingRecruitersInfo(vacancy.id_vacante).Select("id_persona = 3").Length);
             DataTable interviewers = model.GetInterviewersInfo(vacancy.id_vacante);
             Assert.Equal(3, interviewers.Rows[0][0]);
             Assert.True(model.InterviewerCanBeDeleted(3, vacancy.id_vacante));
             interviewers.Rows.Clear();
             model.UpdateInterviewersVacancy(vacancy.id_vacante, interviewers);
             Assert.Equal(0, model.GetInterviewersInfo(vacancy.id_vacante).Rows.Count);
+            using (var context = new ElrerioDataContext())
+            {
+                context.Reclutador.DeleteAllOnSubmit(context.Reclutador.Where(r => r.id_vacante == vacancy.id_vacante));
+                context.Vacante.DeleteAllOnSubmit(context.Vacante.Where(v => v.id_vacante == vacancy.id_vacante));
+                context.SubmitChanges();
+            }
         }
 
         // The chosen columns are the only ones active afterwards; none chosen (null) leaves none.
