@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Web.Mvc;
@@ -8,8 +7,6 @@ using DORBETRA.Elrerio.Helper.Classes.Security;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.Models;
-using DORBETRA.Elrerio.Utility;
-using Tests.SqlServer;
 using Xunit;
 
 namespace Tests.Helper
@@ -23,39 +20,28 @@ namespace Tests.Helper
         [Fact]
         public void Captured_answers_close_the_exam_and_cleaning_opens_it()
         {
+            Assert.Equal(new[] { "_Capture", "True", "False" }, InHelper<CaptureJob, string[]>(job => job.Run()));
+        }
+
+        // Runs a job in an application domain with the site's settings (the stand-in's port as db.sh takes it).
+        internal static TResult InHelper<TJob, TResult>(Func<TJob, TResult> run) where TJob : MarshalByRefObject
+        {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
             var web = XDocument.Load(Path.Combine(root, "011_DORBETRAElrerioHelperModels/src/Web.config")).Root;
-            var config = new XDocument(new XElement("configuration", web.Element("configSections"), web.Element("connectionStrings"), web.Element("entityFramework")));
+            var config = new XDocument(new XElement("configuration", web.Element("configSections"), web.Element("connectionStrings"), web.Element("appSettings"), web.Element("entityFramework")));
             var file = Path.GetTempFileName();
-            File.WriteAllText(file, config.ToString().Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";"));   // the stand-in's port, as db.sh takes it
+            File.WriteAllText(file, config.ToString().Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";"));
 
-            // The program keeps birth dates encrypted (the exam's calculation decrypts it).
-            Sql("UPDATE ElrerioUser.Persona SET fecha_nacimiento = @d WHERE id_persona = (SELECT id_persona FROM ElrerioUser.Persona_Proceso WHERE id_persona_proceso = 1)",
-                Encryption.Encrypt("01/01/1990"));
             var domain = AppDomain.CreateDomain("Helper", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = file });
             try
             {
-                var job = (CaptureJob)domain.CreateInstanceAndUnwrap(typeof(CaptureJob).Assembly.FullName, typeof(CaptureJob).FullName);
-
-                Assert.Equal(new[] { "_Capture", "True", "False" }, job.Run());
+                return run((TJob)domain.CreateInstanceAndUnwrap(typeof(TJob).Assembly.FullName, typeof(TJob).FullName));
             }
             finally
             {
                 AppDomain.Unload(domain);
-                Sql("UPDATE ElrerioUser.Persona SET fecha_nacimiento = @d WHERE id_persona = (SELECT id_persona FROM ElrerioUser.Persona_Proceso WHERE id_persona_proceso = 1)", "1990-01-01");
                 File.Delete(file);
-            }
-        }
-
-        static void Sql(string text, string value)
-        {
-            using (var cn = new SqlConnection(SqlServerFixture.Cs))
-            {
-                cn.Open();
-                var cmd = new SqlCommand(text, cn);
-                cmd.Parameters.AddWithValue("@d", value);
-                cmd.ExecuteNonQuery();
             }
         }
     }
@@ -67,10 +53,13 @@ namespace Tests.Helper
             public SignedIn() { Identity = new PyxoomHelperIdentity("captura", 4, 1, "CA", "captura", false) { LanguageId = 1 }; }
         }
 
-        // The capture page of the exam, its answers (one "more" and one "less" per question) and the section saved,
+        // The exam cleaned (as another run or a try may have left it closed), the capture page of the exam, its answers (one "more" and one "less" per question) and the section saved,
         // the exam's state, then the exam cleaned and its state again.
+        public bool Clean() { new PsychometricCaptureModel().CleanTest(1, 1); return true; }
+
         public string[] Run()
         {
+            new PsychometricCaptureModel().CleanTest(1, 1);
             var controller = new SignedIn();
             var view = (PartialViewResult)controller.Capture(1, 1);
             var test = (TestQuestionaireViewModel)view.Model;
