@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using DORBETRA.Elrerio.Model.LINQExtensions;
 
 namespace DORBETRA.Elrerio.Model
 {
@@ -64,6 +65,45 @@ namespace DORBETRA.Elrerio.Model
                         context.Persona_Usuario_documentos.InsertAllOnSubmit(ids(documents).Select(d => new Persona_Usuario_documentos { id_persona_Usuario = shared.id_persona_Usuario, id_documento = d, fecha_registro = DateTime.Now, fecha_vigencia = validUntil }));
                         context.SubmitChanges();
                     }
+            }
+        }
+            /// <summary>
+        /// The person's curriculum file (curriculum, nombre_archivo); no row when there is none.
+        /// </summary>
+        public DataTable GetCurriculumShare(int personID)
+        {
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                return context.Persona.Where(p => p.id_persona == personID && p.curriculum != null).Select(p => new { p.curriculum, p.nombre_archivo }).ToList()
+                              .Select(p => new { curriculum = p.curriculum.ToArray(), p.nombre_archivo }).AsDataTable();
+            }
+        }
+
+        /// <summary>
+        /// The person's latest active file of the linked document (archivo_binario, nombre_archivo).
+        /// </summary>
+        public DataTable GetDVAttach(int personID, int documentID)
+        {
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                return context.Documento_Vinculado_Persona.Where(d => d.id_persona == personID && d.id_documento == documentID && d.bit_activo != false)
+                              .OrderByDescending(d => d.fecha_registro).Take(1).ToList()
+                              .Select(d => new { archivo_binario = d.archivo_binario.ToArray(), d.nombre_archivo }).AsDataTable();
+            }
+        }
+
+        /// <summary>
+        /// The positions of the candidates shared with the user, by id with their names.
+        /// </summary>
+        public Dictionary<int, string> GetVacancyDocumentsList(int userID)
+        {
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                return (from pu in context.Persona_Usuario
+                        join v in context.Vacante on pu.id_vacante equals v.id_vacante
+                        join pue in context.Puesto on v.id_puesto equals pue.id_puesto
+                        where pu.id_usuario == userID
+                        select new { pue.id_puesto, pue.nombre }).Distinct().ToList().ToDictionary(p => p.id_puesto, p => p.nombre);
             }
         }
     }

@@ -51,5 +51,20 @@ namespace Tests.ElrerioDatabase
             model.SaveUserColumns(1, columns?.Split('|'));
             Assert.Equal(columns?.Split('|') ?? new string[0], model.GetUserColumns(1).Select("bit_activo = true").Select(r => (string)r["codigo"]).OrderBy(c => c).ToArray());
         }
+
+        // The seed candidate's process shared with a user lists the candidate's position for that user only.
+        [Fact]
+        public void Shares_a_candidate_with_a_user()
+        {
+            var model = new ModelTracking();
+            model.SaveShareDocuments("7", "", "1", 1, DateTime.Today.AddDays(5), 1);
+            Assert.Equal("Analista de Recursos Humanos", model.GetVacancyDocumentsList(7)[1]);
+            Assert.Empty(model.GetVacancyDocumentsList(8));
+            using (var context = new ElrerioDataContext())
+            {
+                context.Persona_Usuario.DeleteAllOnSubmit(context.Persona_Usuario.Where(p => p.id_usuario == 7));
+                context.SubmitChanges();
+            }
+        }
     }
 }
