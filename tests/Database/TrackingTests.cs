@@ -66,5 +66,13 @@ namespace Tests.ElrerioDatabase
                 context.SubmitChanges();
             }
         }
+
+        // The seed candidate's history: the process with its Cleaver (P1) exam under the CLE columns, no other test.
+        [Fact]
+        public void Person_history_lists_the_process_and_its_tests()
+        {
+            DataRow row = new ModelTracking().GetHistoricalData(5).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 1, 1L, 0L }, new[] { row["id_persona_proceso"], row["CLE"], row["IA"] });
+        }
     }
 }
