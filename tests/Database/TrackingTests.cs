@@ -74,5 +74,27 @@ namespace Tests.ElrerioDatabase
             DataRow row = new ModelTracking().GetHistoricalData(5).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 1, 1L, 0L }, new[] { row["id_persona_proceso"], row["CLE"], row["IA"] });
         }
+
+        // A new candidate added to the seed vacancy by its recruiter is found by name in the recruiter's list, as a duplicate by
+        // e-mail, and the recruiter (also the general responsible) has both parts.
+        [Fact]
+        public void Adds_and_lists_a_candidate_of_the_recruiter()
+        {
+            var model = new ModelTracking();
+            string mail = System.Guid.NewGuid().ToString("N") + "@example.com";
+            int process = model.SavePersonProcess(0, "ID-" + mail.Substring(0, 8), "Ana", "", "Prueba", mail.Substring(0, 10), "F", new DateTime(1990, 5, 1), mail, 2, 1, 1);
+            Assert.Equal(1, model.GetPeopleOfRecruiterCounter(2, "ana prueba " + mail.Substring(0, 10), null, null, 1, 1));
+            DataRow row = model.GetPeopleOfRecruiter(2, "prueba " + mail.Substring(0, 10), null, null, 1, 1, 1, 10).Rows[0];
+            Assert.Equal(new object[] { process, mail.Substring(0, 10), true }, new[] { row["id_persona_proceso"], row["apellido_materno"], row["proceso_activo"] });
+            Assert.Single(model.GetPersonalInformation(null, null, null, null, null, null, mail, null, 1, null).Rows.Cast<DataRow>());
+            Assert.Equal(new[] { 0, 1 }, model.GetVacantRol(1, 2).Rows.Cast<DataRow>().Select(r => (int)r["isGeneral"]).OrderBy(x => x).ToArray());
+            using (var context = new ElrerioDataContext())
+            {
+                var pp = context.Persona_Proceso.Single(p => p.id_persona_proceso == process);
+                context.Persona_Proceso.DeleteOnSubmit(pp);
+                context.Persona.DeleteOnSubmit(context.Persona.Single(p => p.id_persona == pp.id_persona));
+                context.SubmitChanges();
+            }
+        }
     }
 }
