@@ -57,17 +57,6 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The company's segments by id.
-        /// </summary>
-        public Dictionary<string, string> GetSegments(int companyID)
-        {
-            using (ElrerioDataContext context = new ElrerioDataContext())
-            {
-                return context.Segmento.Where(s => s.id_empresa == companyID).OrderBy(s => s.nombre).ToDictionary(s => s.id_segmento.ToString(), s => s.nombre);
-            }
-        }
-
-        /// <summary>
         /// Moves each process ({id_persona, id_persona_proceso, id_nivel_organizacional}) to the vacancy with the recruiter
         /// (isVacancy) or to the event with the job position (the position is kept when changeOnlyEvent), opening a
         /// history row; a process whose job position changes gets its psychometric and competence results recalculated

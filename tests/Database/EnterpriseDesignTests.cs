@@ -1,0 +1,76 @@
+using System.Data;
+using System.Linq;
+using DORBETRA.Elrerio.Model;
+using DORBETRA.Olympus.Model.BusinessLogic;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.ElrerioDatabase
+{
+    // Job position search and the candidates' load from file, through the model against db/ (seed: company 1, position PUE1,
+    // its default vacancy).
+    [Collection("SqlServer")]
+    public class EnterpriseDesignTests
+    {
+        public EnterpriseDesignTests(SqlServerFixture fixture) { }
+
+        [Theory]
+        [InlineData("PUE1", null, 1)]
+        [InlineData(null, "Analista", 1)]
+        [InlineData("NOEXISTE", null, 0)]
+        public void Job_positions_are_searched_and_paged(string code, string name, int count)
+        {
+            var model = new ModelJobPositions();
+            Assert.Equal(count, model.GetRowCountJP(1, null, null, null, null, null, null, code, name, null, false, false, true, null, null));
+            DataTable page = model.GetJobPositionsWithPage(1, null, null, null, null, null, null, code, name, null, false, false, 1, 10, true, null, null);
+            Assert.Equal(count == 0 ? new string[0] : new[] { "Analista de Recursos Humanos" }, page.Rows.Cast<DataRow>().Select(r => (string)r["nombre"]).ToArray());
+        }
+
+        // A row is refused, and nothing is saved, when its account exists or its event or owner account is unknown.
+        [Theory]
+        [InlineData("admin", "", "", "The user name already exists")]
+        [InlineData("nuevo.usuario", "Evento inexistente", "", "Event not found")]
+        [InlineData("nuevo.usuario", "", "nadie", "User owner not found")]
+        public void Load_from_file_refuses_a_row(string login, string eventName, string owner, string message)
+        {
+            var person = new Persona { id_empresa = 1, primer_nombre = "Ana", apellido_paterno = "Ruiz", fecha_nacimiento = "01/01/1990", sexo = "F" };
+            var user = new Usuario { login = login, password = "Clave2024!" };
+            Assert.Equal(message, new ModelEnterpriseDesign().RegisterNewUserUV(person, user, new Puesto(), eventName, owner, 6, "NO"));
+        }
+
+        // The position screen: the position with its profile's competences, and a new position's code or name already taken.
+        [Fact]
+        public void Job_position_is_read_with_its_competence_profile()
+        {
+            var model = new ModelJobPositions();
+            Assert.Equal("PUE1", model.GetJobPositionByID(1, 1).Rows[0]["codigo"]);
+            Assert.Equal(new[] { 1, 2 }, model.GetCompetencesProfileDetailByJobPositionID(1).Rows.Cast<DataRow>().Select(r => (int)r["id_var_competencia"]).OrderBy(i => i).ToArray());
+        }
+
+        [Theory]
+        [InlineData("PUE1", "Otro", true, true)]
+        [InlineData("PUE9", "Otro", true, false)]
+        [InlineData("PUE9", "Analista de Recursos Humanos", false, true)]
+        public void New_job_position_code_or_name_taken(string code, string name, bool byCode, bool taken)
+        {
+            Assert.Equal(taken, new ModelJobPositions().VerifyExistingJobPosition(new Puesto { codigo = code, nombre = name }, byCode, 1));
+        }
+
+        // A new company with its administrator and its contract; a next contract must begin after the current one ends.
+        [Fact]
+        public void Company_is_registered_with_its_contract()
+        {
+            var rules = new EnterpriseDesignBusinessComponent();
+            string name = "Empresa " + System.Guid.NewGuid().ToString("N").Substring(0, 8), email = name.Replace(" ", "") + "@example.com";
+            int id = rules.SaveCompanyInfo(name, 0, new System.DateTime(2030, 12, 31), false, "Luis", null, "Pérez", null, 0, rules.EncryptionKeyCode, false, email);
+            Assert.True(rules.ExistsCompanyName(name, null));
+            var day = new System.DateTime(2025, 1, 1);
+            rules.SaveContract(id, 1, "Ventas", "ventas@example.com", "555", email, "555", day, new System.DateTime(2030, 12, 31), day, day, day, day,
+                100, 2, 1, 1, null, false, 1, false, "Luis", null, "Pérez", null, true, true, false, false, false);
+            Assert.Equal("2030-12-31", rules.GetCompanyContracts(id, true).Rows[0]["fecha_vencimiento"]);
+            Assert.False(rules.ValidateDates(id, new System.DateTime(2030, 6, 1)));
+            Assert.True(rules.ValidateDates(id, new System.DateTime(2031, 1, 1)));
+            Assert.Equal(email, rules.GetCompanySaInfo(id, rules.EncryptionKeyCode)[0]);
+        }
+    }
+}
