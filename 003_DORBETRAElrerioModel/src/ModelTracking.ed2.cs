@@ -25,7 +25,7 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// Inserts the person (id_persona 0) or writes the given (not null) values over the stored
+        /// Inserts the person (id_persona 0) or writes the given values (not null, not a type's default) over the stored
         /// row, names and birth date encrypted, and keeps its history; languages and nationalities, when given, replace the stored
         /// ones. Returns the stored person.
         /// </summary>
@@ -48,7 +48,7 @@ namespace DORBETRA.Elrerio.Model
                     foreach (var member in context.Mapping.GetMetaType(typeof(Persona)).PersistentDataMembers.Where(m => !m.IsPrimaryKey && !m.IsAssociation))
                     {
                         object value = member.MemberAccessor.GetBoxedValue(person);
-                        if (value != null)
+                        if (value != null && !(member.Type.IsValueType && value.Equals(Activator.CreateInstance(member.Type))))
                             member.MemberAccessor.SetBoxedValue(ref target, value);
                     }
                 }
