@@ -38,7 +38,7 @@ namespace ZalviTor.Reportes
         /// <summary>
         /// Writes the integral report of one person process (PP) as pdf or word (formato), in
         /// English when lng is "I": the cover, then a chart and interpretation section for each
-        /// test of the process, in the order of its rowNumber.
+        /// test of the process, in the order of its rowNumber (only the exam IDE when given).
         /// </summary>
         public void ProcessRequest(HttpContext context)
         {
@@ -57,8 +57,9 @@ namespace ZalviTor.Reportes
                 default:
                     return;
             }
-            int idPersonaProceso = 0;
+            int idPersonaProceso = 0, idExamen = 0;
             int.TryParse(context.Request.QueryString["PP"], out idPersonaProceso);
+            int.TryParse(context.Request.QueryString["IDE"], out idExamen);
             string strLanguage = context.Request.QueryString["lng"] ?? string.Empty;
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(strLanguage.Equals("I") ? "en-US" : "es-MX", true);
             string culture = Thread.CurrentThread.CurrentUICulture.Name;
@@ -78,7 +79,7 @@ namespace ZalviTor.Reportes
                 int idExamenPersona = Convert.ToInt32(drPrueba["id_examen_persona"]);
                 string abreviatura = drPrueba["abreviatura"].ToString();
                 decimal sumaPeso = drPrueba["sumaPeso"] == DBNull.Value ? 0 : Convert.ToDecimal(drPrueba["sumaPeso"]);
-                if (numero < 1 || numero > graficas.Length)
+                if (numero < 1 || numero > graficas.Length || (idExamen != 0 && idExamen != idExamenPersona))
                     continue;
 
                 byte[][] arrImagenes = graphicDesign.GetChart(idPersonaProceso, idExamenPersona, languageId, abreviatura, keyCode, culture);

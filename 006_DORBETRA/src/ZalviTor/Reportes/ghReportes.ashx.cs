@@ -7,7 +7,8 @@ namespace ZalviTor.Reportes
 {
     /// <summary>
     /// Report of one person process (PP) named by its type (TR): COMPI writes the individual
-    /// competences report for the company (the report the web services hand out), as pdf.
+    /// competences report for the company (the report the web services hand out), as pdf; a test code
+    /// (P1..P16) with the exam (IDE) writes the integral report of that one test.
     /// </summary>
     [System.Web.Services.WebServiceBinding(ConformsTo = System.Web.Services.WsiProfiles.BasicProfile1_1)]
     [System.Web.Services.WebService(Namespace = "http://tempuri.org/")]
@@ -15,6 +16,12 @@ namespace ZalviTor.Reportes
     {
         public void ProcessRequest(HttpContext context)
         {
+            string type = context.Request.QueryString["TR"] ?? string.Empty;
+            if (type.StartsWith("P") && context.Request.QueryString["IDE"] != null)
+            {
+                new ghReporteIntegral().ProcessRequest(context);
+                return;
+            }
             int personProcessId;
             if (context.Request.QueryString["TR"] != DORBETRA.Olympus.Application.ReportsType.COMPI.ToString() || !int.TryParse(context.Request.QueryString["PP"], out personProcessId))
                 return;
