@@ -61,20 +61,22 @@ namespace Tests.ElrerioDatabase
         [Fact]
         public void Scores_test_and_yield()
         {
-            using (var context = new ElrerioDataContext())
+            using (SqlServerFixture.KeepExam())   // the exam and its scores as the seed has them afterwards
             {
-                context.Respuestas_examen_persona.DeleteAllOnSubmit(context.Respuestas_examen_persona.Where(r => r.id_examen_persona == 1));
-                context.Respuestas_examen_persona.InsertAllOnSubmit(new[] { (1, 1, 1, 0), (1, 4, 0, 1), (2, 5, 1, 0), (2, 6, 0, 1) }.Select(a =>
-                    new Respuestas_examen_persona { id_examen_persona = 1, id_preguntas_prueba = a.Item1, id_respuestas_prueba = a.Item2, resp_mas = a.Item3, resp_menos = a.Item4 }));
-                context.SubmitChanges();
+                using (var context = new ElrerioDataContext())
+                {
+                    context.Respuestas_examen_persona.DeleteAllOnSubmit(context.Respuestas_examen_persona.Where(r => r.id_examen_persona == 1));
+                    context.Respuestas_examen_persona.InsertAllOnSubmit(new[] { (1, 1, 1, 0), (1, 4, 0, 1), (2, 5, 1, 0), (2, 6, 0, 1) }.Select(a =>
+                        new Respuestas_examen_persona { id_examen_persona = 1, id_preguntas_prueba = a.Item1, id_respuestas_prueba = a.Item2, resp_mas = a.Item3, resp_menos = a.Item4 }));
+                    context.SubmitChanges();
+                }
+                var rules = new InteractiveBusinessComponent();
+                var scores = rules.CalculateP1Results(1, 1);
+                Assert.Equal(new[] { 2, -1, 0, -1 }, new[] { 0, 1, 2, 3 }.Select(i => (int)scores.Rows[i]["valor"]).ToArray());
+                rules.CalculateExamResults(1, 1);
+                using (var context = new ElrerioDataContext())
+                    Assert.Equal(75, context.Indicadores_Psicometria.Single(i => i.id_persona_proceso == 1).rendimiento);
             }
-            var rules = new InteractiveBusinessComponent();
-            var scores = rules.CalculateP1Results(1, 1);
-            Assert.Equal(new[] { 2, -1, 0, -1 }, new[] { 0, 1, 2, 3 }.Select(i => (int)scores.Rows[i]["valor"]).ToArray());
-            rules.CalculateExamResults(1, 1);
-            using (var context = new ElrerioDataContext())
-                Assert.Equal(75, context.Indicadores_Psicometria.Single(i => i.id_persona_proceso == 1).rendimiento);
-            Tests.Helper.CaptureTests.InHelper<Tests.Helper.CaptureJob, bool>(job => job.Clean());   // the exam open again for the candidate
         }
 
         // A corporate contract's user counts per role are saved encrypted and listed decrypted with the contract's state.
@@ -98,22 +100,13 @@ namespace Tests.ElrerioDatabase
                 dt.Rows.Cast<DataRow>().Select(r => r["valor"] + "|" + r["categoria"]).ToArray());
         }
 
-        // The statistical report's averages per competency over the company's processes with competency results (the seed's
-        // process 1; other tests score its exam again).
+        // The statistical report's averages per competency over the company's processes with competency results.
         [Fact]
         public void Statistical_report_averages_the_competency_results()
         {
-            using (var cn = new SqlConnection(SqlServerFixture.Cs))   // the seed's values, which an answered or captured test recalculates
-            {
-                cn.Open();
-                var cmd = new SqlCommand("UPDATE PyxoomUser.Resultado_Competencia_Persona_Proceso SET valor = CASE id_var_competencia WHEN 1 THEN @lid ELSE @teq END WHERE id_persona_proceso = 1", cn);
-                cmd.Parameters.AddWithValue("@lid", 2.2m);
-                cmd.Parameters.AddWithValue("@teq", 1.5m);
-                cmd.ExecuteNonQuery();
-            }
             var rules = new ReportsBusinessComponent();
             var dt = rules.GetEstaditicoPromedios(null, null, null, null, null, null, null, null, null, 1, null, rules.EncryptionKeyCode, null, null, null, null, null, 1);
-            Assert.Equal(new[] { "LID", "TEQ" }, dt.Rows.Cast<DataRow>().Where(r => (decimal)r["promedio"] > 0).Select(r => (string)r["code"]).ToArray());
+            Assert.Equal(new[] { "LID|2.2", "TEQ|1.5" }, dt.Rows.Cast<DataRow>().Select(r => r["code"] + "|" + ((decimal)r["promedio"]).ToString("0.#", System.Globalization.CultureInfo.InvariantCulture)).ToArray());
         }
 
         // A comment saved through the procedure that also lists them.
@@ -122,8 +115,12 @@ namespace Tests.ElrerioDatabase
         {
             string text = "Comentario " + System.Guid.NewGuid().ToString("N");
             new GeneralBusinessComponent().SaveComments(1, 2, true, text);
-            using (var context = new ElrerioDataContext())
-                Assert.Equal(1, context.Comentarios.Single(c => c.Comentario == text).id_usuario);
+            try
+            {
+                using (var context = new ElrerioDataContext())
+                    Assert.Equal(1, context.Comentarios.Single(c => c.Comentario == text).id_usuario);
+            }
+            finally { SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Comentarios] WHERE [Comentario] = @p0", text); }
         }
 
         // The candidate's exams as one list, and the professional interview's sections (read in their order).

@@ -24,11 +24,14 @@ namespace Tests.ElrerioDatabase
         public void Guid_gives_the_user_until_replaced()
         {
             var model = new ModelProcessWS();
-            string first = model.UserGenerateGuid("admin", "Admin2024!").Description;
-            Assert.Equal(1, ModelProcessWS.UserGetInfo(first).CompanyId);
-            string second = model.UserGenerateGuid("admin", "Admin2024!").Description;
-            Assert.Null(ModelProcessWS.UserGetInfo(first));
-            Assert.NotNull(ModelProcessWS.UserGetInfo(second));
+            using (SqlServerFixture.Keep("[ElrerioUser].[Codigos_Guids]", "id_usuario", 1))
+            {
+                string first = model.UserGenerateGuid("admin", "Admin2024!").Description;
+                Assert.Equal(1, ModelProcessWS.UserGetInfo(first).CompanyId);
+                string second = model.UserGenerateGuid("admin", "Admin2024!").Description;
+                Assert.Null(ModelProcessWS.UserGetInfo(first));
+                Assert.NotNull(ModelProcessWS.UserGetInfo(second));
+            }
         }
     }
 }

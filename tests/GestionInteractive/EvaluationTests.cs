@@ -31,12 +31,12 @@ namespace Tests.GestionInteractive
         }
 
         // Answering: the test's questions, one "more" and one "less" answer per question saved, and the exam closed (reopened
-        // before and after with the Helper's cleaning, as a run or try may have left it closed or scored).
+        // with the Helper's cleaning, as a run or try may have left it closed, and put back as it was afterwards).
         [Fact]
         public void Answered_test_is_closed()
         {
             Helper.CaptureTests.InHelper<Helper.CaptureJob, bool>(job => job.Clean());
-            try
+            using (SqlServer.SqlServerFixture.KeepExam())
             {
                 var controller = new SignedIn();
                 var test = (TestQuestionaireViewModel)((ViewResult)controller.Test(1)).Model;
@@ -50,10 +50,6 @@ namespace Tests.GestionInteractive
 
                 Assert.True(saved.IsSuccess, saved.Msg);
                 Assert.True(((List<ExamItem>)((ViewResult)new SignedIn().TestList()).Model).Single().Completed);
-            }
-            finally
-            {
-                Helper.CaptureTests.InHelper<Helper.CaptureJob, bool>(job => job.Clean());
             }
         }
 

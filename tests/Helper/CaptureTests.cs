@@ -20,7 +20,8 @@ namespace Tests.Helper
         [Fact]
         public void Captured_answers_close_the_exam_and_cleaning_opens_it()
         {
-            Assert.Equal(new[] { "_Capture", "True", "False" }, InHelper<CaptureJob, string[]>(job => job.Run()));
+            using (SqlServer.SqlServerFixture.KeepExam())   // the exam's scores and counts as they were
+                Assert.Equal(new[] { "_Capture", "True", "False" }, InHelper<CaptureJob, string[]>(job => job.Run()));
         }
 
         // Runs a job in an application domain with the site's settings (the stand-in's port as db.sh takes it).

@@ -51,7 +51,7 @@ namespace Tests.Helper
                 case "process page":
                     return string.Join(",", ((SearchViewModel)((ViewResult)SignedIn<ProcessController>().Index()).Model).StatusProcessList.Select(i => i.Text));
                 case "folders":
-                    return ((List<VM_Folder>)SignedIn<FolderController>().Update().Model).Single(f => f.Id == 1).Name;
+                    return string.Join(",", ((List<VM_Folder>)SignedIn<FolderController>().Update().Model).Select(f => f.Name));
                 case "person":
                     var profile = PersonModel.PersonProcessInfoGet(1, 5, 1, 7, 1).Profile;
                     return profile.FullName + ", " + profile.JobPositionName;

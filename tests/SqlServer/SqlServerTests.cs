@@ -31,6 +31,52 @@ namespace Tests.SqlServer
             foreach (var add in XDocument.Load(Path.Combine(root, "006_DORBETRA/src/Web.config")).Root.Element("appSettings").Elements("add"))
                 ConfigurationManager.AppSettings[add.Attribute("key").Value] = add.Attribute("value").Value.Replace(",1433;", "," + Port + ";");
         }
+
+        // Runs a statement of a test's own (what it wrote, removed at its end), the values as @p0, @p1...; its rows.
+        public static DataTable Sql(string sql, params object[] values)
+        {
+            var dt = new DataTable();
+            using (var cmd = new SqlCommand(sql, new SqlConnection(Cs)))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                new SqlDataAdapter(cmd).Fill(dt);
+                cmd.Connection.Dispose();
+            }
+            return dt;
+        }
+
+        // Keeps a table's rows where column = id as they are; disposed, puts them back (updated in place with update: true,
+        // else deleted with what was added and inserted again).
+        public static IDisposable Keep(string table, string column, int id, bool update = false)
+        {
+            var rows = Sql("SELECT * FROM " + table + " WHERE " + column + " = @p0", id);
+            return new Restore(() =>
+            {
+                if (!update) Sql("DELETE FROM " + table + " WHERE " + column + " = @p0", id);
+                foreach (DataRow r in rows.Rows)
+                {
+                    var values = r.ItemArray.Where(v => v != DBNull.Value).ToArray();   // nulls written as NULL (a null parameter goes as text)
+                    int n = 0;
+                    var cols = rows.Columns.Cast<DataColumn>().Select(c => new { c = "[" + c.ColumnName + "]", p = r.IsNull(c) ? "NULL" : "@p" + ++n }).ToArray();
+                    Sql(update ? "UPDATE " + table + " SET " + string.Join(", ", cols.Select(c => c.c + " = " + c.p)) + " WHERE " + column + " = @p0"
+                        : "INSERT INTO " + table + " (" + string.Join(", ", cols.Select(c => c.c)) + ") VALUES (" + string.Join(", ", cols.Select(c => c.p)) + ")", new object[] { id }.Concat(values).ToArray());
+                }
+            });
+        }
+
+        // The seed's exam 1 of process 1 as it is (answers, sections, scores, indicators), for the tests that answer or score it.
+        public static IDisposable KeepExam() => new Restore(new[] { Keep("[ElrerioUser].[Examen_persona]", "id_examen_persona", 1, true),
+            Keep("[ElrerioUser].[Respuestas_examen_persona]", "id_examen_persona", 1), Keep("[ElrerioUser].[Examen_Seccion_Contestada]", "id_examen_persona", 1),
+            Keep("[ElrerioUser].[Resultado_Examen_Persona_Proceso]", "id_persona_proceso", 1), Keep("[PyxoomUser].[Resultado_Competencia_Persona_Proceso]", "id_persona_proceso", 1),
+            Keep("[ElrerioUser].[Indicadores]", "id_persona_proceso", 1), Keep("[ElrerioUser].[Indicadores_Competencias]", "id_persona_proceso", 1),
+            Keep("[ElrerioUser].[Indicadores_Psicometria]", "id_persona_proceso", 1) }.Select(k => (Action)k.Dispose).Aggregate((a, b) => a + b));
+
+        class Restore : IDisposable
+        {
+            readonly Action undo;
+            public Restore(Action undo) { this.undo = undo; }
+            public void Dispose() => undo();
+        }
     }
 
     [CollectionDefinition("SqlServer")]
@@ -49,9 +95,13 @@ namespace Tests.SqlServer
             var model = new ModelEnterpriseDesign();
             var university = new Universidades { id_estado = 1, siglas = "UP", nombre_universidad = "Universidad " + Guid.NewGuid().ToString("N") };
             model.UpdateUniversity(university, 1, false);
-            Assert.True(university.id_universidad > 3);
-            var listed = model.GetCurrentUniversitys(1, university.nombre_universidad, "", 0, 1, 10);
-            Assert.Equal(university.id_universidad, (int)Assert.Single(listed.Rows.Cast<DataRow>())["id_universidad"]);
+            try
+            {
+                Assert.True(university.id_universidad > 3);
+                var listed = model.GetCurrentUniversitys(1, university.nombre_universidad, "", 0, 1, 10);
+                Assert.Equal(university.id_universidad, (int)Assert.Single(listed.Rows.Cast<DataRow>())["id_universidad"]);
+            }
+            finally { model.DeleteUniversity(university.id_universidad); }
         }
 
         // Organizational levels of the company (LINQ to SQL: derived tables, correlated TOP 1 lookups under COALESCE).
@@ -78,12 +128,14 @@ namespace Tests.SqlServer
             var users = new DataTable();
             users.Columns.Add("id_usuario", typeof(int)); users.Columns.Add("login"); users.Columns.Add("password");
             users.Rows.Add(4, "captura", "Captura2024!");
-            new ModelCorporative().UpdateRecentUsers(users);
-            var security = new ModelSecurityManager();
-            security.UpdatePassword(4, "Nueva2024!");
-            using (var context = new ElrerioDataContext())
-                Assert.Equal("Nueva2024!", security.Decrypt(context.Usuario.Single(u => u.id_usuario == 4).password));
-            security.UpdatePassword(4, "Captura2024!");
+            using (SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_usuario", 4, true))
+            {
+                new ModelCorporative().UpdateRecentUsers(users);
+                var security = new ModelSecurityManager();
+                security.UpdatePassword(4, "Nueva2024!");
+                using (var context = new ElrerioDataContext())
+                    Assert.Equal("Nueva2024!", security.Decrypt(context.Usuario.Single(u => u.id_usuario == 4).password));
+            }
         }
 
         // A university the database refuses (an acronym longer than its column, a state that does not exist): SQL Server's
@@ -105,19 +157,18 @@ namespace Tests.SqlServer
         public void My_vacancies_count_comes_back_in_the_output_parameter()
         {
             var tracking = new TrackingBusinessComponent();
-            var rows = tracking.GetMyVacancies(1, null, null, null, null, false, null, null, null, null, 1, 100, "1").Rows.Count;   // the seed's, and those other tests activate
-            Assert.True(rows >= 1);
-            Assert.Equal(rows, tracking.GetMyVacanciesRowCount(1, null, null, null, null, false, null, null, null, null, 1, 100, "1"));
+            Assert.Equal(1, tracking.GetMyVacanciesRowCount(1, null, null, null, null, false, null, null, null, null, 1, 10, "1"));
+            Assert.Equal(1, tracking.GetMyVacancies(1, null, null, null, null, false, null, null, null, null, 1, 10, "1").Rows.Count);
         }
 
         // Scoring of the Cleaver test (EF6 function import of GestionInteractive's Entities): one result per variable (the
-        // exam, marked scored, is then reopened with the Helper's cleaning so that the candidate can still answer it).
+        // exam, marked scored, and its scores are then put back as the seed has them).
         [Fact]
         public void Cleaver_scoring_gives_a_result_per_variable()
         {
+            using (SqlServerFixture.KeepExam())
             using (var context = new Entities())
                 Assert.Equal(new[] { 1, 2, 3, 4 }, context.Resultado_Examen_Persona_SaveP1_SP(1L, 1).Select(r => r.id_var_psicometrica).OrderBy(x => x).ToArray());
-            Tests.Helper.CaptureTests.InHelper<Tests.Helper.CaptureJob, bool>(job => job.Clean());
         }
 
         // The Helper's check before its statistical report: the chosen processes go to the procedure as a table-valued parameter
