@@ -63,14 +63,25 @@ namespace Tests.ElrerioDatabase
             var rules = new EnterpriseDesignBusinessComponent();
             string name = "Empresa " + System.Guid.NewGuid().ToString("N").Substring(0, 8), email = name.Replace(" ", "") + "@example.com";
             int id = rules.SaveCompanyInfo(name, 0, new System.DateTime(2030, 12, 31), false, "Luis", null, "Pérez", null, 0, rules.EncryptionKeyCode, false, email);
-            Assert.True(rules.ExistsCompanyName(name, null));
-            var day = new System.DateTime(2025, 1, 1);
-            rules.SaveContract(id, 1, "Ventas", "ventas@example.com", "555", email, "555", day, new System.DateTime(2030, 12, 31), day, day, day, day,
-                100, 2, 1, 1, null, false, 1, false, "Luis", null, "Pérez", null, true, true, false, false, false);
-            Assert.Equal("2030-12-31", rules.GetCompanyContracts(id, true).Rows[0]["fecha_vencimiento"]);
-            Assert.False(rules.ValidateDates(id, new System.DateTime(2030, 6, 1)));
-            Assert.True(rules.ValidateDates(id, new System.DateTime(2031, 1, 1)));
-            Assert.Equal(email, rules.GetCompanySaInfo(id, rules.EncryptionKeyCode)[0]);
+            try
+            {
+                Assert.True(rules.ExistsCompanyName(name, null));
+                var day = new System.DateTime(2025, 1, 1);
+                rules.SaveContract(id, 1, "Ventas", "ventas@example.com", "555", email, "555", day, new System.DateTime(2030, 12, 31), day, day, day, day,
+                    100, 2, 1, 1, null, false, 1, false, "Luis", null, "Pérez", null, true, true, false, false, false);
+                Assert.Equal("2030-12-31", rules.GetCompanyContracts(id, true).Rows[0]["fecha_vencimiento"]);
+                Assert.False(rules.ValidateDates(id, new System.DateTime(2030, 6, 1)));
+                Assert.True(rules.ValidateDates(id, new System.DateTime(2031, 1, 1)));
+                Assert.Equal(email, rules.GetCompanySaInfo(id, rules.EncryptionKeyCode)[0]);
+            }
+            finally   // the company, its administrator and its contract removed
+            {
+                foreach (var table in new[] { "Detalle_Contrato_Pagos", "Contratos_Usuarios", "Contratos_Modulo", "Contratos_Prueba" })
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_contrato IN (SELECT id_contrato FROM [ElrerioUser].[Contratos] WHERE id_empresa = @p0)", id);
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Usuario_Roles] WHERE id_usuario IN (SELECT id_usuario FROM [ElrerioUser].[Usuario] WHERE id_empresa = @p0)", id);
+                foreach (var table in new[] { "Contratos", "Usuario", "Persona", "Empresa" })
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_empresa = @p0", id);
+            }
         }
     }
 }
