@@ -34,10 +34,10 @@ namespace Tests.ElrerioDatabase
                 Assert.Equal(0, model.GetLanguagesInformation(person.id_persona, 1).Rows.Count);
                 Assert.Equal(1, model.GetNationalitiesInformation(person.id_persona, 1).Rows.Count);
             }
-            finally   // the person removed with its languages and nationalities
+            finally   // the person removed with its languages, nationalities and history
             {
-                foreach (var table in new[] { "Idioma_Persona", "Persona_Nacionalidad", "Persona" })
-                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_persona = @p0", person.id_persona);
+                foreach (var table in new[] { "ElrerioUser].[Idioma_Persona", "PyxoomUser].[Persona_Nacionalidad", "ElrerioUser].[Historia_Persona", "ElrerioUser].[Persona" })
+                    SqlServerFixture.Sql("DELETE FROM [" + table + "] WHERE id_persona = @p0", person.id_persona);
             }
         }
     }
