@@ -90,22 +90,11 @@ namespace Tests.ElrerioDatabase
         public void Generates_the_login_of_a_process()
         {
             var model = new ModelEnterpriseDesign();
-            Usuario before;
-            using (var context = new ElrerioDataContext()) before = context.Usuario.Single(u => u.id_persona == 5);
-            try
+            using (SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_persona", 5, true))   // the candidate's account as it was
             {
                 DataRow row = model.GenerateLogin(1, new System.DateTime(2099, 1, 1), "candidato.cinco", "Clave2024").Rows[0];
                 Assert.Equal(new object[] { "candidato.cinco", "Clave2024", 1 }, new[] { row["login"], row["password"], row["id_persona_proceso"] });
                 Assert.Contains(1, model.GetPersonProcess(1));
-            }
-            finally
-            {
-                using (var context = new ElrerioDataContext())
-                {
-                    Usuario user = context.Usuario.Single(u => u.id_persona == 5);
-                    user.login = before.login; user.password = before.password; user.fecha_expiracion = before.fecha_expiracion;
-                    context.SubmitChanges();
-                }
             }
         }
     }
