@@ -68,35 +68,12 @@ namespace DORBETRA.Elrerio.Model
         /// </summary>
         public DataTable GetExamAnswerCapturedAllportSection1(long examID, int sectionID)
         {
-            return SectionSavedAnswers(examID, sectionID);
+            return GetExamAnswerCapturedMMPI(examID, sectionID, 1);
         }
 
         public DataTable GetExamAnswerCapturedAllportSection2(long examID, int sectionID)
         {
-            return SectionSavedAnswers(examID, sectionID);
-        }
-
-        private DataTable SectionSavedAnswers(long examID, int sectionID)
-        {
-            using (ElrerioDataContext ctx = new ElrerioDataContext())
-            {
-                return (from a in ctx.Respuestas_examen_persona
-                        join q in ctx.Preguntas_Prueba_View on a.id_preguntas_prueba equals q.id_preguntas_prueba
-                        where a.id_examen_persona == examID && q.id_seccion_cuestionario == sectionID && q.id_idioma == 1
-                        orderby q.posicionamiento
-                        select new
-                        {
-                            a.id_examen_persona,
-                            a.id_preguntas_prueba,
-                            q.posicionamiento,
-                            a.id_respuestas_prueba,
-                            a.resp_mas,
-                            a.resp_menos,
-                            a.resp_alpha,
-                            a.resp_seleccion,
-                            a.resp_numero
-                        }).ToList().AsDataTable();
-            }
+            return GetExamAnswerCapturedMMPI(examID, sectionID, 1);
         }
     }
 }
