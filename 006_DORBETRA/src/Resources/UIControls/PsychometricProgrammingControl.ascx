@@ -6,7 +6,7 @@
 <asp:Label ID="lblInteractiveAccess" runat="server" />
 <asp:UpdatePanel ID="updApplication" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 <asp:Label ID="lblApplication" runat="server" />
-<asp:RadioButtonList ID="rdlLanguage" runat="server" />
+<asp:RadioButtonList ID="rdlLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblLanguage_SelectedIndexChanged"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:RadioButtonList>
 <div id="DivShowCalculateMessage" runat="server"></div>
 <div id="DivShowCalculateExamMessage" runat="server"></div>
 <div id="DivShowNoParrilla" runat="server"></div>
@@ -54,8 +54,11 @@
 <asp:HiddenField ID="hdnCurrentTestID" runat="server" />
 <asp:GridView ID="dtgTest" runat="server" OnRowDataBound="dtgTest_RowDataBound" AutoGenerateColumns="true" >
     <Columns><asp:TemplateField><ItemTemplate>
-        <asp:HiddenField ID="hdnTestID" runat="server" />
-        <asp:HiddenField ID="hdnExamID" runat="server" />
+        <asp:HiddenField ID="hdnTestID" runat="server" Value='<%# Eval("id_prueba") %>' />
+        <asp:HiddenField ID="hdnExamID" runat="server" Value='<%# Eval("id_examen_persona") %>' />
+        <asp:RadioButtonList ID="rblCaptureMode" runat="server"><asp:ListItem Value="True" /><asp:ListItem Value="False" /></asp:RadioButtonList>
+        <asp:ImageButton ID="imgReport" runat="server" />
+        <asp:LinkButton ID="lnkDataReport" runat="server" CommandName="DATA_REPORT" OnCommand="OnCommand" />
         <asp:Label ID="lblCaptureMode" runat="server" />
         <asp:Label ID="lblEstatus" runat="server" />
         <asp:ImageButton ID="imgDeactiveTest" runat="server" />
@@ -76,7 +79,17 @@
 </asp:GridView>
 <asp:GridView ID="dtgProfileTests" runat="server" OnRowDataBound="dtgProfileTests_RowDataBound" AutoGenerateColumns="true" >
     <Columns><asp:TemplateField><ItemTemplate>
-
+        <asp:HiddenField ID="hdnTestID" runat="server" Value='<%# Eval("id_prueba") %>' />
+        <asp:RadioButtonList ID="rblCaptureMode" runat="server"><asp:ListItem Value="True" /><asp:ListItem Value="False" /></asp:RadioButtonList>
+        <asp:ImageButton ID="imgDeactiveTest" runat="server" />
+        <asp:ImageButton ID="imgDeleteTest" runat="server" />
+        <asp:Panel ID="pnlFileFormats" runat="server" />
+        <ajaxToolkit:PopupControlExtender ID="popFileFormats" runat="server" />
+        <asp:HyperLink ID="lnkProtocolImpression" runat="server" />
+        <asp:HyperLink ID="lnkProtocol" runat="server" />
+        <asp:HyperLink ID="lnkQuestionnaire" runat="server" />
+        <ajaxToolkit:PopupControlExtender ID="popProtocols" runat="server" />
+        <asp:Panel ID="pnlProtocols" runat="server" />
     </ItemTemplate></asp:TemplateField></Columns>
 </asp:GridView>
 <asp:Panel ID="pnlAdditionalTestsPanel" runat="server" ></asp:Panel>
@@ -87,7 +100,7 @@
 <asp:UpdatePanel ID="udpAdditionalTestsCombo" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 <asp:DropDownList ID="ddlTests" runat="server" OnSelectedIndexChanged="ddlTests_SelectedIndexChanged" AutoPostBack="true" />
 <asp:Label ID="lblCaptureModeText" runat="server" />
-<asp:RadioButtonList ID="rblCaptureMode" runat="server" />
+<asp:RadioButtonList ID="rblCaptureMode" runat="server"><asp:ListItem Value="True" /><asp:ListItem Value="False" /></asp:RadioButtonList>
 <asp:Button ID="btnAddTest" runat="server" OnClick="btnAddTest_Click" />
 <asp:Button ID="btnMock" runat="server" />
 <asp:Panel ID="pnlMessage" runat="server" ></asp:Panel>
