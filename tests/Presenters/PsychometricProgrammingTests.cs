@@ -1,0 +1,151 @@
+using System;
+using System.Data;
+using System.Linq;
+using DORBETRA.Elrerio.Model;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.Presenters
+{
+    // The psychometric programming control's jobs through ModelTracking (what PsychometricProgrammingControlPresenter calls) on the
+    // seed's process 1 (position 1, whose configuration holds the Cleaver test P1; its exam 1, interactive, not started).
+    [Collection("SqlServer")]
+    public class PsychometricProgrammingTests
+    {
+        public PsychometricProgrammingTests(SqlServerFixture fixture) { }
+
+        // Puts back process 1's exams and its exam 1, then removes the exams no process has and what the test added.
+        static void Restore(IDisposable links, IDisposable exam, params string[] cleanup)
+        {
+            links.Dispose();
+            exam.Dispose();
+            foreach (string sql in cleanup) SqlServerFixture.Sql(sql);
+            SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Examen_persona] WHERE id_examen_persona NOT IN (SELECT id_examen_persona FROM [ElrerioUser].[Persona_Proceso_Examen])");
+        }
+
+        static DataTable Table(params string[] columns)
+        {
+            var table = new DataTable();
+            foreach (string c in columns) table.Columns.Add(c.Split(':')[0], Type.GetType("System." + c.Split(':')[1]));
+            return table;
+        }
+
+        static string[] Tests(DataTable scheduled) => scheduled.Rows.Cast<DataRow>().Select(r => (string)r["abreviatura"]).ToArray();
+
+        // One process: its profile test's capture mode changed and an additional test given, saved in English; saved again without
+        // the additional test (taken off the grid), its unanswered exam goes.
+        [Fact]
+        public void Saves_the_programming_of_one_process()
+        {
+            var model = new ModelTracking();
+            IDisposable links = SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso_Examen]", "id_persona_proceso", 1), exam = SqlServerFixture.Keep("[ElrerioUser].[Examen_persona]", "id_examen_persona", 1, true);
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Persona_Proceso_Bilingue] (id_persona_proceso, bilingue) VALUES (1, 0)");
+            try
+            {
+                DataRow cleaver = model.GetLoadTest(1, 1).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "P1", false, true, false, false }, new[] { cleaver["abreviatura"], cleaver["prueba_adicional"], cleaver["interactive"], cleaver["Iniciada"], cleaver["completada"] });
+                DataTable profile = Table("ExamID:Int64", "interactive_mode:Boolean", "active_exam:Boolean");
+                profile.Rows.Add(1L, false, true);
+                DataTable additional = Table("RegisterID:Int32", "DeleteExam:Boolean", "InteractiveMode:Boolean", "RegisteredExam:Boolean", "RetakedExam:Boolean", "ExamID:Int64");
+                additional.Rows.Add(2, DBNull.Value, true, false, false, 0L);
+                model.SavePsychometricSchedule(1, profile, additional, null, 1);
+                model.SavePsychometricTestBilingue(1, true);
+
+                DataTable scheduled = model.GetLoadTest(1, 1);
+                Assert.Equal(new[] { "P1", "P2" }, Tests(scheduled));
+                Assert.Equal(new object[] { false, true, true }, new[] { scheduled.Rows[0]["interactive"], scheduled.Rows[1]["interactive"], scheduled.Rows[1]["prueba_adicional"] });
+                Assert.Equal(true, SqlServerFixture.Sql("SELECT bilingue FROM [ElrerioUser].[Persona_Proceso_Bilingue] WHERE id_persona_proceso = 1").Rows[0][0]);
+
+                model.SavePsychometricSchedule(1, profile, additional.Clone(), null, 1);
+                Assert.Equal(new[] { "P1" }, Tests(model.GetLoadTest(1, 1)));
+            }
+            finally
+            {
+                Restore(links, exam, "DELETE FROM [ElrerioUser].[Persona_Proceso_Bilingue] WHERE id_persona_proceso = 1");
+            }
+        }
+
+        // A group: a second process of the candidate; both get the tests (capture mode left open) and English, process 1 keeps its
+        // own test.
+        [Fact]
+        public void Saves_the_programming_of_several_processes()
+        {
+            var model = new ModelTracking();
+            IDisposable links = SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso_Examen]", "id_persona_proceso", 1), exam = SqlServerFixture.Keep("[ElrerioUser].[Examen_persona]", "id_examen_persona", 1, true);
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Persona_Proceso] (id_persona_proceso, id_persona, id_puesto, id_vacante, id_reclutador, id_estatus_persona, id_estatus_proceso, fecha_registro, envio_datos, bit_contado, bit_recordado) VALUES (2, 5, 1, 1, 1, 1, 1, '2024-01-02', 0, 0, 0)");
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Persona_Proceso_Bilingue] (id_persona_proceso, bilingue) VALUES (1, 0), (2, 0)");
+            try
+            {
+                DataTable tests = Table("TestID:Int64", "interactive_mode:Boolean", "active_exam:Boolean");
+                tests.Rows.Add(3L, DBNull.Value, true);
+                model.SaveMultiplePsychometricSchedule(new[] { 1, 2 }, tests);
+                model.SavePsychometricMultipleTestBilingue(new[] { 1, 2 }, true);
+
+                Assert.Equal(new[] { "P1", "P3" }, Tests(model.GetLoadTest(1, 1)));
+                DataRow given = model.GetLoadTest(2, 1).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "P3", DBNull.Value, true }, new[] { given["abreviatura"], given["interactive"], given["prueba_adicional"] });
+                Assert.Equal(new object[] { true, true }, SqlServerFixture.Sql("SELECT bilingue FROM [ElrerioUser].[Persona_Proceso_Bilingue] WHERE id_persona_proceso IN (1, 2)").Rows.Cast<DataRow>().Select(r => r[0]));
+            }
+            finally
+            {
+                Restore(links, exam, "DELETE FROM [ElrerioUser].[Persona_Proceso_Bilingue] WHERE id_persona_proceso IN (1, 2)",
+                    "DELETE FROM [ElrerioUser].[Persona_Proceso_Examen] WHERE id_persona_proceso = 2", "DELETE FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona_proceso = 2");
+            }
+        }
+
+        // The exam a retaken one replaces is taken from the process, and the exam with it.
+        [Fact]
+        public void Deletes_the_exam_a_retaken_test_replaces()
+        {
+            var model = new ModelTracking();
+            IDisposable links = SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso_Examen]", "id_persona_proceso", 1), exam = SqlServerFixture.Keep("[ElrerioUser].[Examen_persona]", "id_examen_persona", 1, true);
+            try
+            {
+                DataTable tests = Table("TestID:Int64", "interactive_mode:Boolean", "active_exam:Boolean");
+                tests.Rows.Add(2L, true, true);
+                model.SaveMultiplePsychometricSchedule(new[] { 1 }, tests);
+                long replaced = (long)model.GetLoadTest(1, 1).Select("abreviatura = 'P2'")[0]["id_examen_persona"];
+
+                model.DeleteRetakenTest(1, (int)replaced);
+                Assert.Equal(new[] { "P1" }, Tests(model.GetLoadTest(1, 1)));
+                Assert.Equal(0, SqlServerFixture.Sql("SELECT * FROM [ElrerioUser].[Examen_persona] WHERE id_examen_persona = @p0", replaced).Rows.Count);
+            }
+            finally
+            {
+                Restore(links, exam);
+            }
+        }
+
+        // The candidate's access: an interactive test to answer, the login already taken, the account data for the mail.
+        [Fact]
+        public void Reads_the_candidates_access()
+        {
+            var model = new ModelTracking();
+            Assert.True(model.HasInteractive(1));
+            DataRow access = model.GetCandidatesEmail(new[] { 1 }, 1, false).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 1, "candidato@example.com" }, new[] { access["id_persona_proceso"], access["correo_electronico"] });
+            Assert.True(model.IsExistingUser((string)access["login"], 1));
+            Assert.False(model.IsExistingUser((string)access["login"] + "x", 1));
+        }
+
+        // The competence model counts only where it has competences for the level of the process's position (level 2).
+        [Theory]
+        [InlineData(2, true)]
+        [InlineData(1, false)]
+        public void Checks_the_competence_model_by_level(int level, bool expected)
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo] (id_modelo, id_empresa, nombre) VALUES (90, 1, 'Modelo')");
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo_Competencias] (id_modelo, id_var_competencia) VALUES (90, 1)");
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo_Competencias_Nivel] (id_modelo, id_nivel_organizacional, id_var_competencia) VALUES (90, @p0, 1)", level);
+            try
+            {
+                Assert.Equal(expected, new ModelTracking().CheckModelByLevel(1, 1));
+            }
+            finally
+            {
+                foreach (string table in new[] { "Modelo_Competencias_Nivel", "Modelo_Competencias", "Modelo" })
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_modelo = 90");
+            }
+        }
+    }
+}
