@@ -77,7 +77,7 @@ namespace DORBETRA.Elrerio.Model
                                   PPV.id_reclutador
                               }).ToList();
 
-                return header.Select(h => new
+                DataTable result = header.Select(h => new
                 {
                     nombre_persona = GetDecryptFullName(h.nombre_persona),
                     puesto = Decrypt(h.puesto),
@@ -90,6 +90,52 @@ namespace DORBETRA.Elrerio.Model
                     main_Message = GetMainMessageInteractive(companyID),
                     responsable = h.id_reclutador == null ? string.Empty : GetFullNameByPersonID(h.id_reclutador.Value)
                 }).AsDataTable();
+
+                // What the process pages read besides: the process's state, its vacancy (1 active), the person's status (2 hired,
+                // 3 rejected), competence profile and results, all its exams answered, the level's active competence configuration
+                // and English, the recruiter's hires still available, and whether the user only has the process shared.
+                DataTable process = (from PPV in context.Persona_Proceso_PeopleInformation_View
+                                     join P in context.Persona on PPV.id_persona equals P.id_persona
+                                     join V in context.Vacante on PPV.id_vacante equals V.id_vacante
+                                     join PP in context.Persona_Proceso on PPV.id_persona_proceso equals PP.id_persona_proceso
+                                     let exams = from ppe in context.Persona_Proceso_Examen
+                                                 join ep in context.Examen_persona on ppe.id_examen_persona equals ep.id_examen_persona
+                                                 where ppe.id_persona_proceso == personProcessID
+                                                 select ep
+                                     let recruiter = context.Reclutador.FirstOrDefault(r => r.id_reclutador == PPV.id_reclutador)
+                                     where PPV.id_persona_proceso == personProcessID
+                                     select new
+                                     {
+                                         PPV.id_puesto,
+                                         PPV.id_nivel_organizacional,
+                                         P.identificador_personal,
+                                         vacante_observacion = V.observacion,
+                                         PP.envio_datos,
+                                         PP.id_estatus_persona,
+                                         PP.id_estatus_proceso,
+                                         codigo = context.Estatus_Proceso.Where(e => e.id_estatus_proceso == PP.id_estatus_proceso).Select(e => e.codigo).FirstOrDefault(),
+                                         PPV.proceso_activo,
+                                         PP.Dictamen,
+                                         bit_activa = V.id_estatus == 1,
+                                         bit_contratado = PP.id_estatus_persona == 2,
+                                         bit_rechazado = PP.id_estatus_persona == 3,
+                                         P.bit_reporte_normalizacion,
+                                         mostrar_reporte_comp = PPV.COMP_reporte == true,
+                                         perfil_comp = context.Detalle_Competencias.Any(d => d.id_perfil == PPV.id_perfil),
+                                         examenes_comp = exams.Any() && exams.All(e => e.completada == true),
+                                         configuracion_activa = context.Nivel_Configuracion_Comp.Any(n => n.id_empresa == companyID && n.id_nivel_organizacional == PPV.id_nivel_organizacional && n.bit_activa == true),
+                                         OrgLevelBilingual = context.Nivel_Organizacional.Any(n => n.id_nivel_organizacional == PPV.id_nivel_organizacional && n.bilingue == true),
+                                         IsBilingue = context.Persona_Proceso_Bilingue.Any(b => b.id_persona_proceso == personProcessID && b.bilingue == true),
+                                         cont_disponibles = recruiter == null || (recruiter.recursos_contratados ?? 0) < (recruiter.recursos_asignados ?? 0),
+                                         editable = !context.Persona_Usuario.Any(pu => pu.id_persona_proceso == personProcessID && pu.id_usuario == userID)
+                                     }).AsDataTable();
+                foreach (DataColumn column in process.Columns)
+                {
+                    result.Columns.Add(column.ColumnName, column.DataType);
+                    if (result.Rows.Count > 0)
+                        result.Rows[0][column.ColumnName] = process.Rows[0][column];
+                }
+                return result;
             }
         }
 

@@ -128,6 +128,15 @@ namespace Tests.Presenters
             Assert.False(model.IsExistingUser((string)access["login"] + "x", 1));
         }
 
+        // The process's header as the control reads it: open process of an active vacancy, level 2, no exam answered, Spanish.
+        [Fact]
+        public void Reads_the_process_header()
+        {
+            DataRow header = new ModelEnterpriseDesign().GetHeaderInfoByPersonProcess(1, 1, 1).Rows[0];
+            Assert.Equal(new object[] { true, true, false, 2, false, false, true, true },
+                new[] { "proceso_activo", "bit_activa", "bit_contratado", "id_nivel_organizacional", "examenes_comp", "IsBilingue", "editable", "cont_disponibles" }.Select(c => header[c]));
+        }
+
         // The competence model counts only where it has competences for the level of the process's position (level 2).
         [Theory]
         [InlineData(2, true)]
