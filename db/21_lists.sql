@@ -58,7 +58,7 @@ SELECT r.id_requisicion, r.id_puesto, p.nombre, r.id_persona_crea, concat_ws(' '
   r.no_recursos, r.sueldo, r.prestaciones, r.requerimientos, r.justificacion, f.id_estatus, es.estatus
 FROM "ElrerioUser"."Requisicion" r LEFT JOIN "ElrerioUser"."Puesto" p ON p.id_puesto = r.id_puesto LEFT JOIN "ElrerioUser"."Persona" pe ON pe.id_persona = r.id_persona_crea
 LEFT JOIN "ElrerioUser"."Tipo_Contratacion" tc ON tc.id_tipo_contratacion = r.id_tipo_contratacion
-LEFT JOIN LATERAL (SELECT x.id_estatus FROM "ElrerioUser"."Requisicion_Flujo" x WHERE x.id_requisicion = r.id_requisicion ORDER BY x.fecha_registro DESC LIMIT 1) f ON true
+LEFT JOIN LATERAL (SELECT x.id_estatus FROM "ElrerioUser"."Requisicion_Flujo" x WHERE x.id_requisicion = r.id_requisicion ORDER BY x.fecha_registro DESC, x.id_requisicion_flujo DESC LIMIT 1) f ON true
 LEFT JOIN "ElrerioUser"."Estatus_Requisicion" es ON es.id_estatus = f.id_estatus WHERE r.id_requisicion = $1 $$;
 CREATE FUNCTION "ElrerioUser"."Requisicion_Comentarios_UpdateComments_SP"("REQUISITION_ID" integer, "PERSON_ID" integer, "COMMENT" text, "IS_UPDATE" boolean)
 RETURNS TABLE(id_requisicion_comentario integer, id_persona integer, nombre_persona varchar, comentario text, fecha_registro timestamp) LANGUAGE plpgsql AS $$

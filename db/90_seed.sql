@@ -61,9 +61,10 @@ INSERT INTO "ElrerioUser"."Estatus_Vacante" ("id_estatus", "estatus", "codigo") 
 (3, 'Concluida', 'CON'),
 (4, 'Cancelada', 'CAN');
 INSERT INTO "ElrerioUser"."Estatus_Requisicion" ("id_estatus", "estatus", "codigo") VALUES
-(1, 'Registrada', 'REG'),
-(2, 'Autorizada', 'AUT'),
-(3, 'Rechazada', 'REC');
+(1, 'Pendiente', 'PE'),
+(2, 'Autorizada', 'AU'),
+(3, 'Creada', 'CR'),
+(4, 'Rechazada', 'RE');
 INSERT INTO "ElrerioUser"."Puesto_Estatus" ("id_estatus_puesto", "descripcion_estatus_puesto") VALUES
 (1, 'Activo'),
 (2, 'En revisión'),

@@ -808,7 +808,7 @@ namespace DORBETRA.Elrerio.Model
 
                              select RF.id_requisicion_flujo);
 
-                id_requisicion_flujo = query.DefaultIfEmpty().Max();
+                id_requisicion_flujo = query.Max(f => (int?)f) ?? 0;
 
                 return id_requisicion_flujo;
             }
