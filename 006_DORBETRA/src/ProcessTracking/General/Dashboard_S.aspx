@@ -171,7 +171,7 @@
         <asp:Label ID="lblAssignTo" runat="server" />
         <asp:Label ID="lblReceiverPerson" runat="server" />
         <asp:Panel ID="pnlReceivers" runat="server" ></asp:Panel>
-        <asp:RadioButtonList ID="radSelectedOptions" runat="server" OnSelectedIndexChanged="radSelectedOptions_SelectedIndexChanged" AutoPostBack="true" />
+        <asp:RadioButtonList ID="radSelectedOptions" runat="server" OnSelectedIndexChanged="radSelectedOptions_SelectedIndexChanged" AutoPostBack="true"><asp:ListItem Text="Autorizadores" Value="1" /><asp:ListItem Text="Recursos Humanos" Value="2" /></asp:RadioButtonList>
         <asp:RequiredFieldValidator ID="rfvSelectedOptions" runat="server" ValidationGroup="rfvSelectedOptions" ErrorMessage="*" ControlToValidate="radSelectedOptions" />
         <asp:DropDownList ID="ddlPersonTypes" runat="server" />
         <asp:RequiredFieldValidator ID="rfvPersonTypes" runat="server" ValidationGroup="rfvPersonTypes" ErrorMessage="*" ControlToValidate="ddlPersonTypes" />
