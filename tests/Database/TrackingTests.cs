@@ -63,6 +63,7 @@ namespace Tests.ElrerioDatabase
         {
             var model = new ModelTracking();
             using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Usuario]", "id_usuario", 7))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Notificacion_Documento]", "id_usuario", 7))
             {
                 model.SaveShareDocuments("7", "", "1", 1, DateTime.Today.AddDays(5), 1);
                 Assert.Equal("Analista de Recursos Humanos", model.GetVacancyDocumentsList(7)[1]);
