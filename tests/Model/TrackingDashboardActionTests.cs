@@ -97,18 +97,20 @@ namespace Tests.Model
             }
         }
 
-        // Sharing a candidate with a user leaves the user's notice unseen (0); the dashboard's link marks it seen (1).
+        // Sharing a candidate with a user leaves the user's notice unseen (0); the dashboard's link marks it seen (1), as is a
+        // user with nothing shared.
         [Fact]
         public void Shared_documents_notice_is_marked_seen()
         {
             using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Usuario]", "id_usuario", 7))
             using (SqlServerFixture.Keep("[ElrerioUser].[Notificacion_Documento]", "id_usuario", 7))
             {
-                Func<object> notice = () => SqlServerFixture.Sql("SELECT estatus FROM [ElrerioUser].[Notificacion_Documento] WHERE id_usuario = 7").Rows.Cast<DataRow>().Single()[0];
-                new ModelTracking().SaveShareDocuments("7", "", "1", 1, DateTime.Today.AddDays(5), 1);
-                Assert.Equal(0, notice());
-                new ModelTracking().UpdateNotificationDocuments(7);
-                Assert.Equal(1, notice());
+                var model = new ModelTracking();
+                model.SaveShareDocuments("7", "", "1", 1, DateTime.Today.AddDays(5), 1);
+                Assert.Equal(0, model.GetSharedDcoumentsNotification(7));
+                model.UpdateNotificationDocuments(7);
+                Assert.Equal(1, model.GetSharedDcoumentsNotification(7));
+                Assert.Equal(1, model.GetSharedDcoumentsNotification(4));
             }
         }
     }

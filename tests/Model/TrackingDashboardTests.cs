@@ -187,26 +187,5 @@ namespace Tests.Model
                 }
             }
         }
-
-        // Documents shared with a user leave the notice unseen (0); a user with nothing shared has none to see (1).
-        [Fact]
-        public void Shared_documents_leave_the_notice_unseen()
-        {
-            var model = new ModelTracking();
-            using (SqlServerFixture.Keep("[ElrerioUser].[Notificacion_Documento]", "id_usuario", 3))
-            {
-                model.SaveShareDocuments("3", "1|CV|CV", "1", 1, DateTime.Today.AddDays(5), 1);
-                try
-                {
-                    Assert.Equal(0, model.GetSharedDcoumentsNotification(3));
-                    Assert.Equal(1, model.GetSharedDcoumentsNotification(4));
-                }
-                finally
-                {
-                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Usuario_documentos] WHERE [id_persona_Usuario] IN (SELECT [id_persona_Usuario] FROM [ElrerioUser].[Persona_Usuario] WHERE id_usuario = 3)");
-                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Usuario] WHERE id_usuario = 3");
-                }
-            }
-        }
     }
 }
