@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DORBETRA.Elrerio.Model;
+using DORBETRA.Olympus.Presenters.ProcessTracking;
+using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
+using SecurityManager.Security;
 using Tests.SqlServer;
 using Xunit;
 
@@ -128,13 +132,22 @@ namespace Tests.Presenters
             Assert.False(model.IsExistingUser((string)access["login"] + "x", 1));
         }
 
-        // The process's header as the control reads it: open process of an active vacancy, level 2, no exam answered, Spanish.
+        // The control's first load of process 1 as the page drives its presenter: the header of an open process of an active
+        // vacancy, level 2, Spanish; the scheduled Cleaver (P1) with its interactive test left to answer; the contract's other
+        // tests (modules P..) offered as additional ones, the scheduled one and the non-test modules not.
         [Fact]
-        public void Reads_the_process_header()
+        public void First_load_binds_the_header_and_the_scheduled_and_additional_tests()
         {
-            DataRow header = new ModelEnterpriseDesign().GetHeaderInfoByPersonProcess(1, 1, 1).Rows[0];
-            Assert.Equal(new object[] { true, true, false, 2, false, false, true, true },
-                new[] { "proceso_activo", "bit_activa", "bit_contratado", "id_nivel_organizacional", "examenes_comp", "IsBilingue", "editable", "cont_disponibles" }.Select(c => header[c]));
+            var page = new ViewProxy<IPsychometricProgrammingControlView>();
+            page["PersonProcessID"] = 1;
+            page["CurrentUser"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1 };
+            page["CurrentCompany"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1 };
+            page["CurrentModules"] = new Dictionary<string, string> { { "1", "P1" }, { "2", "P2" }, { "3", "PSI" } };
+            page.On["AssignedTestsBind"] = data => page["TestScheduleSource"] = data;
+            new PsychometricProgrammingControlPresenter(page.View).Initialize();
+            Assert.Equal(new object[] { true, true, false, 2, false, true }, new[] { "IsOpenedProcess", "IsActiveVacancy", "IsHiredCandidate", "OrganizationalLevelID", "IsBilingue", "EnableInteractiveAccess" }.Select(v => page[v]));
+            Assert.Equal(new[] { "P1" }, Tests((DataTable)page["AssignedTestsBind"]));
+            Assert.Single((Dictionary<string, string>)page["AdditionalTestsBind"]);
         }
 
         // The competence model counts only where it has competences for the level of the process's position (level 2).
