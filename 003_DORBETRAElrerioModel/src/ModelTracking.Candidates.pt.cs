@@ -169,10 +169,13 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The company's people registered with the identifier or e-mail, or with the same names, birth date and gender.
+        /// The company's people registered with the identifier or e-mail, or with the same names, birth date and gender; with
+        /// every criterion empty, the person's own row (GetPersonRow).
         /// </summary>
         public DataTable GetPersonalInformation(string personalIdentifier, string firstName, string middleName, string firstLastName, string secondLastName, string birthday, string email, string gender, int companyID, int? personID)
         {
+            if (personID != null && new[] { personalIdentifier, firstName, middleName, firstLastName, secondLastName, birthday, email, gender }.All(string.IsNullOrEmpty))
+                return GetPersonRow(personID.Value, companyID);
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 var people = context.Persona.Where(p => p.id_empresa == companyID && (personID == null || p.id_persona == personID))
@@ -186,6 +189,35 @@ namespace DORBETRA.Elrerio.Model
                 }).Where(p => (!string.IsNullOrEmpty(personalIdentifier) && same(p.identificador_personal, personalIdentifier)) || (!string.IsNullOrEmpty(email) && same(p.correo_electronico, email))
                            || (same(p.primer_nombre, firstName) && same(p.segundo_nombre, middleName) && same(p.apellido_paterno, firstLastName) && same(p.apellido_materno, secondLastName)
                                && (birthday == null || same(p.fecha_nacimiento, birthday)) && (string.IsNullOrEmpty(gender) || same(p.sexo, gender)))).AsDataTable();
+            }
+        }
+
+        /// <summary>
+        /// The company's person, names and birth date decrypted, with the paths of its cities (GetLocationPath), the job position
+        /// and vacancy of its latest process and its active place.
+        /// </summary>
+        private DataTable GetPersonRow(int personID, int companyID)
+        {
+            ModelPsychometric psychometric = new ModelPsychometric();
+            Func<int?, bool, string> path = (cityID, ids) => cityID == null ? null : psychometric.GetLocationPath(cityID.Value, ids);
+            using (ElrerioDataContext context = new ElrerioDataContext())
+            {
+                var process = context.Persona_Proceso_PeopleInformation_View.Where(v => v.id_persona == personID).OrderByDescending(v => v.fecha_registro)
+                    .Select(v => new { v.puesto, v.id_puesto, v.nombre_vacante }).FirstOrDefault();
+                int? placeID = context.ExecuteQuery<int>("SELECT id_plaza FROM [ElrerioUser].[Plaza_Persona] WHERE id_persona = {0} AND bit_activo = {1}", personID, true).Select(x => (int?)x).FirstOrDefault();
+                return context.Persona.Where(p => p.id_persona == personID && p.id_empresa == companyID).ToList().Select(p => new
+                {
+                    p.id_empresa, p.id_persona, p.identificador_personal, primer_nombre = Decrypt(p.primer_nombre), segundo_nombre = Decrypt(p.segundo_nombre),
+                    apellido_paterno = Decrypt(p.apellido_paterno), apellido_materno = Decrypt(p.apellido_materno), fecha_nacimiento = Decrypt(p.fecha_nacimiento), p.sexo,
+                    p.id_estado_civil, p.telefono_movil, p.telefono_particular, p.correo_electronico, p.domicilio_actual, p.id_escolaridad, p.id_titulo_profesional,
+                    p.institucion_educativa, p.carrera, p.id_universidad, p.referido_por, p.ultima_empresa, p.ultimo_puesto, p.bit_candidato, p.bit_RH, p.bit_autoriza,
+                    p.numero_empleado, p.fecha_registro, p.facebook, p.twitter, fotografia = p.fotografia == null ? null : p.fotografia.ToArray(),
+                    ids_ciudad_nacimiento = path(p.id_ciudad_nacimiento, true), ciudad_nacimiento = path(p.id_ciudad_nacimiento, false),
+                    ids_ciudad_actual = path(p.id_ciudad_actual, true), ciudad_actual = path(p.id_ciudad_actual, false),
+                    ids_ciudad_institucion = path(p.id_ciudad_institucion, true), ciudad_institucion = path(p.id_ciudad_institucion, false),
+                    puesto = process == null ? null : process.puesto, id_puesto = process == null ? null : process.id_puesto,
+                    nombre_vacante = process == null ? null : process.nombre_vacante, id_plaza = placeID
+                }).AsDataTable();
             }
         }
 

@@ -2,6 +2,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DORBETRA.Elrerio.Model;
+using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
+using Presenter.EnterpriseDesign.Catalogs;
+using SecurityManager.Security;
+using Tests.Presenters;
 using Tests.SqlServer;
 using Xunit;
 
@@ -38,6 +42,32 @@ namespace Tests.ElrerioDatabase
             {
                 foreach (var table in new[] { "ElrerioUser].[Idioma_Persona", "PyxoomUser].[Persona_Nacionalidad", "ElrerioUser].[Historia_Persona", "ElrerioUser].[Persona" })
                     SqlServerFixture.Sql("DELETE FROM [" + table + "] WHERE id_persona = @p0", person.id_persona);
+            }
+        }
+
+        // The personal information control loads its person by id (no criteria): the one row, names and birth date decrypted,
+        // with its HR flag and birth place; nothing under another company.
+        [Fact]
+        public void Personal_information_control_loads_its_person()
+        {
+            var person = new ModelTracking().UpdatePersonalInformation(new Persona { id_empresa = 1, id_ciudad_nacimiento = 2, primer_nombre = "Iris", apellido_paterno = "Olmos", sexo = "F", fecha_nacimiento = "03/04/1985", fecha_registro = System.DateTime.Now, bit_RH = true, bit_reporte_normalizacion = false }, null, null);
+            try
+            {
+                var page = new ViewProxy<IPersonalInformationControlView>();
+                page["CurrentCompany"] = new CompanyConfigurationData { CompanyID = 1 };
+                page["PersonID"] = person.id_persona;
+                new PersonalInformationControlPresenter(page.View, true);
+                page.Raise("SearchPersonalInformation");
+                DataRow row = ((DataTable)page["GetPersonalInformationBind"]).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "Iris", "Olmos", "03/04/1985", true, "1,2,2" }, new[] { row["primer_nombre"], row["apellido_paterno"], row["fecha_nacimiento"], row["bit_rh"], row["ids_ciudad_nacimiento"] });
+                page["CurrentCompany"] = new CompanyConfigurationData { CompanyID = 2 };
+                page.Raise("SearchPersonalInformation");
+                Assert.Empty(((DataTable)page["GetPersonalInformationBind"]).Rows);
+            }
+            finally
+            {
+                foreach (var table in new[] { "Historia_Persona", "Persona" })
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_persona = @p0", person.id_persona);
             }
         }
     }
