@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Data;
+using DORBETRA.Olympus.Presenters;
+using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
+using DORBETRA.Olympus.Views.JobDesign.Interfaces;
+using DORBETRA.Elrerio.Model;
+using Presenter.EnterpriseDesign.Catalogs;
+using SecurityManager.Security;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.Presenters
+{
+    // Enterprise design and job position pages as they drive their presenters: seed user 1 (person 1, administrator) of
+    // company 1, with the company's parameters as signing in reads them.
+    [Collection("SqlServer")]
+    public class EnterpriseDesignPresenterTests
+    {
+        public EnterpriseDesignPresenterTests(SqlServerFixture fixture) { }
+
+        static CompanyConfigurationData Company()
+        {
+            var security = new ModelSecurityManager();
+            return new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1, ConfigurationParameters = security.GetConfigurationParameters(1, 1), ActionsCompany = security.GetActionsCompany(1) };
+        }
+
+        // The job position page's first load shows the psychometric panel as the company's parameter says.
+        [Fact]
+        public void Job_position_first_load_reads_the_psychometric_panel_parameter()
+        {
+            var page = new ViewProxy<IJobPositionView>();
+            page["CurrentIdentity"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
+            page["CurrentCompanyConfiguration"] = Company();
+            new JobPositionPresenter(page.View, false).Initialize();
+            Assert.Equal(true, page["ShowPsiPanel"]);
+        }
+
+        // Opening an event lists its recruiters (vacancy 1: person 2) by the names the people list gives them.
+        [Fact]
+        public void Event_lists_its_recruiters_by_name()
+        {
+            var page = new ViewProxy<IEventsControlView>();
+            page["CurrentUser"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
+            page["CurrentCompany"] = Company();
+            page["VacancyID"] = 1;
+            new EventsControlPresenter(page.View, true);
+            page.Raise("SearchPeople");
+            DataRow recruiter = ((DataTable)page["AssociatedPeopleByVacancyIdBind"]).Rows[0];
+            Assert.Equal("2", recruiter["id_persona"]);
+            Assert.Equal(new ModelEvents().GetPeopleForAssociating(1)["2"], recruiter["nombre_persona"]);
+        }
+    }
+}
