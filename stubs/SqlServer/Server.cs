@@ -502,7 +502,7 @@ class Session
                     case "tinyint": c.Kind = Kind.Int; c.Len = 1; break;
                     case "int2": c.Kind = Kind.Int; c.Len = 2; break;
                     case "int4": c.Kind = Kind.Int; c.Len = 4; break;
-                    case "int8": c.Kind = Kind.Int; c.Len = sc.TableOID == 0 && tsql != "" && !tsql.Contains("bigint", StringComparison.OrdinalIgnoreCase) && !tsql.Contains("count_big", StringComparison.OrdinalIgnoreCase) && fitsInt ? 4 : 8; break;
+                    case "int8": c.Kind = Kind.Int; c.Len = sc.TableOID == 0 && tsql != "" && !tsql.Contains("bigint", StringComparison.OrdinalIgnoreCase) && !tsql.Contains("count_big", StringComparison.OrdinalIgnoreCase) && fitsInt && System.Text.RegularExpressions.Regex.IsMatch(tsql, @"\b(COUNT|SUM)\s*\(", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? 4 : 8; break;
                     case "bool": c.Kind = Kind.Bit; break;
                     case "float4": c.Kind = Kind.Float; c.Len = 4; break;
                     case "float8": c.Kind = Kind.Float; c.Len = 8; break;

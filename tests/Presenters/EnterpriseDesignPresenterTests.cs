@@ -1,9 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using DORBETRA.Olympus.Presenters;
+using DORBETRA.Olympus.Presenters.EnterpriseDesign;
+using DORBETRA.Olympus.Views.EnterpriseDesign;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
 using DORBETRA.Elrerio.Model;
+using DORBETRA.Elrerio.Model.Classes;
 using Presenter.EnterpriseDesign.Catalogs;
 using SecurityManager.Security;
 using Tests.SqlServer;
@@ -48,6 +52,35 @@ namespace Tests.Presenters
             DataRow recruiter = ((DataTable)page["AssociatedPeopleByVacancyIdBind"]).Rows[0];
             Assert.Equal("2", recruiter["id_persona"]);
             Assert.Equal(new ModelEvents().GetPeopleForAssociating(1)["2"], recruiter["nombre_persona"]);
+        }
+    
+
+        // The general settings page's first load hands it the company's parameters it reads by name; a welcome message saved in
+        // Spanish is what the page reads back.
+        [Fact]
+        public void General_settings_load_the_parameters_and_save_the_welcome_message()
+        {
+            var page = new ViewProxy<IGeneralSettingsView>();
+            page["CurrentIdentity"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
+            page["CurrentCompanyConfiguration"] = Company();
+            page["SelectedCompanies"] = 1; page["LanguageID"] = 1;
+            var presenter = new GeneralSettingsPresenter(page.View, false);
+            presenter.Initialize();
+            var parameters = (List<Lista_Parametros>)((object[])page["SetInformation"])[0];
+            Assert.All(new[] { "Prox_revision_Perfiles", "expiracion_interactive", "competencia_basica", "cuenta_correo_unificado", "bit_evidencia_obligatoria", "interactive_bienvenida" },
+                name => Assert.NotNull(parameters.Find(p => p.nombre == name).valor));
+            using (SqlServerFixture.Keep("[ElrerioUser].[Texto_idioma]", "id_texto_idioma", 9203, true))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Texto_idioma]", "id_texto_idioma", 9205, true))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Texto_idioma]", "id_texto_idioma", 9207, true))
+            {
+                page["Mensaje_Bienvenida"] = "Hola"; page["Mensaje_Instrucciones"] = "Lea"; page["Mensaje_Salida"] = "Adiós";
+                ((Delegate)page["SaveMessage"]).DynamicInvoke(1);
+                presenter.SetMessages(1);
+                var messages = (List<Lista_Parametros>)page["SetInformationMessages"];
+                Assert.Equal("Hola", messages.Find(p => p.nombre == "interactive_bienvenida").valor);
+                presenter.SetMessages(2);
+                Assert.Equal("Welcome to your tests", ((List<Lista_Parametros>)page["SetInformationMessages"]).Find(p => p.nombre == "interactive_bienvenida").valor);
+            }
         }
     }
 }
