@@ -2,7 +2,8 @@
 -- GetCompanyGeneralInformation), in order: bit_psi_puestos, Mostrar_descriptores, Codigo_Puesto_automatico,
 -- Prox_revision_Perfiles, expiracion_interactive, reactivar_interactive, competencia_basica, interactive_aviso,
 -- bit_informacion_interactive, Prefijo_Codigo_Puesto, cuenta_correo_unificado, bit_evidencia_requerida,
--- bit_evidencia_obligatoria, bit_opcion_descriptor. Names and values stored encrypted with the project's own Encryption, as the
+-- bit_evidencia_obligatoria, bit_opcion_descriptor, mail_candidato_nuevo (its text 9106, as the stored parameter the mail
+-- template page saves). Names and values stored encrypted with the project's own Encryption, as the
 -- other parameters; ids follow the highest one.
 CREATE TEMP TABLE parametro_nuevo (n integer, nombre varchar(50), valor text);
 INSERT INTO parametro_nuevo VALUES
@@ -19,12 +20,17 @@ INSERT INTO parametro_nuevo VALUES
 (11, 'pOl9mP2KB3GQwu6B6aHCReSxz+ypAz08ZLw02TaIl28=', 'eBa6nRvZlaxgrwOh9J2JgQ=='),
 (12, 'JefV74QuR6kPilLcT/idipS70hJqQwYnNL9yEQmQbWk=', 'eBa6nRvZlaxgrwOh9J2JgQ=='),
 (13, '/TgiiEFYb4nG7SIeFKuiFAfZ72zfBl9hFUGOkmiLVB4=', 'eBa6nRvZlaxgrwOh9J2JgQ=='),
-(14, 'ZIxbLvdFcg0y6ToVDmNybrfkeI7nbwESHoCNtCr55rI=', 'Wiick7Iu+25m4iClfqofng==');
+(14, 'ZIxbLvdFcg0y6ToVDmNybrfkeI7nbwESHoCNtCr55rI=', 'Wiick7Iu+25m4iClfqofng=='),
+(15, 'bvG7bfsRS6FD7+IKrnjC6pPGJeTJQj6jIFXPWVexLoY=', 'D/gUB0dmX2Q0v0mLMX3yhg==');
 INSERT INTO "ElrerioUser"."Parametros_Empresa" ("id_parametro", "nombre_parametro")
 SELECT (SELECT MAX("id_parametro") FROM "ElrerioUser"."Parametros_Empresa") + n, nombre FROM parametro_nuevo;
 INSERT INTO "ElrerioUser"."Empresa_Parametros_Empresa" ("id_empresa", "id_parametro", "valor", "fecha_registro")
 SELECT 1, p."id_parametro", v.valor, '2024-01-01' FROM "ElrerioUser"."Parametros_Empresa" p JOIN parametro_nuevo v ON v.nombre = p."nombre_parametro";
 DROP TABLE parametro_nuevo;
+INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES (9106, NULL);
+INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idioma", "texto") VALUES (9211, 9106, 1, 'D/gUB0dmX2Q0v0mLMX3yhg==');
+UPDATE "ElrerioUser"."Empresa_Parametros_Empresa" SET "id_texto" = 9106 WHERE "id_empresa" = 1 AND "id_parametro" IN
+  (SELECT "id_parametro" FROM "ElrerioUser"."Parametros_Empresa" WHERE "nombre_parametro" IN ('bvG7bfsRS6FD7+IKrnjC6pPGJeTJQj6jIFXPWVexLoY=', 'IJZVvk/PpjhNkB5Mmav+loG67fsJd2gDc9RBPy1OJvY='));
 
 -- Company 1's texts of the interactive site (privacy notice, welcome, its instructions, goodbye, internal privacy notice) in
 -- Spanish and English, encrypted as the settings page saves them.

@@ -9,6 +9,7 @@ using DORBETRA.Olympus.Views.JobDesign.Interfaces;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Elrerio.Model.Classes;
 using Presenter.EnterpriseDesign.Catalogs;
+using Presenter.EnterpriseDesign.Configurations;
 using SecurityManager.Security;
 using Tests.SqlServer;
 using Xunit;
@@ -80,6 +81,26 @@ namespace Tests.Presenters
                 Assert.Equal("Hola", messages.Find(p => p.nombre == "interactive_bienvenida").valor);
                 presenter.SetMessages(2);
                 Assert.Equal("Welcome to your tests", ((List<Lista_Parametros>)page["SetInformationMessages"]).Find(p => p.nombre == "interactive_bienvenida").valor);
+            }
+        }
+    
+
+        // The mail template page shows the new candidates' template; saved, it becomes the company's stored template text.
+        [Fact]
+        public void Mail_template_loads_and_saves_the_new_candidates_template()
+        {
+            var page = new ViewProxy<IMailTemplateView>();
+            page["CurrentCompanyConfiguration"] = Company();
+            page["LanguageID"] = 1;
+            new MailTemplatePresenter(page.View, false).Initialize();
+            Assert.Equal("Bienvenido", ((List<Lista_Parametros>)page["LoadTemplates"]).Find(p => p.nombre == "mail_candidato_nuevo").valor);
+            using (SqlServerFixture.Keep("[ElrerioUser].[Texto_idioma]", "id_texto_idioma", 9211, true))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Empresa_Parametros_Empresa]", "id_parametro", 10, true))
+            {
+                page["Template_Nuevos_Usuarios"] = "Bienvenido, {0}";
+                page.Raise("SaveTemplateCandidate");
+                string text = (string)SqlServerFixture.Sql("SELECT texto FROM [ElrerioUser].[Texto_idioma] WHERE id_texto_idioma = 9211").Rows[0][0];
+                Assert.Equal("Bienvenido, {0}", new ModelEnterpriseDesign().Decrypt(text));
             }
         }
     }
