@@ -13,8 +13,9 @@ BEGIN
   WHERE b.id_prueba = v_prueba AND (be.id_baremo IS NULL OR v_edad BETWEEN be.edad_rango_inf AND be.edad_rango_sup) AND (bg.id_baremo IS NULL OR bg.genero = left(v_sexo, 1))
   ORDER BY (be.id_baremo IS NOT NULL)::int + (bg.id_baremo IS NOT NULL)::int DESC, b.id_baremo LIMIT 1;
   DELETE FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r WHERE r.id_examen_persona = $1 AND r.id_persona_proceso = $2;
-  INSERT INTO "ElrerioUser"."Resultado_Examen_Persona_Proceso" (id_examen_persona, id_persona_proceso, id_var_psicometrica, valor, preguntas_contestadas, aciertos, aciertos_totales, percentil, rango_persona, clave, id_perfil, id_nivel_organizacional, id_baremo, id_vacante)
-  SELECT $1, $2, v.id_var_psicometrica, s.valor, s.contestadas, s.aciertos, s.aciertos, bp.percentil, rp.rango, false, v_perfil, v_nivel, v_baremo, v_vacante
+  INSERT INTO "ElrerioUser"."Resultado_Examen_Persona_Proceso" (id_examen_persona, id_persona_proceso, id_var_psicometrica, valor, preguntas_contestadas, aciertos, aciertos_totales, percentil, rango_persona, clave, id_perfil, id_nivel_organizacional, id_baremo, id_vacante, id_tipo_calculo_cleaver)
+  SELECT $1, $2, v.id_var_psicometrica, s.valor, s.contestadas, s.aciertos, s.aciertos, bp.percentil, rp.rango, false, v_perfil, v_nivel, v_baremo, v_vacante,
+    (SELECT 3 FROM "ElrerioUser"."Prueba" p WHERE p.id_prueba = v_prueba AND p.abreviatura = 'P1')   -- Cleaver: the most-minus-least total
   FROM "ElrerioUser"."Var_Psicometricas" v
   CROSS JOIN LATERAL (SELECT coalesce(sum(x.valor), 0)::integer AS valor, count(DISTINCT x.id_preguntas_prueba)::integer AS contestadas, count(*) FILTER (WHERE x.acierto)::integer AS aciertos FROM (
       SELECT a.id_preguntas_prueba, 1 AS valor, true AS acierto FROM "ElrerioUser"."Respuestas_examen_persona" a JOIN "ElrerioUser"."Valores_Preguntas_Variables" vp ON vp.id_respuestas_prueba = a.id_respuestas_prueba
@@ -47,7 +48,7 @@ CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_SaveP14_SP"("EXAM_ID" in
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_SaveP15_SP"("EXAM_ID" integer, "PERSON_PROCESS_ID" integer, "BIRTHDATE" text) RETURNS integer LANGUAGE sql AS $$ SELECT count(*)::integer FROM "ElrerioUser"."Resultado_Examen_Persona_Calcular"($1, $2, $3) $$;
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_SaveP16_SP"("id_persona_proceso" bigint, "id_examen_persona" bigint) RETURNS void LANGUAGE sql AS $$ SELECT FROM "ElrerioUser"."Resultado_Examen_Persona_Calcular"($2, $1::integer) $$;
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_CleaverCalcularIndicadores_SP"("LANGUAGE_ID" integer, "PERSON_PROCESS_ID" integer, "EXAM_ID" bigint, "COMPANY_ID" integer) RETURNS SETOF "ElrerioUser"."Resultado_Examen_Persona_Proceso"
-LANGUAGE sql AS $$ SELECT * FROM "ElrerioUser"."Resultado_Examen_Persona_Calcular"($3, $2) $$;
+LANGUAGE sql AS $$ SELECT * FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r WHERE r.id_examen_persona = $3 AND r.id_persona_proceso = $2 ORDER BY r.id_var_psicometrica $$;
 -- (the main site's model sends BIRTHDATE, the Helper's EF import BIRTHDAY)
 CREATE FUNCTION "ElrerioUser"."Persona_Proceso_RecalculateResults_SP"("PERSON_PROCESS_ID" integer, "CODE" varchar, "BIRTHDATE" varchar DEFAULT NULL, "BIRTHDAY" varchar DEFAULT NULL)
 RETURNS void LANGUAGE sql AS $$

@@ -1,0 +1,102 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Web;
+using System.Web.SessionState;
+using DORBETRA.Olympus.Presenters.Interactive;
+using DORBETRA.Olympus.Views.Interactive.Interfaces;
+using SecurityManager.Security;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.Presenters
+{
+    // The candidate's on-line test pages as they drive their presenters: seed candidate 5 (Ana) answering exam 1 (Cleaver,
+    // questionnaire 1, section 1) of process 1, in a request with a session (the pages' texts come from MultiLangUtils).
+    [Collection("SqlServer")]
+    public class InteractivePresenterTests
+    {
+        public InteractivePresenterTests(SqlServerFixture fixture) { }
+
+        // The Cleaver page's answer fields: group 1 most word 1, least word 2; group 2 most word 5, least word 6.
+        class CleaverPage : ViewProxy<IExamFixAnswerView>
+        {
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                if (call.MethodName != "GetValue") return base.Invoke(message);
+                string answer = ((string)call.Args[0] == "1" ? 0 : 4) + ((bool)call.Args[1] ? 1 : 2) + "";
+                return new ReturnMessage(answer, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        static void Exam<T>(ViewProxy<T> page) where T : class
+        {
+            page["CurrentIdentity"] = new DorbetraIdentity { UserID = 5, Id_Persona = 5, UserName = "Ana" };
+            page["CurrentCompanyConfiguration"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1 };
+            page["ExamID"] = 1L;
+            foreach (var id in new[] { "PersonProcessID", "TestID", "QuestionaryID", "QuestionarieSectionID", "LanguageID", "TestNumber", "NumberOfTest" })
+                page[id] = 1;
+        }
+
+        // A request with a session, the settings the test run holds kept for the site's path.
+        static IDisposable Request()
+        {
+            var settings = new System.Collections.Specialized.NameValueCollection(ConfigurationManager.AppSettings);
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            var context = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = context;
+            foreach (string key in settings) ConfigurationManager.AppSettings[key] = settings[key];
+            return new Done(() => HttpContext.Current = null);
+        }
+
+        class Done : IDisposable
+        {
+            readonly Action undo;
+            public Done(Action undo) { this.undo = undo; }
+            public void Dispose() => undo();
+        }
+
+        // The Cleaver page lists the exam's two groups; saved by the candidate (profile with competences) it records its
+        // section, closes the exam and scores it to the normalised percentiles of the four variables (D 2, I -2, S 0, C 0).
+        [Fact]
+        public void Cleaver_page_saves_closes_and_scores_the_exam()
+        {
+            using (Request())
+            using (SqlServerFixture.KeepExam())
+            using (SqlServerFixture.Keep("[PyxoomUser].[Cleaver_Resultados_Examen]", "id_persona_proceso", 1))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
+            {
+                var page = new CleaverPage();
+                Exam(page);
+                page["Has_Comp"] = true;
+                var presenter = new ExamFixAnswerPresenter(page.View);
+                presenter.InitializeView(true);
+                Assert.Equal(2, ((System.Data.DataTable)page["QuestionList"]).Rows.Count);
+                presenter.SaveAnswers(false);
+                Assert.True((bool)SqlServerFixture.Sql("SELECT completada FROM [ElrerioUser].[Examen_persona] WHERE id_examen_persona = 1").Rows[0][0]);
+                var percentiles = SqlServerFixture.Sql("SELECT c.percentil_valor FROM [ElrerioUser].[Resultado_Examen_Persona_Proceso] r JOIN [PyxoomUser].[Cleaver_Resultados_Examen] c " +
+                    "ON c.id_resultado_examen_persona = r.id_resultado_examen_persona WHERE r.id_examen_persona = 1 ORDER BY r.id_var_psicometrica");
+                Assert.Equal(new[] { 100.0, 0, 50, 50 }, percentiles.Rows.Cast<System.Data.DataRow>().Select(r => (double)r[0]).ToArray());
+            }
+        }
+
+        // An exam page tells the section's time (10 minutes) in the page's language.
+        [Fact]
+        public void Exam_page_shows_the_section_time()
+        {
+            using (Request())
+            {
+                var page = new ViewProxy<IExamSeriesView>();
+                Exam(page);
+                new ExamSeriesPresenter(page.View).Initialize();
+                Assert.Contains("10.0", (string)page["TimeToWork"]);
+            }
+        }
+    }
+}
