@@ -15,6 +15,7 @@ SELECT 1, "id_parametro", 'qre4yiFQ9es8zc130vpHaw==', '2024-01-01' FROM "Elrerio
 -- and the normalised scale 0..100 onto itself.
 INSERT INTO "ElrerioUser"."Cleaver_Tipo_Calculo" ("id_tipo_calculo_cleaver", "tipo_calculo", "descripcion") VALUES
 (1, 'M', 'Más'), (2, 'L', 'Menos'), (3, 'T', 'Total'), (4, 'N', 'Normalizado');
+SELECT setval(pg_get_serial_sequence('"ElrerioUser"."Cleaver_Tipo_Calculo"', 'id_tipo_calculo_cleaver'), 5, false);
 INSERT INTO "ElrerioUser"."Cleaver_Tablas_Normalizacion" ("tamano", "porcentaje_tamano", "variable_valor", "id_var_psicometrica", "id_tipo_calculo_cleaver")
 SELECT x.p, x.p, x.v, v.v, 3 FROM (VALUES (0, -2), (100, 2)) x(p, v) CROSS JOIN (VALUES (1), (2), (3), (4)) v(v)
 UNION ALL SELECT x.p, x.p, x.p, NULL, 4 FROM (VALUES (0), (100)) x(p);
