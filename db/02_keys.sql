@@ -450,16 +450,17 @@ ALTER TABLE "ElrerioUser"."Variable_Cleaver_Configuracion_Comp"
 ALTER TABLE "ElrerioUser"."Lectura"
   ADD FOREIGN KEY ("id_empresa") REFERENCES "ElrerioUser"."Empresa" ("id_empresa") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "ElrerioUser"."Entrevista_VarCompetencias"
-  ADD FOREIGN KEY ("id_entrevista_competencia") REFERENCES "PyxoomUser"."Resultados_Entrevista_Competencia" ("id_entrevista_competencia") DEFERRABLE INITIALLY DEFERRED,
   ADD FOREIGN KEY ("id_entrevista") REFERENCES "ElrerioUser"."Entrevista" ("id_entrevista") DEFERRABLE INITIALLY DEFERRED,
   ADD FOREIGN KEY ("id_var_competencia") REFERENCES "ElrerioUser"."Var_Competencias" ("id_var_competencia") DEFERRABLE INITIALLY DEFERRED;
+ALTER TABLE "PyxoomUser"."Resultados_Entrevista_Competencia"
+  ADD FOREIGN KEY ("id_entrevista_competencia") REFERENCES "ElrerioUser"."Entrevista_VarCompetencias" ("id_entrevista_competencia") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "ElrerioUser"."Resultado_Examen_Persona_Proceso"
   ADD FOREIGN KEY ("id_tipo_calculo_cleaver") REFERENCES "ElrerioUser"."Cleaver_Tipo_Calculo" ("id_tipo_calculo_cleaver") DEFERRABLE INITIALLY DEFERRED,
   ADD FOREIGN KEY ("id_examen_persona") REFERENCES "ElrerioUser"."Examen_persona" ("id_examen_persona") DEFERRABLE INITIALLY DEFERRED,
   ADD FOREIGN KEY ("id_var_psicometrica") REFERENCES "ElrerioUser"."Var_Psicometricas" ("id_var_psicometrica") DEFERRABLE INITIALLY DEFERRED,
   ADD FOREIGN KEY ("id_persona_proceso") REFERENCES "ElrerioUser"."Persona_Proceso" ("id_persona_proceso") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "ElrerioUser"."Apuntes_Entrevista"
-  ADD FOREIGN KEY ("Id_Entrevistador") REFERENCES "ElrerioUser"."Entrevistador" ("id_entrevistador") DEFERRABLE INITIALLY DEFERRED;
+  ADD FOREIGN KEY ("Id_Entrevistador") REFERENCES "ElrerioUser"."Persona" ("id_persona") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "ElrerioUser"."Filtros"
   ADD FOREIGN KEY ("id_persona") REFERENCES "ElrerioUser"."Persona" ("id_persona") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "PyxoomUser"."Entrevista_Competencia_ElementoClave"

@@ -23,8 +23,8 @@ JOIN "ElrerioUser"."Interpretacion_Competencias" ic ON ic.id_var_competencia = c
 WHERE ppe.id_persona_proceso = $1 ORDER BY c.id_var_competencia $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_Observaciones_Entrevista_Get_SP"("PERSON_PROCESS_ID" integer)
 RETURNS TABLE(categoria integer, texto varchar, nombre_entrevistador varchar, competencia varchar, descriptor varchar, rango integer, id_var_competencia integer, id_nivel_desarrollo integer) LANGUAGE sql STABLE AS $$
-SELECT k.n, k.t, (SELECT string_agg(concat_ws(' ', p.primer_nombre, p.apellido_paterno, p.apellido_materno), ', ') FROM "ElrerioUser"."Apuntes_Entrevista" a JOIN "ElrerioUser"."Entrevistador" en ON en.id_entrevistador = a."Id_Entrevistador"
-  JOIN "ElrerioUser"."Persona" p ON p.id_persona = en.id_persona WHERE a."Id_entrevista" = o."Id_entrevista")::varchar, NULL::varchar, NULL::varchar, NULL::integer, NULL::integer, NULL::integer
+SELECT k.n, k.t, (SELECT string_agg(concat_ws(' ', p.primer_nombre, p.apellido_paterno, p.apellido_materno), ', ') FROM "ElrerioUser"."Apuntes_Entrevista" a
+  JOIN "ElrerioUser"."Persona" p ON p.id_persona = a."Id_Entrevistador" WHERE a."Id_entrevista" = o."Id_entrevista")::varchar, NULL::varchar, NULL::varchar, NULL::integer, NULL::integer, NULL::integer
 FROM "ElrerioUser"."Persona_Proceso_Entrevista" ppe JOIN "ElrerioUser"."Observaciones_Entrevista" o ON o."Id_entrevista" = ppe.id_entrevista
 CROSS JOIN LATERAL (VALUES (1, o.fortalezas), (2, o.oportunidades), (3, o.conclusiones), (4, o.recomendaciones)) k(n, t) WHERE ppe.id_persona_proceso = $1 AND k.t IS NOT NULL ORDER BY k.n $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_Pregunta_Central_GetQuestionsByCompetenceID_SP"("COMPETENCE_ID" integer, "COMPANY_ID" integer, "USE_LARGE_QUESTION" boolean DEFAULT true)

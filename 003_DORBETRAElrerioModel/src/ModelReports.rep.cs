@@ -89,9 +89,7 @@ namespace DORBETRA.Elrerio.Model
             {
                 return (from ppe in context.Persona_Proceso_Entrevista
                         join a in context.Apuntes_Entrevista on ppe.id_entrevista equals a.Id_entrevista
-                        join en in context.Entrevistador on a.Id_Entrevistador equals en.id_entrevistador into ens
-                        from en in ens.DefaultIfEmpty()
-                        join p in context.Persona on en.id_persona equals p.id_persona into ps
+                        join p in context.Persona on a.Id_Entrevistador equals p.id_persona into ps
                         from p in ps.DefaultIfEmpty()
                         where ppe.id_persona_proceso == personProcessID
                         orderby a.Fecha_Creacion
