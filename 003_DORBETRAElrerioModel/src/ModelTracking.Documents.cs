@@ -101,6 +101,7 @@ namespace DORBETRA.Elrerio.Model
         public DataTable SearchDocuments(string candidateName, string documentName, int? documentType, DateTime? registerDate,
                                          DateTime? expirationFrom, DateTime? expirationTo, bool? active, int personID, int companyID)
         {
+            DateTime? registerDay = registerDate.HasValue ? registerDate.Value.Date : (DateTime?)null;
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 var rows = (from dp in context.Documento_Vinculado_Persona
@@ -108,7 +109,7 @@ namespace DORBETRA.Elrerio.Model
                             join per in context.Persona on dp.id_persona equals per.id_persona
                             where per.id_empresa == companyID && (personID == 0 || dp.id_persona == personID)
                                   && (documentType == null || dp.id_documento_vinculado == documentType)
-                                  && (registerDate == null || dp.fecha_registro.Date == registerDate.Value.Date)
+                                  && (registerDay == null || dp.fecha_registro.Date == registerDay)
                                   && (expirationFrom == null || dp.fecha_vigencia >= expirationFrom)
                                   && (expirationTo == null || dp.fecha_vigencia <= expirationTo)
                                   && (active == null || dp.bit_activo == active)

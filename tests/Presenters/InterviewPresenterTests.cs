@@ -79,3 +79,31 @@ namespace Tests.Presenters
         }
     }
 }
+
+namespace Tests.Presenters
+{
+    // The documents controls as their pages drive them: a curriculum attached to the seed's candidate (person 5) of company 1.
+    [Collection("SqlServer")]
+    public class DocumentsControlPresenterTests
+    {
+        public DocumentsControlPresenterTests(SqlServerFixture fixture) { }
+
+        // The search with no filter (the control's first search) finds the attached file.
+        [Fact]
+        public void Unfiltered_search_finds_the_attached_document()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Documento_Vinculado_Persona]", "id_persona", 5))
+            {
+                var attach = new ViewProxy<DORBETRA.Olympus.Views.CustomControls.Interfaces.IAttachedDocumentsView>();
+                attach["PersonID"] = 5; attach["DocumentCode"] = "CV"; attach["FileName"] = "cv.pdf"; attach["AttachedDocument"] = new byte[] { 1 };
+                new DORBETRA.Olympus.Presenters.CustomControls.AttachedDocumentsControlPresenter(attach.View, true);
+                attach.Raise("SaveAttachedDocuments");
+                var search = new ViewProxy<DORBETRA.Olympus.Views.CustomControls.Interfaces.ISearchDocumentsView>();
+                search["CompanyID"] = 1;
+                new DORBETRA.Olympus.Presenters.CustomControls.SearchDocumentsControlPresenter(search.View, true);
+                search.Raise("SearchAttachedDocuments");
+                Assert.Equal("cv.pdf", ((DataTable)search["DocumentBind"]).Rows[0]["nombre_archivo"]);
+            }
+        }
+    }
+}
