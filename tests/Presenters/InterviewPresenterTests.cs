@@ -77,6 +77,27 @@ namespace Tests.Presenters
                 Assert.Equal("Buena escucha", ((DataTable)page["GetNotesbyInterview"]).Rows[0]["Apuntes"]);
             });
         }
+
+        // An experience the interviewer (person 1) writes in the professional interview of process 1 is listed for them.
+        [Fact]
+        public void Professional_experience_saved_is_listed()
+        {
+            var page = new ViewProxy<IProfessional_InterviewView>();
+            page["PersonaProcesoID"] = 1; page["interviewer"] = 1; page["code"] = "EXP"; page["newregister"] = true; page["active_bit_sub"] = true;
+            page["actualizate_date"] = DateTime.Now; page["area"] = "Ventas"; page["position"] = "Jefe"; page["years"] = "3"; page["responsabilites"] = "Equipo"; page["text"] = "";
+            new Professional_InterviewPresenter(page.View, true);
+            try
+            {
+                page.Raise("SaveExp");
+                Assert.Equal("Ventas", ((DataTable)page["GetExperiencieProfessional"]).Rows[0]["area"]);
+            }
+            finally
+            {
+                const string sections = "(SELECT id_caracteristica FROM [ElrerioUser].[Resumen_Profesional_Seccion_Caracteristica] WHERE id_persona_proceso = 1)";
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Resumen_Profesional_Sub_Experiencia] WHERE id_caracteristica IN " + sections);
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Resumen_Profesional_Seccion_Caracteristica] WHERE id_persona_proceso = 1");
+            }
+        }
     }
 }
 
