@@ -79,6 +79,7 @@ namespace DORBETRA.Elrerio.Model
                 // Keep this where clause identical to the one in GetPeople, or the row count and
                 // the paged rows will disagree.
                 return
+                (from PPV in
                 (from PPV in objData.Persona_Proceso_PeopleInformation_View
                  join VAC in objData.Vacante
                  on  PPV.id_vacante equals VAC.id_vacante 
@@ -90,10 +91,13 @@ namespace DORBETRA.Elrerio.Model
                     (PPV.fecha_registro >= (beginRegisterDate == null ? PPV.fecha_registro : beginRegisterDate) && PPV.fecha_registro <= (endRegisterDate == null ? PPV.fecha_registro : endRegisterDate)) &&
                     (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp) >= (beginRange != null ? beginRange : 0d) &&
                     (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp) <= (endRange != null ? endRange : (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp)) &&
-                    ((PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) >= (beginAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : beginAge) &&
-                    (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) <= (endAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : endAge)) &&
                     PPV.nombre_persona.Contains(personName) && PPV.id_empresa == companyID
                  orderby PPV.fecha_registro descending
+                 select PPV).AsEnumerable()
+                 // The age is read from the encrypted birth date, so it is filtered here, after the SQL part.
+                 where
+                    ((PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) >= (beginAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : beginAge) &&
+                    (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) <= (endAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : endAge))
                  select PPV.id_persona
                 ).ToList().Count;
             }
@@ -109,6 +113,7 @@ namespace DORBETRA.Elrerio.Model
                 // returns null and reading bit_all throws; with several, it throws.
                 var blnAllPeople = objData.Persona.Where(p => p.id_persona == loggedPersonID).SingleOrDefault().bit_all;
                 return
+                (from PPV in
                 (from PPV in objData.Persona_Proceso_PeopleInformation_View
                  join VAC in objData.Vacante
                  on PPV.id_vacante equals VAC.id_vacante
@@ -120,10 +125,12 @@ namespace DORBETRA.Elrerio.Model
                     (PPV.fecha_registro >= (beginRegisterDate == null ? PPV.fecha_registro : beginRegisterDate) && PPV.fecha_registro <= (endRegisterDate == null ? PPV.fecha_registro : endRegisterDate)) &&
                     (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp) >= (beginRange != null ? beginRange : 0d) &&
                     (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp) <= (endRange != null ? endRange : (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp)) &&
-                    ((PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) >= (beginAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : beginAge) &&
-                    (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) <= (endAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : endAge)) &&
                     PPV.nombre_persona.Contains(personName) && PPV.id_empresa == companyID
                  orderby PPV.fecha_registro descending
+                 select PPV).AsEnumerable()
+                 where
+                    ((PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) >= (beginAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : beginAge) &&
+                    (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) <= (endAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : endAge))
                  select new 
                  {
                     // Everything from here is computed per row in memory after the SQL query. Each

@@ -110,7 +110,7 @@ namespace DORBETRA.Elrerio.Model
                               && sc.posicionamiento < 11 && (sc.posicionamiento % 10 == 0 ? 10 : sc.posicionamiento) == positioning
                         orderby sc.posicionamiento, q.posicionamiento, r.posicionamiento
                         select new { r.id_respuestas_prueba, r.id_preguntas_prueba, r.posicionamiento, r.respuesta_descripcion, r.url_imagen })
-                        .ToList().Select(r => new { r.id_respuestas_prueba, r.id_preguntas_prueba, r.posicionamiento, respuesta_descripcion = decrypt ? Decrypt(r.respuesta_descripcion) : r.respuesta_descripcion, r.url_imagen })
+                        .ToList().Select(r => new { r.id_respuestas_prueba, r.id_preguntas_prueba, respuesta_pos = r.posicionamiento, respuesta_descripcion = decrypt ? Decrypt(r.respuesta_descripcion) : r.respuesta_descripcion, r.url_imagen })
                         .AsDataTable();
             }
         }
@@ -212,7 +212,7 @@ namespace DORBETRA.Elrerio.Model
         /// <summary>
         /// The tests assigned to a person's process with their exam (abbreviation filters to one
         /// test when it is not empty), each row with the person's name, sex, age and position and
-        /// the norm (baremo) of the exam's results.
+        /// the norm (baremo) of the exam's results, the person's id and whether the process's vacancy is an event.
         /// </summary>
         public DataTable GetAllTestCodes(int personProcessID, string abbreviation)
         {
@@ -224,6 +224,7 @@ namespace DORBETRA.Elrerio.Model
                             join ep in ctx.Examen_persona on ppe.id_examen_persona equals ep.id_examen_persona
                             join c in ctx.Cuestionario on ep.id_cuestionario equals c.id_cuestionario
                             join p in ctx.Prueba on c.id_prueba equals p.id_prueba
+                            join v in ctx.Vacante on pp.id_vacante equals v.id_vacante
                             where ppe.id_persona_proceso == personProcessID && (abbreviation == "" || p.abreviatura == abbreviation)
                             orderby p.orden
                             select new
@@ -237,6 +238,8 @@ namespace DORBETRA.Elrerio.Model
                                 ep.interactive,
                                 ep.fecha_contestado,
                                 p.nombre,
+                                pp.id_persona,
+                                v.bit_evento,
                                 per.primer_nombre,
                                 per.apellido_paterno,
                                 per.apellido_materno,
@@ -263,7 +266,9 @@ namespace DORBETRA.Elrerio.Model
                     sexo = Decrypt(r.sexo),
                     edad = Age(Decrypt(r.fecha_nacimiento)),
                     r.puesto,
-                    r.baremo
+                    r.baremo,
+                    r.id_persona,
+                    r.bit_evento
                 }).AsDataTable();
             }
         }

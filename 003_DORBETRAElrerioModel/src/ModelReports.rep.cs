@@ -234,7 +234,7 @@ namespace DORBETRA.Elrerio.Model
         public DataTable GetPeopleReport(int companyID, int? levelID, int? jobPositionID, string personName, double? beginRange, double? endRange, DateTime? beginRegisterDate, DateTime? endRegisterDate, int? eventID, int? beginAge, int? endAge, int loggedPersonID)
         {
             TrackingBusinessComponent tracking = new TrackingBusinessComponent();
-            DataTable people = tracking.GetFilteredPeople(null, eventID, null, null, null, levelID, jobPositionID, beginRegisterDate, endRegisterDate, beginRange, endRange, personName, companyID, loggedPersonID, null, 0, null, null, null, false);
+            DataTable people = tracking.GetFilteredPeople(null, eventID, null, null, null, levelID, jobPositionID, beginRegisterDate, endRegisterDate, beginRange, endRange, personName, companyID, loggedPersonID, 1, 0, null, null, null, false);
             if (beginAge == null && endAge == null)
                 return people;
             DataTable result = people.Clone();

@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using DORBETRA.Elrerio.Model;
+using DORBETRA.Olympus.Presenters.Consultancy;
+using DORBETRA.Olympus.Presenters.PeopleSearch;
+using DORBETRA.Olympus.Presenters.ProcessTracking;
+using DORBETRA.Olympus.Views.Consultancy;
+using DORBETRA.Olympus.Views.PeopleSearch.Interfaces;
+using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
+using SecurityManager.Security;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.Presenters
+{
+    // Pages of process tracking, people search and consultancy driving their presenters as seed user 1 (person 1) of company 1,
+    // whose candidate (person 5, born in 1990) is in process 1 of vacancy 1 with the Cleaver exam 1.
+    [Collection("SqlServer")]
+    public class ProcessTrackingPresenterTests
+    {
+        public ProcessTrackingPresenterTests(SqlServerFixture fixture) { }
+
+        static ViewProxy<T> Page<T>() where T : class
+        {
+            var page = new ViewProxy<T>();
+            page["CurrentIdentity"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
+            page["CurrentCompanyConfiguration"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1 };
+            page["LanguageID"] = 1;
+            page["PersonName"] = "";
+            return page;
+        }
+
+        // The assessments page's first load lists the company's people whose age (read from the encrypted birth date) is in the range.
+        [Theory]
+        [InlineData(18, 99, 1)]
+        [InlineData(99, null, 0)]
+        public void Assessments_list_the_people_of_the_age_range(int? beginAge, int? endAge, int expected)
+        {
+            var page = Page<IAssessmentsView>();
+            page["BeginAge"] = beginAge; page["EndAge"] = endAge;
+            new AssessmentsPresenter(page.View, false).Initialize();
+            var people = (DataTable)page["BindPeople"];
+            Assert.Equal(expected, people == null ? 0 : people.Rows.Count);
+        }
+
+        // The capture pages' buttons know the process's candidate and whether its vacancy is an event.
+        [Fact]
+        public void Capture_pages_know_the_candidate_and_the_event()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Vacante]", "id_vacante", 1, true))
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Vacante] SET bit_evento = 1 WHERE id_vacante = 1");
+                var page = new ViewProxy<IRedirectCapturePagesView>();
+                page["PersonProcessID"] = 1;
+                new RedirectCapturePagesPresenter(page.View).Initialize();
+                Assert.Equal(new object[] { 5, true }, new[] { page["PersonID"], page["IsEvento"] });
+                Assert.Equal("P1", ((DataTable)page["ButtonsVisibilityBind"]).Rows[0]["abreviatura"]);
+            }
+        }
+
+        // The Abstracta capture page gets one row per question and offered answer, each with the answer's position.
+        [Fact]
+        public void Abstracta_capture_lists_the_answers_with_their_positions()
+        {
+            var page = Page<IAbstractaCaptureView>();
+            page["ExamID"] = 1L; page["PersonProcessID"] = 1;
+            new AbstractaCapturePresenter(page.View).InitializeView();
+            var rows = ((DataTable)((object[])page["QuestionsAnswersAbstracta"])[0]).Rows.Cast<DataRow>().ToList();
+            Assert.NotEmpty(rows);
+            Assert.All(rows, r => Assert.NotEqual("", r["respuesta_pos"].ToString()));
+        }
+
+        // The people search gives the number of people found (the pages' total) and lists them; a search that finds no one gives 0.
+        [Theory]
+        [InlineData("", 1)]
+        [InlineData("zzz", 0)]
+        public void Search_counts_and_lists_the_people_found(string name, int expected)
+        {
+            var page = Page<ISearchView>();
+            page["PersonName"] = name; page["SelectedCompaniesCorp"] = "1"; page["MaxRows"] = 25; page["CurrentPage"] = 1;
+            new SearchPresenter(page.View, true).GetFilteredPeopleSearch();
+            Assert.Equal(expected, page["TotalRows"]);
+            Assert.Equal(expected, ((DataTable)page["BindPeople"]).Rows.Count);
+        }
+
+        // "Select all" of the search takes every person found, not one page.
+        [Fact]
+        public void Search_select_all_takes_everyone_found()
+        {
+            var page = Page<ISearchView>();
+            page["SelectedCompaniesCorp"] = "1"; page["MaxRows"] = 25; page["CurrentPage"] = 1;
+            var presenter = new SearchPresenter(page.View, true);
+            presenter.GetFilteredPeopleSearch();
+            Assert.Equal(new[] { 1 }, presenter.GetFilteredPeopleSearchAll().Rows.Cast<DataRow>().Select(r => (int)r["id_persona_proceso"]));
+        }
+    }
+}
