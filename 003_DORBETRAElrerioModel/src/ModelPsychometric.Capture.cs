@@ -264,27 +264,13 @@ namespace DORBETRA.Elrerio.Model
                     prueba = Decrypt(r.nombre),
                     nombre = (Decrypt(r.primer_nombre) + " " + Decrypt(r.apellido_paterno) + " " + Decrypt(r.apellido_materno)).Trim(),
                     sexo = Decrypt(r.sexo),
-                    edad = Age(Decrypt(r.fecha_nacimiento)),
+                    edad = r.fecha_nacimiento == null ? string.Empty : GetAge(r.fecha_nacimiento).ToString(),
                     r.puesto,
                     r.baremo,
                     r.id_persona,
                     r.bit_evento
                 }).AsDataTable();
             }
-        }
-
-        /// <summary>
-        /// Whole years from a birth date written as text to today; empty when it is no date.
-        /// </summary>
-        private static string Age(string birthDate)
-        {
-            System.DateTime born;
-            if (!System.DateTime.TryParse(birthDate, out born))
-                return string.Empty;
-            int years = System.DateTime.Today.Year - born.Year;
-            if (born.Date > System.DateTime.Today.AddYears(-years))
-                years--;
-            return years.ToString();
         }
     }
 }

@@ -1,13 +1,15 @@
-using System.Collections.Generic;
+using System;
 using System.Data;
 using System.Linq;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Presenters.Consultancy;
 using DORBETRA.Olympus.Presenters.PeopleSearch;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
+using DORBETRA.Olympus.Presenters.Reports;
 using DORBETRA.Olympus.Views.Consultancy;
 using DORBETRA.Olympus.Views.PeopleSearch.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
+using DORBETRA.Olympus.Views.Reports.Interfaces;
 using SecurityManager.Security;
 using Tests.SqlServer;
 using Xunit;
@@ -56,6 +58,21 @@ namespace Tests.Presenters
                 new RedirectCapturePagesPresenter(page.View).Initialize();
                 Assert.Equal(new object[] { 5, true }, new[] { page["PersonID"], page["IsEvento"] });
                 Assert.Equal("P1", ((DataTable)page["ButtonsVisibilityBind"]).Rows[0]["abreviatura"]);
+            }
+        }
+
+        // The result page of a test shows the candidate's age from the stored birth date (day first, as the program writes it).
+        [Fact]
+        public void Test_result_shows_the_candidates_age()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Persona]", "id_persona", 5, true))
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Persona] SET fecha_nacimiento = @p0 WHERE id_persona = 5", new ModelBase().Encrypt("25/03/1990"));
+                var page = Page<IResult_Per_TestView>();
+                page["PersonProcessID"] = 1; page["TestCode"] = "P1";
+                new Result_Per_Test_Presenter(page.View, false).Initialize();
+                DateTime today = DateTime.Today;
+                Assert.Equal((today.Year - 1990 - (today < new DateTime(today.Year, 3, 25) ? 1 : 0)).ToString(), page["Age"]);
             }
         }
 
