@@ -1,12 +1,20 @@
 -- List and chart procedures of the reports (variables, ranges, languages, chart points), requisitions, notices and companies, as functions in "ElrerioUser".
+-- The chart's variable names of an exam's test in one row, a column Y1..Yn each (encrypted: the callers decrypt the row), by position
+-- (Allport: by the exam's value, highest first).
+CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_Y"("id_examen_persona" bigint, "by_value" boolean) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor := 'variables'; n varchar[];
+BEGIN
+  SELECT coalesce(array_agg(v.nombre ORDER BY CASE WHEN $2 THEN (SELECT max(r.valor) FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r
+    WHERE r.id_examen_persona = e.id_examen_persona AND r.id_var_psicometrica = v.id_var_psicometrica) END DESC NULLS LAST, v.posicionamiento), '{}') INTO n
+  FROM "ElrerioUser"."Examen_persona" e JOIN "ElrerioUser"."Cuestionario" q ON q.id_cuestionario = e.id_cuestionario
+  JOIN "ElrerioUser"."Var_Psicometricas" v ON v.id_prueba = q.id_prueba WHERE e.id_examen_persona = $1;
+  OPEN c FOR EXECUTE 'SELECT ' || coalesce((SELECT string_agg(format('$1[%s]::varchar AS "Y%s"', i, i), ', ') FROM generate_series(1, cardinality(n)) i), '') USING n;
+  RETURN NEXT c;
+END $$;
 CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_GetList_SP"("id_examen_persona" bigint, "id_idioma" integer DEFAULT NULL)
-RETURNS TABLE(id_var_psicometrica integer, nombre varchar, codigo varchar, posicionamiento integer, tipo varchar, valor integer, percentil integer, rango integer) LANGUAGE sql STABLE AS $$
-SELECT v.id_var_psicometrica, v.nombre, v.codigo, v.posicionamiento, v.tipo, r.valor, r.percentil, r.rango_persona FROM "ElrerioUser"."Examen_persona" e JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario
-JOIN "ElrerioUser"."Var_Psicometricas" v ON v.id_prueba = c.id_prueba LEFT JOIN "ElrerioUser"."Resultado_Examen_Persona_Proceso" r ON r.id_examen_persona = e.id_examen_persona AND r.id_var_psicometrica = v.id_var_psicometrica
-WHERE e.id_examen_persona = $1 ORDER BY v.posicionamiento $$;
+RETURNS SETOF refcursor LANGUAGE sql AS $$ SELECT "ElrerioUser"."Var_Psicometricas_Y"($1, false) $$;
 CREATE FUNCTION "ElrerioUser"."Var_Psicometricas_AllportGetList_SP"("id_examen_persona" bigint, "id_idioma" integer DEFAULT NULL)
-RETURNS TABLE(id_var_psicometrica integer, nombre varchar, codigo varchar, posicionamiento integer, tipo varchar, valor integer, percentil integer, rango integer) LANGUAGE sql STABLE AS $$
-SELECT * FROM "ElrerioUser"."Var_Psicometricas_GetList_SP"($1) ORDER BY valor DESC NULLS LAST, posicionamiento $$;
+RETURNS SETOF refcursor LANGUAGE sql AS $$ SELECT "ElrerioUser"."Var_Psicometricas_Y"($1, true) $$;
 CREATE FUNCTION "ElrerioUser"."Rangos_Percentil_GetCodeList_SP"("id_idioma" integer, "id_examen_persona" bigint)
 RETURNS TABLE(id_rangos_percentil integer, rango integer, percentil_inf integer, percentil_sup integer, nombre varchar, codigo varchar) LANGUAGE sql STABLE AS $$
 SELECT rp.id_rangos_percentil, rp.rango, rp.percentil_inf, rp.percentil_sup, tn.texto::varchar, tc.texto::varchar FROM "ElrerioUser"."Examen_persona" e JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario

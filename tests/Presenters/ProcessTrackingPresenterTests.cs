@@ -76,6 +76,14 @@ namespace Tests.Presenters
             }
         }
 
+        // The chart of a test's report labels one Y row per variable of the test, the names in position order.
+        [Fact]
+        public void Report_chart_labels_the_tests_variables()
+        {
+            DataTable labels = new CrystalReportsPresenter().GetChartVariables(1, 1, "es-MX");
+            Assert.Equal(new[] { "Dominio", "Influencia", "Estabilidad", "Cumplimiento" }, new[] { "Y1", "Y2", "Y3", "Y4" }.Select(y => labels.Rows[0][y]));
+        }
+
         // The Abstracta capture page gets one row per question and offered answer, each with the answer's position.
         [Fact]
         public void Abstracta_capture_lists_the_answers_with_their_positions()
