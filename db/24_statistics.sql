@@ -124,11 +124,12 @@ CREATE FUNCTION "Pyxoom"."ReporteEstadisticoSolidValid"("ptPersonaProceso" jsonb
 SELECT count(*) > 0 AND bool_and(coalesce(ic.solidez, 'NO') = 'SI') FROM jsonb_array_elements($1) u LEFT JOIN "ElrerioUser"."Indicadores_Competencias" ic ON ic.id_persona_proceso = (u->>'id')::integer $$;
 
 -- The processes of a comparative/group report for a user: the process list ("1,2,3") paired by position with the job list (each
--- process's own job where the job list is shorter); each pair's profile is the job's.
+-- process's own job where the job list is shorter); each pair's profile is the job's. An empty entry (the search page sends "1," per
+-- process) matches no process.
 CREATE FUNCTION "ElrerioUser"."fnProcesosPuestos"(procesos varchar, puestos varchar) RETURNS TABLE(id_persona_proceso integer, id_perfil integer, orden bigint) LANGUAGE sql STABLE AS $$
-SELECT p.id::integer, pu.id_perfil, p.o FROM unnest(string_to_array(nullif($1, ''), ',')) WITH ORDINALITY p(id, o)
+SELECT nullif(trim(p.id), '')::integer, pu.id_perfil, p.o FROM unnest(string_to_array(nullif($1, ''), ',')) WITH ORDINALITY p(id, o)
 LEFT JOIN unnest(string_to_array(nullif($2, ''), ',')) WITH ORDINALITY j(id, o) ON j.o = p.o
-JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = trim(p.id)::integer
+JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = nullif(trim(p.id), '')::integer
 LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(nullif(trim(j.id), '')::integer, pp.id_puesto) $$;
 CREATE FUNCTION "ElrerioUser"."Temporal_Resultados_GetData_SP"("UsuarioId" integer, "EsComparativo" boolean, "ListaProcesos" varchar, "ListaPuestos" varchar, "EmpresaId" integer,
   "pEncryptionKeyCode" varchar DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$

@@ -109,6 +109,23 @@ namespace Tests.Presenters
             Assert.Equal(expected, ((DataTable)page["BindPeople"]).Rows.Count);
         }
 
+        // The search's chosen people go to the comparison report's calculation (each sent as "process,", as the page's list gives them).
+        [Fact]
+        public void Search_sends_the_chosen_people_to_the_comparison()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Temporal_Procesos_sin_Resultados]", "id_usuario", 1))
+            {
+                var page = Page<ISearchView>();
+                page["SelectedCompaniesCorp"] = "1"; page["MaxRows"] = 25; page["CurrentPage"] = 1; page["JobPositionsSelected"] = "";
+                new SearchPresenter(page.View, true).GetFilteredPeopleSearch();
+                var people = (DataTable)page["BindPeople"];
+                people.Rows[0]["seleccionado"] = true;
+                page["PeopleSource"] = people;
+                page.Raise("CalculateResults");
+                Assert.Equal(1, SqlServerFixture.Sql("SELECT id_persona_proceso FROM [ElrerioUser].[Temporal_Procesos_sin_Resultados] WHERE id_usuario = 1").Rows.Cast<DataRow>().Single()[0]);
+            }
+        }
+
         // "Select all" of the search takes every person found, not one page.
         [Fact]
         public void Search_select_all_takes_everyone_found()
