@@ -74,9 +74,11 @@ INSERT INTO "ElrerioUser"."Tipo_Contratacion" ("id_tipo_contratacion", "contrata
 (2, 'Temporal'),
 (3, 'Honorarios');
 INSERT INTO "ElrerioUser"."TipoLog" ("id_tipo_log", "nombre", "codigo") VALUES
-(1, 'Error', 'ERR'),
-(2, 'Información', 'INF'),
-(3, 'Advertencia', 'WAR');
+(1, 'Información', 'INF'),
+(2, 'Advertencia', 'WAR'),
+(3, 'Depuración', 'DBG'),
+(4, 'Error', 'ERR'),
+(5, 'Fatal', 'FAT');
 INSERT INTO "ElrerioUser"."Tipo_Aviso" ("id_tipo_aviso", "nombre_tipo_aviso", "codigo") VALUES
 (1, 'Nuevo candidato', 'NCA'),
 (2, 'Prueba concluida', 'PCO'),

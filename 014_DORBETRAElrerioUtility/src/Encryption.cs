@@ -37,7 +37,7 @@ namespace DORBETRA.Elrerio.Utility
         }
 
         /// <summary>
-        /// Throws on a text that is not one this class encrypted.
+        /// A text that is not one this class encrypted (plain, or already decrypted) comes back as it is.
         /// </summary>
         public static string Decrypt(string text)
         {
@@ -46,8 +46,13 @@ namespace DORBETRA.Elrerio.Utility
             using (var aes = Create())
             using (var decryptor = aes.CreateDecryptor())
             {
-                var data = Convert.FromBase64String(text);
-                return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 0, data.Length));
+                try
+                {
+                    var data = Convert.FromBase64String(text);
+                    return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 0, data.Length));
+                }
+                catch (FormatException) { return text; }
+                catch (CryptographicException) { return text; }
             }
         }
 

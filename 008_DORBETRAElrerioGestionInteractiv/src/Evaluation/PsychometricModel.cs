@@ -161,7 +161,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
 
             switch (test)
             {
-                case TestAbbrEnum.CLV:
+                case TestAbbrEnum.P1:
 
                     pcm = new PsychometricCleaverModel();
 
@@ -172,48 +172,48 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                         pcm.UpdateExamReapplyCleaver(context, personProcessId, examId);
                     }
                     break;
-                case TestAbbrEnum.NIA:
+                case TestAbbrEnum.P2:
                     // These procedures take the exam id as int, so the long id is narrowed. Ids
                     // above Int32.MaxValue would not reach them unchanged.
                     context.Resultado_Examen_Persona_SaveP2_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.D48:
+                case TestAbbrEnum.P3:
                     context.Resultado_Examen_Persona_SaveP3_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.HMN:
+                case TestAbbrEnum.P4:
                     context.Resultado_Examen_Persona_SaveP4_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.K90:
+                case TestAbbrEnum.P6:
                     context.Resultado_Examen_Persona_SaveP6_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.ALF:
+                case TestAbbrEnum.P7:
                     context.Resultado_Examen_Persona_SaveP7_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.HOG:
+                case TestAbbrEnum.P8:
                     context.Resultado_Examen_Persona_SaveP8_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.KOH:
+                case TestAbbrEnum.P9:
                     context.Resultado_Examen_Persona_SaveP9_SP((int)examId, personProcessId, birthDate);
                     break;
-                case TestAbbrEnum.RAO:
+                case TestAbbrEnum.P10:
                     context.Resultado_Examen_Persona_SaveP10_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.SAG:
+                case TestAbbrEnum.P11:
                     context.Resultado_Examen_Persona_SaveP11_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.SCA:
+                case TestAbbrEnum.P12:
                     context.Resultado_Examen_Persona_SaveP12_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.TAD:
+                case TestAbbrEnum.P13:
                     context.Resultado_Examen_Persona_SaveP13_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.PSH:
+                case TestAbbrEnum.P14:
                     context.Resultado_Examen_Persona_SaveP14_SP((int)examId, personProcessId);
                     break;
-                case TestAbbrEnum.TAS:
+                case TestAbbrEnum.P15:
                     context.Resultado_Examen_Persona_SaveP15_SP((int)examId, personProcessId, birthDate);
                     break;
-                case TestAbbrEnum.DC3:
+                case TestAbbrEnum.P16:
                     // This procedure takes its arguments in the reverse order, process first and
                     // exam second, both as long.
                     context.Resultado_Examen_Persona_SaveP16_SP((long)personProcessId, examId);
