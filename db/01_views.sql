@@ -16,10 +16,13 @@ FROM "ElrerioUser"."Prueba" p CROSS JOIN "ElrerioUser"."Idioma_Catalogo" i
 LEFT JOIN "ElrerioUser"."Texto_idioma" il ON il.id_texto = p.id_instrucciones_largas AND il.id_idioma = i.id_idioma
 LEFT JOIN "ElrerioUser"."Texto_idioma" ic ON ic.id_texto = p.id_instrucciones_cortas AND ic.id_idioma = i.id_idioma
 LEFT JOIN "ElrerioUser"."Texto_idioma" tc ON tc.id_texto = p.id_texto_codigo AND tc.id_idioma = i.id_idioma;
+-- A test's sections, questions and answers: one row in the default language 1 (Spanish), one per language for a bilingual test
+-- (Prueba.bilingue), so the pages that read them with no language filter list each once.
 CREATE VIEW "ElrerioUser"."Seccion_Cuestionario_View" AS
 SELECT s.id_seccion_cuestionario, s.id_cuestionario, s.id_pagina, s.nombre_texto_id, s.instrucciones_cortas_texto_id, s.instrucciones_largas_texto_id, s.tiempo_minutos, s.columnas_por_renglon, s.posicionamiento,
   s.desplegar_instrucciones, s.instrucciones_captura_texto_id, n.texto::varchar(4000) AS seccion_descripcion, il.texto AS instrucciones_largas_texto, ic.texto AS instrucciones_cortas_texto, i.id_idioma, ia.texto AS instrucciones_captura_texto
-FROM "ElrerioUser"."Seccion_Cuestionario" s CROSS JOIN "ElrerioUser"."Idioma_Catalogo" i
+FROM "ElrerioUser"."Seccion_Cuestionario" s JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = s.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba
+JOIN "ElrerioUser"."Idioma_Catalogo" i ON i.id_idioma = 1 OR pr.bilingue
 LEFT JOIN "ElrerioUser"."Texto_idioma" n ON n.id_texto = s.nombre_texto_id AND n.id_idioma = i.id_idioma
 LEFT JOIN "ElrerioUser"."Texto_idioma" il ON il.id_texto = s.instrucciones_largas_texto_id AND il.id_idioma = i.id_idioma
 LEFT JOIN "ElrerioUser"."Texto_idioma" ic ON ic.id_texto = s.instrucciones_cortas_texto_id AND ic.id_idioma = i.id_idioma
@@ -27,12 +30,14 @@ LEFT JOIN "ElrerioUser"."Texto_idioma" ia ON ia.id_texto = s.instrucciones_captu
 CREATE VIEW "ElrerioUser"."Preguntas_Prueba_View" AS
 SELECT q.id_preguntas_prueba, q.id_cuestionario, q.id_texto, q.id_tipo_pregunta, q.posicionamiento, q."isDemo", q.id_texto_url_imagen, q.id_seccion_cuestionario, t.texto::varchar(8000) AS pregunta_descripcion,
   u.texto::varchar(1024) AS url_imagen, i.id_idioma, (q.imagen IS NOT NULL)::integer AS "IsBinary", (SELECT count(*)::integer FROM "ElrerioUser"."Respuestas_prueba" r WHERE r.id_preguntas_prueba = q.id_preguntas_prueba) AS respuestas_requeridas, q.imagen
-FROM "ElrerioUser"."Preguntas_prueba" q CROSS JOIN "ElrerioUser"."Idioma_Catalogo" i
+FROM "ElrerioUser"."Preguntas_prueba" q JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = q.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba
+JOIN "ElrerioUser"."Idioma_Catalogo" i ON i.id_idioma = 1 OR pr.bilingue
 LEFT JOIN "ElrerioUser"."Texto_idioma" t ON t.id_texto = q.id_texto AND t.id_idioma = i.id_idioma
 LEFT JOIN "ElrerioUser"."Texto_idioma" u ON u.id_texto = q.id_texto_url_imagen AND u.id_idioma = i.id_idioma;
 CREATE VIEW "ElrerioUser"."Respuestas_Prueba_View" AS
 SELECT r.id_respuestas_prueba, r.id_preguntas_prueba, r.id_texto, r.posicionamiento, r.id_texto_url_imagen, t.texto::varchar(4000) AS respuesta_descripcion, u.texto::varchar(1024) AS url_imagen, i.id_idioma
-FROM "ElrerioUser"."Respuestas_prueba" r CROSS JOIN "ElrerioUser"."Idioma_Catalogo" i
+FROM "ElrerioUser"."Respuestas_prueba" r JOIN "ElrerioUser"."Preguntas_prueba" q ON q.id_preguntas_prueba = r.id_preguntas_prueba JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = q.id_cuestionario
+JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba JOIN "ElrerioUser"."Idioma_Catalogo" i ON i.id_idioma = 1 OR pr.bilingue
 LEFT JOIN "ElrerioUser"."Texto_idioma" t ON t.id_texto = r.id_texto AND t.id_idioma = i.id_idioma
 LEFT JOIN "ElrerioUser"."Texto_idioma" u ON u.id_texto = r.id_texto_url_imagen AND u.id_idioma = i.id_idioma;
 CREATE VIEW "ElrerioUser"."PruebasPermitidas_View" AS

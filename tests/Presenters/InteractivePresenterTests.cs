@@ -98,5 +98,19 @@ namespace Tests.Presenters
                 Assert.Contains("10.0", (string)page["TimeToWork"]);
             }
         }
+
+        // The paged true/false page lists exam 1's section once: its two groups, each with its four words (texts of one language).
+        [Fact]
+        public void Paged_exam_page_lists_each_question_and_answer_once()
+        {
+            using (Request())
+            using (SqlServerFixture.KeepExam())
+            {
+                var page = new ViewProxy<IExamBooleanPagedView>();
+                Exam(page);
+                new ExamBooleanPagedPresenter(page.View).InitializeView();
+                Assert.Equal(new object[] { 2, 4 }, new[] { "NumberOfQuestions", "MaxAnswers" }.Select(v => page[v]));
+            }
+        }
     }
 }
