@@ -39,7 +39,7 @@ LANGUAGE sql STABLE AS $$
 SELECT pp.id_persona, pp.id_persona_proceso, ic.rendimiento::numeric(18,2), ic.rgb::varchar, ip.rendimiento::double precision, ip.rgb::varchar, ie.rendimiento::numeric(18,2), ie.rgb::varchar
 FROM "ElrerioUser"."Persona_Proceso" pp LEFT JOIN "ElrerioUser"."Indicadores_Competencias" ic ON ic.id_persona_proceso = pp.id_persona_proceso
 LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = pp.id_persona_proceso LEFT JOIN "ElrerioUser"."Indicadores_Entrevista" ie ON ie.id_persona_proceso = pp.id_persona_proceso
-WHERE pp.id_persona = $1 ORDER BY pp.fecha_registro $$;
+WHERE pp.id_persona_proceso = $1 $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_Integral_GetTest_SP"("PERSON_PROCESS_ID" integer) RETURNS TABLE("rowNumber" bigint, abreviatura varchar, id_examen_persona bigint) LANGUAGE sql STABLE AS $$
 SELECT row_number() OVER (ORDER BY pr.orden), pr.abreviatura, ex.id_examen_persona FROM "ElrerioUser"."Persona_Proceso_Examen" ppe JOIN "ElrerioUser"."Examen_persona" ex ON ex.id_examen_persona = ppe.id_examen_persona
 JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = ex.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE ppe.id_persona_proceso = $1 AND ex.completada AND pr.integral $$;

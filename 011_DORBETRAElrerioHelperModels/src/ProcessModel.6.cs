@@ -86,7 +86,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                // DefaultIfEmpty makes this a left join, so a state with no text in languageId
                // still appears. In that case ti is null and the name falls back to Estado.nombre.
                var items = context.Estado
-               .SelectMany(e => context.Texto_idioma.Where(f => f.id_texto == e.id_texto && f.id_idioma == languageId as int?).DefaultIfEmpty(), (e, ti) => new { e, ti })
+               .SelectMany(e => context.Texto_idioma.Where(f => f.id_texto == e.id_texto && f.id_idioma == (int?)languageId).DefaultIfEmpty(), (e, ti) => new { e, ti })
                .Where(h => h.e.id_pais == country).Select(q => new Detail()
                {
                    ItemId = q.e.id_estado,

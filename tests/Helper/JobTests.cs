@@ -33,7 +33,7 @@ namespace Tests.Helper
 
     public class HelperJobs : MarshalByRefObject
     {
-        static T SignedIn<T>() where T : BaseController, new()
+        protected static T SignedIn<T>() where T : BaseController, new()
         {
             var controller = new T();
             typeof(BaseController).GetField("Identity", BindingFlags.NonPublic | BindingFlags.Instance)
