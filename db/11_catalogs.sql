@@ -59,6 +59,6 @@ CREATE FUNCTION "ElrerioUser"."spEliminarTemporalReporteComparativo"("UsuarioId"
 DELETE FROM "ElrerioUser"."Temporal_Resultado_Competencia_Persona" WHERE id_usuario = $1; DELETE FROM "ElrerioUser"."Temporal_Resultado_examen_persona" WHERE id_usuario = $1 $$;
 CREATE FUNCTION "ElrerioUser"."ProcesosPuestoUpd"("personProcessId" varchar, "jobPositionId" integer, "companyId" integer, "isBilingual" boolean) RETURNS TABLE("RESULTADO" varchar, "ENVIO" varchar) LANGUAGE sql AS $$
 WITH u AS (UPDATE "ElrerioUser"."Persona_Proceso" pp SET id_puesto = $2 FROM "ElrerioUser"."Vacante" v, "ElrerioUser"."Puesto_Empresa" pe
-  WHERE pp.id_persona_proceso::text = ANY (string_to_array(replace($1, ' ', ''), ',')) AND v.id_vacante = pp.id_vacante AND v.id_empresa = $3 AND pe.id_empresa = $3 AND pe.id_puesto = $2 RETURNING pp.id_persona_proceso)
+  WHERE pp.id_persona_proceso::text = ANY (string_to_array(replace($1, ' ', ''), '|')) AND v.id_vacante = pp.id_vacante AND v.id_empresa = $3 AND pe.id_empresa = $3 AND pe.id_puesto = $2 RETURNING pp.id_persona_proceso)
 SELECT CASE WHEN count(*) > 0 THEN 'ok' ELSE 'error' END::varchar, (count(*) || ' proceso(s) actualizado(s)')::varchar FROM u $$;
 CREATE TABLE "PyxoomUser"."Persona_Nacionalidad" ("id_persona" integer NOT NULL, "id_nacionalidad" integer NOT NULL, PRIMARY KEY ("id_persona", "id_nacionalidad"));

@@ -10,7 +10,7 @@ CROSS JOIN LATERAL (SELECT CASE WHEN pe.id_persona IS NOT NULL THEN concat_ws(' 
 WHERE v.id_empresa = $18 AND NOT coalesce(p.eliminado, false)
   AND ($1 IS NULL OR $1 = '' OR n.nombre ~* $1 OR p.identificador_personal ~* $1 OR p.correo_electronico ~* $1 OR v.puesto ~* $1)
   AND ($2 IS NULL OR $2 = 0 OR v.id_vacante = $2) AND ($3 IS NULL OR $3 = '' OR p.primer_nombre = $3 OR n.nombre ILIKE $3 || '%')
-  AND ($4 IS NULL OR $4 = '' OR p.apellido_paterno = $4) AND ($5 IS NULL OR $5 = '' OR p.apellido_materno = $5)
+  AND ($4 IS NULL OR $4 = '' OR coalesce(pgp_sym_decrypt(pe.apellido_paterno, $21), p.apellido_paterno) = $4) AND ($5 IS NULL OR $5 = '' OR coalesce(pgp_sym_decrypt(pe.apellido_materno, $21), p.apellido_materno) = $5)
   AND ($6 IS NULL OR $6 = '' OR v.id_nivel_organizacional::text = ANY (regexp_split_to_array($6, '[,|; ]+'))) AND ($7 IS NULL OR $7 = '' OR v.id_puesto::text = ANY (regexp_split_to_array($7, '[,|; ]+'))) AND (NOT coalesce($8, false) OR p.recurso_clave)
   AND ($9 IS NULL OR $9 = '' OR v.id_estatus_persona::text = ANY (regexp_split_to_array($9, '[,|; ]+'))) AND ($10 IS NULL OR $10 = '' OR p.id_universidad::text = ANY (regexp_split_to_array($10, '[,|; ]+'))) AND ($11 IS NULL OR $11 = '' OR p.id_titulo_profesional::text = ANY (regexp_split_to_array($11, '[,|; ]+')))
   AND ($12 IS NULL OR $12 = '' OR p.identificador_personal ILIKE '%' || $12 || '%') AND ($13 IS NULL OR v.fecha_registro >= $13) AND ($14 IS NULL OR v.fecha_registro < $14 + interval '1 day')

@@ -301,7 +301,7 @@ SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi
       'pcl', NULL, 'tlf', r.id_tipo_calculo_lifo::text, 'med', NULL, 'met', NULL, 'pcv', NULL) ORDER BY pr.orden, v.posicionamiento)
     FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r JOIN "ElrerioUser"."Var_Psicometricas" v ON v.id_var_psicometrica = r.id_var_psicometrica JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = v.id_prueba
     WHERE r.id_persona_proceso = pp.id_persona_proceso), '[]')::text
-FROM unnest(string_to_array($2, ',')) WITH ORDINALITY u(x, o) JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = trim(u.x)::integer JOIN "ElrerioUser"."Persona" p ON p.id_persona = pp.id_persona
+FROM unnest(regexp_split_to_array(trim(both '|,' from $2), '[,|]')) WITH ORDINALITY u(x, o) JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = trim(u.x)::integer JOIN "ElrerioUser"."Persona" p ON p.id_persona = pp.id_persona
 LEFT JOIN "ElrerioUser"."Vacante" va ON va.id_vacante = pp.id_vacante LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto)
 LEFT JOIN "ElrerioUser"."Escolaridad" es ON es.id_escolaridad = p.id_escolaridad LEFT JOIN "ElrerioUser"."Universidades" un ON un.id_universidad = p.id_universidad
 LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = pp.id_persona_proceso
