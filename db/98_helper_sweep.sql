@@ -1,5 +1,5 @@
 -- Helper site sweep: seed the person statuses' texts (the person page's status list joins them) and give the report
--- sections to company 1 (the Helper reads and saves a company's sections).
+-- sections to company 1 (the Helper reads and saves a company's sections); the questionnaires are not the Cleaver operative kind.
 INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES (9741, NULL), (9742, NULL), (9743, NULL), (9744, NULL);
 INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idioma", "texto") VALUES
 (19741, 9741, 1, 'En diagnóstico'), (19742, 9741, 2, 'In diagnosis'), (19743, 9742, 1, 'Contratado'), (19744, 9742, 2, 'Hired'),
