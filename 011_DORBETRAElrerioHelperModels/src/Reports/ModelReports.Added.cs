@@ -272,7 +272,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         }
 
         /// <summary>
-        /// Cover of a test's report: the person, the company, the test and its answer date.
+        /// Cover of a test's report: the person, the company, the test (name, code, efficiency) and its answer date.
         /// </summary>
         public List<PersonInfoReport> GetInfoFrontGenerica(int personProcessID, int personTestID, string reportType, string culture)
         {
@@ -283,11 +283,13 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                             join c in context.Cuestionario on ep.id_cuestionario equals c.id_cuestionario
                             join p in context.Prueba on c.id_prueba equals p.id_prueba
                             where ep.id_examen_persona == personTestID
-                            select new { ep.fecha_contestado, p.nombre, p.nombre_estudio }).FirstOrDefault();
+                            select new { ep.fecha_contestado, p.nombre, p.nombre_estudio, p.abreviatura, p.id_prueba }).FirstOrDefault();
                 if (exam != null)
                 {
                     info.nombre_estudio = Encryption.Decrypt(exam.nombre_estudio ?? exam.nombre);
                     info.fecha_contestado = exam.fecha_contestado?.ToString("dd/MM/yyyy");
+                    info.pruebas = exam.abreviatura;
+                    info.eficiencia = GetEficiencia(personProcessID, personTestID, exam.id_prueba);
                 }
                 return new List<PersonInfoReport> { info };
             }
@@ -358,14 +360,14 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         /// </summary>
         private static DataTable GraphPoints(IEnumerable<dynamic> rows)
         {
-            var table = NewTable("rango", "pos_variable_persona", "pos_variable_perfil", "pos_clave", "id_var_competencia");
+            var table = NewTable("rango", "pos_variable_persona:int", "pos_variable_perfil", "pos_clave", "id_var_competencia");
             int pos = 0;
             foreach (var r in rows)
             {
                 pos++;
-                table.Rows.Add(Convert.ToString(r.Person), pos.ToString(), "", "", Convert.ToString(r.Id));
+                table.Rows.Add(Convert.ToString(r.Person), pos, "", "", Convert.ToString(r.Id));
                 if (r.Profile != null)
-                    table.Rows.Add(Convert.ToString(r.Profile), "", pos.ToString(), r.Key == true ? pos.ToString() : "", Convert.ToString(r.Id));
+                    table.Rows.Add(Convert.ToString(r.Profile), DBNull.Value, pos.ToString(), r.Key == true ? pos.ToString() : "", Convert.ToString(r.Id));
             }
             return table;
         }
