@@ -1,9 +1,6 @@
 -- Seed rows the candidate's on-line test pages need to run.
 -- The Cleaver/Gordon answer page (ExamFixAnswerPresenter) records its answered section under the fixed section 2: Gordon's
--- one section (questionnaire 2), the ids following Cleaver's section 1.
-INSERT INTO "ElrerioUser"."Seccion_Cuestionario" ("id_seccion_cuestionario", "id_cuestionario", "tiempo_minutos", "columnas_por_renglon", "posicionamiento", "desplegar_instrucciones") VALUES
-(2, 2, 10, 4, 1, true);
-SELECT setval(pg_get_serial_sequence('"ElrerioUser"."Seccion_Cuestionario"', 'id_seccion_cuestionario'), 3, false);
+-- first section (questionnaire 2), seeded with Gordon's questionnaire in db/92_questionnaires_p2_p8.sql.
 -- The company parameter the close of a process with competences reads (its name as the code compares it, value stored
 -- encrypted): "0", the process keeps its status.
 INSERT INTO "ElrerioUser"."Parametros_Empresa" ("id_parametro", "nombre_parametro")

@@ -11,10 +11,9 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext db = new ElrerioDataContext())
             {
                 var CountAnswers = db.Respuestas_examen_persona.Where(RES => RES.id_examen_persona == examID).Select(RES => RES.id_Respuestas_examen_persona).ToList().Count();
-                // Counts only non-demo questions of questionnaire 15; answers are not filtered by
-                // questionnaire, so the difference assumes every answer row for this exam belongs
-                // to that questionnaire.
-                var CountCuestions = db.Preguntas_prueba.Where(PP => PP.id_cuestionario == 15 && PP.isDemo == false).Select(PP => PP.id_preguntas_prueba).ToList().Count();
+                // Counts the non-demo questions of the exam's questionnaire.
+                int questionaryID = db.Examen_persona.Single(e => e.id_examen_persona == examID).id_cuestionario;
+                var CountCuestions = db.Preguntas_prueba.Where(PP => PP.id_cuestionario == questionaryID && PP.isDemo == false).Select(PP => PP.id_preguntas_prueba).ToList().Count();
                 // Can go negative when answers outnumber questions, e.g. 10 questions and 12
                 // answers gives -2.
                 return CountCuestions - CountAnswers;

@@ -57,6 +57,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             if (l_ExamData.Rows.Count > 0)
             {
                 objAllportCaptureView.Calculated_Times = int.Parse(l_ExamData.Rows[0]["contador_ediciones"].ToString());
+                objAllportCaptureView.QuestionarieID = (int)l_ExamData.Rows[0]["id_cuestionario"];
                 // The exam is locked when it was retaken, the vacancy status is not 1, or the
                 // process is inactive; this assumes the vacancy table and personal information
                 // both have a row.
