@@ -19,7 +19,7 @@ namespace Tests.Presenters
     {
         public CaptureP2P8Tests(SqlServerFixture fixture) { }
 
-        const int Person = 19001, Process = 19001;
+        internal const int Person = 19001, Process = 19001;
 
         // The page's answer fields: what its GetValueAnswer... methods give for their arguments.
         class CapturePage<T> : ViewProxy<T> where T : class
@@ -46,8 +46,9 @@ namespace Tests.Presenters
         // The seed's answer at a position of a question at a position of test n.
         static string Answer(int test, object question, int answer) => (101000 + test * 10000 + int.Parse(question.ToString()) * 10 + answer).ToString();
 
-        // The new candidate's process with the test scheduled for capture (not interactive); its exam. Disposed, all of it goes.
-        static IDisposable Candidate(int test, out long exam)
+        // The new candidate's process with the test scheduled for capture (or interactive, answered by the candidate); its exam.
+        // Disposed, all of it goes.
+        internal static IDisposable Candidate(int test, out long exam, bool interactive = false)
         {
             SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Persona] (id_persona, id_ciudad_actual, id_ciudad_nacimiento, id_ciudad_institucion, id_estado_civil, id_escolaridad, " +
                 "primer_nombre, apellido_paterno, apellido_materno, sexo, fecha_registro, bit_candidato, id_empresa, bit_RH, bit_generico, bit_autoriza, bit_all, eliminado, recurso_clave, " +
@@ -60,7 +61,7 @@ namespace Tests.Presenters
             var additional = new DataTable();
             foreach (var c in new[] { "RegisterID:Int32", "DeleteExam:Boolean", "InteractiveMode:Boolean", "RegisteredExam:Boolean", "RetakedExam:Boolean", "ExamID:Int64" })
                 additional.Columns.Add(c.Split(':')[0], Type.GetType("System." + c.Split(':')[1]));
-            additional.Rows.Add(test, DBNull.Value, false, false, false, 0L);
+            additional.Rows.Add(test, DBNull.Value, interactive, false, false, 0L);
             var model = new ModelTracking();
             model.SavePsychometricSchedule(Process, additional.Clone(), additional, null, 1);
             exam = (long)model.GetLoadTest(Process, 1).Rows.Cast<DataRow>().Single()["id_examen_persona"];
@@ -82,8 +83,8 @@ namespace Tests.Presenters
             public void Dispose() => undo();
         }
 
-        // The exam's scores by variable, and whether it was closed.
-        static int[] Scores(long exam) => SqlServerFixture.Sql("SELECT valor FROM [ElrerioUser].[Resultado_Examen_Persona_Proceso] WHERE id_examen_persona = @p0 ORDER BY id_var_psicometrica", exam)
+        // The exam's scores by variable.
+        internal static int[] Scores(long exam) => SqlServerFixture.Sql("SELECT valor FROM [ElrerioUser].[Resultado_Examen_Persona_Proceso] WHERE id_examen_persona = @p0 ORDER BY id_var_psicometrica", exam)
             .Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
 
         static void Raise<T>(ViewProxy<T> page, string name, params object[] args) where T : class => ((Delegate)page[name]).DynamicInvoke(args);
