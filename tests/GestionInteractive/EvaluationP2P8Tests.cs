@@ -39,5 +39,28 @@ namespace Tests.GestionInteractive
                 Assert.Equal(new[] { 2, 2 }, CaptureP2P8Tests.Scores(exam));
             }
         }
+
+        // Gordon (P2), two sections: the page shows the first one's groups ("most" the first, "least" the second word); saved, the
+        // next visit finds the test finished (the site shows the first section only), closes and scores it.
+        [Fact]
+        public void Gordon_answered_is_closed_and_scored()
+        {
+            using (CaptureP2P8Tests.Candidate(2, out long exam, true))
+            {
+                var controller = new SignedIn();
+                var test = (TestQuestionaireViewModel)((ViewResult)controller.Test((int)exam)).Model;
+                var answers = test.Set.Questions.SelectMany(q => new[]
+                {
+                    new { e = exam, q = q.QuestionId, a = q.Answers[0].AnswerId, M = 1, l = 0 },
+                    new { e = exam, q = q.QuestionId, a = q.Answers[1].AnswerId, M = 0, l = 1 }
+                });
+
+                controller.Save(JsonConvert.SerializeObject(answers), JsonConvert.SerializeObject(new[] { new { e = exam, s = test.Set.SectionId, t = 90 } }));
+                new SignedIn().Test((int)exam);
+
+                Assert.True(((List<ExamItem>)((ViewResult)new SignedIn().TestList()).Model).Single().Completed);
+                Assert.Equal(new[] { 2, -2, 0, 0 }, CaptureP2P8Tests.Scores(exam));
+            }
+        }
     }
 }

@@ -8,9 +8,10 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
     {
         /// <summary>
         /// Cierra el examen cuando todas sus secciones tienen tiempo registrado (en los cuestionarios de
-        /// más de 10 posiciones, cada paso 1..10 una vez), lo calcula y revisa el fin del proceso.
+        /// más de 10 posiciones, cada paso 1..10 una vez) o cuando la página ya no tiene sección que mostrar
+        /// (finished), lo calcula y revisa el fin del proceso.
         /// </summary>
-        private void UpdateExamStatus(Entities context, int companyId, int personProcessId, long examId, int languageId)
+        private void UpdateExamStatus(Entities context, int companyId, int personProcessId, long examId, int languageId, bool finished = false)
         {
             var exam = context.Examen_persona.Single(f => f.id_examen_persona == examId);
 
@@ -23,7 +24,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
             bool folded = positions.Count > 0 && positions.Max() > 10;
             Func<int, int> step = p => folded ? (p % 10 == 0 ? 10 : p % 10) : p;
 
-            if (positions.Select(step).Except(timed.Select(step)).Any())
+            if (!finished && positions.Select(step).Except(timed.Select(step)).Any())
                 return;
 
             exam.completada = true;

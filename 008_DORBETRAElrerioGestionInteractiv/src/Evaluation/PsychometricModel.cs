@@ -140,7 +140,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
             // The status update runs only for an exam that exists and is active. Otherwise the
             // call does nothing.
             if (context.Examen_persona.Any(f => f.id_examen_persona == examId && f.activa == true))
-                UpdateExamStatus(context, companyId, personProcessId, examId, languageId);
+                UpdateExamStatus(context, companyId, personProcessId, examId, languageId, true);
         }
 
         /// <summary>
