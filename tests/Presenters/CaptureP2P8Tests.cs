@@ -191,6 +191,14 @@ namespace Tests.Presenters
             }
         }
 
+        // The MMPI exam page (the candidate's) counts the questions its exam's questionnaire still has to answer: 4 at first.
+        [Fact]
+        public void MMPI_exam_page_counts_the_questions_to_answer()
+        {
+            using (Candidate(7, out long exam, true))
+                Assert.Equal(4, new ModelPsychometric().GetIPMEmptyQuestions(exam));
+        }
+
         // Allport (P8): its page's sections 62/63 and questionnaire 17 (the exam's own questionnaire is read); two answers of the
         // first section's questions and four of the second's, each variable n counting answer n.
         [Fact]
