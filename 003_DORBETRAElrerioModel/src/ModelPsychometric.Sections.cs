@@ -163,17 +163,17 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The questions of a section with their answers and question type. isDemo chooses the
-        /// demo questions (true) or the others (false); null leaves the demo questions out.
+        /// The questions of a section with their answers and question type, demo questions left out:
+        /// the callers pass isDemo true (the Barsit capture's save, questionnaire 10's exam page) or null
+        /// for the questions that count.
         /// </summary>
         public DataTable GetQuestionsAnswersTypeBySectionID(int languageID, int sectionID, bool? isDemo, bool decrypt)
         {
             using (ElrerioDataContext ctx = new ElrerioDataContext())
             {
-                bool demo = isDemo ?? false;
                 var rows = (from q in ctx.Preguntas_Prueba_View
                             from r in ctx.Respuestas_Prueba_View.Where(r => r.id_preguntas_prueba == q.id_preguntas_prueba && r.id_idioma == languageID).DefaultIfEmpty()
-                            where q.id_seccion_cuestionario == sectionID && q.id_idioma == languageID && (q.isDemo == true) == demo
+                            where q.id_seccion_cuestionario == sectionID && q.id_idioma == languageID && q.isDemo != true
                             orderby q.posicionamiento, r.posicionamiento
                             select new
                             {
