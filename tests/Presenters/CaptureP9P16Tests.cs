@@ -53,9 +53,9 @@ namespace Tests.Presenters
             (int)SqlServerFixture.Sql("SELECT r.id_respuestas_prueba FROM [ElrerioUser].[Respuestas_prueba] r JOIN [ElrerioUser].[Preguntas_prueba] q ON q.id_preguntas_prueba = r.id_preguntas_prueba " +
                 "WHERE q.id_cuestionario = @p0 AND q.posicionamiento = @p1 AND r.posicionamiento = @p2", test, Convert.ToInt32(question), answer).Rows[0][0];
 
-        // The new candidate's process with the test scheduled (capture, not interactive); runs the capture and gives the
+        // The new candidate's process with the test scheduled (for capture unless interactive); runs the capture and gives the
         // exam's results (value per variable in position order) and whether the exam is completed; then removes it all.
-        static object[] Captured(int test, Action<long> capture)
+        internal static object[] Captured(int test, Action<long> capture, bool interactive = false)
         {
             string columns = string.Join(", ", SqlServerFixture.Sql("SELECT column_name FROM information_schema.columns WHERE table_schema = 'ElrerioUser' AND table_name = 'Persona' AND column_name <> 'id_persona'")
                 .Rows.Cast<DataRow>().Select(r => "[" + r[0] + "]"));
@@ -65,7 +65,7 @@ namespace Tests.Presenters
             {
                 var tests = new DataTable();
                 tests.Columns.Add("TestID", typeof(long)); tests.Columns.Add("interactive_mode", typeof(bool)); tests.Columns.Add("active_exam", typeof(bool));
-                tests.Rows.Add((long)test, false, true);
+                tests.Rows.Add((long)test, interactive, true);
                 new ModelTracking().SaveMultiplePsychometricSchedule(new[] { Process }, tests);
                 long exam = Convert.ToInt64(SqlServerFixture.Sql("SELECT id_examen_persona FROM [ElrerioUser].[Persona_Proceso_Examen] WHERE id_persona_proceso = @p0", Process).Rows[0][0]);
                 capture(exam);
