@@ -14,7 +14,10 @@ namespace DORBETRA.Elrerio.Model
         /// </summary>
         public DataTable GetQuestionsList(int languageID, int questionarieID)
         {
-            return GetQuestionsByQuestionarieID(languageID, questionarieID);
+            using (ElrerioDataContext ctx = new ElrerioDataContext())
+            {
+                return QuestionRows(ctx.Preguntas_Prueba_View.Where(q => q.id_cuestionario == questionarieID && q.isDemo != true && q.id_idioma == languageID), true);
+            }
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The questions of a questionnaire (demo questions left out), by section and position.
+        /// The questions of a questionnaire (demo questions left out) with their offered answers.
         /// </summary>
         public DataTable GetQuestionsLifoByQuestionarieID(int languageID, int questionarieID)
         {

@@ -136,13 +136,37 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The questions of a questionnaire (demo questions left out), by section and position.
+        /// The questions of a questionnaire (demo questions left out) with their offered answers, one
+        /// row per answer (a question without answers in one), by section, question and answer
+        /// position: what the capture pages bind (respuesta_pos, seccion_pos, the picture's bytes).
         /// </summary>
         public DataTable GetQuestionsByQuestionarieID(int languageID, int questionarieID)
         {
             using (ElrerioDataContext ctx = new ElrerioDataContext())
             {
-                return QuestionRows(ctx.Preguntas_Prueba_View.Where(q => q.id_cuestionario == questionarieID && q.isDemo != true && q.id_idioma == languageID), true);
+                return (from q in ctx.Preguntas_Prueba_View
+                        join s in ctx.Seccion_Cuestionario on q.id_seccion_cuestionario equals (int?)s.id_seccion_cuestionario
+                        from r in ctx.Respuestas_Prueba_View.Where(r => r.id_preguntas_prueba == q.id_preguntas_prueba && r.id_idioma == languageID).DefaultIfEmpty()
+                        where q.id_cuestionario == questionarieID && q.isDemo != true && q.id_idioma == languageID
+                        orderby s.posicionamiento, q.posicionamiento, r.posicionamiento
+                        select new { q, seccion_pos = s.posicionamiento, id_respuestas_prueba = (int?)r.id_respuestas_prueba, respuesta_pos = (int?)r.posicionamiento, r.respuesta_descripcion })
+                        .ToList().Select(x => new
+                        {
+                            x.q.id_preguntas_prueba,
+                            x.q.id_cuestionario,
+                            x.q.id_seccion_cuestionario,
+                            x.seccion_pos,
+                            x.q.id_tipo_pregunta,
+                            x.q.posicionamiento,
+                            pregunta_descripcion = Decrypt(x.q.pregunta_descripcion),
+                            x.q.url_imagen,
+                            x.q.IsBinary,
+                            x.q.respuestas_requeridas,
+                            imagen = x.q.imagen == null ? null : x.q.imagen.ToArray(),
+                            x.id_respuestas_prueba,
+                            x.respuesta_pos,
+                            respuesta_descripcion = Decrypt(x.respuesta_descripcion)
+                        }).AsDataTable();
             }
         }
 

@@ -124,7 +124,8 @@ namespace Tests.Presenters
             }));
         }
 
-        // Raven (P9): the page's section task saves each question's answer (number and answer id) with the time, finishing scores.
+        // Raven (P9): the page binds each picture's answers (section, picture and answer positions, the picture's bytes); its
+        // section task saves each question's answer (number and answer id) with the time, finishing scores.
         [Fact]
         public void Raven_capture_saves_the_section_and_scores()
         {
@@ -132,6 +133,10 @@ namespace Tests.Presenters
             {
                 var page = Page<IRavenCaptureView>(exam);
                 new RavenCapturePresenter(page.View).InitializeView();
+                var bound = ((DataTable)((object[])page["QuestionsAnswersRaven"])[0]).Rows.Cast<DataRow>();
+                Assert.Equal(new[] { "1 1 1", "1 1 2", "1 1 3", "1 1 4", "1 1 5", "1 1 6", "1 2 1", "1 2 2", "1 2 3", "1 2 4", "1 2 5", "1 2 6" },
+                    bound.Select(r => r["seccion_pos"] + " " + r["posicionamiento"] + " " + r["respuesta_pos"]));
+                Assert.All(bound, r => Assert.NotEmpty((byte[])r["imagen"]));
                 var task = Page<IRavenCaptureTasksView>(exam);
                 task["SectionID"] = (int)((DataTable)((object[])page["QuestionsAnswersRaven"])[1]).Rows[0]["id_seccion_cuestionario"];
                 task["SaveTime"] = "00:02:05";
