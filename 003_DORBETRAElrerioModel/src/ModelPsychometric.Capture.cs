@@ -119,14 +119,12 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The questions of one section with their question type, for the Barsit capture page.
+        /// The questions of one section from a position on with their answers and question type, for
+        /// the Barsit capture page (which reads the question's and the answer's positions).
         /// </summary>
         public DataTable GetBarsitQuestionsBySeccionID(int languageID, int sectionID, int firstPosition)
         {
-            using (ElrerioDataContext ctx = new ElrerioDataContext())
-            {
-                return QuestionRows(ctx.Preguntas_Prueba_View.Where(q => q.id_seccion_cuestionario == sectionID && q.isDemo != true && q.id_idioma == languageID && q.posicionamiento >= firstPosition), true);
-            }
+            return new DataView(GetQuestionsAnswersTypeBySectionID(languageID, sectionID, null, true), "posicionamiento_pregunta >= " + firstPosition, "", DataViewRowState.CurrentRows).ToTable();
         }
 
         /// <summary>

@@ -145,7 +145,8 @@ namespace Tests.Presenters
             }));
         }
 
-        // Barsit (P11) and Wonderlic (P15): the section task saves the answers, the page's save scores.
+        // Barsit (P11) and Wonderlic (P15): the section task saves the answers, the page's save scores (Barsit's page binds the
+        // questions with their answers' positions).
         [Theory]
         [InlineData(11)]
         [InlineData(15)]
@@ -157,6 +158,8 @@ namespace Tests.Presenters
                 {
                     var page = Page<IBarsitCaptureView>(exam);
                     new BarsitCapturePresenter(page.View).InitializeView();
+                    Assert.Equal(new[] { "1 1", "1 2", "2 1", "2 2" }, ((DataTable)((object[])page["QuestionsAnswersBarsit"])[0]).Rows.Cast<DataRow>()
+                        .Select(r => r["posicionamiento_pregunta"] + " " + r["posicionamiento_respuesta"]));   // what the page binds
                     var task = Page<IBarsitCaptureTasksView>(exam);
                     task["SectionID"] = (int)((DataTable)((object[])page["QuestionsAnswersBarsit"])[1]).Rows[0]["id_seccion_cuestionario"];
                     task.Answer = (name, args) => new[] { AnswerId(11, args[0], 1).ToString(), "1", "", null };
