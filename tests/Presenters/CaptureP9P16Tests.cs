@@ -13,8 +13,8 @@ namespace Tests.Presenters
 {
     // Tests P9..P16 captured on their main-site capture pages as staff capture a paper exam: a new candidate (person 950, a
     // copy of the seed's candidate) in process 950 of vacancy 1 gets the test scheduled for capture, the page's presenter binds
-    // the questionnaire and saves the answers the page gives (answer 1 of each question, the one that counts for the test's
-    // first variable in db/93), and the test is scored: one result per variable of the test.
+    // the questionnaire and saves the answers the page gives (answer 1 of each question; LIFO ranks all four), and the test is
+    // scored: one result per variable of the test, each the count of its answers given (as db/93 links answers to variables).
     [Collection("SqlServer")]
     public class CaptureP9P16Tests
     {
