@@ -70,12 +70,12 @@ namespace DORBETRA.Elrerio.Model
                                           procesos_abiertos = CountOpenedProcesses(p.id_persona),
                                           p.facebook,
                                           p.twitter,
-                                          ids_ciudad_nacimiento = GetLocationPath((int)p.id_ciudad_nacimiento, true),
-                                          ciudad_nacimiento = GetLocationPath((int)p.id_ciudad_nacimiento, false),
-                                          ids_ciudad_actual = GetLocationPath((int)p.id_ciudad_actual, true),
-                                          ciudad_actual = GetLocationPath((int)p.id_ciudad_actual, false),
-                                          ids_ciudad_institucion = GetLocationPath((int)p.id_ciudad_institucion, true),
-                                          ciudad_institucion = GetLocationPath((int)p.id_ciudad_institucion, false),
+                                          ids_ciudad_nacimiento = p.id_ciudad_nacimiento == null ? null : GetLocationPath(p.id_ciudad_nacimiento.Value, true),
+                                          ciudad_nacimiento = p.id_ciudad_nacimiento == null ? null : GetLocationPath(p.id_ciudad_nacimiento.Value, false),
+                                          ids_ciudad_actual = p.id_ciudad_actual == null ? null : GetLocationPath(p.id_ciudad_actual.Value, true),
+                                          ciudad_actual = p.id_ciudad_actual == null ? null : GetLocationPath(p.id_ciudad_actual.Value, false),
+                                          ids_ciudad_institucion = p.id_ciudad_institucion == null ? null : GetLocationPath(p.id_ciudad_institucion.Value, true),
+                                          ciudad_institucion = p.id_ciudad_institucion == null ? null : GetLocationPath(p.id_ciudad_institucion.Value, false),
                                           p.nombre_archivo
                                       });
 

@@ -222,7 +222,7 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// Registers the person (a new candidate of the company when personID is 0) in the vacancy with the recruiter, open and
+        /// Registers the person (a new candidate of the company, with the searchable copy of its names, when personID is 0) in the vacancy with the recruiter, open and
         /// in diagnosis; returns the new process id.
         /// </summary>
         public int SavePersonProcess(int personID, string personalIdentifier, string firstName, string middleName, string firstLastName, string secondLastName, string gender, DateTime? birthday, string email, int recruiterID, int companyID, int vacantID)
@@ -241,6 +241,8 @@ namespace DORBETRA.Elrerio.Model
                     context.Persona.InsertOnSubmit(person);
                     context.SubmitChanges();
                     personID = person.id_persona;
+                    context.PersonaEncriptadaInsUpd(personID, firstName + " " + middleName, firstLastName, secondLastName, Decrypt(person.fecha_nacimiento),
+                        Decrypt(System.Configuration.ConfigurationManager.AppSettings["SQLKeyCode"]));
                 }
                 Persona_Proceso pp = new Persona_Proceso
                 {

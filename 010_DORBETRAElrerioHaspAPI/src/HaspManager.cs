@@ -52,6 +52,10 @@ namespace DORBETRA.Elrerio.HaspAPI
         TTA = 9,
         TTE,
         TTI,
+        // The user counts the tracking screens ask for (HLAPI2.Usuario), at the key's variables 3 to 5 as HLAPI2 reads them.
+        UsuariosConectados = 3,
+        LimiteUsuarios,
+        UsuariosDisponibles,
     }
 
     /// <summary>

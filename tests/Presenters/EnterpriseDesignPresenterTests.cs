@@ -1,10 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
 using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Presenters.EnterpriseDesign;
+using DORBETRA.Olympus.Presenters.Security;
 using DORBETRA.Olympus.Views.EnterpriseDesign;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
+using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces.Security;
+using DORBETRA.Olympus.Views.Interview.Interfaces;
 using DORBETRA.Olympus.Views.JobDesign.Interfaces;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Elrerio.Model.Classes;
@@ -27,6 +34,81 @@ namespace Tests.Presenters
         {
             var security = new ModelSecurityManager();
             return new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1, ConfigurationParameters = security.GetConfigurationParameters(1, 1), ActionsCompany = security.GetActionsCompany(1) };
+        }
+
+        // The licence service the pages ask (build/services.sh starts it when nothing answers on its port).
+        static void LicenceService()
+        {
+            try { new TcpClient("127.0.0.1", 8733).Close(); return; }
+            catch (SocketException) { }
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "start.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            Process.Start(new ProcessStartInfo("bash", "build/services.sh start") { WorkingDirectory = root, UseShellExecute = false }).WaitForExit();
+        }
+
+        // The Users page loads the company's users by role with the licence service's answer (no key: no users on the key), and
+        // saving a new user gives the page the account mail's data (address, login, password, name, the sites' addresses).
+        [Fact]
+        public void Users_page_loads_and_saves_a_user_with_the_licence_services_answer()
+        {
+            LicenceService();
+            int lastUser = (int)SqlServerFixture.Sql("SELECT MAX(id_usuario) FROM [ElrerioUser].[Usuario]").Rows[0][0];
+            int lastPerson = (int)SqlServerFixture.Sql("SELECT MAX(id_persona) FROM [ElrerioUser].[Persona]").Rows[0][0];
+            using (SqlServerFixture.Keep("[ElrerioUser].[Contratos_Usuarios]", "id_contrato", 1))
+                try
+                {
+                    var page = new ViewProxy<IUsersView>();
+                    page["CurrentIdentity"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
+                    page["CurrentCompanyConfiguration"] = Company();
+                    page["SelectedCompanies"] = 1;
+                    new UsersPresenter(page.View, false).Initialize();
+                    Assert.IsType<DataTable>(page["GetCompanyInformation"]);
+                    page["FirstName"] = "Lucía"; page["FirstLastName"] = "Ortega"; page["Email"] = "lucia@example.com"; page["Gender"] = "F";
+                    page["PersonalIdentifier"] = "ID900"; page["UserType"] = 3; page["ContractID"] = 1;
+                    page.Raise("SaveEmployee");
+                    string[] mail = ((string)page["EmailData"]).Split('|');
+                    Assert.Equal(new[] { "lucia@example.com", "Lucía", "http://127.0.0.1:8081/", "http://127.0.0.1:8082/" }, new[] { mail[0], mail[3], mail[4], mail[5] });
+                }
+                finally
+                {
+                    foreach (var table in new[] { "[ElrerioUser].[Usuario_Tipo_Aviso]", "[ElrerioUser].[Usuario_Roles]", "[ElrerioUser].[Usuario]" })
+                        SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_usuario > @p0", lastUser);
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona] WHERE id_persona > @p0", lastPerson);
+                }
+        }
+
+        // The competence model page's first load lists company 1's model with its competences.
+        [Fact]
+        public void Competence_model_page_lists_the_models_competences()
+        {
+            var page = new ViewProxy<ICompetenceModelView>();
+            page["CurrentCompanyConfiguration"] = Company();
+            new CompetenceModelPresenter(page.View, false).Initialize();
+            var competences = (DataTable)page["CompetencesBind"];
+            Assert.Equal(new[] { "1|1", "1|2" }, competences.Rows.Cast<DataRow>().Select(r => r["id_modelo"] + "|" + r["id_var_competencia"]));
+        }
+
+        // The psychometric configuration of a level lists the tests of its norm equivalences, with the weights of its configuration.
+        [Fact]
+        public void Psychometric_configuration_of_a_level_lists_its_tests()
+        {
+            var page = new ViewProxy<IConfiguration_Psychometrics>();
+            page["CurrentCompanyConfiguration"] = Company();
+            page["SelectedCompanies"] = 1; page["LevelOrgID"] = 2;
+            new ConfigurationPsychometricsPresenter(page.View, true);
+            page.Raise("SetBaremosByLevelOrganizationalAndCompanyEvent");
+            DataRow test = ((DataTable)page["SetBaremosByLevelOrganizationalAndCompany"]).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 1, true, 100m }, new[] { test["id_prueba"], test["activo"], test["peso"] });
+        }
+
+        // A new company's page (superadministrator) offers the competence model no company has yet.
+        [Fact]
+        public void New_company_page_offers_an_unassigned_model()
+        {
+            var page = new ViewProxy<ICompanyInformationView>();
+            page["CurrentCompanyConfiguration"] = Company();
+            new CompanyInformationPresenter(page.View, false).Initialize();
+            Assert.Equal(new[] { "Modelo base" }, ((Dictionary<string, string>)page["BindModels"]).Values);
         }
 
         // The job position page's first load shows the psychometric panel as the company's parameter says.

@@ -1,6 +1,10 @@
 using System;
 using System.Data;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Xml.Linq;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Presenters.Consultancy;
 using DORBETRA.Olympus.Presenters.PeopleSearch;
@@ -31,6 +35,80 @@ namespace Tests.Presenters
             page["LanguageID"] = 1;
             page["PersonName"] = "";
             return page;
+        }
+
+        // The culture the main site's Web.config gives its requests (day-first dates).
+        static CultureInfo SiteCulture()
+        {
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "start.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            return new CultureInfo((string)XDocument.Load(Path.Combine(root, "006_DORBETRA/src/Web.config")).Root.Element("system.web").Element("globalization").Attribute("culture"));
+        }
+
+        // The vacancy wizard's save creates the vacancy with its two recruiters, their places and their dates as the page
+        // writes them (dd/MM/yyyy).
+        [Fact]
+        public void Vacancy_wizard_saves_two_recruiters_with_their_dates()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            string alias = "Vacante " + Guid.NewGuid().ToString("N");
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = SiteCulture();
+                var page = Page<IVacancyConfigurationWizardView>();
+                page["GlobalBeginDate"] = new DateTime(2026, 3, 2); page["GlobalEndDate"] = new DateTime(2026, 3, 28);
+                page["JobPositionID"] = 1; page["GeneralResponsibleID"] = 1; page["VacancyAlias"] = alias; page["InterviewersListForSave"] = "";
+                page["WorkplacesRecruitersForSave"] = "1,2,02/03/2026,13/03/2026|2,1,14/03/2026,28/03/2026";
+                new VacancyConfigurationWizardPresenter(page.View, true);
+                page.Raise("UpdateActivationProcess");
+                var recruiters = SqlServerFixture.Sql("SELECT r.id_persona, r.recursos_asignados, r.fecha_inicio, r.fecha_meta FROM [ElrerioUser].[Reclutador] r JOIN [ElrerioUser].[Vacante] v ON v.id_vacante = r.id_vacante WHERE v.observacion = @p0 ORDER BY r.id_persona", alias);
+                Assert.Equal(new[] { "1|2|2026-03-02|2026-03-13", "2|1|2026-03-14|2026-03-28" }, recruiters.Rows.Cast<DataRow>()
+                    .Select(r => r[0] + "|" + r[1] + "|" + ((DateTime)r[2]).ToString("yyyy-MM-dd") + "|" + ((DateTime)r[3]).ToString("yyyy-MM-dd")));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Reclutador] WHERE id_vacante IN (SELECT id_vacante FROM [ElrerioUser].[Vacante] WHERE observacion = @p0)", alias);
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Vacante] WHERE observacion = @p0", alias);
+            }
+        }
+
+        // Two candidates added on the Candidates page of vacancy 1 (the same one again is found by name and birth date, not
+        // saved twice) are found by name by the people search, and one opens on a capture page.
+        [Fact]
+        public void Candidates_added_are_found_by_name_and_open_on_a_capture_page()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            int last = (int)SqlServerFixture.Sql("SELECT MAX(id_persona) FROM [ElrerioUser].[Persona]").Rows[0][0];
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = SiteCulture();
+                var page = Page<ICandidatesView>();
+                page["VacantID"] = 1; page["MaxRows"] = 10; page["Gender"] = "F";
+                new CandidatesPresenter(page.View, true);
+                foreach (var name in new[] { "Rocío", "Rocío", "Marina" })
+                {
+                    page["FirstName"] = name; page["FirstLastName"] = "Quintero"; page["BirthdayDate"] = new DateTime(1991, 4, 23);
+                    ((Delegate)page["AdvancedSearchPerson"]).DynamicInvoke("", name, "", "Quintero", "", "", "F", page["BirthdayDate"], 1);
+                    if (((DataTable)page["PersonalInformationSource"]).Rows.Count == 0)
+                        page.Raise("SavePerson");
+                }
+                var search = Page<ISearchView>();
+                search["PersonName"] = "Quintero"; search["SelectedCompaniesCorp"] = "1"; search["MaxRows"] = 25; search["CurrentPage"] = 1;
+                new SearchPresenter(search.View, true).GetFilteredPeopleSearch();
+                var found = ((DataTable)search["BindPeople"]).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(2, found.Count);
+                var capture = Page<IAbstractaCaptureView>();
+                capture["PersonProcessID"] = (int)found[0]["id_persona_proceso"];
+                new AbstractaCapturePresenter(capture.View).InitializeView();
+                Assert.Contains("Quintero", (string)capture["CandidateName"]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                foreach (var table in new[] { "[ElrerioUser].[PersonaEncriptada]", "[ElrerioUser].[Persona_Proceso]", "[ElrerioUser].[Persona]" })
+                    SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_persona > @p0", last);
+            }
         }
 
         // The assessments page's first load lists the company's people whose age (read from the encrypted birth date) is in the range.

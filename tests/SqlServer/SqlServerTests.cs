@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.ServiceModel.Configuration;
 using System.Web;
 using System.Xml.Linq;
 using Entities = DORBETRA.Elrerio.GestionInteractive.Models.Entities;
@@ -15,7 +16,7 @@ namespace Tests.SqlServer
 {
     // Starts the database (build/db.sh, through the GestionInteractive fixture, which also gives the "Entities" connection
     // string) and gives the test run the main site's own app settings from its Web.config (CONNECTION_STRING_KEY,
-    // DATABASE_OWNER, ...), the stand-in's port from TDSPORT as db.sh takes it.
+    // DATABASE_OWNER, ...) and the licence service's client endpoint, the stand-in's port from TDSPORT as db.sh takes it.
     public class SqlServerFixture
     {
         static readonly string Port = Environment.GetEnvironmentVariable("TDSPORT") ?? "1433";
@@ -28,8 +29,12 @@ namespace Tests.SqlServer
             new Tests.GestionInteractive.DatabaseFixture();
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            foreach (var add in XDocument.Load(Path.Combine(root, "006_DORBETRA/src/Web.config")).Root.Element("appSettings").Elements("add"))
+            var web = XDocument.Load(Path.Combine(root, "006_DORBETRA/src/Web.config")).Root;
+            foreach (var add in web.Element("appSettings").Elements("add"))
                 ConfigurationManager.AppSettings[add.Attribute("key").Value] = add.Attribute("value").Value.Replace(",1433;", "," + Port + ";");
+            var client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
+            foreach (var e in web.Element("system.serviceModel").Element("client").Elements("endpoint"))
+                client.Endpoints.Add(new ChannelEndpointElement { Name = (string)e.Attribute("name"), Address = new Uri((string)e.Attribute("address")), Binding = (string)e.Attribute("binding"), Contract = (string)e.Attribute("contract") });
         }
 
         // Runs a statement of a test's own (what it wrote, removed at its end), the values as @p0, @p1...; its rows.

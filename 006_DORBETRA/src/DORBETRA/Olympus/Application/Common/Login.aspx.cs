@@ -440,7 +440,7 @@ namespace DORBETRA.Olympus.Application.Common
                     //activation of session
                     SecObj.SessionUpdate(CurrentCredentials.UserID);
 
-                    System.Web.Security.FormsAuthentication.Authenticate(this.Name, this.Password);
+                    System.Web.Security.FormsAuthentication.SetAuthCookie(this.Name, false);
 
                     if (redirecTo != "")
                     {
