@@ -79,5 +79,18 @@ namespace Tests.Site
             Assert.Contains(shown, page);
             Assert.DoesNotContain(notShown, page);
         }
+
+        // The Helper's hand-off posts a one-time token (GuidCA) of a user: the page uses it up and signs that user in.
+        [Fact]
+        public void HandOffTakesTheUserOfItsOneTimeToken()
+        {
+            string guid = Guid.NewGuid().ToString();
+            Tests.SqlServer.SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Codigos_Guids] (codigo_guid, id_usuario, bit_activo, fecha_registro) VALUES (@p0, 1, @p1, @p2)", guid, true, DateTime.Now);
+            string page;
+            using (var web = new WebClient { Encoding = Encoding.UTF8 })
+                page = Encoding.UTF8.GetString(web.UploadValues(MainSiteFixture.LoginUrl, new NameValueCollection { { "GuidCA", guid } }));
+            Assert.Contains("value=\"admin\"", page);
+            Assert.Empty(Tests.SqlServer.SqlServerFixture.Sql("SELECT 1 FROM [ElrerioUser].[Codigos_Guids] WHERE codigo_guid = @p0", guid).Rows);
+        }
     }
 }
