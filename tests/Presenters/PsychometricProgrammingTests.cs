@@ -150,23 +150,28 @@ namespace Tests.Presenters
             Assert.Single((Dictionary<string, string>)page["AdditionalTestsBind"]);
         }
 
-        // The competence model counts only where it has competences for the level of the process's position (level 2).
+        // The competence model counts only where it has competences for the level of the process's position (level 2); the
+        // seed's model 1 (competences at every level) is taken off its levels for the test.
         [Theory]
         [InlineData(2, true)]
         [InlineData(1, false)]
         public void Checks_the_competence_model_by_level(int level, bool expected)
         {
-            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo] (id_modelo, id_empresa, nombre) VALUES (90, 1, 'Modelo')");
-            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo_Competencias] (id_modelo, id_var_competencia) VALUES (90, 1)");
-            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo_Competencias_Nivel] (id_modelo, id_nivel_organizacional, id_var_competencia) VALUES (90, @p0, 1)", level);
-            try
+            using (SqlServerFixture.Keep("[ElrerioUser].[Modelo_Competencias_Nivel]", "id_modelo", 1))
             {
-                Assert.Equal(expected, new ModelTracking().CheckModelByLevel(1, 1));
-            }
-            finally
-            {
-                foreach (string table in new[] { "Modelo_Competencias_Nivel", "Modelo_Competencias", "Modelo" })
-                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_modelo = 90");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Modelo_Competencias_Nivel] WHERE id_modelo = 1");
+                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo] (id_modelo, id_empresa, nombre) VALUES (90, 1, 'Modelo')");
+                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo_Competencias] (id_modelo, id_var_competencia) VALUES (90, 1)");
+                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo_Competencias_Nivel] (id_modelo, id_nivel_organizacional, id_var_competencia) VALUES (90, @p0, 1)", level);
+                try
+                {
+                    Assert.Equal(expected, new ModelTracking().CheckModelByLevel(1, 1));
+                }
+                finally
+                {
+                    foreach (string table in new[] { "Modelo_Competencias_Nivel", "Modelo_Competencias", "Modelo" })
+                        SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_modelo = 90");
+                }
             }
         }
     }
