@@ -88,17 +88,37 @@ namespace Tests.Presenters
             Assert.Equal(new[] { "1|1", "1|2" }, competences.Rows.Cast<DataRow>().Select(r => r["id_modelo"] + "|" + r["id_var_competencia"]));
         }
 
-        // The psychometric configuration of a level lists the tests of its norm equivalences, with the weights of its configuration.
+        // The psychometric configuration of a level lists the tests of its norm equivalences with the weights of its configuration;
+        // saved with another weight, the level's new configuration is what the page lists again.
         [Fact]
-        public void Psychometric_configuration_of_a_level_lists_its_tests()
+        public void Psychometric_configuration_of_a_level_lists_and_saves_its_tests()
         {
             var page = new ViewProxy<IConfiguration_Psychometrics>();
             page["CurrentCompanyConfiguration"] = Company();
             page["SelectedCompanies"] = 1; page["LevelOrgID"] = 2;
             new ConfigurationPsychometricsPresenter(page.View, true);
             page.Raise("SetBaremosByLevelOrganizationalAndCompanyEvent");
-            DataRow test = ((DataTable)page["SetBaremosByLevelOrganizationalAndCompany"]).Rows.Cast<DataRow>().Single();
+            var tests = (DataTable)page["SetBaremosByLevelOrganizationalAndCompany"];
+            DataRow test = tests.Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 1, true, 100m }, new[] { test["id_prueba"], test["activo"], test["peso"] });
+            using (SqlServerFixture.Keep("[ElrerioUser].[Configuracion_Psi]", "id_configuracion_psi", 1, true))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Nivel_Configuracion_Psi]", "id_nivel_organizacional", 2))
+            using (SqlServerFixture.Keep("[PyxoomUser].[Baremo_Equivalente_Nivel]", "id_nivel_organizacional", 2))
+                try
+                {
+                    var config = new System.Collections.ArrayList { new ConfigPsicometrica { Id_Empresa = 1, Id_Config_Psi = 1, Id_Persona = 1, Fecha = DateTime.Now, Id_Nivel_Organizacional = 2 } };
+                    var weights = new System.Collections.ArrayList { new ConfigTestPsychometric { PruebaID = 1, Peso = 80 } };
+                    Assert.NotEqual(0, ((Delegate)page["SaveConfigPsiEvent"]).DynamicInvoke(config, weights, tests, tests.Copy()));
+                    page.Raise("SetBaremosByLevelOrganizationalAndCompanyEvent");
+                    test = ((DataTable)page["SetBaremosByLevelOrganizationalAndCompany"]).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new object[] { 1, true, 80m }, new[] { test["id_prueba"], test["activo"], test["peso"] });
+                }
+                finally
+                {
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Nivel_Configuracion_Psi] WHERE id_configuracion_psi > 1");
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Prueba_Configuracion_Psi] WHERE id_configuracion_psi > 1");
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Configuracion_Psi] WHERE id_configuracion_psi > 1");
+                }
         }
 
         // A new company's page (superadministrator) offers the competence model no company has yet.
