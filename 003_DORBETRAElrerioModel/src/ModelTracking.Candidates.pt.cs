@@ -222,8 +222,8 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// Registers the person (a new candidate of the company, with the searchable copy of its names, when personID is 0) in the vacancy with the recruiter, open and
-        /// in diagnosis; returns the new process id.
+        /// Registers the person (a new candidate of the company, with the searchable copy of its names, when personID is 0) in the
+        /// vacancy with the recruiter, open and in diagnosis; returns the new process id.
         /// </summary>
         public int SavePersonProcess(int personID, string personalIdentifier, string firstName, string middleName, string firstLastName, string secondLastName, string gender, DateTime? birthday, string email, int recruiterID, int companyID, int vacantID)
         {
