@@ -207,8 +207,6 @@ ALTER TABLE "ElrerioUser"."Temporal_Resultado_examen_persona"
   ADD FOREIGN KEY ("id_examen_persona") REFERENCES "ElrerioUser"."Examen_persona" ("id_examen_persona") DEFERRABLE INITIALLY DEFERRED,
   ADD FOREIGN KEY ("id_usuario") REFERENCES "ElrerioUser"."Usuario" ("id_usuario") DEFERRABLE INITIALLY DEFERRED,
   ADD FOREIGN KEY ("id_var_psicometrica") REFERENCES "ElrerioUser"."Var_Psicometricas" ("id_var_psicometrica") DEFERRABLE INITIALLY DEFERRED;
-ALTER TABLE "ElrerioUser"."Texto_idioma"
-  ADD FOREIGN KEY ("id_texto") REFERENCES "ElrerioUser"."Texto" ("id_texto") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "ElrerioUser"."Detalle_Cuestionario"
   ADD FOREIGN KEY ("id_pregunta") REFERENCES "ElrerioUser"."Cuestionario_Prueba" ("id_pregunta") DEFERRABLE INITIALLY DEFERRED,
   ADD FOREIGN KEY ("id_perfil") REFERENCES "ElrerioUser"."Perfil" ("id_perfil") DEFERRABLE INITIALLY DEFERRED;

@@ -91,11 +91,11 @@ WHERE (e.id_empresa = $1 OR e.id_empresa IN (SELECT ce.id_empresa FROM "ElrerioU
     WHERE co.id_empresa = $1)) AND ($2 IS NULL OR e.nombre ILIKE '%' || $2 || '%') AND ($3 IS NULL OR e.fecha_actualizacion >= $3) AND ($4 IS NULL OR e.fecha_actualizacion < $4 + interval '1 day')
   AND ($5 IS NULL OR e.id_estructura_negocio = $5) ORDER BY e.nombre $$;
 CREATE FUNCTION "ElrerioUser"."Empresa_GetUsers_SP"("COMPANY_ID" integer, "PERSON_ID" integer)
-RETURNS TABLE(id_empresa integer, id_persona integer, login varchar, password varchar, codigo varchar, ubicacion varchar, usuarios_contratados text, usuarios_disponibles text) LANGUAGE sql STABLE AS $$
-SELECT u.id_empresa, u.id_persona, u.login, u.password, r.codigo, e.direccion, cu.usuarios_contratados, cu.usuarios_disponibles FROM "ElrerioUser"."Usuario" u JOIN "ElrerioUser"."Empresa" e ON e.id_empresa = u.id_empresa
+RETURNS TABLE(id_empresa integer, id_persona integer, login varchar, password varchar, codigo varchar, ubicacion varchar, usuarios_contratados text, usuarios_disponibles text, id_usuario integer) LANGUAGE sql STABLE AS $$
+SELECT u.id_empresa, u.id_persona, u.login, u.password, r.codigo, e.direccion, cu.usuarios_contratados, cu.usuarios_disponibles, u.id_usuario FROM "ElrerioUser"."Usuario" u JOIN "ElrerioUser"."Empresa" e ON e.id_empresa = u.id_empresa
 JOIN "ElrerioUser"."Usuario_Roles" ur ON ur.id_usuario = u.id_usuario JOIN "ElrerioUser"."Rol" r ON r.id_rol = ur.id_rol
 LEFT JOIN "ElrerioUser"."Contratos" c ON c.id_empresa = u.id_empresa LEFT JOIN "ElrerioUser"."Contratos_Usuarios" cu ON cu.id_contrato = c.id_contrato AND cu.id_rol = r.id_rol
-WHERE u.id_empresa = $1 AND ($2 IS NULL OR u.id_persona = $2) ORDER BY u.id_usuario $$;
+WHERE u.id_empresa = $1 ORDER BY u.id_usuario $$;
 CREATE FUNCTION "ElrerioUser"."Empresa_Off_Company"("COMPANY_ID" integer, "ACTIVE" boolean) RETURNS void LANGUAGE sql AS $$
 UPDATE "ElrerioUser"."Usuario" SET bit_activo = $2, fecha_actualizacion = now() WHERE id_empresa = $1 $$;
 CREATE FUNCTION "ElrerioUser"."Accion_Empresa_GetCompanyActions_SP"() RETURNS TABLE(id_empresa integer, id_accion_empresa integer, nombre_accion varchar, descripcion varchar, bit_activo boolean, codigo varchar, usuarios_contratados text, usuarios_disponibles text, descripcion_accion varchar)

@@ -28,7 +28,8 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The company's active users of the roles documents may be shared with (Configuracion_Compartir_Documentos), by user id.
+        /// The company's active users, by user id (Configuracion_Compartir_Documentos holds the vacancy roles that may share,
+        /// RGV and RV, which the pages read through GetpermissionShareDocuments).
         /// </summary>
         public Dictionary<string, string> GetPeopleForShareDocuments(int companyID)
         {
@@ -37,11 +38,6 @@ namespace DORBETRA.Elrerio.Model
                 var people = (from u in context.Usuario
                               join per in context.Persona on u.id_persona equals per.id_persona
                               where u.id_empresa == companyID && u.bit_activo
-                                 && (from ur in context.Usuario_Roles
-                                     join r in context.Rol on ur.id_rol equals r.id_rol
-                                     join c in context.Configuracion_Compartir_Documentos on r.codigo equals c.codigo_rol
-                                     where ur.id_usuario == u.id_usuario && c.id_empresa == companyID && c.bit_activo
-                                     select r).Any()
                               select new { u.id_usuario, per.primer_nombre, per.segundo_nombre, per.apellido_paterno, per.apellido_materno }).ToList();
                 return people.ToDictionary(p => p.id_usuario.ToString(), p => GetFullName(p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno));
             }

@@ -18,7 +18,7 @@ namespace DORBETRA.Elrerio.Model
         /// <summary>
         /// The candidates shared with the user (Persona_Usuario), one row each, with the shared
         /// documents as the lists the shared documents page splits: curriculum "id_persona,name",
-        /// linked documents "id_persona,id_documento,file,expiry", psychometric reports
+        /// linked documents "id_persona,id_documento,file,expiry" (when one of the group DV is shared), psychometric reports
         /// "code,id_document,name,id_process,id_company,test,id_exam", competence reports
         /// "name,id_process" and interview reports "name,id_process,id_persona,code", '|' between items.
         /// </summary>
@@ -35,11 +35,12 @@ namespace DORBETRA.Elrerio.Model
                 var ids = shared.Select(s => s.id_persona_Usuario).ToList();
                 var documents = (from pud in context.Persona_Usuario_documentos
                                  join dv in context.Documento_Vinculado on pud.id_documento equals dv.id_documento_vinculado
+                                 join tgd in context.Tipo_Grupo_Documento on dv.id_tipo_documento equals tgd.id_tipo_grupo
                                  where ids.Contains(pud.id_persona_Usuario)
-                                 select new { pud.id_persona_Usuario, dv.id_documento_vinculado, dv.codigo, dv.nombre_documento }).ToList();
+                                 select new { pud.id_persona_Usuario, dv.id_documento_vinculado, dv.codigo, grupo = tgd.codigo, dv.nombre_documento }).ToList();
                 return shared.Select(s =>
                 {
-                    var docs = documents.Where(d => d.id_persona_Usuario == s.id_persona_Usuario).Select(d => new { d.id_documento_vinculado, codigo = (d.codigo ?? string.Empty).Trim(), nombre = Decrypt(d.nombre_documento) }).ToList();
+                    var docs = documents.Where(d => d.id_persona_Usuario == s.id_persona_Usuario).Select(d => new { d.id_documento_vinculado, codigo = (d.codigo ?? string.Empty).Trim(), d.grupo, nombre = Decrypt(d.nombre_documento) }).ToList();
                     var exams = docs.Any(d => d.codigo == "PSI") ? (from ppe in context.Persona_Proceso_Examen
                                                                      join ep in context.Examen_persona on ppe.id_examen_persona equals ep.id_examen_persona
                                                                      join c in context.Cuestionario on ep.id_cuestionario equals c.id_cuestionario
@@ -54,7 +55,7 @@ namespace DORBETRA.Elrerio.Model
                         Fecha_Registro = s.fecha_registro,
                         nombre = GetFullName(s.primer_nombre, s.segundo_nombre, s.apellido_paterno, s.apellido_materno),
                         curriculum = string.Join("|", docs.Where(d => d.codigo == "CV").Select(d => s.id_persona + "," + d.nombre)),
-                        NombreDocumento = !docs.Any(d => d.codigo == "DV") ? string.Empty : string.Join("|", context.Documento_Vinculado_Persona
+                        NombreDocumento = !docs.Any(d => d.grupo == "DV") ? string.Empty : string.Join("|", context.Documento_Vinculado_Persona
                             .Where(d => d.id_persona == s.id_persona && d.bit_activo != false).ToList()
                             .Select(d => s.id_persona + "," + d.id_documento + "," + d.nombre_archivo + "," + (d.fecha_vigencia == null ? string.Empty : d.fecha_vigencia.Value.ToString("dd/MM/yyyy")))),
                         ReportePsicometria = exams == null ? string.Empty : string.Join("|", docs.Where(d => d.codigo == "PSI").SelectMany(d => exams.Select(e =>
