@@ -91,11 +91,11 @@ namespace DORBETRA.Elrerio.Model
                     (PPV.fecha_registro >= (beginRegisterDate == null ? PPV.fecha_registro : beginRegisterDate) && PPV.fecha_registro <= (endRegisterDate == null ? PPV.fecha_registro : endRegisterDate)) &&
                     (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp) >= (beginRange != null ? beginRange : 0d) &&
                     (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp) <= (endRange != null ? endRange : (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp)) &&
-                    PPV.nombre_persona.Contains(personName) && PPV.id_empresa == companyID
+                    PPV.id_empresa == companyID
                  orderby PPV.fecha_registro descending
                  select PPV).AsEnumerable()
-                 // The age is read from the encrypted birth date, so it is filtered here, after the SQL part.
-                 where
+                 // The age and the name are read from the encrypted birth date and names, so they are filtered here, after the SQL part.
+                 where GetDecryptFullName(PPV.nombre_persona).Contains(personName) &&
                     ((PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) >= (beginAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : beginAge) &&
                     (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) <= (endAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : endAge))
                  select PPV.id_persona
@@ -125,10 +125,10 @@ namespace DORBETRA.Elrerio.Model
                     (PPV.fecha_registro >= (beginRegisterDate == null ? PPV.fecha_registro : beginRegisterDate) && PPV.fecha_registro <= (endRegisterDate == null ? PPV.fecha_registro : endRegisterDate)) &&
                     (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp) >= (beginRange != null ? beginRange : 0d) &&
                     (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp) <= (endRange != null ? endRange : (PPV.rendimiento_comp == null ? 0d : (double)PPV.rendimiento_comp)) &&
-                    PPV.nombre_persona.Contains(personName) && PPV.id_empresa == companyID
+                    PPV.id_empresa == companyID
                  orderby PPV.fecha_registro descending
                  select PPV).AsEnumerable()
-                 where
+                 where GetDecryptFullName(PPV.nombre_persona).Contains(personName) &&
                     ((PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) >= (beginAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : beginAge) &&
                     (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) <= (endAge == null ? (PPV.fecha_nacimiento == null ? 0 : GetAge(PPV.fecha_nacimiento)) : endAge))
                  select new 
@@ -138,7 +138,7 @@ namespace DORBETRA.Elrerio.Model
                     PPV.id_persona,
                     PPV.id_persona_proceso,
                     PPV.id_reclutador,
-                    PPV.nombre_persona,
+                    nombre_persona = GetDecryptFullName(PPV.nombre_persona).Trim(),
                     PPV.fecha_registro,                    
                     edad = sGetAge(PPV.fecha_nacimiento),
                      PPV.id_nivel_organizacional,

@@ -8,10 +8,12 @@ using System.Threading;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Application.Interview;
 using DORBETRA.Olympus.Presenters;
+using DORBETRA.Olympus.Presenters.Consultancy;
 using DORBETRA.Olympus.Presenters.CustomControls;
 using DORBETRA.Olympus.Presenters.EnterpriseDesign;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views;
+using DORBETRA.Olympus.Views.Consultancy;
 using DORBETRA.Olympus.Views.CustomControls.Interfaces;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
@@ -66,16 +68,24 @@ namespace Tests.Presenters
             }
         }
 
-        // The Candidates page shares the candidate's curriculum with two users (the share control lists the company's users and
-        // the documents by group); one of them finds the candidate on the shared documents page. Sharing with no user chosen
-        // shares nothing.
+        // The general settings let the vacancy's responsible and recruiter share (the codes the Candidates page shows its share
+        // button for); the Candidates page shares the candidate's curriculum with two users (the share control lists the
+        // company's users and the documents by group); one of them finds the candidate on the shared documents page. Sharing
+        // with no user chosen shares nothing.
         [Fact]
         public void Candidates_share_the_curriculum_that_the_shared_documents_page_shows()
         {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Configuracion_Compartir_Documentos]", "id_empresa", 1))
             using (SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_usuario", 2, true))
             using (SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_usuario", 3, true))
             try
             {
+                var settings = Page<IGeneralSettingsView>();
+                settings["SharedDocumentsRol"] = "RGV.True.Responsable general de vacante|RV.True.Reclutador de vacante";
+                new GeneralSettingsPresenter(settings.View, true);
+                settings.Raise("SaveSharedDocumentosRol");
+                Assert.Equal("RGV|RV", new ModelTracking().GetpermissionShareDocuments(1));
+
                 var share = new ViewProxy<IShareDocuments>();
                 share["CompanyID"] = 1; share["CurrenUserId"] = 1; share["VacanteId"] = 1;
                 new ShareDocumentsPresenter(share.View, false).Initialize();
@@ -268,6 +278,31 @@ namespace Tests.Presenters
                 Assert.Contains("1_1_1_1_Asigne un mentor_Busque un mentor", advisements);
                 Assert.Contains("1_1_2_2_Dé un curso_Tome un curso", advisements);
             }
+        }
+
+        // The assessments page finds a person by part of the name (stored encrypted) and shows the name; a name no one has
+        // finds nobody.
+        [Theory]
+        [InlineData("Torres", 1)]
+        [InlineData("Zamora", 0)]
+        public void Assessments_find_people_by_name(string name, int expected)
+        {
+            var page = Page<IAssessmentsView>();
+            page["PersonName"] = name;
+            new AssessmentsPresenter(page.View, false).Initialize();
+            var people = (DataTable)page["BindPeople"];
+            Assert.Equal(expected, people == null ? 0 : people.Rows.Count);
+            if (expected > 0) Assert.Equal("Elena Torres Vega", people.Rows[0]["nombre_persona"]);
+        }
+
+        // The training page's load reads the media account (the stand-in's folder); its presenter asks for no video, so the
+        // page gets none.
+        [Fact]
+        public void Training_page_loads_without_videos()
+        {
+            var page = Page<ITrainingView>();
+            new TrainingPresenter(page.View, false).Inititalize();
+            Assert.Null(page["DataVideo"]);
         }
 
         // The comments page names the module and saves the user's comment under it.

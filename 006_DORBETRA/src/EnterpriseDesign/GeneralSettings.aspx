@@ -34,7 +34,7 @@
         <asp:Label ID="lblSharedDocuments" runat="server" />
         <asp:Label ID="lblInstruct" runat="server" />
         <asp:UpdatePanel ID="updCheckRoles" runat="server" UpdateMode="Conditional" ><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-        <asp:CheckBoxList ID="cblRoles" runat="server" />
+        <asp:CheckBoxList ID="cblRoles" runat="server" ><asp:ListItem Value="RGV" Text="Responsable general de vacante" /><asp:ListItem Value="RV" Text="Reclutador de vacante" /></asp:CheckBoxList>
         <ajaxToolkit:MaskedEditExtender ID="meeExpirationInt" runat="server" TargetControlID="txbExpirationInteractive" Mask="99/99/9999" MaskType="Date" />
         <asp:TextBox ID="txbExpirationInteractive" runat="server" />
         <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="MaskedEditExtender1Target" Mask="99/99/9999" MaskType="Date" />
