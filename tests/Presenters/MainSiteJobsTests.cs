@@ -40,12 +40,14 @@ namespace Tests.Presenters
         }
 
         // Editing a vacancy saves its alias, status, responsible and head, and the two interviewers added to the page's list;
-        // opened again, the vacancy shows them all.
+        // opened again, the vacancy shows them all. An interviewer with an interview of the vacancy's candidate can't be removed.
         [Fact]
         public void Vacancy_information_saves_the_edit_and_its_interviewers()
         {
             using (SqlServerFixture.Keep("[ElrerioUser].[Vacante]", "id_vacante", 1, true))
             using (SqlServerFixture.Keep("[ElrerioUser].[Entrevistador]", "id_vacante", 1))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso_Entrevista]", "id_persona_proceso", 1))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Entrevista]", "id_persona", 3))
             {
                 var page = Page<IVacancyInformationView>();
                 page["VacancyID"] = 1;
@@ -65,6 +67,14 @@ namespace Tests.Presenters
                 Assert.Equal(new object[] { "Analista senior", 2, 1, 2 }, new[] { vacancy["descripcion_vacante"], vacancy["id_estatus"], vacancy["id_responsable"], vacancy["id_jefe_vacante"] });
                 again.Raise("SearchInterviewersHeads");
                 Assert.Equal(new[] { 2, 3 }, ((DataTable)again["InterviewersInformationBind"]).Rows.Cast<DataRow>().Select(r => (int)r["id_persona"]));
+                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Entrevista] (id_persona, fecha_creacion, fecha_programada, bit_invalido, bit_activo, bit_dashboard) VALUES (3, @p0, @p0, 0, 1, 0)", DateTime.Today);
+                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Persona_Proceso_Entrevista] (id_persona_proceso, id_entrevista, fecha_registro) SELECT 1, MAX(id_entrevista), @p0 FROM [ElrerioUser].[Entrevista]", DateTime.Today);
+                foreach (int interviewer in new[] { 2, 3 })
+                {
+                    again["Entrevistador"] = interviewer;
+                    again.Raise("InterviewerCanBeDeletedEvent");
+                    Assert.Equal(interviewer == 2, again["InterviewerCanBeDeleted"]);
+                }
             }
         }
 
