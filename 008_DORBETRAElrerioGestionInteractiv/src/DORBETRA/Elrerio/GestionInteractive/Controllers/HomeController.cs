@@ -574,7 +574,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
                 string[] fileExtension = persona.nombre_archivo.Split('.');
 
                 string fileType = String.Empty;
-                switch (fileExtension[1])
+                switch (fileExtension.Last())
                 {
                     case "doc":
                         fileType = "application/doc";
@@ -839,7 +839,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
                 string[] fileExtension = docV.nombre_plantilla.Split('.');
 
                 string fileType = String.Empty;
-                switch (fileExtension[1])
+                switch (fileExtension.Last())
                 {
                     case "doc":
                         fileType = "application/doc";
