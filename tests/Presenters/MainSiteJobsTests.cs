@@ -268,12 +268,9 @@ namespace Tests.Presenters
         [Fact]
         public void Advisements_are_listed_and_saved()
         {
-            using (SqlServerFixture.Keep("[ElrerioUser].[Modelo_Competencias]", "id_modelo", 1))
             using (SqlServerFixture.Keep("[ElrerioUser].[Recomendacion_Desarrollo]", "id_recomendacion", 1, true))
             using (SqlServerFixture.Keep("[ElrerioUser].[Recomendacion_Desarrollo]", "id_recomendacion", 2, true))
             {
-                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Modelo_Competencias] WHERE id_modelo = 1");
-                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Modelo_Competencias] (id_modelo, id_var_competencia, bit_activa, bit_central, orden) VALUES (1, 1, 1, 1, 1), (1, 2, 1, 0, 2)");
                 var page = Page<IAdvisementView>();
                 page["SelectedCompanies"] = 1;
                 new AdvisementPresenter(page.View, false);
