@@ -503,7 +503,7 @@ CREATE TABLE "ElrerioUser"."Proceso_Reporte" (
   "avance" varchar(50) NOT NULL,
   "fecha_ini" timestamp NOT NULL,
   "fecha_fin" timestamp NOT NULL,
-  "error" varchar(1000) NOT NULL,
+  "error" text NOT NULL,
   PRIMARY KEY ("id_proceso")
 );
 CREATE TABLE "Elrerio"."ConfiguracionUrlApp" (

@@ -39,9 +39,14 @@ SELECT * FROM "ElrerioUser"."Grafica_Puntos"($2, $3, $1) $$;
 CREATE FUNCTION "ElrerioUser"."Grafica_MMPI_SP"("PERSON_PROCESS_ID" integer, "POSICION1" integer, "POSICION2" integer, "ID_EXAMEN_PERSONA" bigint)
 RETURNS TABLE(id_var_psicometrica integer, variable varchar, codigo varchar, posicionamiento integer, valor integer, percentil integer, rango integer, valor_perfil numeric) LANGUAGE sql STABLE AS $$
 SELECT * FROM "ElrerioUser"."Grafica_Puntos"($1, $4, 1) g WHERE g.posicionamiento BETWEEN $2 AND $3 $$;
+-- The Cleaver chart's points: each scored variable by calculation type with its normalised percentile and percentage, and the profile's value.
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_GetCleaverByExamID_SP"("ID_PERSONA_PROCESO" integer, "ID_EXAMEN_PERSONA" bigint)
-RETURNS TABLE(id_var_psicometrica integer, variable varchar, codigo varchar, posicionamiento integer, valor integer, percentil integer, rango integer, valor_perfil numeric) LANGUAGE sql STABLE AS $$
-SELECT * FROM "ElrerioUser"."Grafica_Puntos"($1, $2, 1) $$;
+RETURNS TABLE(id_var_psicometrica integer, codigo varchar, id_tipo_calculo_cleaver integer, percentil_valor double precision, porcentaje_valor double precision, perfil numeric, percentiles double precision) LANGUAGE sql STABLE AS $$
+SELECT r.id_var_psicometrica, v.codigo, r.id_tipo_calculo_cleaver, c.percentil_valor, c.porcentaje_valor, d.valor, NULL::double precision
+FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r JOIN "ElrerioUser"."Var_Psicometricas" v ON v.id_var_psicometrica = r.id_var_psicometrica
+JOIN "PyxoomUser"."Cleaver_Resultados_Examen" c ON c.id_resultado_examen_persona = r.id_resultado_examen_persona AND c.id_persona_proceso = r.id_persona_proceso
+LEFT JOIN "ElrerioUser"."Detalle_Psicometria" d ON d.id_perfil = r.id_perfil AND d.id_var_psicometria = r.id_var_psicometrica
+WHERE r.id_persona_proceso = $1 AND r.id_examen_persona = $2 ORDER BY r.id_tipo_calculo_cleaver, v.posicionamiento $$;
 -- The competencies of a process's chart in one row: ID (how many) and their names (encrypted) in Y1..Y60, which the callers decrypt.
 DO $$ BEGIN
 EXECUTE format('CREATE FUNCTION "ElrerioUser"."GraficaPersonaCompetencias_GetVarCompetencias_SP"("ID_IDIOMA" integer, "ID_PERSONA_PROCESO" integer) RETURNS TABLE("ID" integer, %s)

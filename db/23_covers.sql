@@ -29,8 +29,8 @@ SELECT p.id_persona, p.nombre_persona, 'Integral'::varchar, p.prueba, p.abreviat
     JOIN "ElrerioUser"."Estatus_Persona" s ON s.id_estatus = y.id_estatus_persona WHERE y.id_vacante = pp.id_vacante AND s.codigo = 'CON')
 FROM "ElrerioUser"."Portada"($1, NULL) p JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = $1 LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = $1 $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_Integral_GetIndicadores_SP"("PERSONA_PROCESO_ID" integer, "EXAMEN_PERSONA_ID" bigint, "ABREVIATURA" varchar)
-RETURNS TABLE(nombre varchar, rendimiento varchar, fecha_contestado varchar, "CI" integer, eficiencia double precision, peso double precision) LANGUAGE sql STABLE AS $$
-SELECT pr.nombre, to_char(i.rendimiento, 'FM990.00')::varchar, to_char(ex.fecha_contestado, 'DD/MM/YYYY')::varchar, NULL::integer, i.rendimiento::double precision, coalesce(pc.peso, 0)::double precision
+RETURNS TABLE(nombre varchar, rendimiento varchar, fecha_contestado varchar, "CI" integer, eficiencia double precision, peso double precision, clasificacion varchar) LANGUAGE sql STABLE AS $$
+SELECT pr.nombre, to_char(i.rendimiento, 'FM990.00')::varchar, to_char(ex.fecha_contestado, 'DD/MM/YYYY')::varchar, NULL::integer, i.rendimiento::double precision, coalesce(pc.peso, 0)::double precision, i.clasificacion
 FROM "ElrerioUser"."Examen_persona" ex JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = ex.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba
 JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = $1 LEFT JOIN "ElrerioUser"."Indicadores" i ON i.id_examen_persona = ex.id_examen_persona AND i.id_persona_proceso = $1
 LEFT JOIN "ElrerioUser"."Puesto_Configuracion_Psi" cp ON cp."id_Puesto" = pp.id_puesto AND cp.bit_activa LEFT JOIN "ElrerioUser"."Prueba_Configuracion_Psi" pc ON pc.id_configuracion_psi = cp.id_configuracion_psi AND pc.id_prueba = pr.id_prueba

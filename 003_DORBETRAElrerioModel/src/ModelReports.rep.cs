@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DORBETRA.Elrerio.Model.LINQExtensions;
+using DORBETRA.Elrerio.Utility;
 using DORBETRA.Olympus.Model.BusinessLogic;
 using ModelIntermediateClasses;
 
@@ -233,8 +234,6 @@ namespace DORBETRA.Elrerio.Model
         {
             TrackingBusinessComponent tracking = new TrackingBusinessComponent();
             DataTable people = tracking.GetFilteredPeople(null, eventID, null, null, null, levelID, jobPositionID, beginRegisterDate, endRegisterDate, beginRange, endRange, personName, companyID, loggedPersonID, 1, 0, null, null, null, false);
-            if (beginAge == null && endAge == null)
-                return people;
             DataTable result = people.Clone();
             foreach (DataRow row in people.Rows)
             {
@@ -242,6 +241,10 @@ namespace DORBETRA.Elrerio.Model
                 if ((beginAge == null || age >= beginAge) && (endAge == null || age <= endAge))
                     result.ImportRow(row);
             }
+            // The list shows the names and birth dates as the people wrote them.
+            foreach (DataRow row in result.Rows)
+                foreach (string column in new[] { "nombre_persona", "fecha_nacimiento", "primer_nombre", "segundo_nombre", "apellido_paterno", "apellido_materno" })
+                    row[column] = AES.DecryptFullName(row[column].ToString());
             return result;
         }
 

@@ -193,7 +193,8 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        ///     Gráfica de competencias para la empresa: valor de la persona y rango del perfil por competencia
+        ///     Gráfica de competencias para la empresa: por competencia una fila de la persona (vpr, su valor) y una del
+        ///     perfil (vpf, su rango), cada una con el id de la competencia
         /// </summary>
         public static ReportGraphInfo[] GetGraphInfo(int personProcesID, int? levelOrgID, int? profileID, int vacancyID, List<CompetenceDecript> competences)
         {
@@ -201,20 +202,20 @@ namespace DORBETRA.Elrerio.Model
             {
                 var details = context.Detalle_Competencias.Where(d => d.id_perfil == profileID).ToList();
                 return context.Resultado_Competencia_Persona_Proceso.Where(r => r.id_persona_proceso == personProcesID).ToList()
-                              .Select(r =>
+                              .SelectMany(r =>
                               {
                                   var d = details.FirstOrDefault(b => b.id_var_competencia == r.id_var_competencia);
-                                  return new ReportGraphInfo
+                                  return new[] { 1, 2 }.Select(tipo => new ReportGraphInfo
                                   {
                                       vci = r.id_var_competencia,
-                                      ran = r.rango_perfil,
+                                      ran = tipo == 1 ? r.valor : r.rango_perfil,
                                       cla = r.clave == true ? 1 : 0,
-                                      vpf = r.rango_perfil == null ? (int?)null : (int)Math.Round(r.rango_perfil.Value),
-                                      vpr = (int)Math.Round(r.valor),
+                                      vpf = tipo == 2 ? r.id_var_competencia : 0,
+                                      vpr = tipo == 1 ? r.id_var_competencia : 0,
                                       nom = competences.Where(c => c.Id == r.id_var_competencia).Select(c => c.Name).FirstOrDefault() ?? string.Empty,
-                                      tipo = 1,
+                                      tipo = tipo,
                                       bas = d != null && d.basica == true ? 1 : 0
-                                  };
+                                  });
                               }).ToArray();
             }
         }

@@ -21,7 +21,7 @@ namespace Tests.Presenters
         public InteractivePresenterTests(SqlServerFixture fixture) { }
 
         // The Cleaver page's answer fields: group 1 most word 1, least word 2; group 2 most word 5, least word 6.
-        class CleaverPage : ViewProxy<IExamFixAnswerView>
+        internal class CleaverPage : ViewProxy<IExamFixAnswerView>
         {
             public override IMessage Invoke(IMessage message)
             {
@@ -32,7 +32,7 @@ namespace Tests.Presenters
             }
         }
 
-        static void Exam<T>(ViewProxy<T> page) where T : class
+        internal static void Exam<T>(ViewProxy<T> page) where T : class
         {
             page["CurrentIdentity"] = new DorbetraIdentity { UserID = 5, Id_Persona = 5, UserName = "Ana" };
             page["CurrentCompanyConfiguration"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1 };

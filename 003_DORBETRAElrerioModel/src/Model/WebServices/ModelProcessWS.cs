@@ -535,7 +535,7 @@ namespace Model.WebServices
         /// <summary>
         /// Get a message used on the proccess of the web services results
         /// </summary>
-        /// <param name="id">Id of the message, 0=It must not be used</param>
+        /// <param name="id">Id of the message (IdCodMsgResult)</param>
         /// <param name="param">Additional text, null=It's no text</param>
         /// <returns></returns>
         public static IdText GenerateCodeMsgResult(int id, string param)

@@ -6,6 +6,7 @@ using System.Web.Services;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using DORBETRA.Olympus.Presenters.Reports;
+using DORBETRA.Elrerio.Utility;
 
 
 namespace ZalviTor.Reportes {
@@ -24,7 +25,11 @@ namespace ZalviTor.Reportes {
             CrystalReportsPresenter crPresenter = new CrystalReportsPresenter();
 
             DataSet dsEntrevista = new DataSet("dsEntrevistaProfesional");
-            AddTable(dsEntrevista, crPresenter.GetPortada(personProcessID, personID), "Portada");
+            DataTable portada = crPresenter.GetPortada(personProcessID, personID);
+            foreach (DataRow row in portada.Rows)
+                foreach (string column in new[] { "primer_nombre", "segundo_nombre", "apellido_paterno", "apellido_materno", "fecha_nacimiento" })
+                    row[column] = AES.Decrypt(row[column].ToString());
+            AddTable(dsEntrevista, portada, "Portada");
             AddTable(dsEntrevista, crPresenter.GetEntrevistaProfesionalExperiencia(personProcessID, personID), "Experiencia");
             AddTable(dsEntrevista, crPresenter.GetEntrevistaProfesionalLogros(personProcessID, personID), "Logros");
             AddTable(dsEntrevista, crPresenter.GetEntrevistaProfesionalFormacion(personProcessID, personID), "Formacion");

@@ -92,7 +92,7 @@ namespace ZalviTor.Reportes
             {
                 dsPortada.dtPortadaIntegralRow row = dsPortadaInt.dtPortadaIntegral.NewdtPortadaIntegralRow();
                 row.IsEng = DateTime.Now.ToString(strLanguage.Equals("I") ? "MM/dd/yyyy" : "dd/MM/yyyy");
-                row.nombre_persona = personInfo["nombre_persona"].ToString();
+                row.nombre_persona = AES.DecryptFullName(personInfo["nombre_persona"].ToString());
                 row.sexo = personInfo["sexo"].ToString();
                 row.edad = personInfo["edad"].ToString();
                 row.institucion = personInfo["institucion"].ToString();

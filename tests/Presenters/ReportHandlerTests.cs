@@ -1,0 +1,94 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Text;
+using System.Web;
+using System.Web.Hosting;
+using System.Web.SessionState;
+using SecurityManager.Security;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.Presenters
+{
+    // The main site's report handlers and pages as a signed-in request runs them (the session that sign-in sets: company 1,
+    // the admin's identity, the key code), on the seed's process 1 (person 5, exam 1).
+    [Collection("SqlServer")]
+    public class ReportHandlerTests
+    {
+        public ReportHandlerTests(SqlServerFixture fixture) { }
+
+        [Theory]
+        [InlineData("Reportes/ghReportes.ashx", "TR=COMPI&PP=1", "nombre_persona=Elena Torres Vega")]
+        [InlineData("Reportes/ghReportes.ashx", "TR=P1&IDE=1&PP=1&formato=pdf", "nombre_persona=Elena Torres Vega")]
+        [InlineData("Reportes/ghReporteIntegral.ashx", "PP=1&formato=pdf", "nombre_persona=Elena Torres Vega")]
+        [InlineData("Reportes/ghListado.ashx", "company=1", "<td>Elena Torres Vega</td>")]
+        [InlineData("Reportes/ghEntrevistaProfesional.ashx", "personProcesID=1&personID=5", "primer_nombre=Elena")]
+        public void Report_holds_the_person(string page, string query, string shown)
+        {
+            string text;
+            using (SqlServerFixture.KeepExam())
+            using (SqlServerFixture.Keep("[PyxoomUser].[Cleaver_Resultados_Examen]", "id_persona_proceso", 1))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
+                text = Run(page, query, c =>
+                {
+                    AnswerExam();
+                    ((IHttpHandler)Activator.CreateInstance(typeof(ZalviTor.Reportes.ghReportes).Assembly.GetType("ZalviTor.Reportes." + Path.GetFileNameWithoutExtension(page)))).ProcessRequest(c);
+                });
+            File.WriteAllText("/tmp/i16/out" + query.Length + ".txt", text);
+            Assert.Contains(shown, text);
+        }
+
+        // The candidate answers exam 1 (Cleaver) on its page, which closes and scores it.
+        static void AnswerExam()
+        {
+            var page = new InteractivePresenterTests.CleaverPage();
+            InteractivePresenterTests.Exam(page);
+            page["Has_Comp"] = true;
+            var presenter = new DORBETRA.Olympus.Presenters.Interactive.ExamFixAnswerPresenter(page.View);
+            presenter.InitializeView(true);
+            presenter.SaveAnswers(false);
+        }
+
+        // A request of the main site with the signed-in session, run by the handler; what it answered, as text.
+        internal static string Run(string page, string query, Action<HttpContext> handler)
+        {
+            var settings = new System.Collections.Specialized.NameValueCollection(ConfigurationManager.AppSettings);
+            var root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            root = Path.Combine(root, "006_DORBETRA/src/");
+            AppDomain.CurrentDomain.SetData(".appPath", root);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            var request = new Request(page, query);
+            var context = new HttpContext(request);
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s16", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = context;
+            foreach (string key in settings) ConfigurationManager.AppSettings[key] = settings[key];
+            try
+            {
+                var security = new SecurityController();
+                context.Session["CURRENT_COMPANY_ID"] = 1;
+                context.Session["CURRENT_IDENTITY_s16"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
+                context.Session["Session.LanguageIDs16"] = 1;
+                context.Session["KEYCODE"] = security.EncryptionKeyCode;
+                context.Application["CURRENT_COMPANY_CONFIGURATION_1"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1,
+                    ConfigurationParameters = security.GetConfigurationParameters(1, 1), ActionsCompany = security.GetActionsCompany(1) };
+                handler(context);
+                context.Response.Flush();
+                return Encoding.UTF8.GetString(request.Output.ToArray());
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        class Request : SimpleWorkerRequest
+        {
+            public readonly MemoryStream Output = new MemoryStream();
+            public Request(string page, string query) : base(page, query, TextWriter.Null) { }
+            public override void SendResponseFromMemory(byte[] data, int length) { Output.Write(data, 0, length); }
+        }
+    }
+}
