@@ -96,8 +96,8 @@ SELECT f.nombre, f.valor FROM "ElrerioUser"."Reporte_Filtros_EstadisticoCompeten
 CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_Promedios_Get_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
   "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL, "COMPANY_ID" integer DEFAULT NULL,
   "PERSON_ID" integer DEFAULT NULL, "EVENT_ID" integer DEFAULT NULL, "JOB_POSITION_ID" integer DEFAULT NULL, "PERSON_NAME" varchar DEFAULT NULL, "CARRER_ID" integer DEFAULT NULL, "UNIVERSITY_ID" integer DEFAULT NULL, "ID_IDIOMA" integer DEFAULT NULL)
-RETURNS TABLE(orden integer, id_var_competencia integer, code varchar, nombre varchar, promedio numeric, moda varchar, dstd numeric, bit_central boolean) LANGUAGE sql STABLE AS $$
-SELECT s.orden, s.id_var_competencia, s.code, s.nombre, s.promedio, s.moda, s.dstd, s.bit_central
+RETURNS TABLE(orden integer, id_var_competencia integer, code varchar, nombre varchar, promedio numeric, moda varchar, dstd numeric, bit_central boolean, perfil varchar, clave boolean) LANGUAGE sql STABLE AS $$
+SELECT s.orden, s.id_var_competencia, s.code, s.nombre, s.promedio, s.moda, s.dstd, s.bit_central, s.perfil, nullif(s.clave, false)
 FROM "ElrerioUser"."fnEstadistico_Competencias"(ARRAY(SELECT "ElrerioUser"."fnEstadistico_Procesos"($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $12, $11, $13, $14, $15, $16)), $10) s ORDER BY s.orden $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_Estadistico_DistFrec_SP"("VACANCY_ID" integer DEFAULT NULL, "VACANCY_STATUS_ID" integer DEFAULT NULL, "PROCESS_PERSON_STATUS_ID" integer DEFAULT NULL, "ADMINISTRATIVE_ELEMENT_ID" integer DEFAULT NULL,
   "ORGANIZATIONAL_LEVEL_ID" integer DEFAULT NULL, "BEGIN_EVALUATION_DATE" timestamp DEFAULT NULL, "END_EVALUATION_DATE" timestamp DEFAULT NULL, "BEGIN_YIELD_RANGE" numeric DEFAULT NULL, "END_YIELD_RANGE" numeric DEFAULT NULL, "COMPANY_ID" integer DEFAULT NULL,

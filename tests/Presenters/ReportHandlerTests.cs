@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Hosting;
 using System.Web.SessionState;
@@ -30,13 +31,19 @@ namespace Tests.Presenters
             using (SqlServerFixture.KeepExam())
             using (SqlServerFixture.Keep("[PyxoomUser].[Cleaver_Resultados_Examen]", "id_persona_proceso", 1))
             using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
-                text = Run(page, query, c =>
-                {
-                    AnswerExam();
-                    ((IHttpHandler)Activator.CreateInstance(typeof(ZalviTor.Reportes.ghReportes).Assembly.GetType("ZalviTor.Reportes." + Path.GetFileNameWithoutExtension(page)))).ProcessRequest(c);
-                });
+                text = Run(page, query, null, AnswerExam);
             File.WriteAllText("/tmp/i16/out" + query.Length + ".txt", text);
             Assert.Contains(shown, text);
+        }
+
+        // The statistical competence report of company 1's processes, as pdf.
+        [Fact]
+        public void Statistical_report_holds_the_averages()
+        {
+            string text = Run("Reportes/ghContratacion.ashx", "", "type=pdf&companyID=1&vacancyID=0&eventId=0&vacancyStatusID=0&levelID=0&personProcessStatusID=0&personID=0&beginRange=&endRange=" +
+                "&beginEvaluationDate=&endEvaluationDate=&jobPositionID=0&personName=0&carrerID=0&universityID=0&Alias=&culture=");
+            File.WriteAllText("/tmp/i16/outstat.txt", text);
+            Assert.Contains("promedio=", text);
         }
 
         // The candidate answers exam 1 (Cleaver) on its page, which closes and scores it.
@@ -50,8 +57,9 @@ namespace Tests.Presenters
             presenter.SaveAnswers(false);
         }
 
-        // A request of the main site with the signed-in session, run by the handler; what it answered, as text.
-        internal static string Run(string page, string query, Action<HttpContext> handler)
+        // A request of the main site with the signed-in session (a POST of the form when given), run by the class its markup
+        // names after the setup; what it answered, as text.
+        internal static string Run(string page, string query, string form, Action setup = null)
         {
             var settings = new System.Collections.Specialized.NameValueCollection(ConfigurationManager.AppSettings);
             var root = AppDomain.CurrentDomain.BaseDirectory;
@@ -59,8 +67,8 @@ namespace Tests.Presenters
             root = Path.Combine(root, "006_DORBETRA/src/");
             AppDomain.CurrentDomain.SetData(".appPath", root);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            var request = new Request(page, query);
-            var context = new HttpContext(request);
+            var request = new Request(page, query, form);
+            var context = new HttpContext(request) { ApplicationInstance = new HttpApplication() };
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s16", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = context;
@@ -74,7 +82,9 @@ namespace Tests.Presenters
                 context.Session["KEYCODE"] = security.EncryptionKeyCode;
                 context.Application["CURRENT_COMPANY_CONFIGURATION_1"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1,
                     ConfigurationParameters = security.GetConfigurationParameters(1, 1), ActionsCompany = security.GetActionsCompany(1) };
-                handler(context);
+                setup?.Invoke();
+                string type = Regex.Match(File.ReadAllText(Path.Combine(root, page)), "(Class|Inherits)=\"([^\"]+)\"").Groups[2].Value;
+                ((IHttpHandler)Activator.CreateInstance(typeof(ZalviTor.Reportes.ghReportes).Assembly.GetType(type, true))).ProcessRequest(context);
                 context.Response.Flush();
                 return Encoding.UTF8.GetString(request.Output.ToArray());
             }
@@ -87,8 +97,18 @@ namespace Tests.Presenters
         class Request : SimpleWorkerRequest
         {
             public readonly MemoryStream Output = new MemoryStream();
-            public Request(string page, string query) : base(page, query, TextWriter.Null) { }
+            readonly byte[] body;
+            public Request(string page, string query, string form) : base(page, query, TextWriter.Null) { body = form == null ? null : Encoding.UTF8.GetBytes(form); }
             public override void SendResponseFromMemory(byte[] data, int length) { Output.Write(data, 0, length); }
+            public override string GetHttpVerbName() { return body == null ? "GET" : "POST"; }
+            public override byte[] GetPreloadedEntityBody() { return body; }
+            public override bool IsEntireEntityBodyIsPreloaded() { return true; }
+            public override string GetKnownRequestHeader(int index)
+            {
+                if (body != null && index == HeaderContentType) return "application/x-www-form-urlencoded";
+                if (body != null && index == HeaderContentLength) return body.Length.ToString();
+                return base.GetKnownRequestHeader(index);
+            }
         }
     }
 }
