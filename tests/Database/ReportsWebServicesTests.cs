@@ -33,5 +33,16 @@ namespace Tests.ElrerioDatabase
                 Assert.NotNull(ModelProcessWS.UserGetInfo(second));
             }
         }
+
+        // The process web service's answers carry the text of their code: its refusal (no licence key), and the success and
+        // exception codes it passes.
+        [Fact]
+        public void Web_service_answers_carry_their_texts()
+        {
+            var refusal = new DORBETRA.Elrerio.WebServices.ProcessWS().GenerateGuid("admin", "Admin2024!");
+            Assert.Equal(new object[] { 98, true, "No está autorizado para utilizar este módulo" }, new object[] { refusal.Return, refusal.Error, refusal.Description });
+            Assert.Equal("La petición se procesó correctamente", ModelProcessWS.GenerateCodeMsgResult(0, null).Text);
+            Assert.Equal("Excepción: lost", ModelProcessWS.GenerateCodeMsgResult(99, "lost").Text);
+        }
     }
 }
