@@ -36,6 +36,50 @@ namespace Tests.Presenters
             Assert.Contains(shown, text);
         }
 
+        // The documents shared with the admin (process 1's CV, shared through the model as the sharing control does), as a sheet.
+        [Fact]
+        public void Shared_documents_list_the_person()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_usuario", 1, true))
+            {
+                new DORBETRA.Elrerio.Model.ModelTracking().SaveShareDocuments("1", "1|CV|1", "1", 2, DateTime.Now.AddDays(1), 1);
+                try
+                {
+                    Assert.Contains("<td>Elena Torres Vega</td>", Run("Reportes/ghDocumentosCompartidos.ashx", "UsuarioId=1", null));
+                }
+                finally
+                {
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Usuario_documentos] WHERE id_persona_Usuario IN (SELECT id_persona_Usuario FROM [ElrerioUser].[Persona_Usuario] WHERE id_usuario = 1)");
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Usuario] WHERE id_usuario = 1");
+                }
+            }
+        }
+
+        // A linked document's template downloads as its file.
+        [Fact]
+        public void Template_downloads_its_file()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Documento_Vinculado]", "id_documento_vinculado", 1, true))
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Documento_Vinculado] SET nombre_plantilla = 'cv.doc', plantilla = @p0 WHERE id_documento_vinculado = 1", Encoding.UTF8.GetBytes("plantilla CV"));
+                Assert.Equal("plantilla CV", Run("Resources/Handlers/ghPlantilla.ashx", "DocumentID=1", null));
+            }
+        }
+
+        // The image handlers write the image a page put in the session.
+        [Theory]
+        [InlineData("Resources/Handlers/Photo.ashx", "", "CANDIDATE_PHOTO")]
+        [InlineData("Resources/Handlers/PersonalPhoto.ashx", "", "CANDIDATE_PHOTO_s16")]
+        [InlineData("Resources/Handlers/CompanyLogo.ashx", "", "COMPANY_LOGO_RESIZEs16")]
+        [InlineData("Resources/Handlers/Banners.ashx", "type=BANNER", "BANNERs16")]
+        [InlineData("Resources/Handlers/PhotosEvents.ashx", "", "PHOTO_EVENTs16")]
+        [InlineData("Resources/Handlers/PhotosNews.ashx", "", "PHOTO_NEWSs16")]
+        [InlineData("Resources/Handlers/RavenImage.ashx", "posicion=3", "Raven3")]
+        public void Image_handler_writes_the_session_image(string page, string query, string key)
+        {
+            Assert.Equal("image " + key, Run(page, query, null, () => HttpContext.Current.Session[key] = Encoding.UTF8.GetBytes("image " + key)));
+        }
+
         // The statistical competence report of company 1's processes, as pdf.
         [Fact]
         public void Statistical_report_holds_the_averages()
