@@ -202,22 +202,24 @@ SELECT c.id_var_competencia, c.id_var_competencia::varchar, c.nombre, EXISTS (SE
     WHERE m.id_empresa = $2 AND mc.id_var_competencia = c.id_var_competencia AND mc.bit_central), max(r.rango_perfil), coalesce(bool_or(r.clave), false)
 FROM "ElrerioUser"."Temporal_Resultado_Competencia_Persona" r JOIN "ElrerioUser"."Var_Competencias" c ON c.id_var_competencia = r.id_var_competencia
 WHERE r.id_usuario = $1 AND ($3 IS NULL OR r.id_perfil = $3) GROUP BY c.id_var_competencia, c.nombre ORDER BY c.id_var_competencia $$;
--- The rows of the group reports, one per process: the person, and per competency id N its result cN and yield rnN (ids 1 to 60).
+-- The rows of the group reports, one per process: the person, and per competency id N its result cN and yield rnN (ids 1 to 60);
+-- the color and its hex value (RGB); the group reports give the color as both ("Amarillo|FFFF00"), which their Excel pages split.
 -- Personas_InformeGrupalCompetencias_SP and ..._Historia_Color_ByUserID_SP read the user's temporary tables (one profile or all);
--- Personas_Informe_CompetenciasEntrevista_SP the interviews of the listed processes ("1,2,3").
+-- Personas_Informe_CompetenciasEntrevista_SP the interviews of the listed processes ("1,2,3", or "1|2|" as the Excel page sends them).
 DO $$
 DECLARE cols text := (SELECT string_agg(format('c%s numeric, rn%s numeric', i, i), ', ') FROM generate_series(1, 60) i);
   vals text := (SELECT string_agg(format('a.v[%s], a.y[%s]', i, i), ', ') FROM generate_series(1, 60) i);
   res text := 'id_temporal integer, identificador varchar, nombre_persona varchar, puesto_actual varchar, vacante_origen varchar, fecha_evaluacion timestamp, estatus varchar, %s,
-    rendimiento numeric, excedente numeric, solidez_resultados varchar, color varchar, clasificacion varchar, diferencia_rendimiento numeric';
+    rendimiento numeric, excedente numeric, solidez_resultados varchar, color varchar, "RGB" varchar, clasificacion varchar, diferencia_rendimiento numeric';
   body text := 'SELECT t.id_temporal, p.identificador_personal, concat_ws('' '', p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno)::varchar, pu.nombre,
-    coalesce(va.observacion, pu.nombre)::varchar, pp.fecha_registro, es.estatus, %s, i.rendimiento, i.excedente, i.solidez, i.color, i.clasificacion, i.rendimiento - coalesce(ic.rendimiento, i.rendimiento)
+    coalesce(va.observacion, pu.nombre)::varchar, pp.fecha_registro, es.estatus, %s, i.rendimiento, i.excedente, i.solidez, i.color, i.rgb, i.clasificacion, i.rendimiento - coalesce(ic.rendimiento, i.rendimiento)
   FROM %s JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = t.id_persona_proceso JOIN "ElrerioUser"."Persona" p ON p.id_persona = pp.id_persona
   LEFT JOIN "ElrerioUser"."Vacante" va ON va.id_vacante = pp.id_vacante LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto)
   LEFT JOIN "ElrerioUser"."Estatus_Persona" es ON es.id_estatus = pp.id_estatus_persona LEFT JOIN "ElrerioUser"."Indicadores_Competencias" ic ON ic.id_persona_proceso = t.id_persona_proceso,
   LATERAL (SELECT array_agg(r.valor ORDER BY k.id) v, array_agg(r.rendimiento ORDER BY k.id) y FROM generate_series(1, 60) k(id) LEFT JOIN %s ON r.id_var_competencia = k.id) a
   WHERE %s ORDER BY t.id_temporal';
-  temp text := '"ElrerioUser"."Temporal_Procesos_sin_Resultados" t LEFT JOIN "ElrerioUser"."Temporal_Indicadores_Competencias" i ON i.id_usuario = t.id_usuario
+  temp text := '"ElrerioUser"."Temporal_Procesos_sin_Resultados" t LEFT JOIN (SELECT x.id_usuario, x.id_persona_proceso, x.id_perfil, x.rendimiento, x.excedente, x.solidez, x.color || ''|'' || x.rgb AS color, x.rgb, x.clasificacion
+    FROM "ElrerioUser"."Temporal_Indicadores_Competencias" x) i ON i.id_usuario = t.id_usuario
     AND i.id_persona_proceso = t.id_persona_proceso AND i.id_perfil IS NOT DISTINCT FROM t.id_perfil';
   tempr text := '(SELECT x.id_var_competencia, x.valor, x.rendimiento FROM "ElrerioUser"."Temporal_Resultado_Competencia_Persona" x WHERE x.id_usuario = t.id_usuario
     AND x.id_persona_proceso = t.id_persona_proceso AND x.id_perfil IS NOT DISTINCT FROM t.id_perfil) r';
@@ -227,8 +229,8 @@ BEGIN
   EXECUTE format('CREATE FUNCTION "ElrerioUser"."Personas_Informe_Competencias_Historia_Color_ByUserID_SP"("USER_ID" integer, "COMPANY_ID" integer, "CULTURE" varchar DEFAULT NULL) RETURNS TABLE(%s)
     LANGUAGE sql STABLE AS %L', format(res, cols), format(body, vals, temp, tempr, 't.id_usuario = $1'));
   EXECUTE format('CREATE FUNCTION "ElrerioUser"."Personas_Informe_CompetenciasEntrevista_SP"("COMPANY_ID" integer, "ID_PERSONA_PROCESO" varchar) RETURNS TABLE(%s) LANGUAGE sql STABLE AS %L',
-    format(res, cols), format(body, vals, '(SELECT u.o::integer AS id_temporal, trim(u.x)::integer AS id_persona_proceso FROM unnest(string_to_array($2, '','')) WITH ORDINALITY u(x, o)) t
-      LEFT JOIN (SELECT e.id_persona_proceso, e.rendimiento, e.excedente, NULL::varchar AS solidez, e.color, e.clasificacion FROM "ElrerioUser"."Indicadores_Entrevista" e) i ON i.id_persona_proceso = t.id_persona_proceso',
+    format(res, cols), format(body, vals, '(SELECT u.o::integer AS id_temporal, trim(u.x)::integer AS id_persona_proceso FROM unnest(string_to_array(translate($2, ''|'', '',''), '','')) WITH ORDINALITY u(x, o) WHERE trim(u.x) <> '''') t
+      LEFT JOIN (SELECT e.id_persona_proceso, e.rendimiento, e.excedente, NULL::varchar AS solidez, e.color, e.rgb, e.clasificacion FROM "ElrerioUser"."Indicadores_Entrevista" e) i ON i.id_persona_proceso = t.id_persona_proceso',
     '(SELECT ev.id_var_competencia, max(re.valor_persona) AS valor, max(re.rendimiento) AS rendimiento FROM "ElrerioUser"."Persona_Proceso_Entrevista" pe
       JOIN "ElrerioUser"."Entrevista_VarCompetencias" ev ON ev.id_entrevista = pe.id_entrevista JOIN "PyxoomUser"."Resultados_Entrevista_Competencia" re ON re.id_entrevista_competencia = ev.id_entrevista_competencia
       WHERE pe.id_persona_proceso = t.id_persona_proceso GROUP BY ev.id_var_competencia) r', 'true'));

@@ -15,7 +15,11 @@ namespace DORBETRA.Elrerio.Model
             // All process IDs go to the procedure unchanged as one string.
             AddParameter("pcPERSONPROCESSIDs", arrayPErsonProcessIDs, false);
 
-            return GetData("Resultado_Examen_Persona_Proceso_Comparativo_PSI_COMP_SP");
+            DataTable dt = GetData("Resultado_Examen_Persona_Proceso_Comparativo_PSI_COMP_SP");
+            // The names come encrypted, each part by itself.
+            foreach (DataRow dr in dt.Rows)
+                dr["nombre_completo"] = GetDecryptFullName(dr["nombre_completo"].ToString()).Trim();
+            return dt;
         }
     }
 }

@@ -1,11 +1,16 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Hosting;
 using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
 using SecurityManager.Security;
 using Tests.SqlServer;
 using Xunit;
@@ -32,7 +37,6 @@ namespace Tests.Presenters
             using (SqlServerFixture.Keep("[PyxoomUser].[Cleaver_Resultados_Examen]", "id_persona_proceso", 1))
             using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
                 text = Run(page, query, null, AnswerExam);
-            File.WriteAllText("/tmp/i16/out" + query.Length + ".txt", text);
             Assert.Contains(shown, text);
         }
 
@@ -80,13 +84,31 @@ namespace Tests.Presenters
             Assert.Equal("image " + key, Run(page, query, null, () => HttpContext.Current.Session[key] = Encoding.UTF8.GetBytes("image " + key)));
         }
 
+        // The Excel report pages (their markup's controls built here) over process 1, chosen as the people search does: put in
+        // the user's temporary report tables, or named in the form; a test's results page from the session.
+        [Theory]
+        [InlineData("Reportes/reporteExcelCompetencias.aspx", "companyID=1&language=0", false)]
+        [InlineData("Reportes/reporteExcelCompetenciasComparativo.aspx", "companyID=1&language=0", true)]
+        [InlineData("Reportes/reporteExcelEntrevista.aspx", "companyID=1&pp=1", false)]
+        [InlineData("Reportes/reporteExcelPsicometriaCompetencias.aspx", "companyID=1&peopleSelected=1", false)]
+        [InlineData("Reports/Result_Per_Test.aspx", "width=600", false)]
+        public void Excel_page_holds_the_person(string page, string form, bool comparative)
+        {
+            string text = Run(page, "", form, () =>
+            {
+                new DORBETRA.Elrerio.Model.ModelTracking().FillDataForComparativeReport(new System.Collections.Generic.List<string> { "1" }, comparative ? "1" : "", 1, comparative, 1);
+                HttpContext.Current.Session["PersonProcessIDs16"] = 1;
+                HttpContext.Current.Session["CODEs16"] = "P1";
+            });
+            Assert.Contains("Elena Torres Vega", text);
+        }
+
         // The statistical competence report of company 1's processes, as pdf.
         [Fact]
         public void Statistical_report_holds_the_averages()
         {
             string text = Run("Reportes/ghContratacion.ashx", "", "type=pdf&companyID=1&vacancyID=0&eventId=0&vacancyStatusID=0&levelID=0&personProcessStatusID=0&personID=0&beginRange=&endRange=" +
                 "&beginEvaluationDate=&endEvaluationDate=&jobPositionID=0&personName=0&carrerID=0&universityID=0&Alias=&culture=");
-            File.WriteAllText("/tmp/i16/outstat.txt", text);
             Assert.Contains("promedio=", text);
         }
 
@@ -124,17 +146,66 @@ namespace Tests.Presenters
                 context.Session["CURRENT_IDENTITY_s16"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
                 context.Session["Session.LanguageIDs16"] = 1;
                 context.Session["KEYCODE"] = security.EncryptionKeyCode;
+                context.Application["ActiveSessions"] = new System.Collections.Generic.Dictionary<int, string> { { 1, "s16" } };
                 context.Application["CURRENT_COMPANY_CONFIGURATION_1"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1,
                     ConfigurationParameters = security.GetConfigurationParameters(1, 1), ActionsCompany = security.GetActionsCompany(1) };
                 setup?.Invoke();
                 string type = Regex.Match(File.ReadAllText(Path.Combine(root, page)), "(Class|Inherits)=\"([^\"]+)\"").Groups[2].Value;
-                ((IHttpHandler)Activator.CreateInstance(typeof(ZalviTor.Reportes.ghReportes).Assembly.GetType(type, true))).ProcessRequest(context);
+                var handler = (IHttpHandler)Activator.CreateInstance(typeof(ZalviTor.Reportes.ghReportes).Assembly.GetType(type, true));
+                if (handler is Page)
+                    Build((Page)handler, File.ReadAllText(Path.Combine(root, page)));
+                handler.ProcessRequest(context);
                 context.Response.Flush();
                 return Encoding.UTF8.GetString(request.Output.ToArray());
             }
             finally
             {
                 HttpContext.Current = null;
+            }
+        }
+
+        // The page as its markup builds it (the markup is not compiled here): its form holding the controls its fields name, the
+        // controls of a grid's item template made for each row, with the events the markup hands to the page's methods.
+        static void Build(Page page, string markup)
+        {
+            var form = new HtmlForm { ID = "form1" };
+            page.Controls.Add(form);
+            foreach (var field in page.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(Control).IsAssignableFrom(f.FieldType)))
+            {
+                var control = field.Name == "form1" ? form : (Control)Activator.CreateInstance(field.FieldType);
+                if (control != form) form.Controls.Add(control);
+                field.SetValue(page, control);
+                var block = Regex.Match(markup, "<asp:(\\w+) [^>]*ID=\"" + field.Name + "\".*?</asp:\\1>", RegexOptions.Singleline).Value;
+                var template = Regex.Match(block, "<ItemTemplate>(.*)</ItemTemplate>", RegexOptions.Singleline);
+                if (template.Success && control is GridView)
+                    ((GridView)control).Columns.Add(new TemplateField { ItemTemplate = new Template(page, template.Groups[1].Value) });
+                Make(page, control, Regex.Match(markup, "<[^>]*ID=\"" + field.Name + "\"[^>]*>").Value);
+            }
+        }
+
+        // A control of the markup's tag (asp:Name or a server table), named and with its events.
+        static Control Make(Page page, Control control, string tag)
+        {
+            var name = Regex.Match(tag, "<(asp:(\\w+)|table)").Groups;
+            control = control ?? (Control)Activator.CreateInstance(name[2].Success ? typeof(GridView).Assembly.GetType("System.Web.UI.WebControls." + name[2].Value) : typeof(HtmlTable));
+            control.ID = Regex.Match(tag, " (?i:id)=\"(\\w+)\"").Groups[1].Value;
+            foreach (Match on in Regex.Matches(tag, " On(\\w+)=\"(\\w+)\""))
+            {
+                var e = control.GetType().GetEvent(on.Groups[1].Value);
+                e.AddEventHandler(control, Delegate.CreateDelegate(e.EventHandlerType, page, on.Groups[2].Value));
+            }
+            return control;
+        }
+
+        class Template : ITemplate
+        {
+            readonly Page page;
+            readonly string markup;
+            public Template(Page page, string markup) { this.page = page; this.markup = markup; }
+            public void InstantiateIn(Control container)
+            {
+                foreach (Match tag in Regex.Matches(markup, "<(asp:\\w+|table) [^>]*>"))
+                    container.Controls.Add(Make(page, null, tag.Value));
             }
         }
 

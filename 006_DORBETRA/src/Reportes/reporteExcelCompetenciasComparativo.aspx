@@ -7,6 +7,11 @@
         <asp:ScriptManager ID="scpScriptManager" runat="server" />
         <asp:GridView ID="gvFiltros" runat="server" AutoGenerateColumns="true" >
             <Columns><asp:TemplateField><ItemTemplate>
+
+            </ItemTemplate></asp:TemplateField></Columns>
+        </asp:GridView>
+        <asp:GridView ID="gvRepeater" runat="server" OnRowDataBound="Repeater_RowDataBound" AutoGenerateColumns="true" >
+            <Columns><asp:TemplateField><ItemTemplate>
                 <asp:GridView ID="gvResultados" runat="server" OnRowDataBound="gvResultados_RowDataBound" OnRowCreated="gvResultados_RowCreated" />
                 <asp:Label ID="lblNivel" runat="server" />
                 <asp:Label ID="lblPuesto" runat="server" />
@@ -18,11 +23,6 @@
                 <asp:Label ID="lblTotal" runat="server" />
                 <table id="tbDistColores" runat="server"><tr><td></td></tr></table>
                 <table id="table" runat="server"><tr><td></td></tr></table>
-            </ItemTemplate></asp:TemplateField></Columns>
-        </asp:GridView>
-        <asp:GridView ID="gvRepeater" runat="server" AutoGenerateColumns="true" >
-            <Columns><asp:TemplateField><ItemTemplate>
-
             </ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
     </form>
