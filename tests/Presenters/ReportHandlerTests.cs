@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,6 +13,7 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using DORBETRA.Elrerio.Utility;
 using SecurityManager.Security;
 using Tests.SqlServer;
 using Xunit;
@@ -24,32 +27,41 @@ namespace Tests.Presenters
     {
         public ReportHandlerTests(SqlServerFixture fixture) { }
 
+        // Each report of a process (process, exam, person in the query as {0}, {1}, {2}) for both persons, after each answered their
+        // Cleaver exam; the people list holds both.
         [Theory]
-        [InlineData("Reportes/ghReportes.ashx", "TR=COMPI&PP=1", "nombre_persona=Elena Torres Vega")]
-        [InlineData("Reportes/ghReportes.ashx", "TR=P1&IDE=1&PP=1&formato=pdf", "nombre_persona=Elena Torres Vega")]
-        [InlineData("Reportes/ghReporteIntegral.ashx", "PP=1&formato=pdf", "nombre_persona=Elena Torres Vega")]
-        [InlineData("Reportes/ghListado.ashx", "company=1", "<td>Elena Torres Vega</td>")]
-        [InlineData("Reportes/ghEntrevistaProfesional.ashx", "personProcesID=1&personID=5", "primer_nombre=Elena")]
+        [InlineData("Reportes/ghReportes.ashx", "TR=COMPI&PP={0}", "nombre_persona={3}")]
+        [InlineData("Reportes/ghReportes.ashx", "TR=P1&IDE={1}&PP={0}&formato=pdf", "nombre_persona={3}")]
+        [InlineData("Reportes/ghReporteIntegral.ashx", "PP={0}&formato=pdf", "nombre_persona={3}")]
+        [InlineData("Reportes/ghListado.ashx", "company=1", "<td>{3}</td>")]
+        [InlineData("Reportes/ghEntrevistaProfesional.ashx", "personProcesID={0}&personID={2}", "primer_nombre={4}")]
         public void Report_holds_the_person(string page, string query, string shown)
         {
-            string text;
+            var people = new[] { new object[] { 1, 1, 5, "Elena Torres Vega", "Elena" }, new object[] { 9001, 9001, 9001, "Mario Ruiz Soto", "Mario" } };
+            var texts = new List<string>();
             using (SqlServerFixture.KeepExam())
             using (SqlServerFixture.Keep("[PyxoomUser].[Cleaver_Resultados_Examen]", "id_persona_proceso", 1))
             using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
-                text = Run(page, query, null, AnswerExam);
-            Assert.Contains(shown, text);
+            using (SecondPerson())
+                foreach (var person in people)
+                    texts.Add(Run(page, string.Format(query, person), null, person == people[0] ? () => { AnswerExam(1); AnswerExam(9001); } : (Action)null));
+            for (int i = 0; i < people.Length; i++)
+                Assert.Contains(string.Format(shown, people[i]), texts[i]);
         }
 
-        // The documents shared with the admin (process 1's CV, shared through the model as the sharing control does), as a sheet.
+        // The documents shared with the admin (both processes' CV, shared through the model as the sharing control does), as a sheet.
         [Fact]
         public void Shared_documents_list_the_person()
         {
             using (SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_usuario", 1, true))
+            using (SecondPerson())
             {
-                new DORBETRA.Elrerio.Model.ModelTracking().SaveShareDocuments("1", "1|CV|1", "1", 2, DateTime.Now.AddDays(1), 1);
+                new DORBETRA.Elrerio.Model.ModelTracking().SaveShareDocuments("1", "1|CV|1", "1,9001", 2, DateTime.Now.AddDays(1), 1);
                 try
                 {
-                    Assert.Contains("<td>Elena Torres Vega</td>", Run("Reportes/ghDocumentosCompartidos.ashx", "UsuarioId=1", null));
+                    string text = Run("Reportes/ghDocumentosCompartidos.ashx", "UsuarioId=1", null);
+                    Assert.Contains("<td>Elena Torres Vega</td>", text);
+                    Assert.Contains("<td>Mario Ruiz Soto</td>", text);
                 }
                 finally
                 {
@@ -84,39 +96,101 @@ namespace Tests.Presenters
             Assert.Equal("image " + key, Run(page, query, null, () => HttpContext.Current.Session[key] = Encoding.UTF8.GetBytes("image " + key)));
         }
 
-        // The Excel report pages (their markup's controls built here) over process 1, chosen as the people search does: put in
-        // the user's temporary report tables, or named in the form; a test's results page from the session.
+        // The Excel report pages (their markup's controls built here) over both processes, chosen as the people search does: put
+        // in the user's temporary report tables, or named in the form; a test's results page of the process in the session.
         [Theory]
-        [InlineData("Reportes/reporteExcelCompetencias.aspx", "companyID=1&language=0", false)]
-        [InlineData("Reportes/reporteExcelCompetenciasComparativo.aspx", "companyID=1&language=0", true)]
-        [InlineData("Reportes/reporteExcelEntrevista.aspx", "companyID=1&pp=1", false)]
-        [InlineData("Reportes/reporteExcelPsicometriaCompetencias.aspx", "companyID=1&peopleSelected=1", false)]
-        [InlineData("Reports/Result_Per_Test.aspx", "width=600", false)]
-        public void Excel_page_holds_the_person(string page, string form, bool comparative)
+        [InlineData("Reportes/reporteExcelCompetencias.aspx", "companyID=1&language=0", 0)]
+        [InlineData("Reportes/reporteExcelCompetenciasComparativo.aspx", "companyID=1&language=0", 0)]
+        [InlineData("Reportes/reporteExcelEntrevista.aspx", "companyID=1&pp=1|1,9001|1", 0)]
+        [InlineData("Reportes/reporteExcelPsicometriaCompetencias.aspx", "companyID=1&peopleSelected=1,9001", 0)]
+        [InlineData("Reports/Result_Per_Test.aspx", "width=600", 1)]
+        [InlineData("Reports/Result_Per_Test.aspx", "width=600", 9001)]
+        public void Excel_page_holds_the_people(string page, string form, int process)
         {
-            string text = Run(page, "", form, () =>
-            {
-                new DORBETRA.Elrerio.Model.ModelTracking().FillDataForComparativeReport(new System.Collections.Generic.List<string> { "1" }, comparative ? "1" : "", 1, comparative, 1);
-                HttpContext.Current.Session["PersonProcessIDs16"] = 1;
-                HttpContext.Current.Session["CODEs16"] = "P1";
-            });
-            Assert.Contains("Elena Torres Vega", text);
+            string text;
+            using (SecondPerson())
+                try
+                {
+                    text = Run(page, "", form, () =>
+                    {
+                        new DORBETRA.Elrerio.Model.ModelTracking().FillDataForComparativeReport(new List<string> { "1", "9001" }, page.Contains("Comparativo") ? "1" : "", 1, page.Contains("Comparativo"), 1);
+                        HttpContext.Current.Session["PersonProcessIDs16"] = process;
+                        HttpContext.Current.Session["CODEs16"] = "P1";
+                    });
+                }
+                finally
+                {
+                    new DORBETRA.Elrerio.Model.ModelTracking().DeleteCandidatesData(1);
+                }
+            if (process != 9001) Assert.Contains("Elena Torres Vega", text);
+            if (process != 1) Assert.Contains("Mario Ruiz Soto", text);
         }
 
-        // The statistical competence report of company 1's processes, as pdf.
+        // The statistical competence report of company 1's processes (both persons), as pdf.
         [Fact]
         public void Statistical_report_holds_the_averages()
         {
-            string text = Run("Reportes/ghContratacion.ashx", "", "type=pdf&companyID=1&vacancyID=0&eventId=0&vacancyStatusID=0&levelID=0&personProcessStatusID=0&personID=0&beginRange=&endRange=" +
-                "&beginEvaluationDate=&endEvaluationDate=&jobPositionID=0&personName=0&carrerID=0&universityID=0&Alias=&culture=");
-            Assert.Contains("promedio=", text);
+            string text;
+            using (SecondPerson())
+                text = Run("Reportes/ghContratacion.ashx", "", "type=pdf&companyID=1&vacancyID=0&eventId=0&vacancyStatusID=0&levelID=0&personProcessStatusID=0&personID=0&beginRange=&endRange=" +
+                    "&beginEvaluationDate=&endEvaluationDate=&jobPositionID=0&personName=0&carrerID=0&universityID=0&Alias=&culture=");
+            Assert.Contains("muestra=2", text);
+            Assert.Contains("competencia=Liderazgo", text);
         }
 
-        // The candidate answers exam 1 (Cleaver) on its page, which closes and scores it.
-        static void AnswerExam()
+        // A second candidate, person 9001 (Mario Ruiz Soto), in process 9001 like process 1 (its competence results and indicators)
+        // with exam 9001 of the Cleaver test still to answer; removed at the end.
+        internal static IDisposable SecondPerson()
+        {
+            Copy("[ElrerioUser].[Persona]", "id_persona", 5, new Dictionary<string, object> { { "id_persona", 9001 }, { "identificador_personal", "ID9001" },
+                { "primer_nombre", Encryption.Encrypt("Mario") }, { "apellido_paterno", Encryption.Encrypt("Ruiz") }, { "apellido_materno", Encryption.Encrypt("Soto") } });
+            Copy("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, new Dictionary<string, object> { { "id_persona_proceso", 9001 }, { "id_persona", 9001 } });
+            Copy("[PyxoomUser].[Resultado_Competencia_Persona_Proceso]", "id_persona_proceso", 1, new Dictionary<string, object> { { "id_resultado_comp_persona", null }, { "id_persona_proceso", 9001 } });
+            Copy("[ElrerioUser].[Indicadores_Competencias]", "id_persona_proceso", 1, new Dictionary<string, object> { { "id_persona_proceso", 9001 } });
+            Copy("[ElrerioUser].[Examen_persona]", "id_examen_persona", 1, new Dictionary<string, object> { { "id_examen_persona", 9001 }, { "completada", false }, { "calculado", false } });
+            Copy("[ElrerioUser].[Persona_Proceso_Examen]", "id_persona_proceso", 1, new Dictionary<string, object> { { "id_persona_proceso", 9001 }, { "id_examen_persona", 9001 } });
+            return new Removal();
+        }
+
+        class Removal : IDisposable
+        {
+            public void Dispose()
+            {
+                foreach (var table in new[] { "[PyxoomUser].[Cleaver_Resultados_Examen]", "[ElrerioUser].[Resultado_Examen_Persona_Proceso]", "[ElrerioUser].[Indicadores]",
+                    "[ElrerioUser].[Indicadores_Psicometria]", "[ElrerioUser].[Indicadores_Competencias]", "[PyxoomUser].[Resultado_Competencia_Persona_Proceso]",
+                    "[PyxoomUser].[Historia_Persona_Proceso]", "[ElrerioUser].[Persona_Proceso_Examen]" })
+                    SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_persona_proceso = 9001");
+                foreach (var table in new[] { "[ElrerioUser].[Respuestas_examen_persona]", "[ElrerioUser].[Examen_Seccion_Contestada]", "[ElrerioUser].[Examen_persona]" })
+                    SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_examen_persona = 9001");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona_proceso = 9001");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona] WHERE id_persona = 9001");
+            }
+        }
+
+        // Inserts copies of a table's rows where column = id, with the values given (a null value: the column left to its default).
+        static void Copy(string table, string column, int id, Dictionary<string, object> values)
+        {
+            foreach (DataRow row in SqlServerFixture.Sql("SELECT * FROM " + table + " WHERE " + column + " = @p0", id).Rows)
+            {
+                var cols = row.Table.Columns.Cast<DataColumn>().Where(c => !values.ContainsKey(c.ColumnName) || values[c.ColumnName] != null)
+                    .Select(c => new { name = c.ColumnName, value = values.ContainsKey(c.ColumnName) ? values[c.ColumnName] : row[c] }).Where(c => c.value != DBNull.Value).ToArray();
+                SqlServerFixture.Sql("INSERT INTO " + table + " (" + string.Join(", ", cols.Select(c => "[" + c.name + "]")) + ") VALUES (" +
+                    string.Join(", ", cols.Select((c, i) => "@p" + i)) + ")", cols.Select(c => c.value).ToArray());
+            }
+        }
+
+        // The candidate answers exam 1 (Cleaver), or the second person's exam 9001, on its page, which closes and scores it.
+        static void AnswerExam() { AnswerExam(1); }
+
+        static void AnswerExam(int process)
         {
             var page = new InteractivePresenterTests.CleaverPage();
             InteractivePresenterTests.Exam(page);
+            if (process != 1)
+            {
+                page["ExamID"] = 9001L;
+                page["PersonProcessID"] = 9001;
+            }
             page["Has_Comp"] = true;
             var presenter = new DORBETRA.Olympus.Presenters.Interactive.ExamFixAnswerPresenter(page.View);
             presenter.InitializeView(true);
