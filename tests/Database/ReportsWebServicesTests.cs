@@ -1,3 +1,4 @@
+using System;
 using DORBETRA.Elrerio.Model;
 using Model.WebServices;
 using Tests.SqlServer;
@@ -31,6 +32,23 @@ namespace Tests.ElrerioDatabase
                 string second = model.UserGenerateGuid("admin", "Admin2024!").Description;
                 Assert.Null(ModelProcessWS.UserGetInfo(first));
                 Assert.NotNull(ModelProcessWS.UserGetInfo(second));
+            }
+        }
+
+        // The massive report records its failure whole (the message and stack trace it writes run past 1000 characters).
+        [Fact]
+        public void Massive_report_records_its_failure()
+        {
+            int id = ModelReportsMasive.MasiveReportRegisterLog(1, true, "Procesos.zip", DateTime.Now);
+            try
+            {
+                string error = new string('x', 1500);
+                ModelReportsMasive.MasiveReportUpdLog(id, ProcessReportStatus.TerminadoConError, "0 de 1", error);
+                Assert.Equal(error, SqlServerFixture.Sql("SELECT error FROM [ElrerioUser].[Proceso_Reporte] WHERE id_proceso = @p0", id).Rows[0][0]);
+            }
+            finally
+            {
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Proceso_Reporte] WHERE id_proceso = @p0", id);
             }
         }
 
