@@ -20,22 +20,24 @@ using Xunit;
 
 namespace Tests.Presenters
 {
-    // The main site's report handlers and pages as a signed-in request runs them (the session that sign-in sets: company 1,
-    // the admin's identity, the key code), on the seed's process 1 (person 5, exam 1).
+    // The main site's report handlers and pages as a signed-in request runs them (the session and application state that
+    // sign-in sets: company 1, the admin's identity and active session, the key code), on the seed's process 1 (person 5,
+    // exam 1) and a second person's process.
     [Collection("SqlServer")]
     public class ReportHandlerTests
     {
         public ReportHandlerTests(SqlServerFixture fixture) { }
 
         // Each report of a process (process, exam, person in the query as {0}, {1}, {2}) for both persons, after each answered their
-        // Cleaver exam; the people list holds both.
+        // Cleaver exam: the name and birth date as written, and the results (the yield, the test's chart row); the people list
+        // holds both. (A pdf's text lines are joined first.)
         [Theory]
-        [InlineData("Reportes/ghReportes.ashx", "TR=COMPI&PP={0}", "nombre_persona={3}")]
-        [InlineData("Reportes/ghReportes.ashx", "TR=P1&IDE={1}&PP={0}&formato=pdf", "nombre_persona={3}")]
-        [InlineData("Reportes/ghReporteIntegral.ashx", "PP={0}&formato=pdf", "nombre_persona={3}")]
-        [InlineData("Reportes/ghListado.ashx", "company=1", "<td>{3}</td>")]
-        [InlineData("Reportes/ghEntrevistaProfesional.ashx", "personProcesID={0}&personID={2}", "primer_nombre={4}")]
-        public void Report_holds_the_person(string page, string query, string shown)
+        [InlineData("Reportes/ghReportes.ashx", "TR=COMPI&PP={0}", "nombre_persona={3}", "rendimiento=74.17")]
+        [InlineData("Reportes/ghReportes.ashx", "TR=P1&IDE={1}&PP={0}&formato=pdf", "nombre_persona={3}", "tipoReporte=P1")]
+        [InlineData("Reportes/ghReporteIntegral.ashx", "PP={0}&formato=pdf", "nombre_persona={3}", "tipoReporte=P1")]
+        [InlineData("Reportes/ghListado.ashx", "company=1", "<td>{3}</td>", "<td>01/01/1990</td>")]
+        [InlineData("Reportes/ghEntrevistaProfesional.ashx", "personProcesID={0}&personID={2}", "primer_nombre={4}", "fecha_nacimiento=01/01/1990")]
+        public void Report_holds_the_person(string page, string query, string shown, string result)
         {
             var people = new[] { new object[] { 1, 1, 5, "Elena Torres Vega", "Elena" }, new object[] { 9001, 9001, 9001, "Mario Ruiz Soto", "Mario" } };
             var texts = new List<string>();
@@ -44,9 +46,12 @@ namespace Tests.Presenters
             using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
             using (SecondPerson())
                 foreach (var person in people)
-                    texts.Add(Run(page, string.Format(query, person), null, person == people[0] ? () => { AnswerExam(1); AnswerExam(9001); } : (Action)null));
+                    texts.Add(Regex.Replace(Run(page, string.Format(query, person), null, person == people[0] ? () => { AnswerExam(1); AnswerExam(9001); } : (Action)null), "\\) '\n\\(", ""));
             for (int i = 0; i < people.Length; i++)
+            {
                 Assert.Contains(string.Format(shown, people[i]), texts[i]);
+                Assert.Contains(result, texts[i]);
+            }
         }
 
         // The documents shared with the admin (both processes' CV, shared through the model as the sharing control does), as a sheet.
