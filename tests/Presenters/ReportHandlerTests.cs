@@ -185,8 +185,6 @@ namespace Tests.Presenters
         }
 
         // The candidate answers exam 1 (Cleaver), or the second person's exam 9001, on its page, which closes and scores it.
-        static void AnswerExam() { AnswerExam(1); }
-
         static void AnswerExam(int process)
         {
             var page = new InteractivePresenterTests.CleaverPage();
@@ -225,7 +223,7 @@ namespace Tests.Presenters
                 context.Session["CURRENT_IDENTITY_s16"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
                 context.Session["Session.LanguageIDs16"] = 1;
                 context.Session["KEYCODE"] = security.EncryptionKeyCode;
-                context.Application["ActiveSessions"] = new System.Collections.Generic.Dictionary<int, string> { { 1, "s16" } };
+                context.Application["ActiveSessions"] = new Dictionary<int, string> { { 1, "s16" } };
                 context.Application["CURRENT_COMPANY_CONFIGURATION_1"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1,
                     ConfigurationParameters = security.GetConfigurationParameters(1, 1), ActionsCompany = security.GetActionsCompany(1) };
                 setup?.Invoke();
