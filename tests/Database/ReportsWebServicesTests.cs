@@ -1,3 +1,4 @@
+using System;
 using DORBETRA.Elrerio.Model;
 using Model.WebServices;
 using Tests.SqlServer;
@@ -32,6 +33,34 @@ namespace Tests.ElrerioDatabase
                 Assert.Null(ModelProcessWS.UserGetInfo(first));
                 Assert.NotNull(ModelProcessWS.UserGetInfo(second));
             }
+        }
+
+        // The massive report records its failure whole (the message and stack trace it writes run past 1000 characters).
+        [Fact]
+        public void Massive_report_records_its_failure()
+        {
+            int id = ModelReportsMasive.MasiveReportRegisterLog(1, true, "Procesos.zip", DateTime.Now);
+            try
+            {
+                string error = new string('x', 1500);
+                ModelReportsMasive.MasiveReportUpdLog(id, ProcessReportStatus.TerminadoConError, "0 de 1", error);
+                Assert.Equal(error, SqlServerFixture.Sql("SELECT error FROM [ElrerioUser].[Proceso_Reporte] WHERE id_proceso = @p0", id).Rows[0][0]);
+            }
+            finally
+            {
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Proceso_Reporte] WHERE id_proceso = @p0", id);
+            }
+        }
+
+        // The process web service's answers carry the text of their code: its refusal (no licence key), and the success and
+        // exception codes it passes.
+        [Fact]
+        public void Web_service_answers_carry_their_texts()
+        {
+            var refusal = new DORBETRA.Elrerio.WebServices.ProcessWS().GenerateGuid("admin", "Admin2024!");
+            Assert.Equal(new object[] { 98, true, "No está autorizado para utilizar este módulo" }, new object[] { refusal.Return, refusal.Error, refusal.Description });
+            Assert.Equal("La petición se procesó correctamente", ModelProcessWS.GenerateCodeMsgResult(0, null).Text);
+            Assert.Equal("Excepción: lost", ModelProcessWS.GenerateCodeMsgResult(99, "lost").Text);
         }
     }
 }
