@@ -6,6 +6,7 @@ dotnet build Enterprise.slnx -nologo -v q -clp:ErrorsOnly
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 result="$PWD/tests/bin/TestResults.xml"
 export MONO_IOMAP=all
+export TZDIR="$PWD/build/zoneinfo"   # the Windows zone name the code asks for (as start.sh)
 rm -f "$result"
 # The runner has been seen to stay idle after writing its results: the results file decides, and the runner is ended
 # a minute after it is written (or after 30 minutes in all).

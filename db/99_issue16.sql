@@ -1,7 +1,5 @@
 -- Main site reports and web services (issue 16).
 -- Company 1 is the installation's corporate: the reports of a public position take the company of the one Corporativo row.
 INSERT INTO "ElrerioUser"."Corporativo" ("id_empresa", "nombre_corporativo", "fecha_registro") VALUES (1, 'Empresa Demo', '2024-01-01');
--- The competences of company 1's model (the competence reports name the person's results by them).
-INSERT INTO "ElrerioUser"."Modelo_Competencias" ("id_modelo", "id_var_competencia", "bit_activa", "bit_central", "orden") VALUES (1, 1, true, false, 1), (1, 2, true, false, 2);
 -- The seed's test (Cleaver, the one with questions) is part of the integral report, which lists only the tests marked so.
 UPDATE "ElrerioUser"."Prueba" SET "integral" = true WHERE "id_prueba" = 1;

@@ -163,7 +163,7 @@ namespace Tests.Presenters
             {
                 foreach (var table in new[] { "[PyxoomUser].[Cleaver_Resultados_Examen]", "[ElrerioUser].[Resultado_Examen_Persona_Proceso]", "[ElrerioUser].[Indicadores]",
                     "[ElrerioUser].[Indicadores_Psicometria]", "[ElrerioUser].[Indicadores_Competencias]", "[PyxoomUser].[Resultado_Competencia_Persona_Proceso]",
-                    "[PyxoomUser].[Historia_Persona_Proceso]", "[ElrerioUser].[Persona_Proceso_Examen]" })
+                    "[PyxoomUser].[Historia_Persona_Proceso]", "[ElrerioUser].[Persona_Proceso_Examen]", "[ElrerioUser].[Resultado_Recomendacion_Persona_Proceso]" })
                     SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_persona_proceso = 9001");
                 foreach (var table in new[] { "[ElrerioUser].[Respuestas_examen_persona]", "[ElrerioUser].[Examen_Seccion_Contestada]", "[ElrerioUser].[Examen_persona]" })
                     SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_examen_persona = 9001");
