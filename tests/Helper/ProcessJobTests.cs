@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using DORBETRA.Elrerio.Helper.Classes.Entitys;
+using DORBETRA.Elrerio.Helper.Controllers;
+using DORBETRA.Elrerio.Helper.Models;
+using DORBETRA.Elrerio.Helper.ViewModels;
+using Xunit;
+using static Tests.SqlServer.SqlServerFixture;
+
+namespace Tests.Helper
+{
+    // Jobs of the Helper's people pages for a signed-in administrator of company 1, on the seed's candidate (person 5, process 1
+    // in vacancy 1): each with two items and once with a mistake the code checks for. The company's mail server is this machine's
+    // (db/99_issue20_helper.sql), where none listens: a mail is built from its template and its sending fails as the code answers it.
+    [Collection("SqlServer")]
+    public class ProcessJobTests
+    {
+        [Theory]
+        [InlineData("share", "INT,COMPI shared; Error not tests")]
+        [InlineData("reminder", "Error send remember; Connection refused; Error send remember empty")]
+        [InlineData("competences", "Success calculate partial, 2 results; Error calculate one")]
+        [InlineData("new process", "Success new process: P1 retaken, process 1 closed; Success new process: P1 new; Error new process")]
+        [InlineData("interviews", "Bruno Martínez Ruiz,Carla Hernández Soto; 2 assigned; 3 dropped; 0")]
+        [InlineData("photo", "png stored; gif stored; pdf left")]
+        [InlineData("folder permission", "private 1,7; private none")]
+        [InlineData("password recovery", "Message could not be sent., new password; Error send remember empty")]
+        public void Job_runs_with_its_items(string job, string shown)
+        {
+            int lastProcess = Convert.ToInt32(Sql("SELECT MAX(id_persona_proceso) FROM [ElrerioUser].[Persona_Proceso]").Rows[0][0]);
+            int lastExam = Convert.ToInt32(Sql("SELECT MAX(id_examen_persona) FROM [ElrerioUser].[Examen_persona]").Rows[0][0]);
+            using (Keep("[ElrerioUser].[Resultado_Compartido_Persona]", "id_persona", 5))
+            using (KeepExam())
+            using (Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
+            using (Keep("[ElrerioUser].[Entrevistador]", "id_vacante", 1))
+            using (Keep("[ElrerioUser].[Persona]", "id_persona", 5, true))
+            using (Keep("[ElrerioUser].[Historia_Persona]", "id_persona", 5))
+            using (Keep("[ElrerioUser].[Vacante]", "id_vacante", 1, true))
+            using (Keep("[ElrerioUser].[Reclutador]", "id_vacante", 1))
+            using (Keep("[ElrerioUser].[Usuario]", "id_usuario", 7, true))
+            using (Keep("[ElrerioUser].[Historia_Usuario]", "id_usuario", 7))
+                try
+                {
+                    Assert.Equal(shown, CaptureTests.InHelper<ProcessJobs, string>(j => j.Run(job)));
+                }
+                finally
+                {
+                    Sql("DELETE FROM [ElrerioUser].[Entrevista_VarCompetencias] WHERE id_entrevista IN (SELECT id_entrevista FROM [ElrerioUser].[Persona_Proceso_Entrevista] WHERE id_persona_proceso = 1)");
+                    Sql("DELETE FROM [ElrerioUser].[Entrevista] WHERE id_entrevista IN (SELECT id_entrevista FROM [ElrerioUser].[Persona_Proceso_Entrevista] WHERE id_persona_proceso = 1)");
+                    Sql("DELETE FROM [ElrerioUser].[Persona_Proceso_Entrevista] WHERE id_persona_proceso = 1");
+                    foreach (var table in new[] { "[PyxoomUser].[Historia_Persona_Proceso]", "[ElrerioUser].[Persona_Proceso_Bilingue]", "[ElrerioUser].[Persona_Proceso_Examen]" })
+                        Sql("DELETE FROM " + table + " WHERE id_persona_proceso > @p0", lastProcess);
+                    Sql("DELETE FROM [ElrerioUser].[Examen_persona] WHERE id_examen_persona > @p0", lastExam);
+                    Sql("DELETE FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona_proceso > @p0", lastProcess);
+                }
+        }
+    }
+
+    public class ProcessJobs : HelperJobs
+    {
+        // The request as the site has it: the site's folder for its files, the uploaded files.
+        class Files : HttpFileCollectionBase
+        {
+            readonly HttpPostedFileBase[] files;
+            public Files(HttpPostedFileBase[] files) { this.files = files; }
+            public override string[] AllKeys => files.Select((f, i) => "file" + i).ToArray();
+            public override HttpPostedFileBase this[string name] => files[int.Parse(name.Substring(4))];
+            public override System.Collections.IEnumerator GetEnumerator() => AllKeys.GetEnumerator();
+        }
+        class Upload : HttpPostedFileBase
+        {
+            readonly string name; readonly byte[] data;
+            public Upload(string name, byte[] data) { this.name = name; this.data = data; }
+            public override string FileName => name;
+            public override Stream InputStream => new MemoryStream(data);
+        }
+        class Request : HttpRequestBase { public HttpFileCollectionBase Posted; public override HttpFileCollectionBase Files => Posted; }
+        class Server : HttpServerUtilityBase { public override string MapPath(string path) => Path.Combine(Root, path.TrimStart('~', '/')); }
+        class Web : HttpContextBase
+        {
+            public readonly Request Posted = new Request();
+            public override HttpRequestBase Request => Posted;
+            public override HttpServerUtilityBase Server => new Server();
+        }
+
+        static string Root
+        {
+            get
+            {
+                var root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+                return Path.Combine(root, "011_DORBETRAElrerioHelperModels/src");
+            }
+        }
+
+        static T OnSite<T>(T controller, params HttpPostedFileBase[] files) where T : Controller
+        {
+            var web = new Web();
+            web.Posted.Posted = new Files(files);
+            controller.ControllerContext = new ControllerContext(web, new RouteData(), controller);
+            controller.Url = new UrlHelper(new RequestContext(web, new RouteData()));
+            return controller;
+        }
+
+        static string Msg(JsonResult result) { return ((ProcessResult)result.Data).Msg; }
+
+        static byte[] Picture(ImageFormat format)
+        {
+            using (var bitmap = new Bitmap(30, 40))
+            using (var stream = new MemoryStream())
+            {
+                using (var g = Graphics.FromImage(bitmap)) g.Clear(Color.SteelBlue);
+                bitmap.Save(stream, format);
+                return stream.ToArray();
+            }
+        }
+
+        static byte[] Photo() { using (var context = new Entities()) return context.Persona.Single(p => p.id_persona == 5).fotografia; }
+
+        public new string Run(string job)
+        {
+            switch (job)
+            {
+                case "share":   // both reports shared with the candidate (the mail to them fails, which the save leaves aside); a process without tests
+                    string saved = Msg(OnSite(SignedIn<ProcessController>()).SaveShareResults("1|2|", 5, 1));
+                    var shared = ((List<SharedResult>)SignedIn<ProcessController>().DocumentToShared(5).Data).Where(r => r.IsShared).Select(r => r.Code);
+                    return saved == "Success save share" ? string.Join(",", shared) + " shared; " + Msg(SignedIn<ProcessController>().SaveShareResults("1|", 5, 999)) : saved;
+                case "reminder":   // the pending test's reminder and its account mail; a process of nobody
+                    var process = OnSite(SignedIn<ProcessController>());
+                    string remembered = Msg(process.SendMailRemember("1|"));
+                    process.SendMailInteractive("1|");
+                    return remembered + "; " + process.ModelState[string.Empty].Errors.Single().ErrorMessage + "; " + Msg(SignedIn<ProcessController>().SendMailRemember("999|"));
+                case "competences":   // the candidate's process and one that does not exist; the latter alone
+                    SqlServer.SqlServerFixture.Sql("DELETE FROM [PyxoomUser].[Resultado_Competencia_Persona_Proceso] WHERE id_persona_proceso = 1");
+                    string calculated = Msg(SignedIn<ProcessController>().CalculateCompetences("1|999|"));
+                    int results;
+                    using (var context = new Entities()) results = context.Resultado_Competencia_Persona_Proceso.Count(r => r.id_persona_proceso == 1);
+                    return calculated + ", " + results + " results; " + Msg(SignedIn<ProcessController>().CalculateCompetences("999|"));
+                case "new process":   // a new process retaking the open P1 exam, that process moved to the position again; a process that does not exist
+                    string created = Msg(SignedIn<ProcessController>().CreateNewProcess(1, 1, "1,1,1|", false));
+                    int copy, moved;
+                    using (var context = new Entities()) copy = context.Persona_Proceso.Max(p => p.id_persona_proceso);
+                    var retaken = ProcessModel.GetTestsActual(copy).Single();
+                    string closed;
+                    using (var context = new Entities()) closed = context.Persona_Proceso.Single(p => p.id_persona_proceso == 1).id_estatus_proceso == 2 ? "process 1 closed" : "process 1 open";
+                    string move = Msg(SignedIn<ProcessController>().MovePeopleSave(copy + "|", 1, false));
+                    using (var context = new Entities()) moved = context.Persona_Proceso.Max(p => p.id_persona_proceso);
+                    var fresh = ProcessModel.GetTestsActual(moved).Single();
+                    return created + ": " + retaken.abreviatura + (retaken.retaked && retaken.id_examen_persona == 1 ? " retaken, " : " new, ") + closed + "; "
+                        + move + ": " + fresh.abreviatura + (fresh.retaked ? " retaken" : " new") + "; " + Msg(SignedIn<ProcessController>().CreateNewProcess(999, 1, "1,1,1|", false));
+                case "interviews":   // two interviewers of the vacancy, with both competences and with one; the latter's competence dropped, then an unknown one
+                    SqlServer.SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Entrevistador] (id_persona, id_vacante) VALUES (2, 1), (3, 1)");
+                    var interviewers = (List<InterviewerItem>)SignedIn<PersonController>().GetInterviewers(1).Data;
+                    SignedIn<PersonController>().InterviewCompetenceIns(1, 2, new[] { 1, 2 });
+                    SignedIn<PersonController>().InterviewCompetenceIns(1, 3, new[] { 2 });
+                    var assigned = ((List<CompetenceItem>)SignedIn<PersonController>().GetCompetences(1).Data).Count(c => c.Evaluated);
+                    int third;
+                    using (var context = new Entities())
+                        third = (from e in context.Entrevista join c in context.Entrevista_VarCompetencias on e.id_entrevista equals c.id_entrevista
+                                 where e.id_persona == 3 select c.id_entrevista_competencia).Single();
+                    return string.Join(",", interviewers.Select(i => i.FullName)) + "; " + assigned + " assigned; "
+                        + SignedIn<PersonController>().PersonInterviewCompetenceDrop(third).Data + " dropped; " + SignedIn<PersonController>().PersonInterviewCompetenceDrop(999999).Data;
+                case "photo":   // a PNG and a GIF portrait; a PDF, which the upload leaves out
+                    var shown = new List<string>();
+                    foreach (var file in new[] { new Upload("Retrato.PNG", Picture(ImageFormat.Png)), new Upload("retrato.gif", Picture(ImageFormat.Gif)), new Upload("retrato.pdf", new byte[] { 37, 80, 68, 70 }) })
+                    {
+                        var before = Photo();
+                        var src = (string)OnSite(SignedIn<PersonController>(), file).UpdateProfilePhoto(5).Data;
+                        var after = Photo();
+                        string ext = Path.GetExtension(file.FileName).TrimStart('.').ToLower();
+                        shown.Add(src == "data:image/gif;base64," + Convert.ToBase64String(after ?? new byte[0]) && !(before ?? new byte[0]).SequenceEqual(after) ? ext + " stored"
+                            : src == "" && (before ?? new byte[0]).SequenceEqual(after ?? new byte[0]) ? ext + " left" : ext + ": " + src);
+                    }
+                    return string.Join("; ", shown);
+                case "folder permission":   // the vacancy private to two recruiters; private with none chosen
+                    var folder = SignedIn<FolderController>();
+                    folder.FolderPermissionUpd(new VM_FolderPermission { FolderId = 1, FolderName = "Vacante de analista", IsPrivate = true, RecruiterStr = "1|7|" });
+                    Func<string> permission = () => (((VM_FolderPermission)SignedIn<FolderController>().FolderPermission(1).Model).IsPrivate ? "private " : "public ")
+                        + (string.Join(",", ((List<SelectListItem>)SignedIn<FolderController>().FolderPermissionUsers(1).Data).Where(u => u.Selected).Select(u => u.Value)) is string s && s != "" ? s : "none");
+                    string first = permission();
+                    folder.FolderPermissionUpd(new VM_FolderPermission { FolderId = 1, FolderName = "Vacante de analista", IsPrivate = true });
+                    return first + "; " + permission();
+                default:   // the Helper administrator's address; an address nobody has
+                    var site = Path.Combine(Path.GetTempPath(), "helper" + Guid.NewGuid().ToString("N"));
+                    try
+                    {
+                        string old;
+                        using (var context = new Entities()) old = context.Usuario.Single(u => u.id_usuario == 7).password;
+                        var home = Hosted(site, new HomeController());
+                        string answer = ((ProcessResult)home.Remember("helperadmin@example.com").Data).Msg;
+                        using (var context = new Entities()) answer += context.Usuario.Single(u => u.id_usuario == 7).password != old ? ", new password" : ", same password";
+                        return answer + "; " + ((ProcessResult)home.Remember("nadie@example.com").Data).Msg;
+                    }
+                    finally { Directory.Delete(site, true); }
+            }
+        }
+
+        // A controller of a request the site serves (HttpContext.Current): the domain hosted with the site's settings as its Web.config.
+        static T Hosted<T>(string dir, T controller) where T : Controller
+        {
+            Directory.CreateDirectory(dir);
+            File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, Path.Combine(dir, "Web.config"));
+            AppDomain.CurrentDomain.SetData(".appPath", dir + "/");
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".hostingVirtualPath", "/");
+            AppDomain.CurrentDomain.SetData(".hostingInstallDir", "/");
+            AppDomain.CurrentDomain.SetData(".appId", "helper");
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/Home/Remember", ""), new HttpResponse(new StringWriter()));
+            return OnSite(controller);
+        }
+    }
+}
