@@ -21,9 +21,9 @@ namespace Tests.Model
         {
             var model = new ModelTracking();
             using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
-            using (SqlServerFixture.Keep("[ElrerioUser].[Configuracion_Correo]", "id_empresa", 1))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Configuracion_Correo]", "id_empresa", 1, true))
             {
-                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Configuracion_Correo] (id_empresa, ubicacion, ubicacion_int) VALUES (1, @p0, @p1)",
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Configuracion_Correo] SET ubicacion = @p0, ubicacion_int = @p1 WHERE id_empresa = 1",
                     model.Encrypt("http://127.0.0.1/admin"), model.Encrypt("http://127.0.0.1/int"));
                 DataRow row = model.GetAccesByPersonProcess(new[] { "1", "" }).Rows.Cast<DataRow>().Single();
                 Assert.Equal(1, row["id_persona_proceso"]);
