@@ -201,7 +201,8 @@ namespace Tests.Helper
             }
         }
 
-        // A controller of a request the site serves (HttpContext.Current): the domain hosted with the site's settings as its Web.config.
+        // A controller of a request the site serves (HttpContext.Current): the domain hosted with the site's settings as its Web.config
+        // (the model's context, once used, keeps the connection it read before).
         static T Hosted<T>(string dir, T controller) where T : Controller
         {
             Directory.CreateDirectory(dir);
