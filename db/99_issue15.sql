@@ -20,7 +20,7 @@ INSERT INTO "PyxoomUser"."Baremo_Equivamente_Baremo" ("id_baremo_equivalente", "
 SELECT "id_baremo_equivalente", 1 FROM "ElrerioUser"."Baremo_Equivalente" WHERE "codigo" = 'General';
 INSERT INTO "PyxoomUser"."Baremo_Equivalente_Nivel" ("id_empresa", "id_nivel_organizacional", "id_baremos_equivalente")
 SELECT 1, n, "id_baremo_equivalente" FROM "ElrerioUser"."Baremo_Equivalente" CROSS JOIN generate_series(1, 3) n WHERE "codigo" = 'General';
--- host 127.0.0.1, sender noreply@localhost, no account; ubicacion http://127.0.0.1:8081/, ubicacion_int http://127.0.0.1:8082/
+-- the mail server of this machine (127.0.0.1:25); ubicacion and ubicacion_int: the sign-in pages of the main site and GestionInteractive
 INSERT INTO "ElrerioUser"."Configuracion_Correo" ("id_empresa", "puerto", "host", "usuario", "password", "ssl", "sender", "ubicacion", "ubicacion_int") VALUES
-(1, 25, 'wkSZbPMzN1xIwjCcVG5wOw==', '', '', false, 'Q7/ftCUBwq+MGJOQr9B35K1QzU8vFlfMyzhNCfxTuis=',
- 'qxKoqBBnqG7QJH1ganANp8D5BVopET6erIhtm9PH6ZA=', 'qxKoqBBnqG7QJH1ganANp/eK/NNDTdi+/Imay/sf8gI=');
+(1, 25, 'wkSZbPMzN1xIwjCcVG5wOw==', 'z/XJCNgTL+FMKxEkb8Jz4g==', 'Nry12ysW8BAbaZhVoX7sCw==', false, 'el2WuSrLk6yWbgJXzE9URlko1kL077ez3uIdugnx7ZE=',
+ 'qxKoqBBnqG7QJH1ganANp7Cn66w3Sa4d5CJgnf4XkNX9Q79ppHgGUh+OK0ldF0D5', 'qxKoqBBnqG7QJH1ganANp8+PgmG5/hyamBGQCCteur4s4STKkFlAS5v/8DFkyp6F');

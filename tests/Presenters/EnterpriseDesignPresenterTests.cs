@@ -67,7 +67,7 @@ namespace Tests.Presenters
                     page["PersonalIdentifier"] = "ID900"; page["UserType"] = 3; page["ContractID"] = 1;
                     page.Raise("SaveEmployee");
                     string[] mail = ((string)page["EmailData"]).Split('|');
-                    Assert.Equal(new[] { "lucia@example.com", "Lucía", "http://127.0.0.1:8081/", "http://127.0.0.1:8082/" }, new[] { mail[0], mail[3], mail[4], mail[5] });
+                    Assert.Equal(new[] { "lucia@example.com", "Lucía", "http://127.0.0.1:8081/Common/Login.aspx", "http://127.0.0.1:8082/Home/Login" }, new[] { mail[0], mail[3], mail[4], mail[5] });
                 }
                 finally
                 {
