@@ -30,14 +30,7 @@ namespace Tests.Presenters
     {
         public MainSiteJobsTests(SqlServerFixture fixture) { }
 
-        static ViewProxy<T> Page<T>() where T : class
-        {
-            var page = new ViewProxy<T>();
-            page["CurrentIdentity"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
-            page["CurrentCompanyConfiguration"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1 };
-            page["LanguageID"] = 1;
-            return page;
-        }
+        static ViewProxy<T> Page<T>() where T : class => ProcessTrackingPresenterTests.Page<T>();
 
         // Editing a vacancy saves its alias, status, responsible and head, and the two interviewers added to the page's list;
         // opened again, the vacancy shows them all. An interviewer with an interview of the vacancy's candidate can't be removed.

@@ -27,7 +27,7 @@ namespace Tests.Presenters
     {
         public ProcessTrackingPresenterTests(SqlServerFixture fixture) { }
 
-        static ViewProxy<T> Page<T>() where T : class
+        internal static ViewProxy<T> Page<T>() where T : class
         {
             var page = new ViewProxy<T>();
             page["CurrentIdentity"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
