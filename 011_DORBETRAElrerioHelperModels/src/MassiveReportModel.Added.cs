@@ -172,7 +172,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 RGB = ind == null ? null : ind.rgb,
                 Col = ind == null ? null : ind.color,
                 RBo = ind == null ? null : ind.rendimientoBasico?.ToString("0.##"),
-                SRb = withBasicCompetences ? "1" : "0"
+                SRb = withBasicCompetences.ToString()
             };
         }
 
@@ -209,22 +209,23 @@ namespace DORBETRA.Elrerio.Helper.Models
         private static ReportGraphInfo[] GetGraphInfo(Entities context, long ppId, int? orgLevelId, int profileId, int vacancyId, List<CompetenceDecript> competences)
         {
             var basic = context.Detalle_Competencias.Where(d => d.id_perfil == profileId).ToList();
+            // Per competence the person's value (tipo 1, vpr) and the profile's (tipo 2, vpf), as both charts read them.
             return context.Resultado_Competencia_Persona_Proceso.Where(r => r.id_persona_proceso == ppId).ToList()
-                .Select(r =>
+                .SelectMany(r =>
                 {
                     var d = basic.FirstOrDefault(b => b.id_var_competencia == r.id_var_competencia);
-                    return new ReportGraphInfo
+                    return new[] { 1, 2 }.Select(tipo => new ReportGraphInfo
                     {
                         vci = r.id_var_competencia,
-                        ran = r.rango_perfil,
+                        ran = tipo == 1 ? r.valor : r.rango_perfil,
                         cen = false,
                         cla = r.clave == true ? 1 : 0,
-                        vpf = (int?)Math.Round(r.rango_perfil ?? 0),
-                        vpr = (int)Math.Round(r.valor),
+                        vpf = tipo == 2 ? (int?)Math.Round(r.rango_perfil ?? 0) : 0,
+                        vpr = tipo == 1 ? (int)Math.Round(r.valor) : 0,
                         nom = competences.Where(c => c.Id == r.id_var_competencia).Select(c => c.Name).FirstOrDefault(),
-                        tipo = 1,
+                        tipo = tipo,
                         bas = d != null && d.basica ? 1 : 0
-                    };
+                    });
                 }).ToArray();
         }
 

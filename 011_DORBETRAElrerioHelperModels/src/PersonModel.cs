@@ -81,14 +81,14 @@ namespace DORBETRA.Elrerio.Helper.Models
                 var rdata = context.ObtenerPersona_Sel(idPerson).SingleOrDefault();
 
                 profileEdit.PersonId = rdata.id_persona;
-                profileEdit.NameFirst = rdata.primer_nombre;
-                profileEdit.NameSecond = rdata.segundo_nombre;
-                profileEdit.LastNameFirst = rdata.apellido_paterno;
-                profileEdit.LastNameSecond = rdata.apellido_materno;
+                profileEdit.NameFirst = Encryption.Decrypt(rdata.primer_nombre);
+                profileEdit.NameSecond = Encryption.Decrypt(rdata.segundo_nombre);
+                profileEdit.LastNameFirst = Encryption.Decrypt(rdata.apellido_paterno);
+                profileEdit.LastNameSecond = Encryption.Decrypt(rdata.apellido_materno);
                 profileEdit.Email = rdata.correo_electronico;
-                // The procedure must return a row. Its birth date must be text in exactly
+                // The procedure must return a row. Its birth date, decrypted, must be text in exactly
                 // "dd/MM/yyyy" form, or ParseExact throws and the whole profile load fails.
-                profileEdit.Birthday = DateTime.ParseExact(rdata.fecha_nacimiento, "dd/MM/yyyy", null);
+                profileEdit.Birthday = DateTime.ParseExact(Encryption.Decrypt(rdata.fecha_nacimiento), "dd/MM/yyyy", null);
                 profileEdit.JobPositionId = rdata.id_puesto;
                 profileEdit.JobPositionName = rdata.NombrePuesto;
                 profileEdit.idStatusPerson = rdata.id_estatus;

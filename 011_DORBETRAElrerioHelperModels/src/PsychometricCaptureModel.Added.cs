@@ -53,9 +53,10 @@ namespace DORBETRA.Elrerio.Helper.Models
 
             string abbreviation = context.Cuestionario.Where(c => c.id_cuestionario == exam.id_cuestionario)
                 .Join(context.Prueba, c => c.id_prueba, p => p.id_prueba, (c, p) => p.abreviatura).Single();
+            // Calculate names the tests P1..P16 as the enum's Cleaver..Behaviors, in the order of their SaveP<n> procedures.
             TestEnum test;
             if (Enum.TryParse(abbreviation, out test))
-                Calculate(companyId, personProcessId, examId, test, languageId);
+                Calculate(companyId, personProcessId, examId, test <= TestEnum.P16 ? test - TestEnum.P1 + TestEnum.Cleaver : test, languageId);
 
             CalculateCompetencesCompleteProfile(context, companyId, personProcessId, languageId);
         }

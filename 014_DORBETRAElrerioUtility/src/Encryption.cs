@@ -52,6 +52,7 @@ namespace DORBETRA.Elrerio.Utility
                     return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 0, data.Length));
                 }
                 catch (FormatException) { return text; }
+                catch (ArgumentException) { return text; }   // Mono: a plain text of valid base64 length that is no whole block
                 catch (CryptographicException) { return text; }
             }
         }

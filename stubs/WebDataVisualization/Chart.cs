@@ -32,9 +32,13 @@ namespace System.Web.UI.DataVisualization.Charting
         public int BorderlineWidth { get; set; } = 1;
         public Color BorderlineColor { get; set; }
 
+        // Mono's libgdiplus fails on text drawn side by side (the massive reports draw their charts in parallel): one at a time.
+        static readonly object Drawing = new object();
+
         public void SaveImage(Stream imageStream, ChartImageFormat format)
         {
             int w = Width.IsEmpty ? 300 : (int)Width.Value, h = Height.IsEmpty ? 300 : (int)Height.Value;
+            lock (Drawing)
             using (var bmp = new Bitmap(w, h))
             using (var g = Graphics.FromImage(bmp))
             {

@@ -21,6 +21,13 @@ namespace Tests.Small
             Assert.Equal("Ana Pérez", Encryption.DecryptFullName(stored));
         }
 
+        // A plain text whose length is valid base64 but no whole cipher block (a school level as the seed stores it).
+        [Fact]
+        public void Decrypt_gives_back_a_plain_text_of_base64_length()
+        {
+            Assert.Equal("Licenciatura", Encryption.Decrypt("Licenciatura"));
+        }
+
         [Fact]
         public void Decrypt_leaves_a_missing_setting_null()
         {
