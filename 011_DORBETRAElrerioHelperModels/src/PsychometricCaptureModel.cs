@@ -313,7 +313,6 @@ namespace DORBETRA.Elrerio.Helper.Models
                         break;
 
                     case Utility.Enums.TestEnum.Behaviors:
-                    case Utility.Enums.TestEnum.P16:   // the stored code UpdateExamStatus parses
 
                         context.Resultado_Examen_Persona_SaveP16_SP(personProcessId, examId);
                         break;
