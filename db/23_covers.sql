@@ -1,32 +1,32 @@
 -- Report covers, integral indicators and profile lookups, as functions in "ElrerioUser".
 CREATE FUNCTION "ElrerioUser"."Portada"("PERSONA_PROCESO_ID" integer, "EXAMEN_PERSONA_ID" bigint)
 RETURNS TABLE(id_persona integer, nombre_persona varchar, nombre_estudio varchar, prueba varchar, abreviatura varchar, puesto varchar, vacante varchar, empresa varchar, logo bytea, fotografia bytea, sexo varchar,
-  edad integer, escolaridad varchar, carrera varchar, institucion varchar, ultima_empresa varchar, ultimo_puesto varchar, fecha_aplicacion timestamp, fecha_reporte timestamp, empresa_aplica varchar, bit_evento boolean) LANGUAGE sql STABLE AS $$
+  edad integer, escolaridad varchar, carrera varchar, institucion varchar, ultima_empresa varchar, ultimo_puesto varchar, fecha_aplicacion timestamp, fecha_reporte timestamp, empresa_aplica varchar, bit_evento boolean, fecha_nacimiento varchar) LANGUAGE sql STABLE AS $$
 SELECT p.id_persona, concat_ws(' ', p.primer_nombre, p.segundo_nombre, p.apellido_paterno, p.apellido_materno)::varchar, pr.nombre_estudio, pr.nombre, pr.abreviatura, pu.nombre, v.observacion, e.nombre, e.logo, p.fotografia, p.sexo,
-  CASE WHEN p.fecha_nacimiento ~ '^\d{4}-\d\d-\d\d' THEN date_part('year', age(p.fecha_nacimiento::date))::integer END, es.id_texto, p.carrera, p.institucion_educativa, p.ultima_empresa, p.ultimo_puesto,
-  coalesce(ex.fecha_contestado, pp.fecha_registro), now()::timestamp, e.nombre, v.bit_evento
+  NULL::integer, es.id_texto, p.carrera, p.institucion_educativa, p.ultima_empresa, p.ultimo_puesto,
+  coalesce(ex.fecha_contestado, pp.fecha_registro), now()::timestamp, e.nombre, v.bit_evento, p.fecha_nacimiento
 FROM "ElrerioUser"."Persona_Proceso" pp JOIN "ElrerioUser"."Persona" p ON p.id_persona = pp.id_persona LEFT JOIN "ElrerioUser"."Vacante" v ON v.id_vacante = pp.id_vacante
 LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, v.id_puesto) LEFT JOIN "ElrerioUser"."Empresa" e ON e.id_empresa = v.id_empresa LEFT JOIN "ElrerioUser"."Escolaridad" es ON es.id_escolaridad = p.id_escolaridad
 LEFT JOIN "ElrerioUser"."Examen_persona" ex ON ex.id_examen_persona = $2 LEFT JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = ex.id_cuestionario LEFT JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba
 WHERE pp.id_persona_proceso = $1 $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_GetPortadaInfo_SP"("PERSONA_PROCESO_ID" integer, "EXAMEN_PERSONA_ID" bigint, "REPORT_TYPE" varchar)
 RETURNS TABLE(id_persona integer, nombre_persona varchar, nombre_estudio varchar, prueba varchar, abreviatura varchar, puesto varchar, vacante varchar, empresa varchar, logo bytea, fotografia bytea, sexo varchar,
-  edad integer, escolaridad varchar, carrera varchar, institucion varchar, ultima_empresa varchar, ultimo_puesto varchar, fecha_aplicacion timestamp, fecha_reporte timestamp, empresa_aplica varchar, bit_evento boolean, tipo_reporte varchar)
+  edad integer, escolaridad varchar, carrera varchar, institucion varchar, ultima_empresa varchar, ultimo_puesto varchar, fecha_aplicacion timestamp, fecha_reporte timestamp, empresa_aplica varchar, bit_evento boolean, fecha_nacimiento varchar, tipo_reporte varchar)
 LANGUAGE sql STABLE AS $$ SELECT p.*, $3 FROM "ElrerioUser"."Portada"($1, $2) p $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_GetPortadaInfo_IPM_SP"("PERSONA_PROCESO_ID" integer, "EXAMEN_PERSONA_ID" bigint)
 RETURNS TABLE(id_persona integer, nombre_persona varchar, nombre_estudio varchar, prueba varchar, abreviatura varchar, puesto varchar, vacante varchar, empresa varchar, logo bytea, fotografia bytea, sexo varchar,
-  edad integer, escolaridad varchar, carrera varchar, institucion varchar, ultima_empresa varchar, ultimo_puesto varchar, fecha_aplicacion timestamp, fecha_reporte timestamp, empresa_aplica varchar, bit_evento boolean)
+  edad integer, escolaridad varchar, carrera varchar, institucion varchar, ultima_empresa varchar, ultimo_puesto varchar, fecha_aplicacion timestamp, fecha_reporte timestamp, empresa_aplica varchar, bit_evento boolean, fecha_nacimiento varchar)
 LANGUAGE sql STABLE AS $$ SELECT * FROM "ElrerioUser"."Portada"($1, $2) $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_GetPortadaInfo_Integral_SP"("PERSONA_PROCESO_ID" integer)
 RETURNS TABLE(id_persona integer, nombre_persona varchar, nombre_estudio varchar, prueba varchar, abreviatura varchar, puesto varchar, vacante varchar, empresa varchar, logo bytea, fotografia bytea, sexo varchar,
   edad integer, escolaridad varchar, carrera varchar, institucion varchar, ultima_empresa varchar, ultimo_puesto varchar, fecha_aplicacion timestamp, fecha_reporte timestamp, empresa_aplica varchar, bit_evento boolean,
-  rendimiento double precision, excedente double precision, clasificacion varchar, color varchar, rgb varchar, pruebas varchar, "promedioVacante" double precision, "promedioContratado" double precision) LANGUAGE sql STABLE AS $$
+  rendimiento double precision, excedente double precision, clasificacion varchar, color varchar, rgb varchar, pruebas varchar, "promedioVacante" double precision, "promedioContratado" double precision, fecha_nacimiento varchar) LANGUAGE sql STABLE AS $$
 SELECT p.id_persona, p.nombre_persona, 'Integral'::varchar, p.prueba, p.abreviatura, p.puesto, p.vacante, p.empresa, p.logo, p.fotografia, p.sexo, p.edad, p.escolaridad, p.carrera, p.institucion, p.ultima_empresa, p.ultimo_puesto,
   p.fecha_aplicacion, p.fecha_reporte, p.empresa_aplica, p.bit_evento, ip.rendimiento, ip.excedente, ip.clasificacion, ip.color, ip.rgb,
   (SELECT string_agg(t.abreviatura, ',' ORDER BY t."rowNumber") FROM "ElrerioUser"."Reporte_Integral_GetTest_SP"($1) t)::varchar,
   (SELECT avg(x.rendimiento) FROM "ElrerioUser"."Indicadores_Psicometria" x JOIN "ElrerioUser"."Persona_Proceso" y ON y.id_persona_proceso = x.id_persona_proceso WHERE y.id_vacante = pp.id_vacante),
   (SELECT avg(x.rendimiento) FROM "ElrerioUser"."Indicadores_Psicometria" x JOIN "ElrerioUser"."Persona_Proceso" y ON y.id_persona_proceso = x.id_persona_proceso
-    JOIN "ElrerioUser"."Estatus_Persona" s ON s.id_estatus = y.id_estatus_persona WHERE y.id_vacante = pp.id_vacante AND s.codigo = 'CON')
+    JOIN "ElrerioUser"."Estatus_Persona" s ON s.id_estatus = y.id_estatus_persona WHERE y.id_vacante = pp.id_vacante AND s.codigo = 'CON'), p.fecha_nacimiento
 FROM "ElrerioUser"."Portada"($1, NULL) p JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = $1 LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = $1 $$;
 CREATE FUNCTION "ElrerioUser"."Reporte_Integral_GetIndicadores_SP"("PERSONA_PROCESO_ID" integer, "EXAMEN_PERSONA_ID" bigint, "ABREVIATURA" varchar)
 RETURNS TABLE(nombre varchar, rendimiento varchar, fecha_contestado varchar, "CI" integer, eficiencia double precision, peso double precision, clasificacion varchar) LANGUAGE sql STABLE AS $$

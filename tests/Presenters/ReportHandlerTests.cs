@@ -29,17 +29,18 @@ namespace Tests.Presenters
         public ReportHandlerTests(SqlServerFixture fixture) { }
 
         // Each report of a process (process, exam, person in the query as {0}, {1}, {2}) for both persons, after each answered their
-        // Cleaver exam: the name and birth date as written, and the results (the yield, the test's chart row); the people list
-        // holds both. (A pdf's text lines are joined first.)
+        // Cleaver exam: the name and birth date as written (the integral cover's age of it too), and the results (the yield, the
+        // test's chart row); the people list holds both. (A pdf's text lines are joined first.)
         [Theory]
         [InlineData("Reportes/ghReportes.ashx", "TR=COMPI&PP={0}", "nombre_persona={3}", "rendimiento=74.17")]
         [InlineData("Reportes/ghReportes.ashx", "TR=P1&IDE={1}&PP={0}&formato=pdf", "nombre_persona={3}", "tipoReporte=P1")]
-        [InlineData("Reportes/ghReporteIntegral.ashx", "PP={0}&formato=pdf", "nombre_persona={3}", "tipoReporte=P1")]
+        [InlineData("Reportes/ghReporteIntegral.ashx", "PP={0}&formato=pdf", "nombre_persona={3}", "tipoReporte=P1", "edad={5}")]
         [InlineData("Reportes/ghListado.ashx", "company=1", "<td>{3}</td>", "<td>01/01/1990</td>")]
         [InlineData("Reportes/ghEntrevistaProfesional.ashx", "personProcesID={0}&personID={2}", "primer_nombre={4}", "fecha_nacimiento=01/01/1990")]
-        public void Report_holds_the_person(string page, string query, string shown, string result)
+        public void Report_holds_the_person(string page, string query, string shown, string result, string age = "")
         {
-            var people = new[] { new object[] { 1, 1, 5, "Elena Torres Vega", "Elena" }, new object[] { 9001, 9001, 9001, "Mario Ruiz Soto", "Mario" } };
+            int years = DateTime.Today.Year - 1990;
+            var people = new[] { new object[] { 1, 1, 5, "Elena Torres Vega", "Elena", years }, new object[] { 9001, 9001, 9001, "Mario Ruiz Soto", "Mario", years } };
             var texts = new List<string>();
             using (SqlServerFixture.KeepExam())
             using (SqlServerFixture.Keep("[PyxoomUser].[Cleaver_Resultados_Examen]", "id_persona_proceso", 1))
@@ -51,6 +52,7 @@ namespace Tests.Presenters
             {
                 Assert.Contains(string.Format(shown, people[i]), texts[i]);
                 Assert.Contains(result, texts[i]);
+                Assert.Contains(string.Format(age, people[i]), texts[i]);
             }
         }
 

@@ -140,6 +140,8 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
                 // procedures' rows are decrypted.
                 if( !reportType.Equals("INT") )
                     dr["nombre_estudio"] = this.Decrypt(dr["nombre_estudio"].ToString());
+                if (dr["fecha_nacimiento"] != DBNull.Value)
+                    dr["edad"] = new DORBETRA.Elrerio.Model.ModelBase().GetAge(dr["fecha_nacimiento"].ToString());
             }
 
             return dt;
