@@ -182,7 +182,7 @@ namespace Tests.Helper
                     var folder = SignedIn<FolderController>();
                     folder.FolderPermissionUpd(new VM_FolderPermission { FolderId = 1, FolderName = "Vacante de analista", IsPrivate = true, RecruiterStr = "1|7|" });
                     Func<string> permission = () => (((VM_FolderPermission)SignedIn<FolderController>().FolderPermission(1).Model).IsPrivate ? "private " : "public ")
-                        + (string.Join(",", ((List<SelectListItem>)SignedIn<FolderController>().FolderPermissionUsers(1).Data).Where(u => u.Selected).Select(u => u.Value)) is string s && s != "" ? s : "none");
+                        + (string.Join(",", ((List<SelectListItem>)SignedIn<FolderController>().FolderPermissionUsers(1).Data).Where(u => u.Selected).Select(u => u.Value).OrderBy(v => v)) is string s && s != "" ? s : "none");
                     string first = permission();
                     folder.FolderPermissionUpd(new VM_FolderPermission { FolderId = 1, FolderName = "Vacante de analista", IsPrivate = true });
                     return first + "; " + permission();
