@@ -21,7 +21,7 @@ namespace Tests.GestionInteractive
     [Collection("SqlServer")]
     public class CandidateJobsTests
     {
-        static PyxoomInteractiveIdentity Candidate(int language = 1) => new PyxoomInteractiveIdentity("Elena Torres", 5, 1, "PA", "candidato") { ProcessId = 1, LanguageId = language, LanguageAbbr = language == 1 ? "es-MX" : "en-US" };
+        internal static PyxoomInteractiveIdentity Candidate(int language = 1) => new PyxoomInteractiveIdentity("Elena Torres", 5, 1, "PA", "candidato") { ProcessId = 1, LanguageId = language, LanguageAbbr = language == 1 ? "es-MX" : "en-US" };
 
         // The site's request as a controller sees it: the response written to a text, the form or body posted, ~/ the site's folder.
         class Site : HttpContextBase

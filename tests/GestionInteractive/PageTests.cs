@@ -24,7 +24,7 @@ namespace Tests.GestionInteractive
     [Collection("SqlServer")]
     public class PageTests
     {
-        static PyxoomInteractiveIdentity Candidate() => new PyxoomInteractiveIdentity("Elena Torres", 5, 1, "PA", "candidato") { ProcessId = 1, LanguageId = 1, LanguageAbbr = "es-MX" };
+        static PyxoomInteractiveIdentity Candidate() => CandidateJobsTests.Candidate();
 
         class Home : HomeController
         {
