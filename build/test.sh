@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build Enterprise.slnx -nologo -v q -clp:ErrorsOnly
+bash build/services.sh start   # the licence service and the mail server the tests' jobs reach
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 result="$PWD/tests/bin/TestResults.xml"
 export MONO_IOMAP=all
