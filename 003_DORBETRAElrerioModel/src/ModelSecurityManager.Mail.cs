@@ -22,6 +22,7 @@ namespace DORBETRA.Elrerio.Model
                        .Select(f => new RecoverMailUser
                        {
                            CompanyId = f.p.id_empresa,
+                           UserId = f.u.id_usuario,
                            Name = Decrypt(f.p.primer_nombre),
                            Account = f.u.login,
                            Password = f.u.password
