@@ -11,6 +11,7 @@ using DORBETRA.Elrerio.Helper.Classes.Entitys;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Helper.ViewModels;
+using DORBETRA.Elrerio.Utility;
 using Xunit;
 using static Tests.SqlServer.SqlServerFixture;
 
@@ -18,19 +19,19 @@ namespace Tests.Helper
 {
     // Jobs of the Helper's people pages for a signed-in administrator of company 1, on the seed's candidate (person 5, process 1
     // in vacancy 1): each with two items and once with a mistake the code checks for. The company's mail server is this machine's
-    // (db/99_issue20_helper.sql), where none listens: a mail is built from its template and its sending fails as the code answers it.
+    // (127.0.0.1:25, build/services.sh), which keeps each message in run/mail.
     [Collection("SqlServer")]
     public class ProcessJobTests
     {
         [Theory]
         [InlineData("share", "INT,COMPI shared; Error not tests")]
-        [InlineData("reminder", "Error send remember; Connection refused; Error send remember empty")]
+        [InlineData("reminder", "Success save share, delivered; Success save share, delivered; Error send remember empty")]
         [InlineData("competences", "Success calculate partial, 2 results; Error calculate one")]
         [InlineData("new process", "Success new process: P1 retaken, process 1 closed; Success new process: P1 new; Error new process")]
         [InlineData("interviews", "Bruno Martínez Ruiz,Carla Hernández Soto; 2 assigned; 3 dropped; 0")]
         [InlineData("photo", "png stored; gif stored; pdf left")]
         [InlineData("folder permission", "private 1,7; private none")]
-        [InlineData("password recovery", "Message could not be sent., new password; Error send remember empty")]
+        [InlineData("password recovery", "Success save share, new password delivered; Error send remember empty")]
         public void Job_runs_with_its_items(string job, string shown)
         {
             int lastProcess = Convert.ToInt32(Sql("SELECT MAX(id_persona_proceso) FROM [ElrerioUser].[Persona_Proceso]").Rows[0][0]);
@@ -110,6 +111,14 @@ namespace Tests.Helper
 
         static string Msg(JsonResult result) { return ((ProcessResult)result.Data).Msg; }
 
+        // What the action answered, and whether the messages it put in run/mail hold each text.
+        static string Sent(Func<string> send, params string[] texts)
+        {
+            string answer = null;
+            string mail = Site.MainSiteFixture.Mailed(() => answer = send());
+            return answer + (texts.All(mail.Contains) ? ", delivered" : ", not delivered");
+        }
+
         static byte[] Picture(ImageFormat format)
         {
             using (var bitmap = new Bitmap(30, 40))
@@ -127,15 +136,15 @@ namespace Tests.Helper
         {
             switch (job)
             {
-                case "share":   // both reports shared with the candidate (the mail to them fails, which the save leaves aside); a process without tests
+                case "share":   // both reports shared with the candidate (and mailed to them); a process without tests
                     string saved = Msg(OnSite(SignedIn<ProcessController>()).SaveShareResults("1|2|", 5, 1));
                     var shared = ((List<SharedResult>)SignedIn<ProcessController>().DocumentToShared(5).Data).Where(r => r.IsShared).Select(r => r.Code);
                     return saved == "Success save share" ? string.Join(",", shared) + " shared; " + Msg(SignedIn<ProcessController>().SaveShareResults("1|", 5, 999)) : saved;
-                case "reminder":   // the pending test's reminder and its account mail; a process of nobody
+                case "reminder":   // the pending test's reminder and its account mail (the company's welcome text), with the candidate's account; a process of nobody
                     var process = OnSite(SignedIn<ProcessController>());
-                    string remembered = Msg(process.SendMailRemember("1|"));
-                    process.SendMailInteractive("1|");
-                    return remembered + "; " + process.ModelState[string.Empty].Errors.Single().ErrorMessage + "; " + Msg(SignedIn<ProcessController>().SendMailRemember("999|"));
+                    return Sent(() => Msg(process.SendMailRemember("1|")), "To: candidato@example.com", "usuario candidato", "Candidato2024!") + "; "
+                        + Sent(() => Msg(process.SendMailInteractive("1|")), "To: candidato@example.com", "bienvenida a sus evaluaciones", "Su usuario es candidato", "Candidato2024!") + "; "
+                        + Msg(SignedIn<ProcessController>().SendMailRemember("999|"));
                 case "competences":   // the candidate's process and one that does not exist; the latter alone
                     SqlServer.SqlServerFixture.Sql("DELETE FROM [PyxoomUser].[Resultado_Competencia_Persona_Proceso] WHERE id_persona_proceso = 1");
                     string calculated = Msg(SignedIn<ProcessController>().CalculateCompetences("1|999|"));
@@ -190,11 +199,13 @@ namespace Tests.Helper
                     var site = Path.Combine(Path.GetTempPath(), "helper" + Guid.NewGuid().ToString("N"));
                     try
                     {
-                        string old;
-                        using (var context = new Entities()) old = context.Usuario.Single(u => u.id_usuario == 7).password;
+                        Func<string> stored = () => { using (var context = new Entities()) return context.Usuario.Single(u => u.id_usuario == 7).password; };
+                        string old = stored();
                         var home = Hosted(site, new HomeController());
-                        string answer = ((ProcessResult)home.Remember("helperadmin@example.com").Data).Msg;
-                        using (var context = new Entities()) answer += context.Usuario.Single(u => u.id_usuario == 7).password != old ? ", new password" : ", same password";
+                        string answer = null;
+                        string mail = Site.MainSiteFixture.Mailed(() => answer = ((ProcessResult)home.Remember("helperadmin@example.com").Data).Msg);
+                        string now = stored();
+                        answer += now == old ? ", same password" : mail.Contains("Su usuario es helperadmin y su nueva contrase=C3=B1a " + Encryption.Decrypt(now)) ? ", new password delivered" : ", new password not delivered";
                         return answer + "; " + ((ProcessResult)home.Remember("nadie@example.com").Data).Msg;
                     }
                     finally { Directory.Delete(site, true); }
