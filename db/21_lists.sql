@@ -95,11 +95,17 @@ FROM "ElrerioUser"."Empresa" e LEFT JOIN LATERAL (SELECT * FROM "ElrerioUser"."C
 WHERE (e.id_empresa = $1 OR e.id_empresa IN (SELECT ce.id_empresa FROM "ElrerioUser"."Corporativo_Empresa" ce JOIN "ElrerioUser"."Corporativo" co ON co.id_corporativo = ce.id_corporativo
     WHERE co.id_empresa = $1)) AND ($2 IS NULL OR e.nombre ILIKE '%' || $2 || '%') AND ($3 IS NULL OR e.fecha_actualizacion >= $3) AND ($4 IS NULL OR e.fecha_actualizacion < $4 + interval '1 day')
   AND ($5 IS NULL OR e.id_estructura_negocio = $5) ORDER BY e.nombre $$;
+-- A company's users with their role and contract counts; ubicacion: the sign-in address of its corporate company's mail configuration
+-- (encrypted); correo_administrador: the e-mail of the PERSON_ID person.
 CREATE FUNCTION "ElrerioUser"."Empresa_GetUsers_SP"("COMPANY_ID" integer, "PERSON_ID" integer)
-RETURNS TABLE(id_empresa integer, id_persona integer, login varchar, password varchar, codigo varchar, ubicacion varchar, usuarios_contratados text, usuarios_disponibles text, id_usuario integer) LANGUAGE sql STABLE AS $$
-SELECT u.id_empresa, u.id_persona, u.login, u.password, r.codigo, e.direccion, cu.usuarios_contratados, cu.usuarios_disponibles, u.id_usuario FROM "ElrerioUser"."Usuario" u JOIN "ElrerioUser"."Empresa" e ON e.id_empresa = u.id_empresa
+RETURNS TABLE(id_empresa integer, id_persona integer, login varchar, password varchar, codigo varchar, ubicacion varchar, usuarios_contratados text, usuarios_disponibles text, id_usuario integer,
+  correo_administrador varchar) LANGUAGE sql STABLE AS $$
+SELECT u.id_empresa, u.id_persona, u.login, u.password, r.codigo, cc.ubicacion, cu.usuarios_contratados, cu.usuarios_disponibles, u.id_usuario,
+  (SELECT a.correo_electronico FROM "ElrerioUser"."Persona" a WHERE a.id_persona = $2) FROM "ElrerioUser"."Usuario" u
 JOIN "ElrerioUser"."Usuario_Roles" ur ON ur.id_usuario = u.id_usuario JOIN "ElrerioUser"."Rol" r ON r.id_rol = ur.id_rol
 LEFT JOIN "ElrerioUser"."Contratos" c ON c.id_empresa = u.id_empresa LEFT JOIN "ElrerioUser"."Contratos_Usuarios" cu ON cu.id_contrato = c.id_contrato AND cu.id_rol = r.id_rol
+LEFT JOIN "ElrerioUser"."Corporativo_Empresa" ce ON ce.id_empresa = u.id_empresa LEFT JOIN "ElrerioUser"."Corporativo" co ON co.id_corporativo = ce.id_corporativo
+LEFT JOIN "ElrerioUser"."Configuracion_Correo" cc ON cc.id_empresa = co.id_empresa
 WHERE u.id_empresa = $1 ORDER BY u.id_usuario $$;
 CREATE FUNCTION "ElrerioUser"."Empresa_Off_Company"("COMPANY_ID" integer, "ACTIVE" boolean) RETURNS void LANGUAGE sql AS $$
 UPDATE "ElrerioUser"."Usuario" SET bit_activo = $2, fecha_actualizacion = now() WHERE id_empresa = $1 $$;

@@ -144,7 +144,8 @@ namespace Tests.Presenters
         }
 
         // A company added to the corporate group (the site's culture, es-MX, reads its day-first contract dates) is listed, and
-        // the page shows its new administrator's account.
+        // the page has its new administrator's account for the mail, with the signed-in person's address (copied) and the
+        // corporate company's sign-in address.
         [Fact]
         public void Companies_admon_adds_a_company_with_its_administrator()
         {
@@ -162,7 +163,8 @@ namespace Tests.Presenters
                 page.Raise("SaveCompany");
                 Assert.Contains("Filial Norte", ((DataTable)page["bindCompanies"]).Rows.Cast<DataRow>().Select(r => r["nombre"]));
                 DataRow admin = ((DataTable)page["dataTableUsers"]).Rows.Cast<DataRow>().Single();
-                Assert.Equal(new object[] { "FA", "Laura" + admin["id_persona"] }, new[] { admin["codigo"], admin["login"] });
+                Assert.Equal(new object[] { "FA", "Laura" + admin["id_persona"], "admin@example.com", "http://127.0.0.1:8081/Common/Login.aspx" },
+                    new[] { admin["codigo"], admin["login"], admin["correo_administrador"], admin["ubicacion"] });
             }
             finally
             {
