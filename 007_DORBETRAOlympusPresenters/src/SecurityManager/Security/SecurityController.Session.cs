@@ -106,10 +106,10 @@ namespace SecurityManager.Security
                 {
                     UserID = view.id_usuario,
                     Id_Persona = view.id_persona,
-                    UserName = view.nombre,
-                    SecondUserName = view.Snombre,
-                    Lastname = view.Apaterno,
-                    SecondLastName = view.Amaterno,
+                    UserName = Decrypt(view.nombre),
+                    SecondUserName = Decrypt(view.Snombre),
+                    Lastname = Decrypt(view.Apaterno),
+                    SecondLastName = Decrypt(view.Amaterno),
                     Codigo_Rol = role,
                     DefaultPage = view.PaginaDefault
                 };
