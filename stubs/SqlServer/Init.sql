@@ -1,8 +1,12 @@
 -- Stand-in for SQL Server: T-SQL built-ins that PostgreSQL lacks, made by the stand-in at its start.
 CREATE OR REPLACE FUNCTION public.getdate() RETURNS timestamp LANGUAGE sql AS 'SELECT localtimestamp(2)';
 CREATE OR REPLACE FUNCTION public.getutcdate() RETURNS timestamp LANGUAGE sql AS $$SELECT (now() AT TIME ZONE 'UTC')::timestamp(2)$$;
-CREATE OR REPLACE FUNCTION public.scope_identity() RETURNS numeric LANGUAGE plpgsql AS
-  'BEGIN RETURN lastval(); EXCEPTION WHEN others THEN RETURN NULL; END';
+-- SCOPE_IDENTITY: the identity of the statement's own INSERT, not of a trigger's; the stand-in records it after each INSERT.
+CREATE OR REPLACE FUNCTION public.scope_identity() RETURNS numeric LANGUAGE sql AS $$SELECT nullif(current_setting('tds.scope_identity', true), '')::numeric$$;
+CREATE OR REPLACE FUNCTION public.tds_scope_identity(t text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN PERFORM set_config('tds.scope_identity', coalesce((SELECT currval(pg_get_serial_sequence(t, attname))::text FROM pg_attribute
+    WHERE attrelid = t::regclass AND attidentity <> ''), ''), false);
+EXCEPTION WHEN others THEN PERFORM set_config('tds.scope_identity', '', false); END $$;
 CREATE OR REPLACE FUNCTION public.tsql_unit(p text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
   SELECT CASE WHEN lower(p) IN ('yy','yyyy','year') THEN 'year' WHEN lower(p) IN ('qq','q','quarter') THEN 'quarter'
     WHEN lower(p) IN ('mm','m','month') THEN 'month' WHEN lower(p) IN ('dy','y','dayofyear') THEN 'doy'

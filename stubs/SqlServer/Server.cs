@@ -433,6 +433,10 @@ class Session
             });
         }
         catch (PostgresException) { Console.Error.WriteLine("in: " + sql); throw; }
+        if (curCmd != 0xC3) return;   // an INSERT: its table's identity is SCOPE_IDENTITY's from now on
+        int from = s.Count > 1 && s[1].Is("INTO") ? 2 : 1, to = from;
+        while (to < s.Count && (s[to].T is 'i' or 'b' or 'q' || s[to].S == ".")) to++;
+        Pg($"SELECT public.tds_scope_identity('{new Translator(s.GetRange(from, to - from), _ => false, Special).Run().Replace("'", "''")}')");
     }
 
     // EXEC [@ret =] proc [@name =] value [OUTPUT], ...

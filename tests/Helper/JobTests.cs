@@ -33,11 +33,11 @@ namespace Tests.Helper
 
     public class HelperJobs : MarshalByRefObject
     {
-        protected static T SignedIn<T>() where T : BaseController, new()
+        protected static T SignedIn<T>(string login = "helperadmin", int userId = 7, string role = "Administrador") where T : BaseController, new()
         {
             var controller = new T();
             typeof(BaseController).GetField("Identity", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(controller, new PyxoomHelperIdentity("helperadmin", 7, 1, "Administrador", "helperadmin", false) { LanguageId = 1 });
+                .SetValue(controller, new PyxoomHelperIdentity(login, userId, 1, role, login, false) { LanguageId = 1 });
             return controller;
         }
 

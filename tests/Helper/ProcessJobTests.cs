@@ -31,6 +31,7 @@ namespace Tests.Helper
         [InlineData("photo", "png stored; gif stored; pdf left")]
         [InlineData("folder permission", "private 1,7; private none")]
         [InlineData("password recovery", "Message could not be sent., new password; Error send remember empty")]
+        [InlineData("favourite", "True,True,True,True; 7:1,7:2,8:1,8:2; False")]
         public void Job_runs_with_its_items(string job, string shown)
         {
             int lastProcess = Convert.ToInt32(Sql("SELECT MAX(id_persona_proceso) FROM [ElrerioUser].[Persona_Proceso]").Rows[0][0]);
@@ -45,6 +46,9 @@ namespace Tests.Helper
             using (Keep("[ElrerioUser].[Reclutador]", "id_vacante", 1))
             using (Keep("[ElrerioUser].[Usuario]", "id_usuario", 7, true))
             using (Keep("[ElrerioUser].[Historia_Usuario]", "id_usuario", 7))
+            using (Keep("[ElrerioUser].[Notificacion_Documento]", "id_usuario", 7))
+            using (Keep("[ElrerioUser].[Notificacion_Documento]", "id_usuario", 8))
+            using (Keep("[ElrerioUser].[Persona_Usuario]", "id_persona_proceso", 1))
                 try
                 {
                     Assert.Equal(shown, CaptureTests.InHelper<ProcessJobs, string>(j => j.Run(job)));
@@ -54,7 +58,7 @@ namespace Tests.Helper
                     Sql("DELETE FROM [ElrerioUser].[Entrevista_VarCompetencias] WHERE id_entrevista IN (SELECT id_entrevista FROM [ElrerioUser].[Persona_Proceso_Entrevista] WHERE id_persona_proceso = 1)");
                     Sql("DELETE FROM [ElrerioUser].[Entrevista] WHERE id_entrevista IN (SELECT id_entrevista FROM [ElrerioUser].[Persona_Proceso_Entrevista] WHERE id_persona_proceso = 1)");
                     Sql("DELETE FROM [ElrerioUser].[Persona_Proceso_Entrevista] WHERE id_persona_proceso = 1");
-                    foreach (var table in new[] { "[PyxoomUser].[Historia_Persona_Proceso]", "[ElrerioUser].[Persona_Proceso_Bilingue]", "[ElrerioUser].[Persona_Proceso_Examen]" })
+                    foreach (var table in new[] { "[PyxoomUser].[Historia_Persona_Proceso]", "[ElrerioUser].[Persona_Proceso_Bilingue]", "[ElrerioUser].[Persona_Proceso_Examen]", "[ElrerioUser].[Persona_Usuario]" })
                         Sql("DELETE FROM " + table + " WHERE id_persona_proceso > @p0", lastProcess);
                     Sql("DELETE FROM [ElrerioUser].[Examen_persona] WHERE id_examen_persona > @p0", lastExam);
                     Sql("DELETE FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona_proceso > @p0", lastProcess);
@@ -186,6 +190,17 @@ namespace Tests.Helper
                     string first = permission();
                     folder.FolderPermissionUpd(new VM_FolderPermission { FolderId = 1, FolderName = "Vacante de analista", IsPrivate = true });
                     return first + "; " + permission();
+                case "favourite":   // the profile card saved as favourite of the candidate's two processes by two users with no notice yet; a process of nobody
+                    SqlServer.SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Notificacion_Documento] WHERE id_usuario IN (7, 8)");
+                    SqlServer.SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Persona_Proceso] (id_persona_proceso, id_persona, id_puesto, id_vacante, id_reclutador, id_estatus_persona, id_estatus_proceso, fecha_registro, envio_datos, bit_contado, bit_recordado) SELECT MAX(id_persona_proceso) + 1, 5, 1, 1, 1, 1, 1, '2024-01-02', 0, 0, 0 FROM [ElrerioUser].[Persona_Proceso]");
+                    long second = Convert.ToInt64(SqlServer.SqlServerFixture.Sql("SELECT MAX(id_persona_proceso) FROM [ElrerioUser].[Persona_Proceso]").Rows[0][0]);
+                    var card = PersonModel.PersonProcessInfoGet(1, 5, 1, 7, 1).Profile;
+                    Func<PersonController, long, bool> save = (person, pp) => (bool)person.UpdateProfile(pp, card.FirstName, card.MiddleName, card.LastName, card.LastNameSecond, card.Gender,
+                        card.Email, card.JobPositionId, card.PersonStatusId, card.PersonProcessStatusId, card.BirthdayStr, true, card.Phone, card.Notes, card.KeyResource, card.PersonalId, null, null, null, null, null, null).Data;
+                    var saves = new[] { SignedIn<PersonController>(), SignedIn<PersonController>("colaborador", 8, "Colaborador") }.SelectMany(person => new[] { save(person, 1), save(person, second) }).ToList();
+                    using (var context = new Entities())
+                        return string.Join(",", saves) + "; " + string.Join(",", context.Persona_Usuario.Where(u => u.id_persona_proceso == 1 || u.id_persona_proceso == second).ToList()
+                            .Select(u => u.id_usuario + ":" + (u.id_persona_proceso == 1 ? 1 : 2)).OrderBy(u => u)) + "; " + save(SignedIn<PersonController>(), 999);
                 default:   // the Helper administrator's address; an address nobody has
                     var site = Path.Combine(Path.GetTempPath(), "helper" + Guid.NewGuid().ToString("N"));
                     try

@@ -72,17 +72,21 @@ namespace Tests.Presenters
         }
 
         // The general settings let the vacancy's responsible and recruiter share (the codes the Candidates page shows its share
-        // button for); the Candidates page shares the candidate's curriculum with two users (the share control lists the
-        // company's users and the documents by group); one of them finds the candidate on the shared documents page. Sharing
-        // with no user chosen shares nothing.
+        // button for); the Candidates page shares two candidates' curricula with two users who had no notice yet (the share
+        // control lists the company's users and the documents by group); each finds both candidates on the shared documents
+        // page. Sharing with no user chosen shares nothing.
         [Fact]
         public void Candidates_share_the_curriculum_that_the_shared_documents_page_shows()
         {
             using (SqlServerFixture.Keep("[ElrerioUser].[Configuracion_Compartir_Documentos]", "id_empresa", 1))
             using (SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_usuario", 2, true))
             using (SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_usuario", 3, true))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Notificacion_Documento]", "id_usuario", 2))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Notificacion_Documento]", "id_usuario", 3))
             try
             {
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Notificacion_Documento] WHERE id_usuario IN (2, 3)");
+                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Persona_Proceso] (id_persona_proceso, id_persona, id_puesto, id_vacante, id_reclutador, id_estatus_persona, id_estatus_proceso, fecha_registro, envio_datos, bit_contado, bit_recordado) VALUES (2, 4, 1, 1, 1, 1, 1, '2024-01-02', 0, 0, 0)");
                 var settings = Page<IGeneralSettingsView>();
                 settings["SharedDocumentsRol"] = "RGV.True.Responsable general de vacante|RV.True.Reclutador de vacante";
                 new GeneralSettingsPresenter(settings.View, true);
@@ -94,24 +98,28 @@ namespace Tests.Presenters
                 new ShareDocumentsPresenter(share.View, false).Initialize();
                 Assert.Equal("Currículum vítae", ((Dictionary<string, string>)share["LoadShareDocumentsBind"])["1|CV|CV"]);
                 Assert.Contains("3", ((Dictionary<string, string>)share["SharePeopleDocumentsBind"]).Keys);
-                share["arrayIdCandidates"] = "1"; share["arrayIdDocuments"] = "1|CV|CV,"; share["FechaVigencia"] = DateTime.Today.AddDays(30);
+                share["arrayIdCandidates"] = "1,2"; share["arrayIdDocuments"] = "1|CV|CV,"; share["FechaVigencia"] = DateTime.Today.AddDays(30);
                 share["arrayIdUser"] = "";
                 share.Raise("SaveShareDocumets");
                 Assert.Equal(0, SqlServerFixture.Sql("SELECT * FROM [ElrerioUser].[Persona_Usuario] WHERE id_usuario_comparte = 1").Rows.Count);
                 share["arrayIdUser"] = "2,3";
                 share.Raise("SaveShareDocumets");
 
-                var page = Page<ISharedDocumentsView>();
-                page["CurrentIdentity"] = new DorbetraIdentity { UserID = 3, Id_Persona = 3, Codigo_Rol = "CN" };
-                new SharedDocumentsViewPresenter(page.View, false).Initialize();
-                var bound = (object[])page["SharedDocumentsBind"];
-                Assert.Equal("Analista de Recursos Humanos", ((Dictionary<int, string>)bound[0])[1]);
-                Assert.Equal("5,Currículum vítae", ((DataTable)bound[1]).Rows.Cast<DataRow>().Single()["curriculum"]);
+                foreach (int user in new[] { 2, 3 })
+                {
+                    var page = Page<ISharedDocumentsView>();
+                    page["CurrentIdentity"] = new DorbetraIdentity { UserID = user, Id_Persona = user, Codigo_Rol = "CN" };
+                    new SharedDocumentsViewPresenter(page.View, false).Initialize();
+                    var bound = (object[])page["SharedDocumentsBind"];
+                    Assert.Equal("Analista de Recursos Humanos", ((Dictionary<int, string>)bound[0])[1]);
+                    Assert.Equal(new[] { "4,Currículum vítae", "5,Currículum vítae" }, ((DataTable)bound[1]).Rows.Cast<DataRow>().Select(r => (string)r["curriculum"]).OrderBy(c => c));
+                }
             }
             finally
             {
                 SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Usuario_documentos] WHERE id_persona_Usuario IN (SELECT id_persona_Usuario FROM [ElrerioUser].[Persona_Usuario] WHERE id_usuario_comparte = 1)");
                 SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Usuario] WHERE id_usuario_comparte = 1");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona_proceso = 2");
             }
         }
 
