@@ -9,7 +9,7 @@ namespace DORBETRA.Elrerio.Model
     {
         /// <summary>
         /// The user seats of each role in the company's active contract: role id, code and name,
-        /// seats contracted, available and in total, contract and licence type.
+        /// seats contracted, available and in total, contract and licence type with its code (codigoLicencia).
         /// </summary>
         public DataTable GetInfoRolesByCompany(int companyID)
         {
@@ -18,9 +18,10 @@ namespace DORBETRA.Elrerio.Model
                 return (from CON in context.Contratos
                         join CUS in context.Contratos_Usuarios on CON.id_contrato equals CUS.id_contrato
                         join ROL in context.Rol on CUS.id_rol equals ROL.id_rol
+                        join TL in context.Tipo_Licencia on CON.id_tipo_licencia equals TL.id_tipo_licencia
                         where CON.id_empresa == companyID && CON.bit_activo == "Activo"
                         orderby ROL.id_rol
-                        select new { ROL.id_rol, ROL.codigo, ROL.descripcion, CUS.usuarios_contratados, CUS.usuarios_disponibles, CUS.usuarios_totales, CON.id_contrato, CON.id_tipo_licencia })
+                        select new { ROL.id_rol, ROL.codigo, ROL.descripcion, CUS.usuarios_contratados, CUS.usuarios_disponibles, CUS.usuarios_totales, CON.id_contrato, CON.id_tipo_licencia, codigoLicencia = TL.codigo })
                        .ToList()
                        .Select(r => new
                        {
@@ -31,7 +32,8 @@ namespace DORBETRA.Elrerio.Model
                            usuarios_disponibles = Convert.ToInt32(r.usuarios_disponibles ?? "0"),
                            usuarios_totales = Convert.ToInt32(r.usuarios_totales ?? "0"),
                            r.id_contrato,
-                           r.id_tipo_licencia
+                           r.id_tipo_licencia,
+                           r.codigoLicencia
                        }).AsDataTable();
             }
         }

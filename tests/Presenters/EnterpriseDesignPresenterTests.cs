@@ -46,8 +46,9 @@ namespace Tests.Presenters
             Process.Start(new ProcessStartInfo("bash", "build/services.sh start") { WorkingDirectory = root, UseShellExecute = false }).WaitForExit();
         }
 
-        // The Users page loads the company's users by role with the licence service's answer (no key: no users on the key), and
-        // saving a new user gives the page the account mail's data (address, login, password, name, the sites' addresses).
+        // The Users page loads the company's seats by role, with the licence type's code that the page reads, and the licence
+        // service's answer (no key: no users on the key), and saving a new user gives the page the account mail's data (address,
+        // login, password, name, the sites' addresses).
         [Fact]
         public void Users_page_loads_and_saves_a_user_with_the_licence_services_answer()
         {
@@ -62,7 +63,7 @@ namespace Tests.Presenters
                     page["CurrentCompanyConfiguration"] = Company();
                     page["SelectedCompanies"] = 1;
                     new UsersPresenter(page.View, false).Initialize();
-                    Assert.IsType<DataTable>(page["GetCompanyInformation"]);
+                    Assert.Contains("codigoLicencia", ((DataTable)page["GetCompanyInformation"]).Columns.Cast<DataColumn>().Select(c => c.ColumnName));
                     page["FirstName"] = "Lucía"; page["FirstLastName"] = "Ortega"; page["Email"] = "lucia@example.com"; page["Gender"] = "F";
                     page["PersonalIdentifier"] = "ID900"; page["UserType"] = 3; page["ContractID"] = 1;
                     page.Raise("SaveEmployee");
