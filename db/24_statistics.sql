@@ -309,8 +309,8 @@ LEFT JOIN "ElrerioUser"."Escolaridad" es ON es.id_escolaridad = p.id_escolaridad
 LEFT JOIN "ElrerioUser"."Indicadores_Psicometria" ip ON ip.id_persona_proceso = pp.id_persona_proceso
 LEFT JOIN LATERAL (SELECT pgp_sym_decrypt(x.primer_nombre, $4) n, pgp_sym_decrypt(x.apellido_paterno, $4) ap, pgp_sym_decrypt(x.apellido_materno, $4) am, pgp_sym_decrypt(x.fecha_nacimiento, $4) f
   FROM "ElrerioUser"."PersonaEncriptada" x WHERE $4 IS NOT NULL AND x.id_persona = p.id_persona LIMIT 1) k ON true ORDER BY u.o $$;
-CREATE FUNCTION "PyxoomUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer)
-RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$ SELECT * FROM "ElrerioUser"."GetJsonReportPsiInfo"($1, $2, $3) $$;
+CREATE FUNCTION "PyxoomUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer, "pEncryptionKeyCode" varchar DEFAULT NULL)
+RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$ SELECT * FROM "ElrerioUser"."GetJsonReportPsiInfo"($1, $2, $3, $4) $$;
 -- The massive person load: each row of the table-valued parameter ptLinea (jsonb: one object per row, keyed by column name) gives a
 -- person (found by identifier or new), a candidate user (new account, expiring after piDiasExpiracion days) and a process in the event's
 -- vacancy (evento: the vacancy's name; none: the company's default vacancy) for the job of that code. A row that can't be loaded gets

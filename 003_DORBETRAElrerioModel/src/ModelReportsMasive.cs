@@ -607,7 +607,7 @@ namespace DORBETRA.Elrerio.Model
                 // long over many person processes.
                 context.CommandTimeout = int.MaxValue;
                 // The language id is derived from the culture name passed in.
-                List<GetJsonReportPsiInfoResult> list = context.GetJsonReportPsiInfo(companyId, PPs, mr.getIdioma(culture)).ToList();
+                List<GetJsonReportPsiInfoResult> list = context.GetJsonReportPsiInfo(companyId, PPs, mr.getIdioma(culture), sDecrypt(System.Configuration.ConfigurationManager.AppSettings["SQLKeyCode"])).ToList();
 
                 return list;
             }
@@ -625,7 +625,7 @@ namespace DORBETRA.Elrerio.Model
 
                 context.CommandTimeout = int.MaxValue;
                 // Single requires the procedure to return exactly one row.
-                GetJsonReportPsiInfoResult item = context.GetJsonReportPsiInfo(companyId, PPs, idIdioma).Single();
+                GetJsonReportPsiInfoResult item = context.GetJsonReportPsiInfo(companyId, PPs, idIdioma, sDecrypt(System.Configuration.ConfigurationManager.AppSettings["SQLKeyCode"])).Single();
 
                 return item;
             }

@@ -2234,9 +2234,9 @@ namespace DORBETRA.Elrerio.Model
 		}
 		
 		[Function(Name="PyxoomUser.GetJsonReportPsiInfo")]
-		public ISingleResult<GetJsonReportPsiInfoResult> GetJsonReportPsiInfo([Parameter(DbType="Int")] int? piEmpresaId, [Parameter(DbType="VarChar(MAX)")] string pcPPs, [Parameter(Name="ID_IDIOMA", DbType="Int")] int? iD_IDIOMA)
+		public ISingleResult<GetJsonReportPsiInfoResult> GetJsonReportPsiInfo([Parameter(DbType="Int")] int? piEmpresaId, [Parameter(DbType="VarChar(MAX)")] string pcPPs, [Parameter(Name="ID_IDIOMA", DbType="Int")] int? iD_IDIOMA, [Parameter(DbType="NVarChar(100)")] string pEncryptionKeyCode)
 		{
-			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), piEmpresaId, pcPPs, iD_IDIOMA);
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), piEmpresaId, pcPPs, iD_IDIOMA, pEncryptionKeyCode);
 			return ((ISingleResult<GetJsonReportPsiInfoResult>)(result.ReturnValue));
 		}
 		

@@ -1,7 +1,12 @@
 using System;
+using System.Text;
+using System.Text.RegularExpressions;
 using DORBETRA.Elrerio.Model;
+using DORBETRA.Elrerio.Model.WebServices;
 using Model.WebServices;
+using Tests.Presenters;
 using Tests.SqlServer;
+using ZalviTor.WebApi.Controllers;
 using Xunit;
 
 namespace Tests.ElrerioDatabase
@@ -61,6 +66,29 @@ namespace Tests.ElrerioDatabase
             Assert.Equal(new object[] { 98, true, "No está autorizado para utilizar este módulo" }, new object[] { refusal.Return, refusal.Error, refusal.Description });
             Assert.Equal("La petición se procesó correctamente", ModelProcessWS.GenerateCodeMsgResult(0, null).Text);
             Assert.Equal("Excepción: lost", ModelProcessWS.GenerateCodeMsgResult(99, "lost").Text);
+        }
+
+        // The integral report of the web services (ReportController, as ProcessWS and MibelixWS call it) of both candidates, after
+        // each answered the Cleaver exam: its cover gives the name and the age, as ghReporteIntegral's does. Before, the services'
+        // check finds no finished psychometric test in the second process (they answer it without a report).
+        [Fact]
+        public void Web_services_integral_cover_gives_the_name_and_age()
+        {
+            using (SqlServerFixture.KeepExam())
+            using (SqlServerFixture.Keep("[PyxoomUser].[Cleaver_Resultados_Examen]", "id_persona_proceso", 1))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
+            using (ReportHandlerTests.SecondPerson())
+            using (InteractivePresenterTests.Request())
+            {
+                Assert.False(ModelMibelix.PersonProcessIdContainsPsi(9001));
+                ReportHandlerTests.AnswerExam(1); ReportHandlerTests.AnswerExam(9001);
+                foreach (var person in new[] { new object[] { 1, "Elena Torres Vega" }, new object[] { 9001, "Mario Ruiz Soto" } })
+                {
+                    string cover = Regex.Replace(Encoding.UTF8.GetString(new ReportController().GetReportIntegralByPersonProcessId(1, (int)person[0])), "\\) '\n\\(", "");
+                    Assert.Contains("nombre_persona=" + person[1] + " ", cover);
+                    Assert.Contains("edad=" + (DateTime.Today.Year - 1990), cover);
+                }
+            }
         }
     }
 }

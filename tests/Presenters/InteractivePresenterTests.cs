@@ -42,7 +42,7 @@ namespace Tests.Presenters
         }
 
         // A request with a session, the settings the test run holds kept for the site's path.
-        static IDisposable Request()
+        internal static IDisposable Request()
         {
             var settings = new System.Collections.Specialized.NameValueCollection(ConfigurationManager.AppSettings);
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);

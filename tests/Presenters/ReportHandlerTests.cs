@@ -146,7 +146,8 @@ namespace Tests.Presenters
         }
 
         // A second candidate, person 9001 (Mario Ruiz Soto), in process 9001 like process 1 (its competence results and indicators)
-        // with exam 9001 of the Cleaver test still to answer; removed at the end.
+        // with exam 9001 of the Cleaver test still to answer, and the searchable copy of the name that the program keeps with the
+        // SQLKeyCode key; removed at the end.
         internal static IDisposable SecondPerson()
         {
             Copy("[ElrerioUser].[Persona]", "id_persona", 5, new Dictionary<string, object> { { "id_persona", 9001 }, { "identificador_personal", "ID9001" },
@@ -156,6 +157,8 @@ namespace Tests.Presenters
             Copy("[ElrerioUser].[Indicadores_Competencias]", "id_persona_proceso", 1, new Dictionary<string, object> { { "id_persona_proceso", 9001 } });
             Copy("[ElrerioUser].[Examen_persona]", "id_examen_persona", 1, new Dictionary<string, object> { { "id_examen_persona", 9001 }, { "completada", false }, { "calculado", false } });
             Copy("[ElrerioUser].[Persona_Proceso_Examen]", "id_persona_proceso", 1, new Dictionary<string, object> { { "id_persona_proceso", 9001 }, { "id_examen_persona", 9001 } });
+            using (var context = new DORBETRA.Elrerio.Model.ElrerioDataContext())
+                context.PersonaEncriptadaInsUpd(9001, "Mario", "Ruiz", "Soto", "01/01/1990", DORBETRA.Elrerio.Model.ModelBase.sDecrypt(ConfigurationManager.AppSettings["SQLKeyCode"]));
             return new Removal();
         }
 
@@ -170,6 +173,7 @@ namespace Tests.Presenters
                 foreach (var table in new[] { "[ElrerioUser].[Respuestas_examen_persona]", "[ElrerioUser].[Examen_Seccion_Contestada]", "[ElrerioUser].[Examen_persona]" })
                     SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_examen_persona = 9001");
                 SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona_proceso = 9001");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[PersonaEncriptada] WHERE id_persona = 9001");
                 SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona] WHERE id_persona = 9001");
             }
         }
@@ -187,7 +191,7 @@ namespace Tests.Presenters
         }
 
         // The candidate answers exam 1 (Cleaver), or the second person's exam 9001, on its page, which closes and scores it.
-        static void AnswerExam(int process)
+        internal static void AnswerExam(int process)
         {
             var page = new InteractivePresenterTests.CleaverPage();
             InteractivePresenterTests.Exam(page);
