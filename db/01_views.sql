@@ -29,8 +29,9 @@ LEFT JOIN "ElrerioUser"."Texto_idioma" ic ON ic.id_texto = s.instrucciones_corta
 LEFT JOIN "ElrerioUser"."Texto_idioma" ia ON ia.id_texto = s.instrucciones_captura_texto_id AND ia.id_idioma = i.id_idioma;
 CREATE VIEW "ElrerioUser"."Preguntas_Prueba_View" AS
 SELECT q.id_preguntas_prueba, q.id_cuestionario, q.id_texto, q.id_tipo_pregunta, q.posicionamiento, q."isDemo", q.id_texto_url_imagen, q.id_seccion_cuestionario, t.texto::varchar(8000) AS pregunta_descripcion,
-  u.texto::varchar(1024) AS url_imagen, i.id_idioma, (q.imagen IS NOT NULL)::integer AS "IsBinary", (SELECT count(*)::integer FROM "ElrerioUser"."Respuestas_prueba" r WHERE r.id_preguntas_prueba = q.id_preguntas_prueba) AS respuestas_requeridas, q.imagen
+  u.texto::varchar(1024) AS url_imagen, i.id_idioma, (q.imagen IS NOT NULL)::integer AS "IsBinary", tp.respuestas_requeridas, q.imagen
 FROM "ElrerioUser"."Preguntas_prueba" q JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = q.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba
+LEFT JOIN "ElrerioUser"."Tipo_pregunta" tp ON tp.id_tipo_pregunta = q.id_tipo_pregunta
 JOIN "ElrerioUser"."Idioma_Catalogo" i ON i.id_idioma = 1 OR pr.bilingue
 LEFT JOIN "ElrerioUser"."Texto_idioma" t ON t.id_texto = q.id_texto AND t.id_idioma = i.id_idioma
 LEFT JOIN "ElrerioUser"."Texto_idioma" u ON u.id_texto = q.id_texto_url_imagen AND u.id_idioma = i.id_idioma;

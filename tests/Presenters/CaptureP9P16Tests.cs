@@ -23,7 +23,7 @@ namespace Tests.Presenters
         const int Process = 950;
 
         // A page whose value reads (GetValueAnswer...) answer through Answer, by method name and arguments.
-        class CapturePage<T> : ViewProxy<T> where T : class
+        internal class CapturePage<T> : ViewProxy<T> where T : class
         {
             public Func<string, object[], object> Answer = (name, args) => null;
 
@@ -36,7 +36,7 @@ namespace Tests.Presenters
             }
         }
 
-        static CapturePage<T> Page<T>(long exam) where T : class
+        internal static CapturePage<T> Page<T>(long exam) where T : class
         {
             var page = new CapturePage<T>();
             page["CurrentIdentity"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
@@ -49,7 +49,7 @@ namespace Tests.Presenters
         }
 
         // The answer at a position of the question at a position of the test's questionnaire.
-        static int AnswerId(int test, object question, int answer) =>
+        internal static int AnswerId(int test, object question, int answer) =>
             (int)SqlServerFixture.Sql("SELECT r.id_respuestas_prueba FROM [ElrerioUser].[Respuestas_prueba] r JOIN [ElrerioUser].[Preguntas_prueba] q ON q.id_preguntas_prueba = r.id_preguntas_prueba " +
                 "WHERE q.id_cuestionario = @p0 AND q.posicionamiento = @p1 AND r.posicionamiento = @p2", test, Convert.ToInt32(question), answer).Rows[0][0];
 

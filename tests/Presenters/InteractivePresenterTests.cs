@@ -99,6 +99,25 @@ namespace Tests.Presenters
             }
         }
 
+        // Barsit (P11) on its series page for a new candidate (process 950, Tests.Presenters.CaptureP9P16Tests): the page offers the
+        // section's two questions (of a one-answer type) and its save records the answers given (answer 1 of each, the right
+        // one), closes and scores the exam.
+        [Fact]
+        public void Series_page_offers_the_barsit_questions_and_saves_the_answers()
+        {
+            using (Request())
+                Assert.Equal(new object[] { "2", true }, CaptureP9P16Tests.Captured(11, exam =>
+                {
+                    var page = CaptureP9P16Tests.Page<IExamSeriesView>(exam);
+                    foreach (var id in new[] { "TestID", "QuestionaryID" }) page[id] = 11;
+                    page["QuestionarieSectionID"] = 500111;
+                    page.Answer = (name, args) => new[] { CaptureP9P16Tests.AnswerId(11, args[0], 1).ToString(), "1" };
+                    new ExamSeriesPresenter(page.View).Initialize();
+                    Assert.Equal(2, page["NumberOfQuestions"]);
+                    ((Delegate)page["SaveAnswers"]).DynamicInvoke(false);
+                }, true));
+        }
+
         // The paged true/false page lists exam 1's section once: its two groups, each with its four words (texts of one language).
         [Fact]
         public void Paged_exam_page_lists_each_question_and_answer_once()
