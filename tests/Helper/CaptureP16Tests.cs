@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web.Mvc;
 using DORBETRA.Elrerio.Helper.Classes.Security;
 using DORBETRA.Elrerio.Helper.Classes.ViewModels;
@@ -20,6 +21,21 @@ namespace Tests.Helper
             Assert.Equal(new object[] { "2,0", true }, Presenters.CaptureP9P16Tests.Captured(16, exam =>
                 Assert.Equal("_Capture", CaptureTests.InHelper<KostickCaptureJob, string>(job => job.Run(exam)))));
         }
+
+        // The captured exam's report (TR=P16) in the Helper and on the main site: a pdf giving each scale the interpretation of its
+        // score's range (E1 2 high, E2 0 low).
+        [Fact]
+        public void Kostick_report_interprets_the_scales()
+        {
+            var reports = new string[2];
+            Presenters.CaptureP9P16Tests.Captured(16, exam =>
+            {
+                string query = "TR=P16&IDE=" + exam + "&PP=950&formato=pdf";
+                reports[0] = CaptureTests.InHelper<KostickCaptureJob, string>(job => { job.Run(exam); return job.Report(query); });
+                reports[1] = Presenters.ReportHandlerTests.Run("Reportes/ghReportes.ashx", query, null);
+            });
+            Assert.All(reports.Select(r => Regex.Replace(r, "\\) '\n\\(", "")), r => Assert.Matches("^%PDF(?s).*texto=E1 alto.*texto=E2 bajo", r));
+        }
     }
 
     public class KostickCaptureJob : MarshalByRefObject
@@ -39,5 +55,8 @@ namespace Tests.Helper
             controller.Save(Newtonsoft.Json.JsonConvert.SerializeObject(answers), "[{\"e\":" + exam + ",\"s\":" + test.Set.SectionId + ",\"t\":90}]", 950);
             return view.ViewName;
         }
+
+        // The Helper's report handler (Content/Reports/ghReportes.ashx) for the query; what it answered.
+        public string Report(string query) => Presenters.ReportHandlerTests.Run("Content/Reports/ghReportes.ashx", query, null);
     }
 }

@@ -202,16 +202,19 @@ namespace Tests.Presenters
             presenter.SaveAnswers(false);
         }
 
-        // A request of the main site with the signed-in session (a POST of the form when given), run by the class its markup
-        // names after the setup; what it answered, as text.
+        // A request of the main site with the signed-in session (a POST of the form when given), or of the Helper's report
+        // handlers (Content/..., which read no session), run by the class its markup names after the setup; what it answered, as text.
         internal static string Run(string page, string query, string form, Action setup = null)
         {
             var settings = new System.Collections.Specialized.NameValueCollection(ConfigurationManager.AppSettings);
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            root = Path.Combine(root, "006_DORBETRA/src/");
+            bool main = !page.StartsWith("Content/");
+            root = Path.Combine(root, main ? "006_DORBETRA/src/" : "011_DORBETRAElrerioHelperModels/src/");
             AppDomain.CurrentDomain.SetData(".appPath", root);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            if (!main)   // EF takes the Helper's connection strings before the request's configuration stands in for them
+                using (var entities = new DORBETRA.Elrerio.Helper.Models.Entities()) entities.Database.Connection.ToString();
             var request = new Request(page, query, form);
             var context = new HttpContext(request) { ApplicationInstance = new HttpApplication() };
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("s16", new SessionStateItemCollection(),
@@ -220,17 +223,20 @@ namespace Tests.Presenters
             foreach (string key in settings) ConfigurationManager.AppSettings[key] = settings[key];
             try
             {
-                var security = new SecurityController();
-                context.Session["CURRENT_COMPANY_ID"] = 1;
-                context.Session["CURRENT_IDENTITY_s16"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
-                context.Session["Session.LanguageIDs16"] = 1;
-                context.Session["KEYCODE"] = security.EncryptionKeyCode;
-                context.Application["ActiveSessions"] = new Dictionary<int, string> { { 1, "s16" } };
-                context.Application["CURRENT_COMPANY_CONFIGURATION_1"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1,
-                    ConfigurationParameters = security.GetConfigurationParameters(1, 1), ActionsCompany = security.GetActionsCompany(1) };
+                if (main)
+                {
+                    var security = new SecurityController();
+                    context.Session["CURRENT_COMPANY_ID"] = 1;
+                    context.Session["CURRENT_IDENTITY_s16"] = new DorbetraIdentity { UserID = 1, Id_Persona = 1, Codigo_Rol = "FA" };
+                    context.Session["Session.LanguageIDs16"] = 1;
+                    context.Session["KEYCODE"] = security.EncryptionKeyCode;
+                    context.Application["ActiveSessions"] = new Dictionary<int, string> { { 1, "s16" } };
+                    context.Application["CURRENT_COMPANY_CONFIGURATION_1"] = new CompanyConfigurationData { CompanyID = 1, CompanyIdCalculate = 1,
+                        ConfigurationParameters = security.GetConfigurationParameters(1, 1), ActionsCompany = security.GetActionsCompany(1) };
+                }
                 setup?.Invoke();
                 string type = Regex.Match(File.ReadAllText(Path.Combine(root, page)), "(Class|Inherits)=\"([^\"]+)\"").Groups[2].Value;
-                var handler = (IHttpHandler)Activator.CreateInstance(typeof(ZalviTor.Reportes.ghReportes).Assembly.GetType(type, true));
+                var handler = (IHttpHandler)Activator.CreateInstance((main ? typeof(ZalviTor.Reportes.ghReportes) : typeof(DORBETRA.Elrerio.Helper.Content.Reports.ghReportes)).Assembly.GetType(type, true));
                 if (handler is Page)
                     Build((Page)handler, File.ReadAllText(Path.Combine(root, page)));
                 handler.ProcessRequest(context);
