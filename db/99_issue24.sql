@@ -12,3 +12,21 @@ INSERT INTO "ElrerioUser"."Interpretaciones_Kos" ("id_interpretacion", "id_var_p
 SELECT setval(pg_get_serial_sequence('"ElrerioUser"."Clasificacion_Interpretacion_Kos"', 'id_clasificacion'), 3);
 SELECT setval(pg_get_serial_sequence('"ElrerioUser"."Interpretaciones_Kos"', 'id_interpretacion'), 4);
 UPDATE "ElrerioUser"."Prueba" SET "integral" = true WHERE "id_prueba" = 16;
+-- An example question for each test (isDemo, which the exam pages, captures and scoring leave out and the instruction pages
+-- show): question 700000 + questionnaire in the first section of the test's questionnaire, at position 0 (before the questions
+-- that count), of the type (and picture) of the section's first question, with its answers at the same positions and texts;
+-- the question's text "Ejemplo" / "Example" (text 700000). No answer of it is linked to a variable (it scores nothing).
+INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES (700000, NULL);
+INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idioma", "texto") VALUES (700000, 700000, 1, 'Ejemplo'), (700001, 700000, 2, 'Example');
+CREATE TEMP TABLE "Ejemplo" AS
+SELECT DISTINCT ON (s.id_cuestionario) s.id_cuestionario, q.id_preguntas_prueba, q.id_tipo_pregunta, q.id_seccion_cuestionario, q.imagen
+FROM "ElrerioUser"."Seccion_Cuestionario" s JOIN "ElrerioUser"."Preguntas_prueba" q ON q.id_seccion_cuestionario = s.id_seccion_cuestionario
+WHERE s.posicionamiento = 1 AND s.id_cuestionario BETWEEN 1 AND 16 ORDER BY s.id_cuestionario, q.posicionamiento;
+INSERT INTO "ElrerioUser"."Preguntas_prueba" ("id_preguntas_prueba", "id_cuestionario", "id_texto", "id_tipo_pregunta", "posicionamiento", "isDemo", "id_seccion_cuestionario", "imagen")
+SELECT 700000 + id_cuestionario, id_cuestionario, 700000, id_tipo_pregunta, 0, true, id_seccion_cuestionario, imagen FROM "Ejemplo";
+INSERT INTO "ElrerioUser"."Respuestas_prueba" ("id_respuestas_prueba", "id_preguntas_prueba", "id_texto", "posicionamiento")
+SELECT 700000 + e.id_cuestionario * 10 + r.posicionamiento, 700000 + e.id_cuestionario, r.id_texto, r.posicionamiento
+FROM "Ejemplo" e JOIN "ElrerioUser"."Respuestas_prueba" r ON r.id_preguntas_prueba = e.id_preguntas_prueba;
+DROP TABLE "Ejemplo";
+SELECT setval(pg_get_serial_sequence('"ElrerioUser"."Preguntas_prueba"', 'id_preguntas_prueba'), (SELECT max("id_preguntas_prueba") FROM "ElrerioUser"."Preguntas_prueba"));
+SELECT setval(pg_get_serial_sequence('"ElrerioUser"."Respuestas_prueba"', 'id_respuestas_prueba'), (SELECT max("id_respuestas_prueba") FROM "ElrerioUser"."Respuestas_prueba"));

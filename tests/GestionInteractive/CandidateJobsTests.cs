@@ -16,8 +16,8 @@ using static Tests.SqlServer.SqlServerFixture;
 
 namespace Tests.GestionInteractive
 {
-    // The candidate's downloads, evidence capture, special exam views, the company's personal information switch and the English
-    // pages (the seed's candidato, user 5, person 5, process 1 of company 1, exam 1 of test 1).
+    // The candidate's downloads, evidence capture, special exam views, the company's personal information switch, the English
+    // pages and the tests' examples (the seed's candidato, user 5, person 5, process 1 of company 1, exam 1 of test 1).
     [Collection("SqlServer")]
     public class CandidateJobsTests
     {
@@ -52,7 +52,7 @@ namespace Tests.GestionInteractive
 
         class Home : HomeController { public Home(HttpContextBase site) { Identity = Candidate(); Wire(this, site); } }
         class Evaluation : EvaluationController { public Evaluation(HttpContextBase site, int language = 1) { Identity = Candidate(language); Wire(this, site); } }
-        class Instruction : InstructionController { public Instruction() { Identity = Candidate(); Wire(this, new HttpContextWrapper(new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(new StringWriter())))); } }
+        class Instruction : InstructionController { public Instruction(int process = 1) { Identity = Candidate(); Identity.ProcessId = process; Wire(this, new HttpContextWrapper(new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(new StringWriter())))); } }
 
         static void Wire(Controller controller, HttpContextBase site)
         {
@@ -156,6 +156,25 @@ namespace Tests.GestionInteractive
 
                 Assert.Equal(new[] { "Single section", "Group 1" }, new[] { test.Set.Name, test.Set.Questions[0].Name });
             }
+        }
+
+        // A test's instruction page shows its example question with its answers: the seed's Cleaver exam (P1, four words) and a new
+        // candidate's Raven exam (P9, six pictures; process 950 of Tests.Presenters.CaptureP9P16Tests).
+        [Fact]
+        public void Instruction_page_shows_the_example()
+        {
+            Func<ActionResult, string> example = result =>
+            {
+                var view = (ViewResult)result;
+                var question = ((TestQuestionaireViewModel)view.Model).Set.Questions.Single();
+                return view.ViewData["withDemo"] + " " + question.Name + " " + question.Answers.Length;
+            };
+            Helper.CaptureTests.InHelper<Helper.CaptureJob, bool>(job => job.Clean());
+            string cleaver, raven = null;
+            using (KeepExam())
+                cleaver = example(new Instruction().Instruction(1, false));
+            Presenters.CaptureP9P16Tests.Captured(9, exam => raven = example(new Instruction(950).Instruction((int)exam, false)), true);
+            Assert.Equal(new[] { "True Ejemplo 4", "True Ejemplo 6" }, new[] { cleaver, raven });
         }
     }
 }

@@ -118,6 +118,19 @@ namespace Tests.Presenters
                 }, true));
         }
 
+        // The instructions page before an exam shows the test's example question with its answers (exam 1, Cleaver: four words).
+        [Fact]
+        public void Instructions_page_shows_the_example()
+        {
+            using (Request())
+            {
+                var page = new ViewProxy<IInstructionsForExamView>();
+                Exam(page);
+                new InstructionsForExamPresenter(page.View).InitializeView();
+                Assert.Equal(new object[] { "Ejemplo", 4 }, new[] { "QuestionText", "MaxAnswers" }.Select(v => page[v]));
+            }
+        }
+
         // The paged true/false page lists exam 1's section once: its two groups, each with its four words (texts of one language).
         [Fact]
         public void Paged_exam_page_lists_each_question_and_answer_once()
