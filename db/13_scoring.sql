@@ -1,5 +1,6 @@
 -- Test scoring procedures: the answers of an exam scored per psychometric variable into Resultado_Examen_Persona_Proceso
--- (answer-variable links and most/least values, percentile from the scale fitting the person's age and sex, range from the percentile).
+-- (answer-variable links and most/least values, percentile from the scale fitting the person's age and sex, range from the percentile),
+-- then the exam's indicators and the process's yield (db/18); Cleaver's come from its own indicators procedure, which its scorers call once the profile is not flat.
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_Calcular"("EXAM_ID" bigint, "PERSON_PROCESS_ID" integer, "BIRTHDATE" text DEFAULT NULL)
 RETURNS SETOF "ElrerioUser"."Resultado_Examen_Persona_Proceso" LANGUAGE plpgsql AS $$
 DECLARE v_prueba integer; v_edad integer; v_sexo varchar; v_vacante integer; v_perfil integer; v_nivel integer; v_baremo integer;
@@ -28,6 +29,9 @@ BEGIN
   LEFT JOIN "ElrerioUser"."Rangos_percentil" rp ON rp.id_prueba = v_prueba AND (rp.id_var_psicometrica IS NULL OR rp.id_var_psicometrica = v.id_var_psicometrica) AND bp.percentil BETWEEN rp.percentil_inf AND rp.percentil_sup
   WHERE v.id_prueba = v_prueba;
   UPDATE "ElrerioUser"."Examen_persona" SET calculado = true WHERE id_examen_persona = $1;
+  IF NOT EXISTS (SELECT 1 FROM "ElrerioUser"."Prueba" p WHERE p.id_prueba = v_prueba AND p.abreviatura = 'P1') THEN   -- Cleaver: its own indicators procedure
+    PERFORM "ElrerioUser"."Resultado_Examen_Persona_CalculateIndicators_SP"($1, $2);
+  END IF;
   RETURN QUERY SELECT * FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r WHERE r.id_examen_persona = $1 AND r.id_persona_proceso = $2 ORDER BY r.id_var_psicometrica;
 END $$;
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_SaveP1_SP"("EXAM_ID" bigint, "PERSON_PROCESS_ID" integer) RETURNS SETOF "ElrerioUser"."Resultado_Examen_Persona_Proceso"
@@ -48,7 +52,10 @@ CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_SaveP14_SP"("EXAM_ID" in
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_SaveP15_SP"("EXAM_ID" integer, "PERSON_PROCESS_ID" integer, "BIRTHDATE" text) RETURNS integer LANGUAGE sql AS $$ SELECT count(*)::integer FROM "ElrerioUser"."Resultado_Examen_Persona_Calcular"($1, $2, $3) $$;
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_SaveP16_SP"("id_persona_proceso" bigint, "id_examen_persona" bigint) RETURNS void LANGUAGE sql AS $$ SELECT FROM "ElrerioUser"."Resultado_Examen_Persona_Calcular"($2, $1::integer) $$;
 CREATE FUNCTION "ElrerioUser"."Resultado_Examen_Persona_CleaverCalcularIndicadores_SP"("LANGUAGE_ID" integer, "PERSON_PROCESS_ID" integer, "EXAM_ID" bigint, "COMPANY_ID" integer) RETURNS SETOF "ElrerioUser"."Resultado_Examen_Persona_Proceso"
-LANGUAGE sql AS $$ SELECT * FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r WHERE r.id_examen_persona = $3 AND r.id_persona_proceso = $2 ORDER BY r.id_var_psicometrica $$;
+LANGUAGE plpgsql AS $$ BEGIN
+  PERFORM "ElrerioUser"."Resultado_Examen_Persona_CalculateIndicators_SP"($3, $2);
+  RETURN QUERY SELECT * FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r WHERE r.id_examen_persona = $3 AND r.id_persona_proceso = $2 ORDER BY r.id_var_psicometrica;
+END $$;
 -- (the main site's model sends BIRTHDATE, the Helper's EF import BIRTHDAY)
 CREATE FUNCTION "ElrerioUser"."Persona_Proceso_RecalculateResults_SP"("PERSON_PROCESS_ID" integer, "CODE" varchar, "BIRTHDATE" varchar DEFAULT NULL, "BIRTHDAY" varchar DEFAULT NULL)
 RETURNS void LANGUAGE sql AS $$

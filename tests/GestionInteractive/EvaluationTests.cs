@@ -30,8 +30,9 @@ namespace Tests.GestionInteractive
             Assert.Equal(new[] { "P1 Cleaver" }, list.Select(e => e.Abbreviatura + " " + e.Name));
         }
 
-        // Answering: the test's questions, one "more" and one "less" answer per question saved, and the exam closed (reopened
-        // with the Helper's cleaning, as a run or try may have left it closed, and put back as it was afterwards).
+        // Answering: the test's questions, one "more" and one "less" answer per question saved, the exam closed and its yield in
+        // the integral report (reopened with the Helper's cleaning, as a run or try may have left it closed, and put back as it
+        // was afterwards).
         [Fact]
         public void Answered_test_is_closed()
         {
@@ -50,6 +51,7 @@ namespace Tests.GestionInteractive
 
                 Assert.True(saved.IsSuccess, saved.Msg);
                 Assert.True(((List<ExamItem>)((ViewResult)new SignedIn().TestList()).Model).Single().Completed);
+                Assert.Equal("87.50", new DORBETRA.Elrerio.Model.ModelReports().GetIndicadoresGraficaIntegral(1, 1, "P1", "es-MX", 0).Rows[0]["rendimiento"]);
             }
         }
 

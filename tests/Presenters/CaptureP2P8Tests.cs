@@ -69,7 +69,8 @@ namespace Tests.Presenters
             {
                 foreach (var table in new[] { "[ElrerioUser].[Respuestas_examen_persona]", "[ElrerioUser].[Examen_Seccion_Contestada]", "[ElrerioUser].[Resultado_Examen_Persona_Proceso]" })
                     SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_examen_persona IN (SELECT id_examen_persona FROM [ElrerioUser].[Persona_Proceso_Examen] WHERE id_persona_proceso = @p0)", Process);
-                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Proceso_Examen] WHERE id_persona_proceso = @p0", Process);
+                foreach (var table in new[] { "[ElrerioUser].[Indicadores]", "[ElrerioUser].[Indicadores_Psicometria]", "[ElrerioUser].[Persona_Proceso_Examen]" })
+                    SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_persona_proceso = @p0", Process);
                 SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Examen_persona] WHERE id_examen_persona NOT IN (SELECT id_examen_persona FROM [ElrerioUser].[Persona_Proceso_Examen])");
                 SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona_proceso = @p0", Process);
                 SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona] WHERE id_persona = @p0", Person);
@@ -90,7 +91,7 @@ namespace Tests.Presenters
         static void Raise<T>(ViewProxy<T> page, string name, params object[] args) where T : class => ((Delegate)page[name]).DynamicInvoke(args);
 
         // Gordon (P2): both sections' groups bound; "most" the first and "least" the second word of each of the four groups, saved
-        // with the scoring: variable 1 +4, variable 2 -4.
+        // with the scoring: variable 1 +4, variable 2 -4, and the test's yield as the integral report reads it.
         [Fact]
         public void Gordon_capture_is_saved_and_scored()
         {
@@ -101,6 +102,7 @@ namespace Tests.Presenters
                 Assert.Equal(new object[] { 2, 120002, 2 }, new[] { page["SectionID"], page["SectionID2"], page["NumberOfQuestions"] });
                 Raise(page, "SaveGordonCapture", true);
                 Assert.Equal(new[] { 4, -4, 0, 0 }, Scores(exam));
+                Assert.Equal("37.50", new ModelReports().GetIndicadoresGraficaIntegral(Process, (int)exam, "P2", "es-MX", 0).Rows[0]["rendimiento"]);
             }
         }
 
