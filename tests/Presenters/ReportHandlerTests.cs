@@ -30,10 +30,10 @@ namespace Tests.Presenters
 
         // Each report of a process (process, exam, person in the query as {0}, {1}, {2}) for both persons, after each answered their
         // Cleaver exam: the name and birth date as written (the integral cover's age of it too), and the results (the yield, the
-        // test's chart row with its yield); the people list holds both. (A pdf's text lines are joined first.)
+        // test's chart row with its yield and classification); the people list holds both. (A pdf's text lines are joined first.)
         [Theory]
         [InlineData("Reportes/ghReportes.ashx", "TR=COMPI&PP={0}", "nombre_persona={3}", "rendimiento=74.17")]
-        [InlineData("Reportes/ghReportes.ashx", "TR=P1&IDE={1}&PP={0}&formato=pdf", "nombre_persona={3}", "tipoReporte=P1")]
+        [InlineData("Reportes/ghReportes.ashx", "TR=P1&IDE={1}&PP={0}&formato=pdf", "nombre_persona={3}", "clasificacion=Alto | eficiencia=87.5")]
         [InlineData("Reportes/ghReporteIntegral.ashx", "PP={0}&formato=pdf", "nombre_persona={3}", "rendimiento=87.50 | tipoReporte=P1", "edad={5}")]
         [InlineData("Reportes/ghListado.ashx", "company=1", "<td>{3}</td>", "<td>01/01/1990</td>")]
         [InlineData("Reportes/ghEntrevistaProfesional.ashx", "personProcesID={0}&personID={2}", "primer_nombre={4}", "fecha_nacimiento=01/01/1990")]
