@@ -270,7 +270,8 @@ END $$;
 -- The psychometric report of each listed process ("1,2,3") as JSON texts: the person, the cover, the interpretations (of the tests
 -- whose report procedure gives categoria and texto), the indicators of each test and the results of each variable (the member names
 -- of ReportPersonInfo, ReportPsiFrontInfo, ReportPsiInterp, ReportPsiIndicadores and ReportPsiGraphInfo); the names and the age (Ano)
--- from the person's data kept with pEncryptionKeyCode (PersonaEncriptada), where given.
+-- from the person's data kept with pEncryptionKeyCode (PersonaEncriptada), where given. A Cleaver result gives its chart's label and value
+-- (percentil_valor, porcentaje_valor) and profile value as Resultado_Examen_Persona_GetCleaverByExamID_SP does; absent texts are ''.
 CREATE FUNCTION "ElrerioUser"."GetJsonReportPsiInfo"("piEmpresaId" integer, "pcPPs" varchar, "ID_IDIOMA" integer, "pEncryptionKeyCode" varchar DEFAULT NULL)
 RETURNS TABLE("personInfo" text, "frontInfo" text, "interprInfo" text, "indicadoresInfo" text, "graphInfo" text) LANGUAGE sql STABLE AS $$
 SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi', pu.id_puesto, 'loi', pu.id_nivel_organizacional, 'ptp', 0, 'vid', pp.id_vacante, 'iev', coalesce(va.bit_evento, false),
@@ -298,10 +299,12 @@ SELECT json_build_object('pid', p.id_persona, 'ppi', pp.id_persona_proceso, 'jpi
   coalesce((SELECT json_agg(json_build_object('abv', pr.abreviatura, 'rdm', i.rendimiento::text, 'dtec', NULL, 'ci', NULL, 'efi', NULL, 'peso', NULL, 'ags', NULL, 'rcp', NULL, 'iep', i.id_examen_persona,
       'cls', i.clasificacion, 'aci', NULL, 'err', NULL, 'ajt', NULL) ORDER BY pr.orden) FROM "ElrerioUser"."Indicadores" i JOIN "ElrerioUser"."Examen_persona" e ON e.id_examen_persona = i.id_examen_persona
     JOIN "ElrerioUser"."Cuestionario" c ON c.id_cuestionario = e.id_cuestionario JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = c.id_prueba WHERE i.id_persona_proceso = pp.id_persona_proceso), '[]')::text,
-  coalesce((SELECT json_agg(json_build_object('abv', pr.abreviatura, 'tipo', pr.id_tipo_prueba, 'ivp', r.id_var_psicometrica::text, 'val', r.valor::text, 'clv', r.clave::text, 'tcc', r.id_tipo_calculo_cleaver::text,
-      'pvl', r.rango_perfil::text, 'pev', NULL, 'cod', v.codigo, 'tyc', v.tipo, 'perf', r.id_perfil::text, 'perc', r.percentil::text, 'rgo', r.rango_persona::text, 'trg', r.tope::text, 'pvp', NULL, 'pvpe', NULL,
+  coalesce((SELECT json_agg(json_build_object('abv', pr.abreviatura, 'tipo', pr.id_tipo_prueba, 'ivp', r.id_var_psicometrica::text, 'val', r.valor::text, 'clv', r.clave::text, 'tcc', coalesce(r.id_tipo_calculo_cleaver, 0)::text,
+      'pvl', coalesce(c.percentil_valor::text, r.rango_perfil::text), 'pev', c.porcentaje_valor::text, 'cod', v.codigo, 'tyc', v.tipo, 'perf', coalesce(d.valor::text, ''), 'perc', coalesce(r.percentil::text, ''), 'rgo', r.rango_persona::text, 'trg', r.tope::text, 'pvp', NULL, 'pvpe', NULL,
       'pcl', NULL, 'tlf', r.id_tipo_calculo_lifo::text, 'med', NULL, 'met', NULL, 'pcv', NULL) ORDER BY pr.orden, v.posicionamiento)
     FROM "ElrerioUser"."Resultado_Examen_Persona_Proceso" r JOIN "ElrerioUser"."Var_Psicometricas" v ON v.id_var_psicometrica = r.id_var_psicometrica JOIN "ElrerioUser"."Prueba" pr ON pr.id_prueba = v.id_prueba
+    LEFT JOIN "PyxoomUser"."Cleaver_Resultados_Examen" c ON c.id_resultado_examen_persona = r.id_resultado_examen_persona AND c.id_persona_proceso = r.id_persona_proceso
+    LEFT JOIN "ElrerioUser"."Detalle_Psicometria" d ON d.id_perfil = r.id_perfil AND d.id_var_psicometria = r.id_var_psicometrica
     WHERE r.id_persona_proceso = pp.id_persona_proceso), '[]')::text
 FROM unnest(regexp_split_to_array(trim(both '|,' from $2), '[,|]')) WITH ORDINALITY u(x, o) JOIN "ElrerioUser"."Persona_Proceso" pp ON pp.id_persona_proceso = trim(u.x)::integer JOIN "ElrerioUser"."Persona" p ON p.id_persona = pp.id_persona
 LEFT JOIN "ElrerioUser"."Vacante" va ON va.id_vacante = pp.id_vacante LEFT JOIN "ElrerioUser"."Puesto" pu ON pu.id_puesto = coalesce(pp.id_puesto, va.id_puesto)
