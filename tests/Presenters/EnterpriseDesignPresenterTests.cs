@@ -159,6 +159,41 @@ namespace Tests.Presenters
         }
     
 
+        // The load from file, as its page runs it, of two candidates into the event of the owner "admin" (person 1), whose
+        // recruiter id (900 here) is no person id: both saved, each process with its history row under that recruiter.
+        [Fact]
+        public void Load_from_file_saves_two_candidates_with_their_history()
+        {
+            int lastUser = (int)SqlServerFixture.Sql("SELECT MAX(id_usuario) FROM [ElrerioUser].[Usuario]").Rows[0][0];
+            int lastPerson = (int)SqlServerFixture.Sql("SELECT MAX(id_persona) FROM [ElrerioUser].[Persona]").Rows[0][0];
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Reclutador] (id_reclutador, id_persona, id_vacante, fecha_inicio, fecha_meta) VALUES (900, 1, 1, '2024-01-01', '9999-12-31')");
+            try
+            {
+                var page = new ViewProxy<IUserLoadFromFileView>();
+                page["CurrentCompanyConfiguration"] = Company();
+                var presenter = new UserLoadFromFilePresenter(page.View);
+                int days = presenter.GetDaysExpiration();
+                foreach (var name in new[] { "carga.uno", "carga.dos" })
+                    Assert.Equal("ok", ((Delegate)page["SaveUserCA"]).DynamicInvoke(new UsersRegistration { UserName = name, Password = "Clave2024!", FirstName = "Ana",
+                        FirstLastName = "Ruiz", Birthday = "01/01/1990", Gender = "F", Email = name + "@example.com", PersonalIdentifier = name,
+                        CompanyNameToEvent = "Vacante de analista", JobPositionCode = "PUE1", UserOwner = "admin" }, days));
+                Assert.Equal(2, SqlServerFixture.Sql("SELECT h.id_historia_persona_proceso FROM [PyxoomUser].[Historia_Persona_Proceso] h JOIN [ElrerioUser].[Persona_Proceso] pp " +
+                    "ON pp.id_persona_proceso = h.id_persona_proceso WHERE pp.id_persona > @p0 AND h.id_reclutador = 900", lastPerson).Rows.Count);
+            }
+            finally   // the candidates, their accounts, processes, exams and history, and the recruiter removed
+            {
+                const string processes = "id_persona_proceso IN (SELECT id_persona_proceso FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona > @p0)";
+                foreach (var table in new[] { "[ElrerioUser].[Persona_Proceso_Examen]", "[PyxoomUser].[Historia_Persona_Proceso]", "[ElrerioUser].[Persona_Proceso_Bilingue]" })
+                    SqlServerFixture.Sql("DELETE FROM " + table + " WHERE " + processes, lastPerson);
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Examen_persona] WHERE id_examen_persona NOT IN (SELECT id_examen_persona FROM [ElrerioUser].[Persona_Proceso_Examen])");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona > @p0", lastPerson);
+                foreach (var table in new[] { "[ElrerioUser].[Usuario_Roles]", "[ElrerioUser].[Usuario]" })
+                    SqlServerFixture.Sql("DELETE FROM " + table + " WHERE id_usuario > @p0", lastUser);
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona] WHERE id_persona > @p0", lastPerson);
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Reclutador] WHERE id_reclutador = 900");
+            }
+        }
+
         // The general settings page's first load hands it the company's parameters it reads by name; a welcome message saved in
         // Spanish is what the page reads back.
         [Fact]
