@@ -176,5 +176,18 @@ namespace Tests.GestionInteractive
             Presenters.CaptureP9P16Tests.Captured(9, exam => raven = example(new Instruction(950).Instruction((int)exam, false)), true);
             Assert.Equal(new[] { "True Ejemplo 4", "True Ejemplo 6" }, new[] { cleaver, raven });
         }
+
+        // An exam that is not the candidate's (process 950's of Tests.Presenters.CaptureP9P16Tests, an unknown id) sends the instruction
+        // and test pages back to the test list; the candidate's own exam still opens.
+        [Fact]
+        public void Exam_of_another_candidate_goes_to_the_test_list()
+        {
+            Func<ActionResult, string> page = r => r is ViewResult ? "View" : (string)((RedirectToRouteResult)r).RouteValues["action"];
+            Helper.CaptureTests.InHelper<Helper.CaptureJob, bool>(job => job.Clean());
+            var pages = new System.Collections.Generic.List<string>();
+            using (KeepExam())
+                Presenters.CaptureP9P16Tests.Captured(9, other => { foreach (int exam in new[] { (int)other, 999999, 1 }) pages.Add(page(new Instruction().Instruction(exam, false)) + " " + page(new Evaluation(new Site()).Test(exam))); }, true);
+            Assert.Equal(new[] { "TestList TestList", "TestList TestList", "View View" }, pages);
+        }
     }
 }

@@ -8,17 +8,19 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
     internal partial class QuestionaireModel
     {
         /// <summary>
-        /// Obtiene el examen de la persona con la sección que sigue (preguntas, respuestas e instrucciones)
+        /// Obtiene el examen de la persona con la sección que sigue (preguntas, respuestas e instrucciones); null si el examen no es de su proceso
         /// </summary>
         internal TestQuestionaireViewModel GetTest(int companyId, int personProcessId, int examId, int languageId, bool isDemo, bool isFirstAccessInSession)
         {
             using (Entities context = new Entities())
             {
-                var e = (from ep in context.Examen_persona
+                var e = (from ppe in context.Persona_Proceso_Examen
+                         join ep in context.Examen_persona on ppe.id_examen_persona equals ep.id_examen_persona
                          join c in context.Cuestionario on ep.id_cuestionario equals c.id_cuestionario
                          join p in context.Prueba on c.id_prueba equals p.id_prueba
-                         where ep.id_examen_persona == examId
-                         select new { ep, c.id_cuestionario, p }).Single();
+                         where ppe.id_persona_proceso == personProcessId && ep.id_examen_persona == examId
+                         select new { ep, c.id_cuestionario, p }).SingleOrDefault();
+                if (e == null) return null;   // no exam of the candidate's process
 
                 var tq = new TestQuestionaireViewModel
                 {

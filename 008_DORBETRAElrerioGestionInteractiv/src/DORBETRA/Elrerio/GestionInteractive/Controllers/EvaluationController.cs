@@ -37,6 +37,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
         {
 
             TestQuestionaireViewModel model = new QuestionaireModel().GetTest(Identity.CompanyId, Identity.ProcessId, eId, Identity.LanguageId, false, false);
+            if (model == null) return RedirectToAction("TestList", "Evaluation");
             ViewBag.Title = model.TestName;
             ViewBag.ExamId = eId;
             return View(model);
@@ -75,6 +76,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
             bool fillModel = false;
 
             TestQuestionaireViewModel model = new QuestionaireModel().GetTest(Identity.CompanyId, Identity.ProcessId, eId, Identity.LanguageId, fillModel, includeGuide);
+            if (model == null) return RedirectToAction("TestList", "Evaluation");
             ViewBag.Title = model.TestName;
             ViewBag.ExamId = eId;
             ViewBag.HideCloseBtn = true;

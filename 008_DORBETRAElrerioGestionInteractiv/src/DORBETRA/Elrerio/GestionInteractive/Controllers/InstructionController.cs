@@ -39,7 +39,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
             
             // A test that is completed, inactive, already calculated or without a set cannot be
             // shown, so the user is sent back to the test list.
-            if (eval.Completed || !eval.Active || eval.Calculated || null == eval.Set)
+            if (null == eval || eval.Completed || !eval.Active || eval.Calculated || null == eval.Set)
             {
                 // Analyse-Debut-21/07/2016: Gestion de la reinitialisation d'un test
                 return RedirectToAction("TestList", "Evaluation");
