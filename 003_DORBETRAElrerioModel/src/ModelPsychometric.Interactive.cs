@@ -174,17 +174,16 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The section's demo questions; last9 takes the last nine of them, otherwise the ones
-        /// before those.
+        /// The section's demo questions; last9 takes the series ones (two answers required),
+        /// otherwise the one-answer ones, as GetBarsitQuestionsList splits the exam's questions.
         /// </summary>
         public DataTable GetBarsitDemoQuestion(int languageID, int sectionID, bool last9)
         {
             using (ElrerioDataContext ctx = new ElrerioDataContext())
             {
-                var demos = ctx.Preguntas_Prueba_View.Where(q => q.id_seccion_cuestionario == sectionID && q.isDemo == true && q.id_idioma == languageID)
+                var demos = ctx.Preguntas_Prueba_View.Where(q => q.id_seccion_cuestionario == sectionID && q.isDemo == true && q.id_idioma == languageID && q.respuestas_requeridas == (last9 ? 2 : 1))
                                                      .OrderBy(q => q.posicionamiento).ToList();
-                int split = System.Math.Max(0, demos.Count - 9);
-                return (last9 ? demos.Skip(split) : demos.Take(split)).Select(q => new
+                return demos.Select(q => new
                 {
                     q.id_preguntas_prueba,
                     q.id_seccion_cuestionario,
@@ -197,13 +196,19 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The demo questions of a section.
+        /// The demo questions of a section, one row per answer (the page binds the example's answers).
         /// </summary>
         public DataTable GetAllportDemoQuestions(int languageID, int sectionID)
         {
             using (ElrerioDataContext ctx = new ElrerioDataContext())
             {
-                return QuestionRows(ctx.Preguntas_Prueba_View.Where(q => q.id_seccion_cuestionario == sectionID && q.isDemo == true && q.id_idioma == languageID), true);
+                return (from q in ctx.Preguntas_Prueba_View
+                        join r in ctx.Respuestas_Prueba_View on q.id_preguntas_prueba equals r.id_preguntas_prueba
+                        where q.id_seccion_cuestionario == sectionID && q.isDemo == true && q.id_idioma == languageID && r.id_idioma == languageID
+                        orderby q.posicionamiento, r.posicionamiento
+                        select new { q.id_preguntas_prueba, q.id_seccion_cuestionario, q.posicionamiento, q.pregunta_descripcion, r.id_respuestas_prueba, respuesta_pos = r.posicionamiento, r.respuesta_descripcion })
+                        .ToList().Select(x => new { x.id_preguntas_prueba, x.id_seccion_cuestionario, x.posicionamiento, pregunta_descripcion = Decrypt(x.pregunta_descripcion),
+                            x.id_respuestas_prueba, x.respuesta_pos, respuesta_descripcion = Decrypt(x.respuesta_descripcion) }).AsDataTable();
             }
         }
     }

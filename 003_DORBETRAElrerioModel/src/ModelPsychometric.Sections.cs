@@ -118,6 +118,7 @@ namespace DORBETRA.Elrerio.Model
                                 id_respuestas_prueba = (int?)r.id_respuestas_prueba,
                                 r.respuesta_descripcion,
                                 resp_seleccion = (int?)r.posicionamiento,
+                                respuesta_pos = (int?)r.posicionamiento,
                                 instrucciones_largas = s.instrucciones_largas_texto
                             }).ToList();
                 return rows.Select(x => new
@@ -130,6 +131,7 @@ namespace DORBETRA.Elrerio.Model
                     x.id_respuestas_prueba,
                     respuesta_descripcion = decrypt ? Decrypt(x.respuesta_descripcion) : x.respuesta_descripcion,
                     x.resp_seleccion,
+                    x.respuesta_pos,
                     instrucciones_largas = decrypt ? Decrypt(x.instrucciones_largas) : x.instrucciones_largas
                 }).AsDataTable();
             }

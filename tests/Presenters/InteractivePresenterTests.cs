@@ -131,6 +131,45 @@ namespace Tests.Presenters
             }
         }
 
+        // The instruction page of each kind shows its test's example question (db/99_issue24.sql) and answer count to a new
+        // candidate (process 950, Tests.Presenters.CaptureP9P16Tests) in the section the test's instructions page sends it to:
+        // Gordon, Valores, Allport, Terman's section pages (series, multiple and double selection, numeric), Barsit, PPV.
+        [Theory]
+        [InlineData(typeof(InstructionsForExamPresenter), 2, 4)]
+        [InlineData(typeof(InstructionsValoresExamPresenter), 4, 2)]
+        [InlineData(typeof(InstructionsAllportExamPresenter), 8, 2)]
+        [InlineData(typeof(InstructionsCompleteSeriesPresenter), 6, 2)]
+        [InlineData(typeof(InstructionsMultipleSelectionPresenter), 6, 3)]
+        [InlineData(typeof(InstructionsBinaryAndMultiplePresenter), 6, 3)]
+        [InlineData(typeof(InstructionsDoubleSelectionPresenter), 6, 3)]
+        [InlineData(typeof(InstructionsForDoubleSelectionPresenter), 6, 3)]
+        [InlineData(typeof(InstructionsNumericPresenter), 6, 2)]
+        [InlineData(typeof(InstructionsForExamSeriesPresenter), 11, 2)]
+        [InlineData(typeof(InstructionsForExamLetterSelectionPresenter), 13, 2)]
+        public void Instruction_pages_show_their_tests_example(Type presenter, int test, int maxAnswers)
+        {
+            var example = typeof(InteractivePresenterTests).GetMethod(nameof(Example), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
+            using (Request())
+                CaptureP9P16Tests.Captured(test, exam => Assert.Equal(new object[] { "Ejemplo", maxAnswers }, (object[])example.Invoke(null, new object[] { presenter, exam })), true);
+        }
+
+        // The section's instruction page (of view T) as the page drives it, binding each example question's answers.
+        static object[] Example<T>(Type presenter, long exam) where T : class
+        {
+            var instructions = CaptureP9P16Tests.Page<ITestInstructionsView>(exam);
+            new TestInstructionsPresenter(instructions.View).InitializeView();
+            var page = CaptureP9P16Tests.Page<T>(exam);
+            page["QuestionarieSectionID"] = instructions["QuestionarieSectionID"];
+            object shown = null;
+            page.On["QuestionsBind"] = bound => { foreach (System.Data.DataRow row in ((System.Data.DataTable)((bound as object[])?[0] ?? bound)).Rows)
+                presenter.GetMethod("GetAnswers")?.Invoke(shown, new[] { row["id_preguntas_prueba"] }); };
+            shown = Activator.CreateInstance(presenter, page.View);
+            (presenter.GetMethod("InitializeView") ?? presenter.GetMethod("Initialize")).Invoke(shown, null);
+            var questions = (System.Data.DataTable)((page["QuestionsBind"] as object[])?[0] ?? page["QuestionsBind"]);
+            return new[] { page["QuestionText"] ?? questions.Rows[0]["pregunta_descripcion"], page["MaxAnswers"] };
+        }
+
         // The paged true/false page lists exam 1's section once: its two groups, each with its four words (texts of one language).
         [Fact]
         public void Paged_exam_page_lists_each_question_and_answer_once()
