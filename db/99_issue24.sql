@@ -16,6 +16,9 @@ UPDATE "ElrerioUser"."Prueba" SET "integral" = true WHERE "id_prueba" = 16;
 -- show): question 700000 + questionnaire in the first section of the test's questionnaire, at position 0 (before the questions
 -- that count), of the type (and picture) of the section's first question, with its answers at the same positions and texts;
 -- the question's text "Ejemplo" / "Example" (text 700000). No answer of it is linked to a variable (it scores nothing).
+-- MMPI's, CP's and CP short's example answers (P7, P10, P14; their instructions page reads each answer's text in any language)
+-- have their own texts (the answer's id; row id * 10 + 1), one row each with the Spanish text; LIFO's example (P12; its page
+-- shows the text after ".-") has its own text 700012 "0.-Ejemplo" / "0.-Example" (rows 7000121, 7000122).
 INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador") VALUES (700000, NULL);
 INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idioma", "texto") VALUES (700000, 700000, 1, 'Ejemplo'), (700001, 700000, 2, 'Example');
 CREATE TEMP TABLE "Ejemplo" AS
@@ -28,5 +31,13 @@ INSERT INTO "ElrerioUser"."Respuestas_prueba" ("id_respuestas_prueba", "id_pregu
 SELECT 700000 + e.id_cuestionario * 10 + r.posicionamiento, 700000 + e.id_cuestionario, r.id_texto, r.posicionamiento
 FROM "Ejemplo" e JOIN "ElrerioUser"."Respuestas_prueba" r ON r.id_preguntas_prueba = e.id_preguntas_prueba;
 DROP TABLE "Ejemplo";
+INSERT INTO "ElrerioUser"."Texto" ("id_texto", "identificador")
+SELECT "id_respuestas_prueba", NULL FROM "ElrerioUser"."Respuestas_prueba" WHERE "id_preguntas_prueba" IN (700007, 700010, 700014) UNION ALL SELECT 700012, NULL;
+INSERT INTO "ElrerioUser"."Texto_idioma" ("id_texto_idioma", "id_texto", "id_idioma", "texto")
+SELECT r."id_respuestas_prueba" * 10 + 1, r."id_respuestas_prueba", 1, t."texto" FROM "ElrerioUser"."Respuestas_prueba" r
+JOIN "ElrerioUser"."Texto_idioma" t ON t."id_texto" = r."id_texto" AND t."id_idioma" = 1 WHERE r."id_preguntas_prueba" IN (700007, 700010, 700014)
+UNION ALL VALUES (7000121, 700012, 1, '0.-Ejemplo'), (7000122, 700012, 2, '0.-Example');
+UPDATE "ElrerioUser"."Respuestas_prueba" SET "id_texto" = "id_respuestas_prueba" WHERE "id_preguntas_prueba" IN (700007, 700010, 700014);
+UPDATE "ElrerioUser"."Preguntas_prueba" SET "id_texto" = 700012 WHERE "id_preguntas_prueba" = 700012;
 SELECT setval(pg_get_serial_sequence('"ElrerioUser"."Preguntas_prueba"', 'id_preguntas_prueba'), (SELECT max("id_preguntas_prueba") FROM "ElrerioUser"."Preguntas_prueba"));
 SELECT setval(pg_get_serial_sequence('"ElrerioUser"."Respuestas_prueba"', 'id_respuestas_prueba'), (SELECT max("id_respuestas_prueba") FROM "ElrerioUser"."Respuestas_prueba"));

@@ -97,7 +97,7 @@ namespace DORBETRA.Elrerio.Model
 
         /// <summary>
         /// The demo questions of a section with their answers; resp_seleccion is the answer's
-        /// position, the one the demo shows chosen.
+        /// position, the one the demo shows chosen; imagen the picture's bytes.
         /// </summary>
         public DataTable GetDemoQuestionBySectionID(int languageID, int sectionID, bool decrypt)
         {
@@ -115,6 +115,7 @@ namespace DORBETRA.Elrerio.Model
                                 q.id_tipo_pregunta,
                                 q.posicionamiento,
                                 q.url_imagen,
+                                q.imagen,
                                 id_respuestas_prueba = (int?)r.id_respuestas_prueba,
                                 r.respuesta_descripcion,
                                 resp_seleccion = (int?)r.posicionamiento,
@@ -127,6 +128,7 @@ namespace DORBETRA.Elrerio.Model
                     x.id_tipo_pregunta,
                     x.posicionamiento,
                     x.url_imagen,
+                    imagen = x.imagen == null ? null : x.imagen.ToArray(),
                     x.id_respuestas_prueba,
                     respuesta_descripcion = decrypt ? Decrypt(x.respuesta_descripcion) : x.respuesta_descripcion,
                     x.resp_seleccion,

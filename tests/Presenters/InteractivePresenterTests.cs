@@ -118,6 +118,37 @@ namespace Tests.Presenters
                 }, true));
         }
 
+        // The instruction pages of MMPI (P7: the example's two answers as IPM examples), Raven (P9: the example's picture for each
+        // of its six answers) and LIFO (P12: the example's text after its number, its four answers) show the test's example to two
+        // new candidates (Tests.Presenters.CaptureP2P8Tests's and CaptureP9P16Tests's), whose interactive exam of the test it is.
+        [Fact]
+        public void Instruction_pages_show_the_examples_of_mmpi_raven_and_lifo()
+        {
+            using (Request())
+            {
+                Assert.Equal("2 2|2 2", Shown<IInstructionsBinaryView>(7, v => new InstructionsBinaryPresenter(v).InitializeView(), "NumberOfQuestions", "QuestionsBind"));
+                Assert.Equal("6 6|6 6", Shown<IInstructionsForPicturesExamView>(9, v => new InstrucctionsForPicturesExamPresenter(v).Initialize(), "NumberOfQuestions", "Pictures"));
+                Assert.Equal("Ejemplo 4|Ejemplo 4", Shown<IInstructionsAnswerSetView>(12, v => new InstructionsAnswerSetPresenter(v).Initialize(), "QuestionText", "MaxAnswers"));
+            }
+        }
+
+        // What the page of each candidate's exam of the test shows (a table or list by its count).
+        static string Shown<T>(int test, Action<T> open, params string[] values) where T : class
+        {
+            Func<long, int, string> show = (exam, process) =>
+            {
+                var page = CaptureP9P16Tests.Page<T>(exam);
+                page["PersonProcessID"] = process;
+                open(page.View);
+                return string.Join(" ", values.Select(v => page[v] is System.Collections.ICollection c ? c.Count : page[v] is System.Data.DataTable t ? t.Rows.Count : page[v]));
+            };
+            string first, second = null;
+            using (CaptureP2P8Tests.Candidate(test, out long exam, true))
+                first = show(exam, CaptureP2P8Tests.Process);
+            CaptureP9P16Tests.Captured(test, exam => second = show(exam, 950), true);
+            return first + "|" + second;
+        }
+
         // The instructions page before an exam shows the test's example question with its answers (exam 1, Cleaver: four words).
         [Fact]
         public void Instructions_page_shows_the_example()
