@@ -12,7 +12,6 @@ ALTER TABLE "PyxoomUser"."Historia_Nivel_Organizacional"
   ADD FOREIGN KEY ("id_nivel_organizacional") REFERENCES "ElrerioUser"."Nivel_Organizacional" ("id_nivel_organizacional") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "PyxoomUser"."Historia_Persona_Proceso"
   ADD FOREIGN KEY ("id_estatus_persona") REFERENCES "ElrerioUser"."Estatus_Persona" ("id_estatus") DEFERRABLE INITIALLY DEFERRED,
-  ADD FOREIGN KEY ("id_reclutador") REFERENCES "ElrerioUser"."Reclutador" ("id_reclutador") DEFERRABLE INITIALLY DEFERRED,
   ADD FOREIGN KEY ("id_persona_proceso") REFERENCES "ElrerioUser"."Persona_Proceso" ("id_persona_proceso") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "ElrerioUser"."Resultado_Curso_Desarrollo_Personal"
   ADD FOREIGN KEY ("id_curso_desarrollo") REFERENCES "ElrerioUser"."Curso_Desarrollo_Personal" ("id_curso_desarrollo") DEFERRABLE INITIALLY DEFERRED,
