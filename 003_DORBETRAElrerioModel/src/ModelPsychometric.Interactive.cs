@@ -196,20 +196,11 @@ namespace DORBETRA.Elrerio.Model
         }
 
         /// <summary>
-        /// The demo questions of a section, one row per answer (the page binds the example's answers).
+        /// The demo questions of a section, one row per answer (the page binds the example's answers), decrypted.
         /// </summary>
         public DataTable GetAllportDemoQuestions(int languageID, int sectionID)
         {
-            using (ElrerioDataContext ctx = new ElrerioDataContext())
-            {
-                return (from q in ctx.Preguntas_Prueba_View
-                        join r in ctx.Respuestas_Prueba_View on q.id_preguntas_prueba equals r.id_preguntas_prueba
-                        where q.id_seccion_cuestionario == sectionID && q.isDemo == true && q.id_idioma == languageID && r.id_idioma == languageID
-                        orderby q.posicionamiento, r.posicionamiento
-                        select new { q.id_preguntas_prueba, q.id_seccion_cuestionario, q.posicionamiento, q.pregunta_descripcion, r.id_respuestas_prueba, respuesta_pos = r.posicionamiento, r.respuesta_descripcion })
-                        .ToList().Select(x => new { x.id_preguntas_prueba, x.id_seccion_cuestionario, x.posicionamiento, pregunta_descripcion = Decrypt(x.pregunta_descripcion),
-                            x.id_respuestas_prueba, x.respuesta_pos, respuesta_descripcion = Decrypt(x.respuesta_descripcion) }).AsDataTable();
-            }
+            return GetDemoQuestionBySectionID(languageID, sectionID, true);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace DORBETRA.Elrerio.Model
 
         /// <summary>
         /// The demo questions of a section with their answers; resp_seleccion is the answer's
-        /// position, the one the demo shows chosen; imagen the picture's bytes.
+        /// position, the one the demo shows chosen (also as respuesta_pos); imagen the picture's bytes.
         /// </summary>
         public DataTable GetDemoQuestionBySectionID(int languageID, int sectionID, bool decrypt)
         {
@@ -111,6 +111,7 @@ namespace DORBETRA.Elrerio.Model
                             select new
                             {
                                 q.id_preguntas_prueba,
+                                q.id_seccion_cuestionario,
                                 q.pregunta_descripcion,
                                 q.id_tipo_pregunta,
                                 q.posicionamiento,
@@ -119,12 +120,12 @@ namespace DORBETRA.Elrerio.Model
                                 id_respuestas_prueba = (int?)r.id_respuestas_prueba,
                                 r.respuesta_descripcion,
                                 resp_seleccion = (int?)r.posicionamiento,
-                                respuesta_pos = (int?)r.posicionamiento,
                                 instrucciones_largas = s.instrucciones_largas_texto
                             }).ToList();
                 return rows.Select(x => new
                 {
                     x.id_preguntas_prueba,
+                    x.id_seccion_cuestionario,
                     pregunta_descripcion = decrypt ? Decrypt(x.pregunta_descripcion) : x.pregunta_descripcion,
                     x.id_tipo_pregunta,
                     x.posicionamiento,
@@ -133,7 +134,7 @@ namespace DORBETRA.Elrerio.Model
                     x.id_respuestas_prueba,
                     respuesta_descripcion = decrypt ? Decrypt(x.respuesta_descripcion) : x.respuesta_descripcion,
                     x.resp_seleccion,
-                    x.respuesta_pos,
+                    respuesta_pos = x.resp_seleccion,
                     instrucciones_largas = decrypt ? Decrypt(x.instrucciones_largas) : x.instrucciones_largas
                 }).AsDataTable();
             }
