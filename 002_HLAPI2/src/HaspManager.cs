@@ -354,7 +354,7 @@ namespace HLAPI2
 		/// <param name="time">Tiempo de caducidad</param>
 		public static void SetCacheItem(string name, object obj, TimeSpan time)
 		{
-			SetCacheItem(name, obj, DateTime.MinValue, time);
+			SetCacheItem(name, obj, Cache.NoAbsoluteExpiration, time);
 		}
 
 		#region Internal Members
@@ -665,7 +665,7 @@ namespace HLAPI2
 				Logout(Globalhasp);
 
 				// Call with either an absolute expiry or a sliding window, not both. The public
-				// overloads pass MinValue or Zero for the other parameter.
+				// overloads pass NoAbsoluteExpiration or Zero for the other parameter.
 				HttpRuntime.Cache.Insert(name, buffer, null, date, time);
 			}
 		}

@@ -425,7 +425,7 @@ namespace DORBETRA.Elrerio.HaspAPI
 
         public static void SetCacheItem(string name, object obj, TimeSpan time)
         {
-            SetCacheItem(name, obj, DateTime.MinValue, time);
+            SetCacheItem(name, obj, Cache.NoAbsoluteExpiration, time);
         }
 
         private static void SetCacheItem(string name, object obj, DateTime date, TimeSpan time)
