@@ -172,8 +172,12 @@ namespace DORBETRA.Olympus.Presenters
         {
             // Opens a WCF channel from the endpoint configuration named "IHaspApiService"; a
             // missing entry throws here.
-            IHaspApiService objHaspService = new ChannelFactory<IHaspApiService>("IHaspApiService").CreateChannel();
-            return objHaspService.GetEncriptionKey();
+            ChannelFactory<IHaspApiService> hspFactory = new ChannelFactory<IHaspApiService>("IHaspApiService");
+            IHaspApiService objHaspService = hspFactory.CreateChannel();
+            string key = objHaspService.GetEncriptionKey();
+            ((IClientChannel)objHaspService).Close();
+            hspFactory.Close();
+            return key;
         }
 
         public string KeyCode

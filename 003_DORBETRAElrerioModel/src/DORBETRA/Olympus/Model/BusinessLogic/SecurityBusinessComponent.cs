@@ -295,7 +295,10 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
         {
             ChannelFactory<IHaspApiService> hspFactory = new ChannelFactory<IHaspApiService>("IHaspApiService");
             IHaspApiService proxy = hspFactory.CreateChannel();
-            return proxy.GetEncriptionKey();
+            string key = proxy.GetEncriptionKey();
+            ((IClientChannel)proxy).Close();
+            hspFactory.Close();
+            return key;
         }
 
         /// <summary>
