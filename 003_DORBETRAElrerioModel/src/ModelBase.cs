@@ -468,7 +468,7 @@ namespace DORBETRA.Elrerio.Model
             string[] sAccount = new string[2];
             string sPassword = string.Empty;
 
-            string sUser = currentPerson.primer_nombre + "_" + currentPerson.apellido_paterno;
+            string sUser = Decrypt(currentPerson.primer_nombre) + "_" + Decrypt(currentPerson.apellido_paterno);
 
             //Generación del Login.
             sUser = GenerateUser(sUser, currentPerson.id_empresa);

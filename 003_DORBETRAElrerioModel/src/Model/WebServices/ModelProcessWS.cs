@@ -270,8 +270,8 @@ namespace Model.WebServices
 
             if (newPerson && (string.IsNullOrEmpty(pc.UserAccount) || string.IsNullOrEmpty(pc.UserPassword)))
             {
-                pc.UserAccount = person.primer_nombre + person.id_persona.ToString();
-                pc.UserPassword = person.primer_nombre.Substring(0, 1) + person.apellido_paterno + person.id_persona.ToString();
+                pc.UserAccount = pc.NameFirst + person.id_persona.ToString();
+                pc.UserPassword = (pc.NameFirst + " " + pc.NameSecond).Substring(0, 1) + pc.LastNameFirst + person.id_persona.ToString();
             }
 
             pc.PersonId = person.id_persona;
