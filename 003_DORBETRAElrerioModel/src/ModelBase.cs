@@ -599,7 +599,7 @@ namespace DORBETRA.Elrerio.Model
                                               id_children_element = EOR.id_elemento_ua,
                                               children_name = EOR.nombre,
                                               parent_element_id = EOR.id_elemento_ua_padre
-                                          });
+                                          }).ToList();
 
                         if (inputQuery.ToList().Count() == 1)
                         {
@@ -621,7 +621,7 @@ namespace DORBETRA.Elrerio.Model
 
                                 if (query.ToList().Count() > 0)
                                 {
-                                    inputQuery.ToList().Add(new
+                                    inputQuery.Add(new
                                     {
                                         index = query.ToList()[0].index,
                                         id_children_element = query.ToList()[0].id_children_element,
@@ -645,6 +645,7 @@ namespace DORBETRA.Elrerio.Model
                                     parent_element_id = Q.parent_element_id
                                 });
 
+                                Path = string.Empty;
                                 foreach (var oQuery in ordered)
                                 {
                                     Path = Path + oQuery.children_name + "»";

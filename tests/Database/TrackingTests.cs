@@ -43,6 +43,17 @@ namespace Tests.ElrerioDatabase
             }
         }
 
+        // A vacancy read for the capture pages gives its position's unit with the units above it, from the top down.
+        [Fact]
+        public void Vacancy_gives_the_path_of_its_unit()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Elemento_Unidad_Administrativa]", "id_elemento_ua", 2, true))   // the seed's unit without a parent
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Elemento_Unidad_Administrativa] SET id_elemento_ua_padre = 1 WHERE id_elemento_ua = 2");
+                Assert.Equal("General»Recursos Humanos", new ModelPsychometric().GetVacancy(1, 2).Rows[0]["path_administrative_element"]);
+            }
+        }
+
         // The chosen columns are the only ones active afterwards; none chosen (null) leaves none.
         [Theory]
         [InlineData("FR|RP")]
