@@ -70,8 +70,14 @@ namespace DORBETRA.Elrerio.Model
 
                         var locator = origLocator.FirstOrDefault();
 
-                        // A reused locator keeps its own start time and policy. The 365-day read
-                        // window applies only when a locator is first created here.
+                        if (locator != null && locator.ExpirationDateTime <= DateTime.UtcNow)
+                        {
+                            locator.Delete();
+                            locator = null;
+                        }
+
+                        // A reused locator keeps its own start time and policy; an expired one is deleted
+                        // and created again here with a new 365-day read window.
                         if (locator == null)
                         {
                             locator = _cachedCredentials.Locators.CreateLocator(LocatorType.Sas, streamingAsset,

@@ -35,6 +35,8 @@ namespace Microsoft.WindowsAzure.MediaServices.Client
         string Path { get; }
         DateTime? StartTime { get; }
         IAccessPolicy AccessPolicy { get; }
+        DateTime ExpirationDateTime { get; }
+        void Delete();
     }
 
     /// <summary>
@@ -101,6 +103,9 @@ namespace Microsoft.WindowsAzure.MediaServices.Client
             public string Path { get; set; }
             public DateTime? StartTime { get; set; }
             public IAccessPolicy AccessPolicy { get; set; }
+            public LocatorBaseCollection Collection { get; set; }
+            public DateTime ExpirationDateTime { get { return (StartTime ?? DateTime.Now).ToUniversalTime() + AccessPolicy.Duration; } }
+            public void Delete() { Collection.Remove(this); }
         }
 
         public class AccessPolicyBaseCollection : List<IAccessPolicy>
@@ -122,7 +127,7 @@ namespace Microsoft.WindowsAzure.MediaServices.Client
             public ILocator CreateLocator(LocatorType locatorType, IAsset asset, IAccessPolicy accessPolicy, DateTime? startTime, string name)
             {
                 var folder = (asset as Asset)?.Folder ?? asset.Name;
-                var locator = new Locator { Name = name, StartTime = startTime, AccessPolicy = accessPolicy, Path = new Uri(System.IO.Path.GetFullPath(folder)).AbsoluteUri };
+                var locator = new Locator { Name = name, StartTime = startTime, AccessPolicy = accessPolicy, Collection = this, Path = new Uri(System.IO.Path.GetFullPath(folder)).AbsoluteUri };
                 Add(locator);
                 return locator;
             }
