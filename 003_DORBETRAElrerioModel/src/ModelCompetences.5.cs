@@ -49,6 +49,7 @@ namespace DORBETRA.Elrerio.Model
                                        // row, and the rule mapping below reads both.
                                        id_var_competencia = q.Q6.id_var_competencia,
                                        id_tipo_prueba = q.PRU.id_tipo_prueba,
+                                       id_prueba = q.PRU.id_prueba,
                                        id_var_psicometrica1 = q.Q6.id_var_psicometrica1,
                                        valorPresion1 = q.Q6.valorPresion1,
                                        id_var_psicometrica2 = q.Q6.id_var_psicometrica2,
@@ -86,6 +87,7 @@ namespace DORBETRA.Elrerio.Model
                                                                   id_var_psicometrica = DATA.id_var_psicometrica1,
                                                                   id_var_competencia = DATA.id_var_competencia,
                                                                   id_rango_prueba = DATA.id_rango_prueba,
+                                                                  id_prueba = DATA.id_prueba,
                                                                   valorPresion1 = (int)DATA.resultado_variable,
                                                                   minimoZona1 = DATA.rango_comp ?? 0,
                                                                   maximoZona1 = DATA.rango_comp ?? 0,
