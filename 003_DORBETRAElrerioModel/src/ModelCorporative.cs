@@ -73,6 +73,7 @@ namespace DORBETRA.Elrerio.Model
                 }
                 else
                 {
+                    color = string.Empty;
                     if (startDate > DateTime.Now)
                     {
                         estatus = "OK (Por Iniciar)";

@@ -91,6 +91,27 @@ namespace Tests.ElrerioDatabase
             Assert.Equal("OK", company["estatus"]);
         }
 
+        // A company listed after an inactive one of the corporate gets its own state's colour, not the one before it.
+        [Fact]
+        public void Corporate_company_after_an_inactive_one_keeps_its_colour()
+        {
+            object corporate = SqlServerFixture.Sql("SELECT id_corporativo FROM [ElrerioUser].[Corporativo] WHERE id_empresa = 1").Rows[0][0];
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Empresa] (id_empresa, nombre, id_texto_inicio_instrucciones) VALUES (903, 'A Empresa sin usuarios', '')");
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Contratos] (id_contrato, id_tipo_licencia, id_empresa, nombre_vendedor, email_vendedor, telefono_vendedor, email_contacto, telefono_contacto, fecha_inicio, fecha_vencimiento) " +
+                "VALUES (903, 1, 903, 'Ventas', 'ventas@example.com', '5555555555', 'contacto@example.com', '5555555555', 'Ad0yjnlgrGWcRjeeczV+vQ==', 'mgjVSbVXNqNXxDaJ00aGYg==')");
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Corporativo_Empresa] (id_corporativo, id_empresa, fecha_registro) VALUES (@p0, 903, '2024-01-01')", corporate);
+            try
+            {
+                var rows = new ModelCorporative().getCompaniesFromCorporative(1, null, null, null, null).Rows.Cast<DataRow>();
+                Assert.Equal(new[] { "Inactivo|#e22121", "OK|" }, rows.Select(r => r["estatus"] + "|" + r["color"]).ToArray());
+            }
+            finally
+            {
+                foreach (var table in new[] { "Corporativo_Empresa", "Contratos", "Empresa" })
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_empresa = 903");
+            }
+        }
+
         // The statistical report's filters (ReportsBusinessComponent): each filter chosen, named, with its category.
         [Fact]
         public void Statistical_report_names_the_filters()
