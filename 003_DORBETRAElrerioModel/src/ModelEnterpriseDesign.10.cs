@@ -52,9 +52,9 @@ namespace DORBETRA.Elrerio.Model
                 if (jobPosition != null &&
                     jobPosition.id_puesto > 0 && 
                     ( 
-                       ( jobPositionCode.Length > 0 && jobPositionCode != jobPosition.codigo ) 
+                       ( jobPositionCode != null && jobPositionCode.Length > 0 && jobPositionCode != jobPosition.codigo ) 
                        ||
-                       ( jobPositionName.Length > 0 && jobPositionName != jobPosition.nombre )
+                       ( jobPositionName != null && jobPositionName.Length > 0 && jobPositionName != jobPosition.nombre )
                     ) 
                    ) // si hay un puesto asignado y es diferente
                 {
@@ -462,8 +462,8 @@ namespace DORBETRA.Elrerio.Model
                 else
                 {
                     // An existing vacancy with no responsible gets the recruiter added.
-                    // recluiterPersonID must then have a value, since .Value throws on null.
-                    if (eventVacancy.id_responsable == null)
+                    // recluiterPersonID is checked for a value first, since .Value throws on null.
+                    if (eventVacancy.id_responsable == null && recluiterPersonID != null)
                     {
                         recluiter = new Reclutador();
                         recluiter.fecha_inicio = DateTime.Now;
