@@ -134,7 +134,7 @@ namespace DORBETRA.Elrerio.Model
                         // id_texto_descripcion survived the language filter. A null result (no
                         // text row, from the left join) just leaves the description text
                         // unchanged.
-                        oTextoIdioma = queryTextosIdioma.Where(p => p.id_texto == query[i].id_texto_descripcion).SingleOrDefault();
+                        oTextoIdioma = queryTextosIdioma.Where(p => p != null && p.id_texto == query[i].id_texto_descripcion).SingleOrDefault();
                         if (oTextoIdioma != null)
                             oTextoIdioma.texto = objColor[i].descripcion;
                     }
