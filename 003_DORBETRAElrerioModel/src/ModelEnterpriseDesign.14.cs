@@ -497,8 +497,8 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                // Every Empresa_Nivel_Org row for the level is loaded, not a single row.
-                var query = context.Empresa_Nivel_Org.Where(en => en.id_nivel_organizacional == levelID).ToList();
+                // Every Empresa_Nivel_Org row for the level and company is loaded, not a single row.
+                var query = context.Empresa_Nivel_Org.Where(en => en.id_nivel_organizacional == levelID && en.id_empresa == companyID).ToList();
 
                 foreach (Empresa_Nivel_Org en in query)
                 {

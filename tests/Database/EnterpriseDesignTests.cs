@@ -84,6 +84,25 @@ namespace Tests.ElrerioDatabase
             }
         }
 
+        // A level's status switched by one company leaves the level as another company has it.
+        [Fact]
+        public void Level_status_is_switched_for_the_company_only()
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Empresa] (id_empresa, nombre, id_texto_inicio_instrucciones) VALUES (902, 'Otra empresa', '')");
+            SqlServerFixture.Sql("INSERT INTO [PyxoomUser].[Empresa_Nivel_Org] (id_empresa, id_nivel_organizacional, bit_activo) VALUES (902, 1, @p0)", true);
+            try
+            {
+                new ModelEnterpriseDesign().UpdateLevelStatus(1, 1);
+                Assert.Equal(new object[] { false, true }, SqlServerFixture.Sql("SELECT bit_activo FROM [PyxoomUser].[Empresa_Nivel_Org] WHERE id_nivel_organizacional = 1 ORDER BY id_empresa").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+            }
+            finally   // company 1's level active again, as the seed has it
+            {
+                SqlServerFixture.Sql("UPDATE [PyxoomUser].[Empresa_Nivel_Org] SET bit_activo = @p0 WHERE id_empresa = 1 AND id_nivel_organizacional = 1", true);
+                SqlServerFixture.Sql("DELETE FROM [PyxoomUser].[Empresa_Nivel_Org] WHERE id_empresa = 902");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Empresa] WHERE id_empresa = 902");
+            }
+        }
+
         // A login and password given for the seed candidate's process become the candidate's account, and the process, with
         // an interactive test pending, is among those to mail.
         [Fact]
