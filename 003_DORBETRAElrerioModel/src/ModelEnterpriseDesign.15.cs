@@ -213,7 +213,7 @@ namespace DORBETRA.Elrerio.Model
 
 
                 int idRecomendacion = 0;
-                foreach (var item in recomendaDesorroll)
+                foreach (var item in recomendaDesorroll.ToList())
                 {
                     Recomendacion_Desarrollo recomendacionDesRow = new Recomendacion_Desarrollo();
                     recomendacionDesRow.id_empresa = companyID;
