@@ -57,8 +57,13 @@ namespace DORBETRA.Elrerio.Model
                 // Passing the unit's own ID as the parent keeps the current parent, so a unit is
                 // never made its own parent.
                 AUE.id_elemento_ua_padre = AUEID == AUE_ParentID ? AUE.id_elemento_ua_padre : AUE_ParentID;
-                AUE.id_persona_crea = UserID;
-                AUE.fecha_creacion = date;
+                if (AUEID == 0)
+                {
+                    AUE.id_persona_crea = UserID;
+                    AUE.fecha_creacion = date;
+                }
+                else
+                    AUE.fecha_modificacion = date;
                 AUE.bit_Generico = false;
                 AUE.bit_Activa = Active;
                 // A new entity still has ID 0 until it is submitted, so only new units are queued

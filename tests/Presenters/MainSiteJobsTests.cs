@@ -239,6 +239,27 @@ namespace Tests.Presenters
             finally { SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Elemento_Unidad_Administrativa] WHERE nombre IN ('Ventas Norte', 'Ventas')"); }
         }
 
+        // An element of the tree renamed by another user keeps who made it, and when, and gets the date of the change.
+        [Fact]
+        public void Tree_element_renamed_keeps_its_creator()
+        {
+            var page = Page<IAdministrative_Unit_Element>();
+            page["SelectedCompany"] = ""; page["Active"] = true;
+            new TreeElementsPresenter(page.View, false).Initialize();
+            try
+            {
+                page["AUEID"] = 0; page["Name"] = "Ventas"; page["AUEParentID"] = 1;
+                page.Raise("AdministrativeUnitElementSave");
+                int id = (int)SqlServerFixture.Sql("SELECT id_elemento_ua FROM [ElrerioUser].[Elemento_Unidad_Administrativa] WHERE nombre = 'Ventas'").Rows[0][0];
+                page["CurrentIdentity"] = new DorbetraIdentity { UserID = 2, Id_Persona = 2, Codigo_Rol = "FA" };
+                page["AUEID"] = id; page["Name"] = "Ventas Sur";
+                page.Raise("AdministrativeUnitElementSave");
+                DataRow row = SqlServerFixture.Sql("SELECT nombre, id_persona_crea, fecha_modificacion FROM [ElrerioUser].[Elemento_Unidad_Administrativa] WHERE id_elemento_ua = @p0", id).Rows[0];
+                Assert.Equal(new object[] { "Ventas Sur", 1, false }, new[] { row["nombre"], row["id_persona_crea"], row.IsNull("fecha_modificacion") });
+            }
+            finally { SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Elemento_Unidad_Administrativa] WHERE nombre IN ('Ventas Sur', 'Ventas')"); }
+        }
+
         // A linked document of one's own is saved (its name as a new text) and listed in the linked documents group; the same
         // code again is found as existing, as the page checks before saving.
         [Fact]
