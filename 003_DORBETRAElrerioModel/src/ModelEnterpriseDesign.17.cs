@@ -47,8 +47,11 @@ namespace DORBETRA.Elrerio.Model
                 }
                 // Only the tests of the first configuration found are returned. No ordering is
                 // applied, so which one is first follows the database's row order.
+                var configuraciones = ConfiguracionPsi.ToList();
+                if (configuraciones.Count == 0)
+                    return new List<int>();
                 var tests = (from PCP in db.Prueba_Configuracion_Psi
-                             where PCP.id_configuracion_psi == ConfiguracionPsi.ToList()[0]
+                             where PCP.id_configuracion_psi == configuraciones[0]
                              select PCP.id_prueba);
                 RequiredTests = tests.ToList();
             }
