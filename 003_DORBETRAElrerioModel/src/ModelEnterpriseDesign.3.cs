@@ -60,9 +60,9 @@ namespace DORBETRA.Elrerio.Model
 
                 
                 
-                // Only the first text row with this id is updated; if the company's id_texto is
-                // null or no row matches, t2 is null and the next line throws.
-                Texto_idioma t2 = context.Texto_idioma.Where(e => e.id_texto == lng_text).FirstOrDefault();
+                // Every language row with this text id is updated; if the company's id_texto is
+                // null or no row matches, no text row is updated.
+                foreach (Texto_idioma t2 in context.Texto_idioma.Where(e => e.id_texto == lng_text).ToList())
                     t2.texto = Encrypt(message.ToString());
 
                 context.SubmitChanges();
