@@ -45,8 +45,8 @@ namespace DORBETRA.Elrerio.Model
             bool ShowPrivacyMessage,
             bool AskForPersonalInfo)
         {
-            // Everything below runs inside one try; any failure is handed to GuardarError and the
-            // caller gets no exception, so a failed save looks the same as a successful one.
+            // Everything below runs inside one try; any failure is handed to GuardarError and then
+            // rethrown, so the caller sees that the save failed.
             try
             {
                 using (ElrerioDataContext db = new ElrerioDataContext())
@@ -162,6 +162,7 @@ namespace DORBETRA.Elrerio.Model
                 // The context is already disposed by the using block when this runs, so no changes
                 // made before the failure are kept.
                 this.GuardarError(ex);
+                throw;
             }
         }
         #endregion
