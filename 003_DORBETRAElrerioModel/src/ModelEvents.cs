@@ -113,6 +113,7 @@ namespace DORBETRA.Elrerio.Model
                         newHistoric.id_jefe_vacante = currentEvent.id_jefe_vacante;
                         newHistoric.id_puesto = currentEvent.id_puesto;
                         newHistoric.id_responsable = currentEvent.id_responsable;
+                        newHistoric.fast_tracking = currentEvent.fast_tracking;
                         newHistoric.fecha_activacion = currentEvent.fecha_activacion;
                         newHistoric.fecha_meta = currentEvent.fecha_meta;
                         newHistoric.observacion = currentEvent.observacion;
