@@ -579,7 +579,7 @@ namespace DORBETRA.Elrerio.Model
                     join PE in ElrerioUser.Puesto_Empresa on pue.id_puesto equals PE.id_puesto
                     where param.Contains(PE.id_empresa)
                          && (pue.id_nivel_organizacional == ((levelID == null) ? pue.id_nivel_organizacional : levelID))
-                         && ((pue.id_elemento_ua == null) ? 0 : pue.id_elemento_ua) == ((administrativeElementID == null) ? pue.id_elemento_ua : administrativeElementID)
+                         && (administrativeElementID == null || ((pue.id_elemento_ua == null) ? 0 : pue.id_elemento_ua) == administrativeElementID)
                     select new
                     {
                         id_puesto = pue.id_puesto,
@@ -749,6 +749,8 @@ namespace DORBETRA.Elrerio.Model
             // Create executable object
             using (ElrerioDataContext ElrerioUser = new ElrerioDataContext())
             {
+                ElrerioUser.Connection.Open();
+                ElrerioUser.Transaction = ElrerioUser.Connection.BeginTransaction();
                 //  Gets the corresponded Job position to the company
                 IQueryable<Puesto_Empresa> pe = ElrerioUser.Puesto_Empresa.Where(f => f.id_empresa == companyId);
                 // Deletes all company Job positions
@@ -765,6 +767,7 @@ namespace DORBETRA.Elrerio.Model
                 ElrerioUser.Puesto_Empresa.InsertAllOnSubmit(lpe);
                 // Save changes
                 ElrerioUser.SubmitChanges();
+                ElrerioUser.Transaction.Commit();
             }
         }
 

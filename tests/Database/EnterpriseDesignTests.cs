@@ -26,6 +26,34 @@ namespace Tests.ElrerioDatabase
             Assert.Equal(count == 0 ? new string[0] : new[] { "Analista de Recursos Humanos" }, page.Rows.Cast<DataRow>().Select(r => (string)r["nombre"]).ToArray());
         }
 
+        // The people search's position list without a unit filter also gives the company's positions that have no unit.
+        [Fact]
+        public void Position_list_without_unit_filter_keeps_positions_without_unit()
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Puesto] (id_puesto, id_perfil, id_nivel_organizacional, id_estatus_puesto, id_persona_crea, codigo, nombre, fecha_creacion, bit_generico, bit_publico) VALUES (901, 1, 2, 1, 1, 'PUE901', 'Puesto sin unidad', '2024-01-01', @p0, 1)", false);
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Puesto_Empresa] (id_empresa, id_puesto) VALUES (1, 901)");
+            try
+            {
+                Assert.Equal(new[] { "1", "901" }, new ModelJobPositions().GetJobPositionsDDLProcesos(1, null, null, true, false).Keys.OrderBy(k => k).ToArray());
+            }
+            finally
+            {
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Puesto_Empresa] WHERE id_puesto = 901");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Puesto] WHERE id_puesto = 901");
+            }
+        }
+
+        // Saving the company's positions with an unknown position fails and leaves the company's positions as they were.
+        [Fact]
+        public void Company_positions_are_kept_when_their_save_fails()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Puesto_Empresa]", "id_empresa", 1))   // the seed's links, should the save lose them
+            {
+                Assert.ThrowsAny<System.Exception>(() => ModelJobPositions.CompanyRelationJPSave(1, new[] { 1, 999999 }));
+                Assert.Equal(new[] { 1 }, SqlServerFixture.Sql("SELECT id_puesto FROM [ElrerioUser].[Puesto_Empresa] WHERE id_empresa = @p0", 1).Rows.Cast<DataRow>().Select(r => (int)r[0]).ToArray());
+            }
+        }
+
         // A row is refused, and nothing is saved, when its account exists or its event or owner account is unknown.
         [Theory]
         [InlineData("admin", "", "", "The user name already exists")]
