@@ -71,7 +71,7 @@ namespace DORBETRA.Elrerio.Model
                     List<Respuestas_examen_persona> savedAnswers = dataContext.Respuestas_examen_persona
                         .Where(rep => rep.id_examen_persona == dr.Field<long>("id_examen_persona")
                         && rep.id_preguntas_prueba == dr.Field<int>("id_preguntas_prueba")
-                        && rep.resp_mas == dr.Field<int?>("resp_mas")).ToList();
+                        && object.Equals(rep.resp_mas, dr.Field<int?>("resp_mas"))).ToList();
 
                     // Only the first match's key is tested. Every matching row is then
                     // overwritten, and SubmitChanges saves these changes through the data
