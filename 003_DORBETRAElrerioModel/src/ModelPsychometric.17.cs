@@ -18,6 +18,8 @@ namespace DORBETRA.Elrerio.Model
 			using(PyxoomDataContext db = new PyxoomDataContext())
 			{
 				Examen_persona test = (from p in db.Examen_persona where p.id_examen_persona == personExamID select p).FirstOrDefault();
+				if (test == null)
+					return second;
 				// Takes the first section of the test's questionnaire; with no section it is 0,
 				// matches no row, and the method returns 0.
 				int sectionId = (from C in db.Cuestionario
