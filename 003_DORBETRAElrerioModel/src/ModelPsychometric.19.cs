@@ -114,7 +114,7 @@ namespace DORBETRA.Elrerio.Model
                                                              valor = Decrypt(PAR.valor)
                                                          }).SingleOrDefault();
 
-                        var valorConfiguracion = configuracionRevFechaAuto.valor;
+                        var valorConfiguracion = configuracionRevFechaAuto != null ? configuracionRevFechaAuto.valor : null;
 
                         // A value of "1" moves the process to status 2. This is reached only when
                         // hasComp is set.
