@@ -74,14 +74,13 @@ namespace DORBETRA.Elrerio.Model
                                              where REP.id_examen_persona == examID && REP.id_persona_proceso == processID
                                              select CLE;
                         var examResults = from RES in objElrerioContext.Resultado_Examen_Persona_Proceso
-                                          where RES.id_examen_persona == examID
+                                          where RES.id_examen_persona == examID && RES.id_persona_proceso == processID
                                           select RES;
                         // Delete order matters: Cleaver rows reference
                         // Resultado_Examen_Persona_Proceso through id_resultado_examen_persona.
                         objElrerioContext.Cleaver_Resultados_Examen.DeleteBatch(cleaverResults);
                         // Child rows are deleted before their parent rows, which Cleaver results
-                        // join on; this filter has no process condition, so results for the exam
-                        // in every process are removed, not only processID.
+                        // join on; only results for the exam in processID are removed.
                         objElrerioContext.Resultado_Examen_Persona_Proceso.DeleteBatch(examResults);
                         objElrerioContext.SubmitChanges();
                     }
