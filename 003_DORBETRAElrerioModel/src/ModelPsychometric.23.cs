@@ -20,7 +20,7 @@ namespace DORBETRA.Elrerio.Model
                 // The table is built inside the using block so the query runs before the data
                 // context is disposed. Returning the lazy query would fail once it was enumerated.
                 return (from P in cnx.Preguntas_Prueba_View
-                        where P.id_seccion_cuestionario == sectionID &&  P.isDemo == false && P.respuestas_requeridas == (withSeries ? 2 : 1)
+                        where P.id_idioma == languageID && P.id_seccion_cuestionario == sectionID &&  P.isDemo == false && P.respuestas_requeridas == (withSeries ? 2 : 1)
                         orderby P.posicionamiento
                         select new
                         {

@@ -118,6 +118,29 @@ namespace Tests.Presenters
                 }, true));
         }
 
+        // The same page for a Barsit given in both languages offers the section's questions in the candidate's language, each once.
+        [Fact]
+        public void Series_page_of_a_bilingual_barsit_offers_each_question_once()
+        {
+            SqlServerFixture.Sql("UPDATE [ElrerioUser].[Prueba] SET bilingue = @p0 WHERE id_prueba = 11", true);
+            try
+            {
+                using (Request())
+                    CaptureP9P16Tests.Captured(11, exam =>
+                    {
+                        var page = CaptureP9P16Tests.Page<IExamSeriesView>(exam);
+                        foreach (var id in new[] { "TestID", "QuestionaryID" }) page[id] = 11;
+                        page["QuestionarieSectionID"] = 500111;
+                        new ExamSeriesPresenter(page.View).Initialize();
+                        Assert.Equal(2, page["NumberOfQuestions"]);
+                    }, true);
+            }
+            finally
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Prueba] SET bilingue = @p0 WHERE id_prueba = 11", false);
+            }
+        }
+
         // The instruction pages of MMPI (P7: the example's two answers as IPM examples), Raven (P9: the example's picture for each
         // of its six answers) and LIFO (P12: the example's text after its number, its four answers) show the test's example to two
         // new candidates (Tests.Presenters.CaptureP2P8Tests's and CaptureP9P16Tests's), whose interactive exam of the test it is.
