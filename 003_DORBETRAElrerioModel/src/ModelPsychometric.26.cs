@@ -40,7 +40,7 @@ namespace DORBETRA.Elrerio.Model
                                  PP.id_texto,
                                  PP.id_texto_url_imagen,
                                  PP.id_tipo_pregunta,
-                                 imagen = PP.imagen.ToArray(),
+                                 imagen = PP.imagen == null ? null : PP.imagen.ToArray(),
                                  PP.IsBinary,
                                  PP.isDemo,
                                  PP.posicionamiento,
