@@ -59,11 +59,11 @@ namespace DORBETRA.Elrerio.Model
                              join EPE in context.Empresa_Parametros_Empresa on PE.id_parametro equals EPE.id_parametro
                              where EPE.id_empresa == companyID && PE.nombre_parametro == generation
                              select new { PE , EPE }).Select(pe => new { valor = this.Decrypt(pe.EPE.valor) }).FirstOrDefault();
-                // FirstOrDefault yields null when the company has no row for this parameter, so
-                // this line throws rather than returning false. bool.Parse accepts only "True" or
+                // FirstOrDefault yields null when the company has no row for this parameter, and
+                // then false is returned. bool.Parse accepts only "True" or
                 // "False" in any case, with surrounding spaces allowed; any other decrypted text
                 // throws FormatException.
-                return bool.Parse(ParameterGeneration.valor);
+                return ParameterGeneration != null && bool.Parse(ParameterGeneration.valor);
             }
         }
 
@@ -78,7 +78,7 @@ namespace DORBETRA.Elrerio.Model
                              join EPE in context.Empresa_Parametros_Empresa on PE.id_parametro equals EPE.id_parametro
                              where EPE.id_empresa == companyID && PE.nombre_parametro == Send
                              select new { PE , EPE}).Select(pe => new { valor = this.Decrypt(pe.EPE.valor) }).FirstOrDefault();
-                return bool.Parse(ParameterSend.valor);
+                return ParameterSend != null && bool.Parse(ParameterSend.valor);
             }
         }
     }
