@@ -19,10 +19,10 @@ namespace DORBETRA.Elrerio.Model
                     personProcesses = (from p in dc.Persona_Proceso_Bilingue
                                        where p.id_persona_proceso == processID
                                        select p).SingleOrDefault();
-                    // A missing row ends the whole loop; rows earlier in the array stay saved
-                    // because each is submitted on its own.
+                    // A missing row is skipped and the loop goes on to the next id; each row
+                    // is submitted on its own.
                     if (personProcesses == null)
-                        return;
+                        continue;
 
                     personProcesses.bilingue = IsBilingue;
                     dc.SubmitChanges(); //to save the changes

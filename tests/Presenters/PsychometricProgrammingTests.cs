@@ -97,6 +97,22 @@ namespace Tests.Presenters
             }
         }
 
+        // English for a group whose first process has no language row: the processes after it still get it.
+        [Fact]
+        public void English_is_saved_for_the_processes_after_one_without_a_language_row()
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Persona_Proceso_Bilingue] (id_persona_proceso, bilingue) VALUES (1, 0)");
+            try
+            {
+                new ModelTracking().SavePsychometricMultipleTestBilingue(new[] { 9999, 1 }, true);
+                Assert.Equal(true, SqlServerFixture.Sql("SELECT bilingue FROM [ElrerioUser].[Persona_Proceso_Bilingue] WHERE id_persona_proceso = 1").Rows[0][0]);
+            }
+            finally
+            {
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Persona_Proceso_Bilingue] WHERE id_persona_proceso = 1");
+            }
+        }
+
         // The exam a retaken one replaces is taken from the process, and the exam with it.
         [Fact]
         public void Deletes_the_exam_a_retaken_test_replaces()
