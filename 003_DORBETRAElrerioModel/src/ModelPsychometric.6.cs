@@ -40,11 +40,10 @@ namespace DORBETRA.Elrerio.Model
                 // position. Answer columns are cast to nullable ints so the table can hold answer
                 // fields that come back empty.
                 var questions = from P in context.Preguntas_Prueba_View
-                                from PR in context.Respuestas_Prueba_View.Where(r => r.id_preguntas_prueba == P.id_preguntas_prueba).DefaultIfEmpty()
+                                from PR in context.Respuestas_Prueba_View.Where(r => r.id_preguntas_prueba == P.id_preguntas_prueba && r.id_idioma == languageID).DefaultIfEmpty()
                                 where P.id_seccion_cuestionario == sectionID
                                         && P.isDemo != true
                                         && P.id_idioma == languageID
-                                        && PR.id_idioma == languageID
                                 orderby P.posicionamiento, PR.posicionamiento
                                 select new
                                 {
