@@ -45,9 +45,12 @@ namespace DORBETRA.Elrerio.Model {
                                 where ti.codigo.Equals(culture)
                                 select ti).FirstOrDefault();
 
-                var GeneralInterpretations = context.Interpretaciones_Kostick_Sel(examID, testInfo.id_idioma).ToList();
-
                 var list = new List<ModelIntermediateClasses.Interpretations>();
+
+                if (testInfo == null)
+                    return list.AsDataTable();
+
+                var GeneralInterpretations = context.Interpretaciones_Kostick_Sel(examID, testInfo.id_idioma).ToList();
 
                 // Grouping by tipoint fixes the output order: C.G rows, then A.O, then R, each
                 // keeping query order. Rows with any other tipoint are left out.
