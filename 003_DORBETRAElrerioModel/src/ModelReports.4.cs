@@ -138,7 +138,7 @@ namespace DORBETRA.Elrerio.Model
                         }
                         if (item.Row == cantrow)
                         {
-                            t1 = FuncGet_Interpretacion_MMPI(item.idvp, item.rango, null, null, personprocessID, "Alto", null);
+                            t1 = FuncGet_Interpretacion_MMPI(item.idvp, item.rango, null, null, personprocessID, "Bajo", null);
                             foreach (DataRow t in t1.Rows)
                             {
                                 DataRow itemArr = TempInt.NewRow();
