@@ -105,9 +105,8 @@ namespace DORBETRA.Elrerio.Model
 
                 ShowBasicCompetency = ShowBasicCompetencyVar;
                 // bool.Parse accepts only "True" or "False", ignoring case and surrounding spaces.
-                // A company without this parameter yields null here and throws
-                // ArgumentNullException.
-                return bool.Parse(ShowBasicCompetency);
+                // A company without this parameter yields null here and false is returned.
+                return ShowBasicCompetency != null && bool.Parse(ShowBasicCompetency);
             }
             finally
             {

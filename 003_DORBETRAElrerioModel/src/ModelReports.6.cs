@@ -168,9 +168,8 @@ namespace DORBETRA.Elrerio.Model {
                 // for this parameter.
                 valorparam = ctx.Empresa_Parametros_Empresa.Where(EPE => (EPE.id_parametro == ParamCompBasica) && (EPE.id_empresa == IdEmpresa)).Select(EPE => Decrypt(EPE.valor.ToString())).SingleOrDefault();
                 // bool.Parse accepts only "True" or "False", ignoring case and surrounding
-                // whitespace. A null or any other decrypted text throws instead of returning
-                // false.
-                bool hasscore = bool.Parse(valorparam);
+                // whitespace. A null returns false; any other decrypted text throws.
+                bool hasscore = valorparam != null && bool.Parse(valorparam);
                 return hasscore;
             }
         }
