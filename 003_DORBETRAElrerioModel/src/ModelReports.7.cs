@@ -142,10 +142,10 @@ namespace DORBETRA.Elrerio.Model
                 {
                     DataRow fila = resultado.NewRow();
                     fila["descripcion1"] = CrystalReports.EvaluationDate + ": ";
-                    // Only beginDate decides whether this row is written, but endDate is cast too,
-                    // so a begin date without an end date throws InvalidOperationException. Dates
+                    // Only beginDate decides whether this row is written; a missing endDate leaves
+                    // the text after the separator empty. Dates
                     // are formatted day first, e.g. 5 March 2024 gives "05/03/2024".
-                    fila["descripcion2"] = CrystalReports.From + ": " + ((DateTime)beginDate).ToString("dd/MM/yyyy") + CrystalReports.ToH + " : " + ((DateTime)endDate).ToString("dd/MM/yyyy");
+                    fila["descripcion2"] = CrystalReports.From + ": " + ((DateTime)beginDate).ToString("dd/MM/yyyy") + CrystalReports.ToH + " : " + (endDate != null ? ((DateTime)endDate).ToString("dd/MM/yyyy") : String.Empty);
 
                     resultado.Rows.Add(fila);
                     resultado.AcceptChanges();
@@ -155,10 +155,10 @@ namespace DORBETRA.Elrerio.Model
                 {
                     DataRow fila = resultado.NewRow();
                     fila["descripcion1"] = CrystalReports.Efficiency + ": ";
-                    // Only beginRange is checked, yet endRange is cast as well, so both bounds
-                    // must be supplied together. For example, 60 and 90 give From, ": 60", ToH, "
+                    // Only beginRange is checked; a missing endRange leaves the text after the
+                    // separator empty. For example, 60 and 90 give From, ": 60", ToH, "
                     // : 90".
-                    fila["descripcion2"] = CrystalReports.From + ": " + ((int)beginRange).ToString() + CrystalReports.ToH + " : " + ((int)endRange).ToString();
+                    fila["descripcion2"] = CrystalReports.From + ": " + ((int)beginRange).ToString() + CrystalReports.ToH + " : " + endRange;
 
                     resultado.Rows.Add(fila);
                     resultado.AcceptChanges();

@@ -142,9 +142,9 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
         if (beginDate != null)
         {
-          // Only beginDate is checked, yet endDate is cast too, so a start date with no end date
-          // throws. The dd/MM/yyyy format is fixed and does not follow the culture.
-          string descripcion = LngElrerioHelper.From + ": " + ((DateTime)beginDate).ToString("dd/MM/yyyy") + LngElrerioHelper.ToH + " : " + ((DateTime)endDate).ToString("dd/MM/yyyy");
+          // Only beginDate is checked; a missing endDate leaves the text after the "to" label
+          // empty. The dd/MM/yyyy format is fixed and does not follow the culture.
+          string descripcion = LngElrerioHelper.From + ": " + ((DateTime)beginDate).ToString("dd/MM/yyyy") + LngElrerioHelper.ToH + " : " + (endDate != null ? ((DateTime)endDate).ToString("dd/MM/yyyy") : String.Empty);
 
           DataRow reg = tabla.NewRow();
           reg["descripcion1"] = LngElrerioHelper.EvaluationDate + ": ";
