@@ -220,9 +220,9 @@ namespace DORBETRA.Elrerio.Model
                 {
                     var row = filterTable.NewRow();
                     row["nombre"] = "Fecha de Evaluación:";
-                    // Only beginEvaluationDate is checked, so endEvaluationDate must not be null
-                    // whenever beginEvaluationDate is set, or ToString throws.
-                    row["valor"] = "Desde: " + beginEvaluationDate.ToString() + " Hasta: " + endEvaluationDate.ToString();
+                    // Only beginEvaluationDate is checked, so a null endEvaluationDate
+                    // leaves the text ending in "Hasta: " with no date.
+                    row["valor"] = "Desde: " + beginEvaluationDate.ToString() + " Hasta: " + endEvaluationDate;
                     row["categoria"] = 2;
                     filterTable.Rows.Add(row);
                 }
