@@ -684,11 +684,11 @@ namespace DORBETRA.Elrerio.Model
             // positions 1 to 6 of that test.
             var varpVarPsiDecripts = from varp1 in varpsi.Where(vp => vp.posicion == 1).Select(vp => new { Y1 = vp.Name, vp.IdPrueba })
                                          from varp2 in varpsi.Where(f => f.posicion == 2 && f.IdPrueba == varp1.IdPrueba).Select(vp => new { Y2 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
-                                     from varp3 in varpsi.Where(f => f.posicion == 3 && f.IdPrueba == varp2.IdPrueba).Select(vp => new { Y3 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
-                                     from varp4 in varpsi.Where(f=>f.posicion == 4 && f.IdPrueba == varp3.IdPrueba).Select(vp => new { Y4 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
-                                     from varp5 in varpsi.Where(f => f.posicion == 5 && f.IdPrueba == varp4.IdPrueba).Select(vp => new { Y5 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
-                                     from varp6 in varpsi.Where(f => f.posicion == 6 && f.IdPrueba == varp5.IdPrueba).Select(vp => new { Y6 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
-                                     select new { Y1 = varp1.Y1, Y2 = varp2.Y2, Y3 = varp3.Y3, Y4 = varp4.Y4, Y5= varp5.Y5, Y6 = varp6.Y6 };
+                                     from varp3 in varpsi.Where(f => f.posicion == 3 && f.IdPrueba == varp1.IdPrueba).Select(vp => new { Y3 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
+                                     from varp4 in varpsi.Where(f=>f.posicion == 4 && f.IdPrueba == varp1.IdPrueba).Select(vp => new { Y4 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
+                                     from varp5 in varpsi.Where(f => f.posicion == 5 && f.IdPrueba == varp1.IdPrueba).Select(vp => new { Y5 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
+                                     from varp6 in varpsi.Where(f => f.posicion == 6 && f.IdPrueba == varp1.IdPrueba).Select(vp => new { Y6 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
+                                     select new { Y1 = varp1.Y1, Y2 = varp2?.Y2, Y3 = varp3?.Y3, Y4 = varp4?.Y4, Y5= varp5?.Y5, Y6 = varp6?.Y6 };
 
 
 
@@ -729,7 +729,7 @@ namespace DORBETRA.Elrerio.Model
 
                 // bool.Parse accepts only "True" or "False", in any case and with surrounding
                 // spaces. Any other decrypted text throws.
-                return bool.Parse(tmp2.SingleOrDefault());
+                return bool.Parse(tmp2.SingleOrDefault() ?? "False");
             }
         }
         #endregion

@@ -51,7 +51,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     valor = Encryption.Decrypt(p.valor.ToString())
                 }).ToList().SingleOrDefault();
 
-                return bool.Parse(bitParamCompBasica.valor);
+                return bitParamCompBasica != null && bool.Parse(bitParamCompBasica.valor);
             }
         }
 
@@ -866,24 +866,24 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                                   select new { Y2 = vp.Name, IdPrueba = vp.IdPrueba }).Where(v => v.IdPrueba == one.IdPrueba).DefaultIfEmpty()
                      from three in (from vp in varpsi
                                     where vp.posicion == 3
-                                    select new { Y3 = vp.Name, IdPrueba = vp.IdPrueba }).Where(v => v.IdPrueba == two.IdPrueba).DefaultIfEmpty()
+                                    select new { Y3 = vp.Name, IdPrueba = vp.IdPrueba }).Where(v => v.IdPrueba == one.IdPrueba).DefaultIfEmpty()
                      from four in (from vp in varpsi
                                    where vp.posicion == 4
-                                   select new { Y4 = vp.Name, IdPrueba = vp.IdPrueba }).Where(v => v.IdPrueba == three.IdPrueba).DefaultIfEmpty()
+                                   select new { Y4 = vp.Name, IdPrueba = vp.IdPrueba }).Where(v => v.IdPrueba == one.IdPrueba).DefaultIfEmpty()
                      from five in (from vp in varpsi
                                    where vp.posicion == 5
-                                   select new { Y5 = vp.Name, IdPrueba = vp.IdPrueba }).Where(v => v.IdPrueba == four.IdPrueba).DefaultIfEmpty()
+                                   select new { Y5 = vp.Name, IdPrueba = vp.IdPrueba }).Where(v => v.IdPrueba == one.IdPrueba).DefaultIfEmpty()
                      from six in (from vp in varpsi
                                   where vp.posicion == 6
-                                  select new { Y6 = vp.Name, IdPrueba = vp.IdPrueba }).Where(v => v.IdPrueba == five.IdPrueba).DefaultIfEmpty()
+                                  select new { Y6 = vp.Name, IdPrueba = vp.IdPrueba }).Where(v => v.IdPrueba == one.IdPrueba).DefaultIfEmpty()
                      select new
                      {
                          Y1 = one.Y1,
-                         Y2 = two.Y2,
-                         Y3 = three.Y3,
-                         Y4 = four.Y4,
-                         Y5 = five.Y5,
-                         Y6 = six.Y6
+                         Y2 = two?.Y2,
+                         Y3 = three?.Y3,
+                         Y4 = four?.Y4,
+                         Y5 = five?.Y5,
+                         Y6 = six?.Y6
                      }).ToList();
 
             r.Add("Y" + i.ToString(), a[0].Y1);
@@ -1078,7 +1078,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 var valor = PlantillaPerfilIdioma.SingleOrDefault();
 
 
-                return bool.Parse(valor);
+                return valor != null && bool.Parse(valor);
             }
         }
 

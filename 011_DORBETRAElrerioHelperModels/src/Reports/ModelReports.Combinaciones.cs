@@ -360,13 +360,13 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
                 // The stored value is decrypted and parsed as a boolean, so it has to decrypt to
                 // "True" or "False" in any letter case. If the company has no row for the
-                // parameter, SingleOrDefault yields null and .valor throws. If there is more than
-                // one row, SingleOrDefault throws.
-                return bool.Parse(
-                        (from EPE in _context.Empresa_Parametros_Empresa
+                // parameter, SingleOrDefault yields null and false is returned. If there is more
+                // than one row, SingleOrDefault throws.
+                var param = (from EPE in _context.Empresa_Parametros_Empresa
                         where EPE.id_parametro == ParamCompBasica && EPE.id_empresa == IdEmpresa
                         select new { EPE.valor }).ToList()
-                        .Select(p => new { valor = Encryption.Decrypt(p.valor.ToString()) }).SingleOrDefault().valor);
+                        .Select(p => new { valor = Encryption.Decrypt(p.valor.ToString()) }).SingleOrDefault();
+                return param != null && bool.Parse(param.valor);
             }
         }
         
