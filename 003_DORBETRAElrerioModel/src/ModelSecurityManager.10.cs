@@ -69,7 +69,7 @@ namespace DORBETRA.Elrerio.Model
                         select new { user = Decrypt(u.login), pwd = Decrypt(u.password) }).ToDictionary(f => f.user, p => p.pwd);
                 Codigos_Guids idGuidSel = new Codigos_Guids();
                 // Select the temp guid to remove after the authentication
-                idGuidSel = ElrerioCtx.Codigos_Guids.Where(cg => cg.codigo_guid == guid).Single();
+                idGuidSel = ElrerioCtx.Codigos_Guids.Where(cg => cg.codigo_guid == guid).SingleOrDefault();
                 if (idGuidSel != null)
                 {
                     // Delete the guid
