@@ -198,7 +198,7 @@ namespace DORBETRA.Elrerio.Model
                 var actual = DateTime.Now;
                 var permitido = DateTime.Now.AddDays(-dias);
 
-                var result = (from p in historic where p.fin_historico >= permitido select p).FirstOrDefault();
+                var result = (from p in historic where p.fin_historico >= permitido && p.password == password select p).FirstOrDefault();
 
                 if (result == null)
                     return true;

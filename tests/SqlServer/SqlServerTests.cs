@@ -143,6 +143,21 @@ namespace Tests.SqlServer
             }
         }
 
+        // The password history (company 1 keeps 90 days): a new password the user had within those days is refused, any other
+        // is taken.
+        [Fact]
+        public void Password_history_refuses_only_a_password_used_within_the_kept_days()
+        {
+            var security = new ModelSecurityManager();
+            using (SqlServerFixture.Keep("[ElrerioUser].[Historia_Usuario]", "id_usuario", 4))
+            {
+                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Historia_Usuario] (id_usuario, password, inicio_historico, fin_historico, id_estatus_cuenta) VALUES (4, @p0, @p1, @p2, 1)",
+                    security.Encrypt("Captura2024!"), DateTime.Now.AddDays(-30), new DateTime(9999, 12, 31));
+                Assert.False(security.ValidateContraseñaAnterior(1, 4, "Captura2024!"));
+                Assert.True(security.ValidateContraseñaAnterior(1, 4, "Nueva2024!"));
+            }
+        }
+
         // A university the database refuses (an acronym longer than its column, a state that does not exist): SQL Server's
         // error comes back from SubmitChanges as SqlException and nothing is saved.
         [Theory]
