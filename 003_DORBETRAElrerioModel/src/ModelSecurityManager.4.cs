@@ -19,7 +19,7 @@ namespace DORBETRA.Elrerio.Model
             using (var context = new ElrerioDataContext())
             {
                 // The whole projection, including the corporate lookups, is translated into one
-                // SQL query. Single throws unless exactly one group joins to the company.
+                // SQL query. First takes the first group that joins to the company.
                 return context.Info_EmpresaUsuario_View
                     .Where(IEUV => IEUV.id_usuario == UserID)
                     .Select(IEUV => new
@@ -43,7 +43,7 @@ namespace DORBETRA.Elrerio.Model
                             context.Corporativo_Empresa.Any(f => f.id_empresa == IEUV.id_empresa) ? 
                                 context.Corporativo.Join(context.Corporativo_Empresa, c => c.id_corporativo, ce => ce.id_corporativo, (c, ce) => new { c, ce })
                                                             .Where(pair => pair.ce.id_empresa == IEUV.id_empresa)
-                                                            .Select(pair => pair.c.id_empresa).Single() :
+                                                            .Select(pair => pair.c.id_empresa).First() :
                             // if not found, it's zero
                             0
                     }).AsDataTable();
