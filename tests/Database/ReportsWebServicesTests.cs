@@ -40,6 +40,40 @@ namespace Tests.ElrerioDatabase
             }
         }
 
+        // A candidate registration of the Mibelix web service whose last step fails (the company has no candidate role) leaves no
+        // person, process or exam behind; tried again once the role is there, it goes through and the process gets its tests.
+        [Fact]
+        public void Failed_candidate_registration_leaves_nothing_and_can_be_repeated()
+        {
+            Func<int> register = () => new ModelMibelix().RegisterCandidate(1, "mibelix01", "Mibelix2024!", "Luis", "Mora", "Paz", new DateTime(1990, 5, 1), "m", "luis@example.com", "PUE1", 1, false, 1).Id;
+            Func<object> exams = () => SqlServerFixture.Sql("SELECT count(*) FROM [ElrerioUser].[Persona_Proceso_Examen]").Rows[0][0];
+            object before = exams();
+            try
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Rol] SET codigo = 'CX' WHERE id_empresa = 1 AND codigo = 'CA'");
+                try { Assert.Throws<InvalidOperationException>(() => register()); }
+                finally { SqlServerFixture.Sql("UPDATE [ElrerioUser].[Rol] SET codigo = 'CA' WHERE id_empresa = 1 AND codigo = 'CX'"); }
+                Assert.Empty(SqlServerFixture.Sql("SELECT 1 FROM [ElrerioUser].[Persona] WHERE identificador_personal = 'mibelix01'").Rows);
+                Assert.Equal(before, exams());
+                Assert.True(register() > 0);
+                Assert.NotEmpty(SqlServerFixture.Sql("SELECT 1 FROM [ElrerioUser].[Persona_Proceso_Examen] e JOIN [ElrerioUser].[Persona_Proceso] pp ON pp.id_persona_proceso = e.id_persona_proceso " +
+                    "JOIN [ElrerioUser].[Persona] p ON p.id_persona = pp.id_persona WHERE p.identificador_personal = 'mibelix01'").Rows);
+            }
+            finally
+            {
+                const string person = "(SELECT id_persona FROM [ElrerioUser].[Persona] WHERE identificador_personal = 'mibelix01')";
+                const string process = "(SELECT id_persona_proceso FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona IN " + person + ")";
+                const string users = "(SELECT id_usuario FROM [ElrerioUser].[Usuario] WHERE id_persona IN " + person + ")";
+                foreach (var sql in new[] { "[PyxoomUser].[Historia_Persona_Proceso] WHERE id_persona_proceso IN " + process,
+                    "[ElrerioUser].[Persona_Proceso_Examen] WHERE id_persona_proceso IN " + process,
+                    "[ElrerioUser].[Examen_persona] WHERE id_examen_persona NOT IN (SELECT id_examen_persona FROM [ElrerioUser].[Persona_Proceso_Examen])",
+                    "[ElrerioUser].[Usuario_Roles] WHERE id_usuario IN " + users, "[ElrerioUser].[Historia_Usuario] WHERE id_usuario IN " + users,
+                    "[ElrerioUser].[Usuario] WHERE id_persona IN " + person, "[ElrerioUser].[Persona_Proceso] WHERE id_persona IN " + person,
+                    "[ElrerioUser].[Historia_Persona] WHERE id_persona IN " + person, "[ElrerioUser].[Persona] WHERE id_persona IN " + person })
+                    SqlServerFixture.Sql("DELETE FROM " + sql);
+            }
+        }
+
         // The massive report records its failure whole (the message and stack trace it writes run past 1000 characters).
         [Fact]
         public void Massive_report_records_its_failure()

@@ -51,11 +51,22 @@ namespace DORBETRA.Elrerio.Model.WebServices
             {
                 // Validation runs before any write. Person, process and user must then follow in
                 // this order because each needs the id from the step before. Each step submits on
-                // its own, so if a later step throws, earlier rows stay saved.
-                ValidateUser(context, cveUser, email, jobPositionCode);
-                var personId = UpdatePerson(context, companyId, cveUser, name, nameLastFirst, lastNameSecond, birtday, gender, email);
-                UpdatePersonProcess(context, companyId, personId, jobPositionCode, vacancyId, retaked, recluiterPersonId);
-                userId = UpdateUserCandidate(context, companyId, personId, cveUser, password);
+                // its own inside one transaction, so if a later step throws, earlier rows are rolled back.
+                // The tests are given after the commit: they are saved through contexts of their own,
+                // outside this transaction.
+                context.Connection.Open();
+                int personId, personProcessId;
+                using (var tx = context.Connection.BeginTransaction())
+                {
+                    context.Transaction = tx;
+                    ValidateUser(context, cveUser, email, jobPositionCode);
+                    personId = UpdatePerson(context, companyId, cveUser, name, nameLastFirst, lastNameSecond, birtday, gender, email);
+                    personProcessId = UpdatePersonProcess(context, companyId, personId, jobPositionCode, vacancyId, retaked, recluiterPersonId);
+                    userId = UpdateUserCandidate(context, companyId, personId, cveUser, password);
+                    tx.Commit();
+                }
+                context.Transaction = null;
+                UpdatePersonProcessTests(context, companyId, personId, personProcessId, context.Puesto.Single(f => f.codigo == jobPositionCode), vacancyId, retaked);
             }
             return new IdText { Id = userId, Text = "Registro insertado correctamente." };
         }
@@ -200,7 +211,7 @@ namespace DORBETRA.Elrerio.Model.WebServices
             context.SubmitChanges();
         }
 
-        private void UpdatePersonProcess(ElrerioDataContext context, int companyId, int personId, string jobPositionCode, int vacancyId, bool retaked, int recluiterPersonId)
+        private int UpdatePersonProcess(ElrerioDataContext context, int companyId, int personId, string jobPositionCode, int vacancyId, bool retaked, int recluiterPersonId)
         {   
             var puesto = context.Puesto.Single(f => f.codigo == jobPositionCode);
             // A person keeps at most one open process (status 1). It is reused here and only its
@@ -227,7 +238,7 @@ namespace DORBETRA.Elrerio.Model.WebServices
             // and the test setup both need.
             context.SubmitChanges();
             UpdatePersonProcessHistory(context, pp);
-            UpdatePersonProcessTests(context, companyId, personId, pp.id_persona_proceso, puesto, vacancyId, retaked);
+            return pp.id_persona_proceso;
         }
 
         private void UpdatePersonProcessHistory(ElrerioDataContext context, Persona_Proceso pp)
