@@ -55,13 +55,15 @@ namespace DORBETRA.Elrerio
         #endregion Propiedades
 
         /// <summary>
-        /// The session must hold the identity under CURRENT_USER plus the session id, or reading
-        /// Codigo_Rol fails. The SA role gets an empty map before any menu is loaded.
+        /// The identity is read from the session under CURRENT_USER plus the session id; without
+        /// one the role is null and the user id check decides. The SA role gets an empty map
+        /// before any menu is loaded.
         /// </summary>
         public override SiteMapNode BuildSiteMap()
         {
             //Para el rol SA se devuelve un mapa vacío
-            string rol = ((IDorbetraIdentity)HttpContext.Current.Session[CURRENT_USER + HttpContext.Current.Session.SessionID]).Codigo_Rol;
+            IDorbetraIdentity identity = HttpContext.Current.Session[CURRENT_USER + HttpContext.Current.Session.SessionID] as IDorbetraIdentity;
+            string rol = identity != null ? identity.Codigo_Rol : null;
             if (rol == "SA")
             {
                 return new SiteMapNode(this, "SiteMap-", "");
