@@ -46,12 +46,12 @@ namespace DORBETRA.Elrerio.Model.WebServices
             }
         }
 
-        public static ProcessTestResult ResultProcessTestsByName(string name, string lastName)
+        public static ProcessTestResult ResultProcessTestsByName(int companyId, string name, string lastName)
         {
             using (var context = new ElrerioDataContext())
             {
                 string first = sEncrypt(name), last = sEncrypt(lastName);
-                var personId = context.Persona.Where(p => p.primer_nombre == first && p.apellido_paterno == last).OrderByDescending(p => p.id_persona).Select(p => p.id_persona).FirstOrDefault();
+                var personId = context.Persona.Where(p => p.id_empresa == companyId && p.primer_nombre == first && p.apellido_paterno == last).OrderByDescending(p => p.id_persona).Select(p => p.id_persona).FirstOrDefault();
                 if (personId == 0)
                     throw new MibelixWSException() { Code = 12, Description = "No existe la persona que intenta consultar" };
                 return ResultProcessTestsGet(context, personId);

@@ -105,6 +105,8 @@ namespace DORBETRA.Elrerio.WebServices
                     ValidateRequired(cveUser, "cveUser");
 
                     LoginData loginData = new ModelMibelix().LoginDataGet(userLogin, userPassword);
+                    if (ModelMibelix.GetPersonProcessIdByCveUser(loginData.IdCompany, cveUser) == 0)
+                        throw new MibelixWSException() { Code = 12, Description = "No existe la persona que intenta consultar" };
                     status = ModelMibelix.StatusProcessTests(cveUser);
                     
                 }
@@ -135,6 +137,8 @@ namespace DORBETRA.Elrerio.WebServices
                     ValidateRequired(cveUser, "cveUser");
 
                     LoginData loginData = new ModelMibelix().LoginDataGet(userLogin, userPassword);                    
+                    if (ModelMibelix.GetPersonProcessIdByCveUser(loginData.IdCompany, cveUser) == 0)
+                        throw new MibelixWSException() { Code = 12, Description = "No existe la persona que intenta consultar" };
                     testResult = ModelMibelix.ResultProcessTests(cveUser);
                     
                 }
@@ -167,7 +171,7 @@ namespace DORBETRA.Elrerio.WebServices
                     ValidateRequired(lastName, "lastName");
 
                     LoginData loginData = new ModelMibelix().LoginDataGet(userLogin, userPassword);
-                    testResult = ModelMibelix.ResultProcessTestsByName(name, lastName);
+                    testResult = ModelMibelix.ResultProcessTestsByName(loginData.IdCompany, name, lastName);
 
                 }
                 catch (MibelixWSException wse)
