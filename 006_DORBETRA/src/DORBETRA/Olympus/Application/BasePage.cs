@@ -272,7 +272,7 @@ namespace DORBETRA.Olympus.Application
 			Random i = new Random(0);
 			// JavaScriptStringEncode escapes quotes and line breaks so the message stays inside
 			// the alert string literal.
-			ScriptManager.RegisterStartupScript(this, this.GetType(), i.Next(100).ToString(), "alert('" + HttpUtility.JavaScriptStringEncode(message) + "');", true);
+			ScriptManager.RegisterStartupScript(this, this.GetType(), "msg" + (this.intRegisteredScripts++).ToString(), "alert('" + HttpUtility.JavaScriptStringEncode(message) + "');", true);
 		}
 
 		public void ExecuteScriptInUpdatePanel(string script)
