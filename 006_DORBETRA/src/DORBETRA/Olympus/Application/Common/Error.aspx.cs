@@ -45,14 +45,17 @@ namespace DORBETRA.Olympus.Application.Common
             else
             {
                 string textoError = " - " + ex.Message;
+                string textoHtml = " - " + HttpUtility.HtmlEncode(ex.Message);
                 ex = ex.InnerException;
                 while (ex != null)
                 {
                     textoError += "<br> - " + ex.Message;
+                    textoHtml += "<br> - " + HttpUtility.HtmlEncode(ex.Message);
                     ex = ex.InnerException;
                 }
+                // The log keeps the messages as they are; only the label gets them HTML-encoded.
                 this.GuardarError(textoError);
-                lblError.Text = "Ha ocurrido un error al procesar la solicitud.Consulte con su Administrador" + textoError;
+                lblError.Text = "Ha ocurrido un error al procesar la solicitud.Consulte con su Administrador" + textoHtml;
             }
         }
 
