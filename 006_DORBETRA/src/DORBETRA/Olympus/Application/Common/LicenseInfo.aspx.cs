@@ -50,8 +50,8 @@ namespace DORBETRA.Olympus.Application.Common
 
                 DataGuide = strReportNames;
 
-                // The key "JScript" is shared with Guia_RowCommand, so only one of these startup
-                // scripts registers per request.
+                // The key "JScript" is used only here; Guia_RowCommand registers its startup
+                // script under its own key.
                 ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "JScript", "InitUI();", true);
 
                 lVersion.Text = "Versión Lite"; 
@@ -68,16 +68,16 @@ namespace DORBETRA.Olympus.Application.Common
 
             // The manual file name is built from the role code, so each role needs its own
             // Manual_Usuario_<role>.pdf on disk.
-            strPathManual = ((BasePage)(Page)).IsCloud ? "../../Resources/Docs/Manual_Usuario_" + this.CurrentIdentity.Codigo_Rol + ".pdf" : "~/Resources/Docs/Manual_Usuario_" + this.CurrentIdentity.Codigo_Rol + ".pdf";
+            strPathManual = ((BasePage)(Page)).IsCloud ? "../../Resources/Docs/Manual_Usuario_" + this.CurrentIdentity.Codigo_Rol + ".pdf" : ResolveUrl("~/Resources/Docs/Manual_Usuario_" + this.CurrentIdentity.Codigo_Rol + ".pdf");
 
             // FA, SOP and CON roles get the shared guide instead of a role manual.
             if (this.CurrentIdentity.Codigo_Rol == BasePage.ROL_FA || this.CurrentIdentity.Codigo_Rol == BasePage.ROL_SOP || this.CurrentIdentity.Codigo_Rol == BasePage.ROL_CON)
             {
-                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "JScript", "OpenReport('" + strPathElrerio + "')", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "JScriptOpenReport", "OpenReport('" + strPathElrerio + "')", true);
             }
             else
             {
-                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "JScript", "OpenReport('" + strPathManual + "')", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "JScriptOpenReport", "OpenReport('" + strPathManual + "')", true);
             }
         }
 
