@@ -88,7 +88,8 @@ namespace DORBETRA.Olympus.Application.Common
                     {
                         //Obtenemos el diccionario
                         Dictionary<int, string> DicAux = (Dictionary<int, string>)Application["ActiveSessions"];
-                        DicAux.Add(CurrentCredentials.UserID, CurrentCredentials.UserName);
+                        lock (DicAux)
+                            DicAux[CurrentCredentials.UserID] = CurrentCredentials.UserName;
                         Session.Add("USERID", CurrentCredentials.UserID);
                     }
                     AddSessionValue("USERID", CurrentCredentials.UserName + CurrentCredentials.UserID.ToString());
@@ -107,14 +108,14 @@ namespace DORBETRA.Olympus.Application.Common
                         if (contactInfo.Rows.Count > 0)
                         {
                             info.Add("name", contactInfo.Rows[0]["nombre_contacto"].ToString());
+                            MailUtils mail = new MailUtils(TemplateUrl, contactInfo.Rows[0]["email_contacto"].ToString(), contactInfo.Rows[0]["email_vendedor"].ToString(), "Pyxoom",
+                                info, PyxoomLogoUrl, CurrentCompanyConfiguration.CompanyID, KeyCode);
+                            String mailError = mail.SendMail();
+                            if (mailError == string.Empty)
+                                ExecuteScriptInUpdatePanel("alert('Datos enviados con éxito.');");
+                            else
+                                ExecuteScriptInUpdatePanel(String.Format("alert('{0}');", mailError));
                         }
-                        MailUtils mail = new MailUtils(TemplateUrl, contactInfo.Rows[0]["email_contacto"].ToString(), contactInfo.Rows[0]["email_vendedor"].ToString(), "Pyxoom",
-                            info, PyxoomLogoUrl, CurrentCompanyConfiguration.CompanyID, KeyCode);
-                        String mailError = mail.SendMail();
-                        if (mailError == string.Empty)
-                            ExecuteScriptInUpdatePanel("alert('Datos enviados con éxito.');");
-                        else
-                            ExecuteScriptInUpdatePanel(String.Format("alert('{0}');", mailError));
                     }
 
                     //activation of session
@@ -235,7 +236,8 @@ namespace DORBETRA.Olympus.Application.Common
                             int CurrUsrID = int.Parse(Session["UserID"].ToString());
                             Dictionary<int, string> DicAux = (Dictionary<int, string>)Application["ActiveSessions"];
                             //Eliminamos el usuario del diccionario
-                            DicAux.Remove(CurrUsrID);
+                            lock (DicAux)
+                                DicAux.Remove(CurrUsrID);
 
                             //Actualizamos DicAux en la variable de aplicación
                             Application["ActiveSessions"] = DicAux;
@@ -316,7 +318,8 @@ namespace DORBETRA.Olympus.Application.Common
                     {
                         //Obtenemos el diccionario
                         Dictionary<int, string> DicAux = (Dictionary<int, string>)Application["ActiveSessions"];
-                        DicAux.Add(CurrentCredentials.UserID, CurrentCredentials.UserName);
+                        lock (DicAux)
+                            DicAux[CurrentCredentials.UserID] = CurrentCredentials.UserName;
                         Session.Add("USERID", CurrentCredentials.UserID);
                     }
                     AddSessionValue("USERID", CurrentCredentials.UserName + CurrentCredentials.UserID.ToString());
@@ -335,14 +338,14 @@ namespace DORBETRA.Olympus.Application.Common
                         if (contactInfo.Rows.Count > 0)
                         {
                             info.Add("name", contactInfo.Rows[0]["nombre_contacto"].ToString());
+                            MailUtils mail = new MailUtils(TemplateUrl, contactInfo.Rows[0]["email_contacto"].ToString(), contactInfo.Rows[0]["email_vendedor"].ToString(), "Pyxoom",
+                                info, PyxoomLogoUrl, CurrentCompanyConfiguration.CompanyID, KeyCode);
+                            String mailError = mail.SendMail();
+                            if (mailError == string.Empty)
+                                ExecuteScriptInUpdatePanel("alert('Datos enviados con éxito.');");
+                            else
+                                ExecuteScriptInUpdatePanel(String.Format("alert('{0}');", mailError));
                         }
-                        MailUtils mail = new MailUtils(TemplateUrl, contactInfo.Rows[0]["email_contacto"].ToString(), contactInfo.Rows[0]["email_vendedor"].ToString(), "Pyxoom",
-                            info, PyxoomLogoUrl, CurrentCompanyConfiguration.CompanyID, KeyCode);
-                        String mailError = mail.SendMail();
-                        if (mailError == string.Empty)
-                            ExecuteScriptInUpdatePanel("alert('Datos enviados con éxito.');");
-                        else
-                            ExecuteScriptInUpdatePanel(String.Format("alert('{0}');", mailError));
                     }
 
                     //activation of session
@@ -408,7 +411,8 @@ namespace DORBETRA.Olympus.Application.Common
                     {
                         //Obtenemos el diccionario
                         Dictionary<int, string> DicAux = (Dictionary<int, string>)Application["ActiveSessions"];
-                        DicAux.Add(CurrentCredentials.UserID, CurrentCredentials.UserName);
+                        lock (DicAux)
+                            DicAux[CurrentCredentials.UserID] = CurrentCredentials.UserName;
                         Session.Add("USERID", CurrentCredentials.UserID);
                     }
                     AddSessionValue("USERID", CurrentCredentials.UserName + CurrentCredentials.UserID.ToString());
@@ -427,14 +431,14 @@ namespace DORBETRA.Olympus.Application.Common
                         if (contactInfo.Rows.Count > 0)
                         {
                             info.Add("name", contactInfo.Rows[0]["nombre_contacto"].ToString());
+                            MailUtils mail = new MailUtils(TemplateUrl, contactInfo.Rows[0]["email_contacto"].ToString(), contactInfo.Rows[0]["email_vendedor"].ToString(), "Pyxoom",
+                                info, PyxoomLogoUrl, CurrentCompanyConfiguration.CompanyID, KeyCode);
+                            String mailError = mail.SendMail();
+                            if (mailError == string.Empty)
+                                ExecuteScriptInUpdatePanel("alert('Datos enviados con éxito.');");
+                            else
+                                ExecuteScriptInUpdatePanel(String.Format("alert('{0}');", mailError));
                         }
-                        MailUtils mail = new MailUtils(TemplateUrl, contactInfo.Rows[0]["email_contacto"].ToString(), contactInfo.Rows[0]["email_vendedor"].ToString(), "Pyxoom",
-                            info, PyxoomLogoUrl, CurrentCompanyConfiguration.CompanyID, KeyCode);
-                        String mailError = mail.SendMail();
-                        if (mailError == string.Empty)
-                            ExecuteScriptInUpdatePanel("alert('Datos enviados con éxito.');");
-                        else
-                            ExecuteScriptInUpdatePanel(String.Format("alert('{0}');", mailError));
                     }
 
                     //activation of session
