@@ -458,9 +458,8 @@ namespace DORBETRA.Olympus.Application.Consultancy
                 string str_addScript = (DataBinder.Eval(e.Row.DataItem, "COMP_reporte") != DBNull.Value) ? DataBinder.Eval(e.Row.DataItem, "COMP_reporte").ToString() : "False";
                 str_activeProcess = Boolean.Parse(DataBinder.Eval(e.Row.DataItem, "proceso_activo").ToString()) ? "1" : "0";
                 value_Active = string.Empty;
-                // Unlike str_addScript above, this parses COMP_reporte with no null check, so a
-                // null value throws.
-                bool bln_compReport = Boolean.Parse(DataBinder.Eval(e.Row.DataItem, "COMP_reporte").ToString());
+                // Parses str_addScript, so a null COMP_reporte is read as false.
+                bool bln_compReport = Boolean.Parse(str_addScript);
                 double porcentaje = double.Parse(DataBinder.Eval(e.Row.DataItem, "porcentaje_avance_psicometria").ToString());
 
                 #region Mostrar Imagen de Comp Behavior Reporte
@@ -1096,9 +1095,8 @@ namespace DORBETRA.Olympus.Application.Consultancy
             }
             set
             {
-                // Writes DateTime.ToString() in the current culture, which the getter can read
-                // back only if that culture formats dates as dd/MM/yyyy.
-                this.txtBeginRegisterDate.Text = value.ToString();
+                // Writes the date as dd/MM/yyyy, the format the getter reads back.
+                this.txtBeginRegisterDate.Text = value.HasValue ? value.Value.ToString("dd/MM/yyyy") : string.Empty;
             }
         }
         public DateTime? RegisterEndDate
@@ -1122,7 +1120,7 @@ namespace DORBETRA.Olympus.Application.Consultancy
             }
             set
             {
-                this.txtEndRegisterDate.Text = value.ToString();
+                this.txtEndRegisterDate.Text = value.HasValue ? value.Value.ToString("dd/MM/yyyy") : string.Empty;
             }
         }
         /// <summary>
