@@ -94,7 +94,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
         protected void btnSaveAdvisements_Click(object sender, EventArgs e)
         {
             // An empty value means the client recorded no edits, so nothing is saved.
-            if(AdvisementsData.Equals(string.Empty))
+            if(AdvisementsToSave.Equals(string.Empty))
                 ExecuteScriptInUpdatePanel("alert('No se detectaron cambios en la información');");
             else
             {
