@@ -143,8 +143,8 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Catalogs
                     break;
                 case "EDIT":
                     this.LinkedDocumentID = Convert.ToInt32(parts[0]);
-                    this.txtCode.Text = parts[1];
-                    this.txtNombre.Text = parts[2];
+                    this.LinkedCode = parts[1];
+                    this.LinkedDocument_Name = parts[2];
                     CheckBox cbInteractive = (this.cbInteractive);
 
                      // The flags arrive as Boolean text, so only an exact "True" checks the box.
@@ -317,6 +317,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Catalogs
                     Response.Clear();
                     Response.ClearContent();
                     Response.BufferOutput = false;
+                    Response.SuppressContent = true;
                     // Skips the remaining pipeline events for this request after the file has been
                     // sent.
                     HttpContext.Current.ApplicationInstance.CompleteRequest();
