@@ -291,6 +291,12 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                 // For example, 5 rows show "5 Registros Encontrados".
                 lblRegistros_Encontrados.Text = dt.Rows.Count.ToString() + " Registros Encontrados";
             }
+            else
+            {
+                gv_CurrentOrganizationLevels.DataSource = objGenericLevels;
+                gv_CurrentOrganizationLevels.DataBind();
+                lblRegistros_Encontrados.Text = dt.Rows.Count.ToString() + " Registros Encontrados";
+            }
 
             up_Niveles.Update();
         }
