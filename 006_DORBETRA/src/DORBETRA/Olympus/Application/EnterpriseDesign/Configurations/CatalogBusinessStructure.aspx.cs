@@ -166,7 +166,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Configurations
                 if (idParent == 0 || idParent == iAUE)
                 {
                     TreeNode tn = new TreeNode();
-                    tn.Text = "<a class='treenode' href=javascript:GetTreeNodeID(" + iAUE + ");>" + sText + "</a>";
+                    tn.Text = "<a class='treenode' href=javascript:GetTreeNodeID(" + iAUE + ");>" + HttpUtility.HtmlEncode(sText) + "</a>";
                     tn.Value = iAUE.ToString();
                     tn.ToolTip = iAUE.ToString();
                     //Add the Node to the tree
@@ -198,7 +198,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Configurations
                     {
                         idNode = int.Parse(objCH.Rows[i]["id_estructura_negocio"].ToString());
                         TreeNode tn = new TreeNode();
-                        tn.Text = "<a  class='treenode' href=javascript:GetTreeNodeID(" + idNode + ");>" + sText + "</a>";
+                        tn.Text = "<a  class='treenode' href=javascript:GetTreeNodeID(" + idNode + ");>" + HttpUtility.HtmlEncode(sText) + "</a>";
                         tn.Value = idNode.ToString();
                         tn.ToolTip = idNode.ToString();
                         //Add the Node to the tree
