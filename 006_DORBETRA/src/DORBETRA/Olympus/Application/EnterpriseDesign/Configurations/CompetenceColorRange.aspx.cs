@@ -360,7 +360,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Configurations
             // the color description.
             for (int i = 1; i <= 5; i++)
             {
-                if (i == 4 && hf_rangos.Value == "4")
+                if (i == 4 && (hf_rangos.Value == "4" || hf_rangos.Value == "5"))
                 {
                     //Nombre
                     textbox = (TextBox)tabla_controles_4.Rows[0].Cells[0].Controls[1];
@@ -704,14 +704,15 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Configurations
         private bool ValidateRanges()
         {
             // Bands are numbered so that the last one is the bottom band. Only its lower limit may
-            // be 0; every other limit must be from 1 to 100. For example, with three bands, band 3
+            // be 0; every other limit must be from 1 to 100, except band 1's upper limit, which is
+            // checked only when results are capped. For example, with three bands, band 3
             // may start at 0, but bands 1 and 2 must start at 1 or more. An empty field counts as
             // 0, so an empty upper limit fails. Each limit is checked on its own, and nothing here
             // compares one band's limits with another's.
             switch (int.Parse(hf_rangos.Value))
             {
                 case 3:
-                    if (ValidateRange(int.Parse(text_rango_sup_1.Text == "" ? "0" : text_rango_sup_1.Text), false) &&
+                    if ((!Bit_Tope || ValidateRange(int.Parse(text_rango_sup_1.Text == "" ? "0" : text_rango_sup_1.Text), false)) &&
                         ValidateRange(int.Parse(hf_rango_inf_1.Value == "" ? "0" : hf_rango_inf_1.Value), false) &&
                         ValidateRange(int.Parse(text_rango_sup_2.Text == "" ? "0" : text_rango_sup_2.Text), false) &&
                         ValidateRange(int.Parse(hf_rango_inf_2.Value == "" ? "0" : hf_rango_inf_2.Value), false) &&
@@ -721,7 +722,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Configurations
                     else
                         return false;
                 case 4:
-                    if (ValidateRange(int.Parse(text_rango_sup_1.Text == "" ? "0" : text_rango_sup_1.Text), false) &&
+                    if ((!Bit_Tope || ValidateRange(int.Parse(text_rango_sup_1.Text == "" ? "0" : text_rango_sup_1.Text), false)) &&
                         ValidateRange(int.Parse(hf_rango_inf_1.Value == "" ? "0" : hf_rango_inf_1.Value), false) &&
                         ValidateRange(int.Parse(text_rango_sup_2.Text == "" ? "0" : text_rango_sup_2.Text), false) &&
                         ValidateRange(int.Parse(hf_rango_inf_2.Value == "" ? "0" : hf_rango_inf_2.Value), false) &&
@@ -733,7 +734,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Configurations
                     else
                         return false;
                 case 5:
-                    if (ValidateRange(int.Parse(text_rango_sup_1.Text == "" ? "0" : text_rango_sup_1.Text), false) &&
+                    if ((!Bit_Tope || ValidateRange(int.Parse(text_rango_sup_1.Text == "" ? "0" : text_rango_sup_1.Text), false)) &&
                         ValidateRange(int.Parse(hf_rango_inf_1.Value == "" ? "0" : hf_rango_inf_1.Value), false) &&
                         ValidateRange(int.Parse(text_rango_sup_2.Text == "" ? "0" : text_rango_sup_2.Text), false) &&
                         ValidateRange(int.Parse(hf_rango_inf_2.Value == "" ? "0" : hf_rango_inf_2.Value), false) &&
