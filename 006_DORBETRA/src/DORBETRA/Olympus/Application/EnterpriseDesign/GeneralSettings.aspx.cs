@@ -155,6 +155,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                 fluCompanyLogo.PostedFile.ContentType.Equals("image/jpeg") ||
                 fluCompanyLogo.PostedFile.ContentType.Equals("image/gif") ||
                 fluCompanyLogo.PostedFile.ContentType.Equals("image/x-png") ||
+                fluCompanyLogo.PostedFile.ContentType.Equals("image/png") ||
                 fluCompanyLogo.PostedFile.ContentType.Equals("image/x-ms-bmp"))
             {
                 if (fluCompanyLogo.PostedFile.ContentLength < 4194304)
