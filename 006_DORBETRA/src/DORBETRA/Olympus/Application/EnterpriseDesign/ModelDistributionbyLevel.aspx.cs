@@ -96,7 +96,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
 
         private void EjecutaSearchCorporativo()
         {
-            ExecuteScriptInUpdatePanel("window.location.href('ModelDistributionByLevel.aspx');");
+            ExecuteScriptInUpdatePanel("window.location.href = 'ModelDistributionByLevel.aspx';");
             PermisosCorporativo();
         }
 
@@ -232,7 +232,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
         {
             bool result = DistributionSave();
             if (result)
-                ExecuteScriptInUpdatePanel("ShowMessage('Estructura de Competencias Guardada. Espere nuevamente mientras se actualiza el Modelo de Competencias.'); window.location.href('ModelDistributionByLevel.aspx');");
+                ExecuteScriptInUpdatePanel("ShowMessage('Estructura de Competencias Guardada. Espere nuevamente mientras se actualiza el Modelo de Competencias.'); window.location.href = 'ModelDistributionByLevel.aspx';");
             else
                 ExecuteScriptInUpdatePanel("ShowMessage('Error al Guardar la Estructura de Competencias.');");
         }
