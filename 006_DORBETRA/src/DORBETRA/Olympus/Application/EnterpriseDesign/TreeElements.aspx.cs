@@ -71,21 +71,21 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
         }        
        
         /// <summary>
-        /// The hidden field carries the enabled state ("1" or "0") to the client. Both branches
-        /// register their script under the same key "jquery".
+        /// The hidden field carries the enabled state ("1" or "0") to the client. Each branch
+        /// registers its script under its own key, so the last call in a request runs last.
         /// </summary>
         private void Botones(bool valor)
         {
             if (valor)
             {
                 hdfIsActiveOptionsTree.Value = "1";
-                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "jquery", "EnableOptions();", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "jqueryEnableOptions", "EnableOptions();", true);
             }
             else
             {
                 // P80034 - 57090: Control de vacantes corporativo
                 hdfIsActiveOptionsTree.Value = "0";
-                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "jquery", "DisabledOptions();", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "jqueryDisabledOptions", "DisabledOptions();", true);
             }
         }
        
