@@ -445,7 +445,15 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
             ThreadPool.QueueUserWorkItem((state) =>
             {
                 foreach (DataRow csRow in dtUsersInserted.Rows)
-                    SendMailAccountTemplate(csRow["FirstName"].ToString() + " " + csRow["FirstLastName"].ToString(), csRow["Email"].ToString(), csRow["JobPositionName"].ToString(), csRow["UserName"].ToString(), csRow["Password"].ToString(), csRow["UserOwner"].ToString(), false, days.ToString(), mainMessage);
+                {
+                    try
+                    {
+                        SendMailAccountTemplate(csRow["FirstName"].ToString() + " " + csRow["FirstLastName"].ToString(), csRow["Email"].ToString(), csRow["JobPositionName"].ToString(), csRow["UserName"].ToString(), csRow["Password"].ToString(), csRow["UserOwner"].ToString(), false, days.ToString(), mainMessage);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             });
             #endregion Creacion del mail
 
