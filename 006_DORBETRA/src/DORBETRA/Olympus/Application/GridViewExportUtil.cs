@@ -133,7 +133,8 @@ namespace DORBETRA.Olympus.Application
         static private void PrepareControlForExport(Control control)
         {
             // Remove followed by AddAt(i) swaps the control in place, so the count and later
-            // indexes stay the same.
+            // indexes stay the same. A control removed with no replacement steps i back, so the
+            // control that moves into its index is still visited.
             for (int i = 0; i < control.Controls.Count; i++)
             {
                 Control current = control.Controls[i];
@@ -173,6 +174,8 @@ namespace DORBETRA.Olympus.Application
                                 break;
                         }
                     }
+                    else
+                        i--;
                 }
                 else if (current is HyperLink)
                 {
@@ -201,10 +204,12 @@ namespace DORBETRA.Olympus.Application
                 else if (current is HiddenField)
                 {
                     control.Controls.Remove(current);
+                    i--;
                 }
                 else if (current is AjaxControlToolkit.PopupControlExtender)
                 {
                     control.Controls.Remove(current);
+                    i--;
                 }
                 else if (current is Label)
                 {
@@ -236,6 +241,7 @@ namespace DORBETRA.Olympus.Application
                 {
                     //Eliminamos los controles para que no aparezcan en excel
                     control.Controls.Remove(current);
+                    i--;
                 }
 
                 // Recursion reaches controls nested inside containers that were not replaced, such
