@@ -168,7 +168,7 @@ namespace DORBETRA.Olympus.Application.Interview
             Response.Write("<form id=\"Form1\" method=\"post\" runat=\"server\">\n");
             // The src is relative to this page's URL and must resolve to the
             // ~/Interview/PDFReports folder the file was written to.
-            Response.Write("<embed type=\"application/pdf\" src=\"../PDFReports/" + lGuid.ToString() + ".pdf\" width=\"100%\" height=\"100%\"></embed>\n");
+            Response.Write("<embed type=\"application/pdf\" src=\"PDFReports/" + lGuid.ToString() + ".pdf\" width=\"100%\" height=\"100%\"></embed>\n");
             Response.Write("</form>\n");
             Response.Write("</body>\n");
             Response.Write("</html>\n");
