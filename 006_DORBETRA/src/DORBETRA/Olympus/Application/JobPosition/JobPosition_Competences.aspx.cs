@@ -737,6 +737,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 // "pnl_ABR_header" and "pnl_ABR_content". Client code and the panel status check
                 // locate them by these names.
                 pnl.Controls.Add(GenerateCompetencesHTMLHeaders(strTipoComp, strTipoCompAbrev, dtComp.Rows.Count));
+                renglon = new HtmlTableRow();
 
                 celda = new HtmlTableCell();
                 celda.Controls.Add(pnl);
