@@ -372,8 +372,8 @@ namespace DORBETRA.Olympus.Application.JobPosition
                                     {
                                         // Assumes one point was added for every earlier item, so
                                         // the new point sits at index j - 1. If an earlier item
-                                        // added no point, or added a (0,0) point per percentile
-                                        // row, this index no longer matches the point just added.
+                                        // added no point, this index no longer matches the point
+                                        // just added.
                                         chart.Series[0].Points[j - 1].MarkerStyle = MarkerStyle.Diamond;
                                         chart.Series[0].Points[j - 1].MarkerSize = 10;
                                         chart.Series[0].Points[j - 1].MarkerColor = Color.Blue;
@@ -385,9 +385,9 @@ namespace DORBETRA.Olympus.Application.JobPosition
                             }
                             else
                             {
-                                // An empty score adds a (0,0) point once for every percentile row,
-                                // not once per item.
+                                // An empty score adds a single (0,0) point for the item.
                                 chart.Series[0].Points.AddXY(0, 0);
+                                break;
                             }
                         }
                     }
