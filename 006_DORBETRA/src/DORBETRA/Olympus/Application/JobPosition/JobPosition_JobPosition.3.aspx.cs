@@ -350,12 +350,11 @@ namespace DORBETRA.Olympus.Application.JobPosition
                                 punA = double.Parse(divper[0].ToString());
                                 // A score equal to a row's first value matches that row, except
                                 // when the score is 1, which needs a strictly greater row value.
-                                if (((punA >= stdrawy) && stdrawy != 1) || punA > stdrawy)
+                                if (l > 0 && (((punA >= stdrawy) && stdrawy != 1) || punA > stdrawy))
                                 {
-                                    // Reads the row before the first match. If the very first
-                                    // percentile row already satisfies the condition, l - 1 is -1
-                                    // and indexing throws, so the percentile list must start below
-                                    // any score that can be stored.
+                                    // Reads the row before the first match. The first percentile
+                                    // row is never a match, so a score at or below it falls into
+                                    // the segment after it and l - 1 is never -1.
                                     val_1 = puntajes[l - 1].ToString().Split(',');
                                     b = double.Parse(val_1[1].ToString());
                                     a = double.Parse(val_1[0].ToString());
@@ -370,13 +369,10 @@ namespace DORBETRA.Olympus.Application.JobPosition
                                     chart.Series[0].Points.AddXY(div[0], rawy);
                                     if (div[2].ToString().Equals("T"))
                                     {
-                                        // Assumes one point was added for every earlier item, so
-                                        // the new point sits at index j - 1. If an earlier item
-                                        // added no point, this index no longer matches the point
-                                        // just added.
-                                        chart.Series[0].Points[j - 1].MarkerStyle = MarkerStyle.Diamond;
-                                        chart.Series[0].Points[j - 1].MarkerSize = 10;
-                                        chart.Series[0].Points[j - 1].MarkerColor = Color.Blue;
+                                        // Marks the point just added for this item.
+                                        chart.Series[0].Points[chart.Series[0].Points.Count - 1].MarkerStyle = MarkerStyle.Diamond;
+                                        chart.Series[0].Points[chart.Series[0].Points.Count - 1].MarkerSize = 10;
+                                        chart.Series[0].Points[chart.Series[0].Points.Count - 1].MarkerColor = Color.Blue;
                                     }
                                     // Only the first matching percentile row adds a point; without
                                     // the break every later row would add a point too.

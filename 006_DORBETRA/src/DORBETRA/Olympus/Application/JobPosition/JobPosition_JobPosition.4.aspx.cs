@@ -245,6 +245,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 for (int j = 1; j < point.Length; j++)
                 {
                     string str2 = point[j];
+                    int puntosAntes = chart.Series[0].Points.Count;
                     string[] pondValor;
                     pondValor = str2.Split(',');
 
@@ -272,7 +273,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
                                 // Walks the percentile table until the first row whose X reaches
                                 // the raw score. A score of exactly 1 needs a strictly greater X,
                                 // so it falls into the segment after the row with X = 1.
-                                if ((X2 >= valorCleaver && valorCleaver != 1) || X2 > valorCleaver)
+                                if (k > 0 && ((X2 >= valorCleaver && valorCleaver != 1) || X2 > valorCleaver))
                                 {
                                     Y1 = double.Parse(PercentilesCleaver[k - 1].ToString().Split(',')[1].ToString());
                                     X1 = double.Parse(PercentilesCleaver[k - 1].ToString().Split(',')[0].ToString());
@@ -300,13 +301,12 @@ namespace DORBETRA.Olympus.Application.JobPosition
                     }
                     if (pondValor[2].ToString().Equals("T"))
                     {
-                        if (chart.Series[0].Points.Count > 0)
+                        if (chart.Series[0].Points.Count > puntosAntes)
                         {
-                            // Relies on point j−1 being the one added for pair j. That holds
-                            // because the series was cleared above and each pair adds one point.
-                            chart.Series[0].Points[j - 1].MarkerStyle = MarkerStyle.Diamond;
-                            chart.Series[0].Points[j - 1].MarkerSize = 10;
-                            chart.Series[0].Points[j - 1].MarkerColor = System.Drawing.Color.Blue;
+                            // Marks the point added for this pair, if the pair added one.
+                            chart.Series[0].Points[puntosAntes].MarkerStyle = MarkerStyle.Diamond;
+                            chart.Series[0].Points[puntosAntes].MarkerSize = 10;
+                            chart.Series[0].Points[puntosAntes].MarkerColor = System.Drawing.Color.Blue;
                         }
                     }
                 }

@@ -484,6 +484,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 for (int i = 1; i < params1.Length; i++)
                 {
                     string[] params2 = params1[i].Split(',');
+                    int puntosAntes = grafica.Series[0].Points.Count;
                     if (params1[0].ToString().Equals(AbreviaturaPrueba.P1.ToString()))
                     {
                         string[] puntosControl = hfs.Split('|');
@@ -499,9 +500,9 @@ namespace DORBETRA.Olympus.Application.JobPosition
                                 double y1 = double.Parse(puntosControls[0].ToString());
                                 // Scans the percentile table for the first control point whose
                                 // first field reaches the score; a score of exactly 1 needs a
-                                // strictly greater point. The point before it is read at a - 1, so
-                                // a match at index 0 throws.
-                                if (y1 >= y2 && y2 != 1 || y1 > y2)
+                                // strictly greater point. The point before it is read at a - 1;
+                                // the first control point is never a match, so a - 1 is never -1.
+                                if (a > 0 && (y1 >= y2 && y2 != 1 || y1 > y2))
                                 {
                                     double x0 = double.Parse(puntosControl[a - 1].ToString().Split(',')[1].ToString());
                                     double y0 = double.Parse(puntosControl[a - 1].ToString().Split(',')[0].ToString());
@@ -533,12 +534,12 @@ namespace DORBETRA.Olympus.Application.JobPosition
                     }
 
                     // The third field of each parameter is "T" for a key variable, which gets a
-                    // blue diamond marker.
-                    if (params2[2].ToString().Equals("T"))
+                    // blue diamond marker on the point it added, if it added one.
+                    if (params2[2].ToString().Equals("T") && grafica.Series[0].Points.Count > puntosAntes)
                     {
-                        grafica.Series[0].Points[i - 1].MarkerStyle = MarkerStyle.Diamond;
-                        grafica.Series[0].Points[i - 1].MarkerSize = 10;
-                        grafica.Series[0].Points[i - 1].MarkerColor = System.Drawing.Color.Blue;
+                        grafica.Series[0].Points[puntosAntes].MarkerStyle = MarkerStyle.Diamond;
+                        grafica.Series[0].Points[puntosAntes].MarkerSize = 10;
+                        grafica.Series[0].Points[puntosAntes].MarkerColor = System.Drawing.Color.Blue;
                     }
                 }
             }
