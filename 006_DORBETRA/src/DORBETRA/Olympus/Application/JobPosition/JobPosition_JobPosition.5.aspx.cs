@@ -521,10 +521,9 @@ namespace DORBETRA.Olympus.Application.JobPosition
                             }
                             else
                             {
-                                // An empty score adds a zero point on every pass of the inner
-                                // loop, so one parameter can add several points; the marker index
-                                // i - 1 below then no longer lines up with the parameter.
+                                // An empty score adds one zero point and leaves the inner loop.
                                 grafica.Series[0].Points.AddXY(params2[0], 0);
+                                break;
                             }
                         }
                     }
