@@ -361,7 +361,7 @@ namespace DORBETRA.Olympus.Application.JobPosition {
                     string[] splittedMessages = PsycometricErrors.Split(new string[] { "\n\r", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                     ltrPsiErrors.Text = string.Empty;
                     foreach (string message in splittedMessages) {
-                        ltrPsiErrors.Text += message + "<br>";
+                        ltrPsiErrors.Text += HttpUtility.HtmlEncode(message) + "<br>";
                     }
                     bProfileHasErrors = true;
                 } else {
@@ -374,7 +374,7 @@ namespace DORBETRA.Olympus.Application.JobPosition {
 
             if (!CompetenceErrors.Equals(string.Empty)) {
                 CompetenceErrorDisplay.Attributes.Add("style", "display:block");
-                lblCompetenceErrors.Text = CompetenceErrors;
+                lblCompetenceErrors.Text = HttpUtility.HtmlEncode(CompetenceErrors);
                 bProfileHasErrors = true;
             } else {
                 CompetenceErrorDisplay.Attributes.Add("style", "display:none");
