@@ -64,6 +64,8 @@ namespace DORBETRA.Olympus.Application
             TemplateURL = strTemplateURL;
             // strTo must not be null. An empty string adds no recipient.
             To = strTo;
+            if (!String.IsNullOrEmpty(strCC))
+                Cc = strCC;
             Subject = strSubject;
             EMailParams = parametros;
             LogoURL = LogoUrl;
@@ -353,7 +355,8 @@ namespace DORBETRA.Olympus.Application
 
                 CreateImageMailView(LogoURL, "uniqueId");
 
-                CreateHtmlView();
+                if (_template.Length > 0)
+                    CreateHtmlView();
 
                 _correo.Priority = MailPriority.Normal;
                 return SendsEmail(_correo, true);
@@ -451,10 +454,15 @@ namespace DORBETRA.Olympus.Application
         }
         private static bool CheckResponse(Socket socket, int expectedCode)
         {
-            // Polls every 100 ms until the server has sent something.
+            // Polls every 100 ms until the server has sent something, closes the connection, or
+            // the five-minute SMTP reply timeout (RFC 5321) passes.
+            int waited = 0;
             while (socket.Available == 0)
             {
+                if (waited >= 300000 || (socket.Poll(0, SelectMode.SelectRead) && socket.Available == 0))
+                    return false;
                 System.Threading.Thread.Sleep(100);
+                waited += 100;
             }
             byte[] responseArray = new byte[1024];
             socket.Receive(responseArray, 0, socket.Available, SocketFlags.None);
