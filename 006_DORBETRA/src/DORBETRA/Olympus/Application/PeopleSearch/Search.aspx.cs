@@ -1097,7 +1097,7 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
                     lblPersonStatus.ToolTip = "De doble click en la etiqueta para habilitar el cambio de estatus.";
 
                     foreach (ListItem item in AllItems_PersonStatus)
-                        ddlStatusPer.Items.Add(item);
+                        ddlStatusPer.Items.Add(new ListItem(item.Text, item.Value));
                     ddlStatusPer.SelectedValue = _intFirstPersonstatus_.ToString();
                 }
                 else if (_blnIsActive_ && _blnIsCandidates_Company_)
@@ -1114,7 +1114,7 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
                         lblPersonStatus.Attributes.Add("onclick", "ShowDropDownList(this, 1);");
                         lblPersonStatus.ToolTip = "De doble click en la etiqueta para habilitar el cambio de estatus.";
                         foreach (ListItem item in AllItems_PersonStatus)
-                            ddlStatusPer.Items.Add(item);
+                            ddlStatusPer.Items.Add(new ListItem(item.Text, item.Value));
                         ddlStatusPer.SelectedValue = _intFirstPersonstatus_.ToString();
                         lblProcessStatus.Attributes.Add("onclick", "ShowLinkButton(this);");
 
@@ -3033,7 +3033,7 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
             }
             set
             {
-                txtBeginRegisterDate.Text = value.ToString();
+                txtBeginRegisterDate.Text = value.HasValue ? value.Value.ToString("dd/MM/yyyy") : string.Empty;
             }
         }
 
@@ -3063,7 +3063,7 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
             }
             set
             {
-                txtEndRegisterDate.Text = value.ToString();
+                txtEndRegisterDate.Text = value.HasValue ? value.Value.ToString("dd/MM/yyyy") : string.Empty;
             }
         }
 
