@@ -312,7 +312,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     sbOutputScript.AppendLine();
                     sbOutputScript.AppendFormat("_qa[{0}][{1}][0][0] = '{2}';", _rowSectionPos, _rowQuestionPos, _rowQuestionPos.ToString());
                     sbOutputScript.AppendLine();
-                    sbOutputScript.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", _rowSectionPos, _rowQuestionPos, row["pregunta_descripcion"].ToString());
+                    sbOutputScript.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", _rowSectionPos, _rowQuestionPos, HttpUtility.JavaScriptStringEncode(row["pregunta_descripcion"].ToString()));
                     sbOutputScript.AppendLine();
                     sbOutputScript.AppendFormat("_qa[{0}][{1}][0][2] = '{2}';", _rowSectionPos, _rowQuestionPos, row["id_tipo_pregunta"].ToString());
                     sbOutputScript.AppendLine();
@@ -329,7 +329,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
 
                 sbOutputScript.AppendFormat("_qa[{0}][{1}][{2}][0] = {3};", _rowSectionPos, _rowQuestionPos, _rowAnswerPos, row["id_respuestas_prueba"].ToString());
                 sbOutputScript.AppendLine();
-                sbOutputScript.AppendFormat("_qa[{0}][{1}][{2}][1] = '{3}';", _rowSectionPos, _rowQuestionPos, _rowAnswerPos, row["respuesta_descripcion"].ToString());
+                sbOutputScript.AppendFormat("_qa[{0}][{1}][{2}][1] = '{3}';", _rowSectionPos, _rowQuestionPos, _rowAnswerPos, HttpUtility.JavaScriptStringEncode(row["respuesta_descripcion"].ToString()));
                 sbOutputScript.AppendLine();
 
                 _currentSectionPosition = _rowSectionPos;

@@ -655,7 +655,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     pId = Convert.ToInt32(dr["id_preguntas_prueba"]);
                     sb.AppendFormat("_qa[{0}] = new Array(2);", i);
                     sb.AppendLine();
-                    sb.AppendFormat("_qa[{0}][0] = '{1}';", i, dr["pregunta_descripcion"].ToString());
+                    sb.AppendFormat("_qa[{0}][0] = '{1}';", i, System.Web.HttpUtility.JavaScriptStringEncode(dr["pregunta_descripcion"].ToString()));
                     sb.AppendLine();
                     sb.AppendFormat("_qa[{0}][5] = {1};", i, dr["posicionamiento"]);
                     sb.AppendLine();
@@ -673,7 +673,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                         sb.AppendFormat("_qa[{0}][{1}][0] = '{2}';",
                             i,
                             drresp["respuesta_pos"],
-                            drresp["respuesta_descripcion"]);
+                            System.Web.HttpUtility.JavaScriptStringEncode(drresp["respuesta_descripcion"].ToString()));
                         sb.AppendLine();
                         sb.AppendFormat("_qa[{0}][{1}][1] = '{2}';",
                             i, 
