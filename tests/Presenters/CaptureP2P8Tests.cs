@@ -159,6 +159,30 @@ namespace Tests.Presenters
             }
         }
 
+        // Beta's page starts each section's task arrays in its answers script: a section whose first task has the position of the
+        // last task of the section before gets that task's array too.
+        [Fact]
+        public void Beta_page_script_starts_a_section_task_at_the_last_position_of_the_one_before()
+        {
+            using (Candidate(5, out long exam))
+                try
+                {
+                    SqlServerFixture.Sql("UPDATE [ElrerioUser].[Preguntas_prueba] SET posicionamiento = 2 WHERE id_preguntas_prueba = 150103");
+                    var page = Page<IBetaCaptureView>(exam, null);
+                    new BetaCapturePresenter(page.View).InitializeView();
+                    var bound = (object[])page["QuestionsAnswersBeta"];
+                    var capture = new DORBETRA.Olympus.Application.ProcessTracking.BetaCapture();
+                    var script = new System.Web.UI.WebControls.Literal();
+                    capture.GetType().GetField("ltlAnswersJS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(capture, script);
+                    capture.QuestionsAnswersBeta(bound[0], ((DataTable)bound[1]).Clone());
+                    Assert.Contains("_qa[2][2] = new Array(1);", script.Text);
+                }
+                finally
+                {
+                    SqlServerFixture.Sql("UPDATE [ElrerioUser].[Preguntas_prueba] SET posicionamiento = 3 WHERE id_preguntas_prueba = 150103");
+                }
+        }
+
         // Terman (P6): each section's task saves the first answers, the page scores them.
         [Fact]
         public void Terman_capture_is_saved_and_scored()

@@ -304,7 +304,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     sbOutputScript.AppendLine();
                 }
 
-                if (_currentQuestionPosition != _rowQuestionPos)
+                if (_currentSectionPosition != _rowSectionPos || _currentQuestionPosition != _rowQuestionPos)
                 {
                     sbOutputScript.AppendFormat("_qa[{0}][{1}] = new Array(1);", _rowSectionPos, _rowQuestionPos);
                     sbOutputScript.AppendLine();

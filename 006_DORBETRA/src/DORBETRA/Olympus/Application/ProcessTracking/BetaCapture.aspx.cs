@@ -334,7 +334,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                 }
 
                 //Iniciando nueva tarea
-                if (curTask != QA_task)
+                if (curSec != QA_sec || curTask != QA_task)
                 {
                     // Slot 0 of each task holds the image URL and question text; answer positions
                     // hold the answer id. Rows (1,1,1) and (1,1,2) give _qa[1][1][0] = [url,
@@ -345,10 +345,10 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     sb.AppendFormat("_qa[{0}][{1}][0] = new Array(1);", QA_sec, QA_task);
                     sb.AppendLine();
 
-                    sb.AppendFormat("_qa[{0}][{1}][0][0] = '{2}';", QA_sec, QA_task, dr["url_imagen"].ToString());
+                    sb.AppendFormat("_qa[{0}][{1}][0][0] = '{2}';", QA_sec, QA_task, escapeScriptString(dr["url_imagen"].ToString()));
                     sb.AppendLine();
 
-                    sb.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", QA_sec, QA_task, dr["pregunta_descripcion"].ToString());
+                    sb.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", QA_sec, QA_task, escapeScriptString(dr["pregunta_descripcion"].ToString()));
                     sb.AppendLine();
                 }
 
@@ -365,6 +365,11 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
 
             sb.AppendLine("</script>");
             ltlAnswersJS.Text = sb.ToString();
+        }
+
+        private static string escapeScriptString(string value)
+        {
+            return value.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n");
         }
 
         private bool callSaveSections()

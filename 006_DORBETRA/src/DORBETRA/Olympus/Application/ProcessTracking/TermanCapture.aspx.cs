@@ -278,7 +278,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     sb.AppendFormat("_qa[{0}] = new Array(1);", SectionPosition);
                     sb.AppendLine();
                 }
-                if (curQuestion != QuestionPosition)
+                if (curSection != SectionPosition || curQuestion != QuestionPosition)
                 {
                     sb.AppendFormat("_qa[{0}][{1}] = new Array(1);", SectionPosition, QuestionPosition);
                     sb.AppendLine();
