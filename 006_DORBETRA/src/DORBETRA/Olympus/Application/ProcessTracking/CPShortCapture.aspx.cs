@@ -404,7 +404,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
 
                 if (previousQuestionPosition != questionPosition)
                 {
-                    string  questionDescription =row["pregunta_descripcion"].ToString();
+                    string  questionDescription =HttpUtility.JavaScriptStringEncode(row["pregunta_descripcion"].ToString());
                         
                     sb.AppendFormat("_qa[{0}] = new Array(1);", questionPosition);
                     sb.AppendLine();
@@ -426,7 +426,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                 sb.AppendFormat("_qa[{0}][{1}] = new Array(1);", questionPosition, currentPossibleAnswerPosition);
                 sb.AppendLine();
 
-                sb.AppendFormat("_qa[{0}][{1}][0] = '{2}';", questionPosition, currentPossibleAnswerPosition, row["respuesta_descripcion"]);
+                sb.AppendFormat("_qa[{0}][{1}][0] = '{2}';", questionPosition, currentPossibleAnswerPosition, HttpUtility.JavaScriptStringEncode(row["respuesta_descripcion"].ToString()));
                 sb.AppendLine();
 
                 sb.AppendFormat("_qa[{0}][{1}][1] = {2};", questionPosition, currentPossibleAnswerPosition, row["id_respuestas_prueba"]);
