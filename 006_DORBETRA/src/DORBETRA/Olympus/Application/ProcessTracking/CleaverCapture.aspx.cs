@@ -482,7 +482,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     javaScriptBuilder.AppendLine();
                     javaScriptBuilder.AppendFormat("_qa[{0}][0] = new Array(1);", question);
                     javaScriptBuilder.AppendLine();
-                    javaScriptBuilder.AppendFormat("_qa[{0}][0][0] = '{1}';", question, row["pregunta_descripcion"].ToString());
+                    javaScriptBuilder.AppendFormat("_qa[{0}][0][0] = '{1}';", question, HttpUtility.JavaScriptStringEncode(row["pregunta_descripcion"].ToString()));
                     javaScriptBuilder.AppendLine();
                     javaScriptBuilder.AppendFormat("_qa[{0}][0][1] = {1};", question, row["posicionamiento"].ToString());
                     javaScriptBuilder.AppendLine();
@@ -493,7 +493,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                 answerOrder = (Int32)row["respuesta_pos"];
                 javaScriptBuilder.AppendFormat("_qa[{0}][{1}] = new Array(1);", question, answerOrder);
                 javaScriptBuilder.AppendLine();
-                javaScriptBuilder.AppendFormat("_qa[{0}][{1}][0] = '{2}';", question, answerOrder, row["respuesta_descripcion"]);
+                javaScriptBuilder.AppendFormat("_qa[{0}][{1}][0] = '{2}';", question, answerOrder, HttpUtility.JavaScriptStringEncode(Convert.ToString(row["respuesta_descripcion"])));
                 javaScriptBuilder.AppendLine();
                 javaScriptBuilder.AppendFormat("_qa[{0}][{1}][1] = {2};", question, answerOrder, row["id_respuestas_prueba"]);
 
