@@ -122,9 +122,9 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         protected void btnAutoSave_Click(object sender, System.EventArgs e)
         {
 
-            Session["CurrentQuestion"] = tcnSections.ActiveTabIndex;
-            // Unlike Save and Calculate, this skips the answer-count check and stores the raw tab
-            // index. SaveLifoCapture is raised without a null check, so a handler must already be
+            SetCurrentQuestion();
+            // Unlike Save and Calculate, this skips the answer-count check. SaveLifoCapture is
+            // raised without a null check, so a handler must already be
             // attached.
             SaveLifoCapture(false);
         }
