@@ -111,6 +111,28 @@ namespace Tests.Presenters
             }));
         }
 
+        // PPV's page, as its presenter binds a capture exam (the calls handed to the page): it counts the questionnaire's
+        // questions, not their answer rows, and writes its controls enabled.
+        [Fact]
+        public void PPV_page_counts_the_questions_and_enables_the_capture()
+        {
+            var capture = new DORBETRA.Olympus.Application.ProcessTracking.PPVCapture();
+            foreach (var name in new[] { "repAnswersQuestions", "hdnNumQuestions", "ltlAnswersJS", "LTSetDisable" })
+            {
+                var field = capture.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                field.SetValue(capture, Activator.CreateInstance(field.FieldType));
+            }
+            Captured(13, exam =>
+            {
+                var page = Page<IPPVCaptureView>(exam);
+                page.On["QuestionsAnswers"] = a => capture.QuestionsAnswers(((object[])a)[0], (DataTable)((object[])a)[1]);
+                page.On["SetEnabled"] = a => capture.SetEnabled();
+                new PPVCapturePresenter(page.View, false).Initialize();
+            });
+            Assert.Equal(2, capture.NumberOfQuestions);
+            Assert.Contains("_setDisable='0';", ((System.Web.UI.WebControls.Literal)capture.GetType().GetField("LTSetDisable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(capture)).Text);
+        }
+
         // LIFO (P12): the four answers of each question ranked 1..4 (value and answer id), saved and scored.
         [Fact]
         public void Lifo_capture_ranks_and_scores()

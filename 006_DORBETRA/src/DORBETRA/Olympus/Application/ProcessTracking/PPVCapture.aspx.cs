@@ -407,7 +407,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
             repAnswersQuestions.DataBind();
             // The count is taken from the same table that loadScriptArray turns into _qa, not from
             // the bound answersData.
-            NumberOfQuestions = ((DataTable)questionsData).Rows.Count;
+            NumberOfQuestions = ((DataTable)questionsData).DefaultView.ToTable(true, "id_preguntas_prueba").Rows.Count;
             loadScriptArray((DataTable)questionsData);
 
         }
@@ -442,9 +442,10 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
             ScriptManager.RegisterStartupScript(base.Page, GetType(), "Habilitar", "ActivateControls();", true);
             StringBuilder sb = new StringBuilder(100);
             sb.AppendLine("<script type='text/javascript'>");
-            sb.AppendLine(" _setDisable='1';");
+            sb.AppendLine(" _setDisable='0';");
             sb.AppendLine();
             sb.AppendLine("</script>");
+            LTSetDisable.Text = sb.ToString();
         }
 
         public void ShowMessage()
