@@ -490,6 +490,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     Response.Clear();
                     Response.ClearContent();
                     Response.BufferOutput = false;
+                    Response.SuppressContent = true;
 
                     HttpContext.Current.ApplicationInstance.CompleteRequest();
                 }
