@@ -202,6 +202,30 @@ namespace Tests.Presenters
             }
         }
 
+        // Terman's page writes each question's text into its answers script as a quoted literal: a text with an apostrophe and a
+        // backslash stays inside it.
+        [Fact]
+        public void Terman_page_script_quotes_a_question_with_an_apostrophe()
+        {
+            using (Candidate(6, out long exam))
+                try
+                {
+                    SqlServerFixture.Sql("UPDATE [ElrerioUser].[Texto_idioma] SET texto = @p0 WHERE id_texto_idioma = 360101", "Pregunta d'O\\1");
+                    var page = Page<ITermanCaptureView>(exam, null);
+                    new TermanCapturePresenter(page.View).InitializeView();
+                    var bound = (object[])page["QuestionsAnswersTerman"];
+                    var capture = new DORBETRA.Olympus.Application.ProcessTracking.TermanCapture();
+                    var script = new System.Web.UI.WebControls.Literal();
+                    capture.GetType().GetField("ltlAnswersJS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(capture, script);
+                    capture.QuestionsAnswersTerman(bound[0], ((DataTable)bound[1]).Clone());
+                    Assert.Contains("_qa[1][1][0][1] = 'Pregunta d\\'O\\\\1';", script.Text);
+                }
+                finally
+                {
+                    SqlServerFixture.Sql("UPDATE [ElrerioUser].[Texto_idioma] SET texto = 'Pregunta 1' WHERE id_texto_idioma = 360101");
+                }
+        }
+
         // MMPI (P7): its page's test 7 and section 60 (the page's exam id is an int); true to questions 1..3, false to 4 (variable 1 counts the odd questions'
         // true answers, variable 2 the even ones').
         [Fact]

@@ -286,7 +286,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     sb.AppendLine();
                     sb.AppendFormat("_qa[{0}][{1}][0][0] = '{2}';", SectionPosition, QuestionPosition, QuestionPosition.ToString());
                     sb.AppendLine();
-                    sb.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", SectionPosition, QuestionPosition, dr["pregunta_descripcion"].ToString());
+                    sb.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", SectionPosition, QuestionPosition, jsEscape(dr["pregunta_descripcion"].ToString()));
                     sb.AppendLine();
                 }
                 AnswerPosition = (int)dr["respuesta_pos"];
@@ -294,13 +294,18 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                 sb.AppendLine(); 
                 sb.AppendFormat("_qa[{0}][{1}][{2}][0] = {3};", SectionPosition, QuestionPosition, AnswerPosition, dr["id_respuestas_prueba"]);
                 sb.AppendLine();
-                sb.AppendFormat("_qa[{0}][{1}][{2}][1] = '{3}';", SectionPosition, QuestionPosition, AnswerPosition, dr["respuesta_descripcion"].ToString());
+                sb.AppendFormat("_qa[{0}][{1}][{2}][1] = '{3}';", SectionPosition, QuestionPosition, AnswerPosition, jsEscape(dr["respuesta_descripcion"].ToString()));
                 sb.AppendLine();
                 curSection = SectionPosition;
                 curQuestion = QuestionPosition;
             }
             sb.AppendLine("</script>");
             ltlAnswersJS.Text = sb.ToString();
+        }
+
+        private static string jsEscape(string value)
+        {
+            return value.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n").Replace("</", "<\\/");
         }
 
         private void callSaveSections()
