@@ -775,7 +775,19 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                         this.DisplayWizarStep(2);
                 }
                 else
-                    this.DisplayWizarStep(1);
+                {
+                    if (this.ShowInterview)
+                        this.DisplayWizarStep(3);
+                    else
+                    {
+                        this.DisplayWizarStep(1);
+                        this.pnlGeneralConfiguration.Enabled = true;
+                        this.imgAddJobPosition.Enabled = true;
+                        this.imgBeginDate.Enabled = true;
+                        this.imgEndDate.Enabled = true;
+                        this.udpGeneralConfiguration.Update();
+                    }
+                }
             }
             else
             {
@@ -789,12 +801,12 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         }
 
         /// <summary>
-        /// An opening total of 0 blocks activation. A blank or non-numeric total makes int.Parse
-        /// throw.
+        /// Outside fast tracking, an opening total of 0 blocks activation. A blank or non-numeric
+        /// total makes int.Parse throw.
         /// </summary>
         protected void btnActivateProcess_Click(object sender, EventArgs e)
         {
-            if (this.WorkplacesTotal.ToString().Equals("0"))
+            if (!this.UseFastTracking && this.WorkplacesTotal.ToString().Equals("0"))
             {
                 this.ExecuteScriptInUpdatePanel("ShowMessage('Es necesario indicar por lo menos 1 Recurso');");
             }
@@ -989,8 +1001,8 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         }
         public int WorkplacesTotal
         {
-            // The text must be digits only; unlike SetSelectedWorkplaces, no '_' is trimmed here.
-            get { return int.Parse(this.txtGeneralWorkplaces.Text); }
+            // Masked input prompt characters '_' are trimmed from both ends, as in SetSelectedWorkplaces.
+            get { return int.Parse(this.txtGeneralWorkplaces.Text.Trim(new char[] { '_' })); }
         }
         public int GeneralResponsibleID
         {
