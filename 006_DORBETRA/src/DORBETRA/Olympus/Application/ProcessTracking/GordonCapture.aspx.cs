@@ -109,7 +109,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
 
         protected void btnAutoSave_Click(object sender, EventArgs e)
         {
-            Session["CurrentQuestion"] = tcnSections.ActiveTabIndex;
+            SetCurrentQuestion();
             SaveGordonCapture(false);
         }
 

@@ -178,9 +178,9 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         protected void btnAutoSave_Click(object sender, EventArgs e)
         {
-            // This stores the tab index itself (0 for the first tab), not the 1-or-2 mapping that
-            // SetCurrentQuestion uses. The next Page_Load reads it as the current question.
-            Session["CurrentQuestion"] = this.tcnSections.ActiveTabIndex;
+            // This stores the same 1-or-2 mapping that SetCurrentQuestion uses for the other
+            // handlers. The next Page_Load reads it as the current question.
+            SetCurrentQuestion();
             // loadPageData is not called here, so neither the repeater nor the script array is
             // rebound on an auto-save postback.
             SaveValoresCapture(false);
