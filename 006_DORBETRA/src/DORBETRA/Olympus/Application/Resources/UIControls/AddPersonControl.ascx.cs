@@ -516,7 +516,9 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
             {
                 this.ddlProcessList.ClearSelection();
                 this.SearchProcesses();
-                this.ddlProcessList.Items.FindByValue(EventID.ToString()).Selected = true;
+                ListItem itmEvent = this.ddlProcessList.Items.FindByValue(EventID.ToString());
+                if (itmEvent != null)
+                    itmEvent.Selected = true;
                 this.udpProcessList.Update();
 
                 this.SearchProcessResources();
