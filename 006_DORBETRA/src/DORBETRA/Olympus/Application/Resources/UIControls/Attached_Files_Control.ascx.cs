@@ -352,6 +352,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                         Response.Clear();
                         Response.ClearContent();
                         Response.BufferOutput = false;
+                        Response.End();
                     }
                 }      
             }
