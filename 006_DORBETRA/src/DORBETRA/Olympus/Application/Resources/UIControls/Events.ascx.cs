@@ -633,7 +633,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
         public bool IsPublic
         {
             get { return cbPrivate.Checked ? false : true; }
-            set { cbPrivate.Checked = value; }
+            set { cbPrivate.Checked = !value; }
         }
 
         public int VacancyID
