@@ -539,7 +539,10 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
 
     protected void btnProcessFile_Click(object sender, EventArgs e)
     {
-      this.ProccesRegisterJobs(this.AttachedDocument);
+      Stack<JobPositionRegister> stkJobs = this.AttachedDocument;
+      if (stkJobs == null)
+        return;
+      this.ProccesRegisterJobs(stkJobs);
     }
 
     private List<JobPositionHeader> GenerateJobHeaders(string[] sJobcolumns)
