@@ -48,7 +48,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
             CLE,
             REN,
             PP,
-            GRC = 33
+            GRC = 37
         }
 
         #endregion
@@ -410,7 +410,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
             // Retrieve the value of the CommandArgument property.
             String[] ReportData = e.CommandArgument.ToString().Split('|');
             var appPath = String.Empty;
-            string sLanguage = ReportData.Length == 2 ? ReportData[1] : "E";
+            string sLanguage = e.CommandName == "VIEW_INT_REPORT" ? (ReportData.Length == 3 ? ReportData[2] : "E") : (ReportData.Length == 2 ? ReportData[1] : "E");
 
             switch (e.CommandName)
             {
