@@ -394,7 +394,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                 string[] valuesCommand = e.CommandArgument.ToString().Split('|');
                 this.UserID = Int32.Parse(valuesCommand[0]);
                 this.hdfEmployeeID.Value = valuesCommand[2];
-                this.txtPersonalIdentifier.Text = valuesCommand[3];
+                this.txtPersonalIdentifier.Text = Server.HtmlDecode(valuesCommand[3]);
                 this.ddlTipoUsuario.SelectedValue = valuesCommand[1];
                 this.hdfUserTypeId.Value = valuesCommand[1];
                 this.IsAutorizador = bool.Parse(valuesCommand[6].Equals(string.Empty) ? "false": valuesCommand[6]);
@@ -404,7 +404,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                 this.txtMiddleName.Text = valuesCommand[9];
                 this.txtFirstLastName.Text = valuesCommand[10];
                 this.txtSecondLastName.Text = valuesCommand[11];
-                this.txtEmail.Text = valuesCommand[12];
+                this.txtEmail.Text = Server.HtmlDecode(valuesCommand[12]);
                 this.GenderRbl.SelectedValue = valuesCommand[13];
             }
         }

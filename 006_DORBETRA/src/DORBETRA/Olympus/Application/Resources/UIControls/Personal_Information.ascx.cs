@@ -982,7 +982,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                 if (UseForEmployees) {
                     txtJobPositionName.Text = row["puesto"].ToString();
                     if (row["numero_empleado"] != null)
-                        txtNumberEmployee.Text = row["numero_empleado"].ToString();
+                        txtNumberEmployee.Text = Server.HtmlDecode(row["numero_empleado"].ToString());
                     chk_RH.Checked = bool.Parse(row["bit_rh"].ToString());
                     chk_Autoriza.Checked = bool.Parse(row["bit_autoriza"].ToString());
                     hdn_workPlaceId.Value = row["id_plaza"].ToString();
@@ -990,11 +990,11 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                 } else {
                     txtJobPositionName.Text = row["nombre_vacante"].ToString();
                 }
-                txtPersonalIdentifier.Text = row["identificador_personal"].ToString();
+                txtPersonalIdentifier.Text = Server.HtmlDecode(row["identificador_personal"].ToString());
                 txtFirstName.Text = row["primer_nombre"].ToString();
                 txtMiddleName.Text = row["segundo_nombre"].ToString();
                 txtFirstLastName.Text = row["apellido_paterno"].ToString();
-                txtSecondLastName.Text = row["apellido_materno"].ToString();
+                txtSecondLastName.Text = Server.HtmlDecode(row["apellido_materno"].ToString());
                 FacebookAccount = row["facebook"].ToString();
                 TwitterAccount = row["twitter"].ToString();
                 if (row["fecha_nacimiento"] != DBNull.Value) {
@@ -1006,9 +1006,9 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                     txtAge.Text = GetAge(DateTime.Parse(row["fecha_nacimiento"].ToString())).ToString();
                 rblGender.SelectedValue = row["sexo"].ToString();
                 hdfGender.Value = row["sexo"].ToString();
-                txtMobilePhone.Text = row["telefono_movil"].ToString();
-                txtPhone.Text = row["telefono_particular"].ToString();
-                txtEmail.Text = row["correo_electronico"].ToString();
+                txtMobilePhone.Text = Server.HtmlDecode(row["telefono_movil"].ToString());
+                txtPhone.Text = Server.HtmlDecode(row["telefono_particular"].ToString());
+                txtEmail.Text = Server.HtmlDecode(row["correo_electronico"].ToString());
                 if (row["id_estado_civil"] != DBNull.Value)
                     ddlMaritalStatus.SelectedValue = row["id_estado_civil"].ToString();
                 else
@@ -1020,7 +1020,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                 }
                 if (row["domicilio_actual"] != DBNull.Value) {
                     string[] addressParts = row["domicilio_actual"].ToString().Split(new char[] { '|' });
-                    txtStreet.Text = addressParts[0];
+                    txtStreet.Text = Server.HtmlDecode(addressParts[0]);
                 }
                 if (row["id_escolaridad"] != DBNull.Value)
                     SchoolingLevelsddl.SelectedValue = row["id_escolaridad"].ToString();
@@ -1032,8 +1032,8 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                 } else {
                     ProfessionalCareerddl.SelectedIndex = 0;
                 }
-                txtSchoolName.Text = row["institucion_educativa"].ToString();
-                txtOtherCareer.Text = row["carrera"].ToString();
+                txtSchoolName.Text = Server.HtmlDecode(row["institucion_educativa"].ToString());
+                txtOtherCareer.Text = Server.HtmlDecode(row["carrera"].ToString());
                 if (row["id_universidad"] != DBNull.Value) {
                     ddlUniversity.SelectedValue = row["id_universidad"].ToString();
                     txtSchoolName.Style.Add("display", "none");
@@ -1046,8 +1046,8 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                     ctrlSchoolLocation.LocationPathIDs = row["ids_ciudad_institucion"].ToString();
                     ctrlSchoolLocation.SetCityForShow();
                 }
-                txtLastCompanyName.Text = row["ultima_empresa"].ToString();
-                txtLastJobPosition.Text = row["ultimo_puesto"].ToString();
+                txtLastCompanyName.Text = Server.HtmlDecode(row["ultima_empresa"].ToString());
+                txtLastJobPosition.Text = Server.HtmlDecode(row["ultimo_puesto"].ToString());
                 if (row["fotografia"] != DBNull.Value) {
                     if (((byte[])row["fotografia"]).Length > 0) {
                         Session[CANDIDATE_PHOTO + Session.SessionID] = (byte[])row["fotografia"];
