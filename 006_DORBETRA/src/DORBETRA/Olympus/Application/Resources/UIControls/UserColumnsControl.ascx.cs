@@ -182,8 +182,10 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
             // Commits the bit_remover edits to the caller's table.
             data.AcceptChanges();
 
-            // CopyToDataTable throws when no row is left with bit_remover = 0.
-            mySourcesTable = data.Copy().Select("bit_remover = 0").CopyToDataTable();
+            // CopyToDataTable throws when no row is left with bit_remover = 0, so an empty table with
+            // the same columns is used then.
+            DataRow[] visibleRows = data.Copy().Select("bit_remover = 0");
+            mySourcesTable = visibleRows.Length > 0 ? visibleRows.CopyToDataTable() : data.Clone();
             // Only the visible columns are kept, so CheckUncheckUserColumns never sees the hidden
             // ones.
             dtUserColumns = mySourcesTable.Copy();
