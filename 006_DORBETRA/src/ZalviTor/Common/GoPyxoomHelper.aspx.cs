@@ -83,6 +83,11 @@ namespace ZalviTor.Common
                 }
             }
 
+            if (string.IsNullOrEmpty(strURL))
+            {
+                return FormsAuthentication.LoginUrl;
+            }
+
             return strURL += "?EsGuid=" + HttpUtility.UrlEncode(strGuid);
         }
         #endregion
