@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
@@ -335,13 +336,13 @@ namespace ZalviTor.CustomControls
             foreach (DataRow row in questiosData.Rows) {
                 scriptTag.AppendFormat("_Sqv[{0}] = new Array(5);", index);
                 scriptTag.AppendLine();
-                scriptTag.AppendFormat("_Sqv[{0}][1] = '{1}';", index,row["id_preguntas_prueba"].ToString());
+                scriptTag.AppendFormat("_Sqv[{0}][1] = '{1}';", index, HttpUtility.JavaScriptStringEncode(row["id_preguntas_prueba"].ToString()));
                 scriptTag.AppendLine();
-                scriptTag.AppendFormat("_Sqv[{0}][2] = '{1}';", index, row["id_respuestas_prueba"].ToString());
+                scriptTag.AppendFormat("_Sqv[{0}][2] = '{1}';", index, HttpUtility.JavaScriptStringEncode(row["id_respuestas_prueba"].ToString()));
                 scriptTag.AppendLine();
-                scriptTag.AppendFormat("_Sqv[{0}][3] = '{1}';", index, row["resp_alpha"].ToString());
+                scriptTag.AppendFormat("_Sqv[{0}][3] = '{1}';", index, HttpUtility.JavaScriptStringEncode(row["resp_alpha"].ToString()));
                 scriptTag.AppendLine();
-                scriptTag.AppendFormat("_Sqv[{0}][4] = '{1}';", index, row["resp_seleccion"].ToString());
+                scriptTag.AppendFormat("_Sqv[{0}][4] = '{1}';", index, HttpUtility.JavaScriptStringEncode(row["resp_seleccion"].ToString()));
                 scriptTag.AppendLine();
                 index++;
             }
@@ -465,10 +466,9 @@ namespace ZalviTor.CustomControls
                        }
                        else if ((myval == "15"))
                        {
-                           // The question id always comes from the first row, while the square
-                           // script uses the current row; these differ when the grid question is
-                           // not first.
-                           QuestionID = UIUtils.ParseInt(questiosData.Rows[0]["id_preguntas_prueba"].ToString(), 0);
+                           // The question id and the square script both come from the current
+                           // row.
+                           QuestionID = UIUtils.ParseInt(row["id_preguntas_prueba"].ToString(), 0);
                            GenerateScriptForSquareValues(UIUtils.ParseInt(row["id_preguntas_prueba"].ToString(), -1));
                            TableBind(_SquarePresenter.SetItems(QuestionID));
 
