@@ -283,11 +283,11 @@ namespace ZalviTor.CustomControls
 
             int numericValue = 0;
 
-            if (letter == _trueAnswer)
+            if (!String.IsNullOrEmpty(letter) && letter == _trueAnswer)
             {
                 numericValue = 1;
             }
-            else if (letter == _falseAnswer)
+            else if (!String.IsNullOrEmpty(letter) && letter == _falseAnswer)
             {
                 numericValue = 0;
             }

@@ -491,11 +491,11 @@ namespace ZalviTor.CustomControls
             int val = 0;
             // True is checked before false, so if both letters are the same, the answer counts as
             // 1.
-            if (letter == _trueAnswer)
+            if (!String.IsNullOrEmpty(letter) && letter == _trueAnswer)
             {
                 val = 1;
             }
-            else if (letter == _falseAnswer)
+            else if (!String.IsNullOrEmpty(letter) && letter == _falseAnswer)
             {
                 val = 0;
             }
@@ -513,7 +513,7 @@ namespace ZalviTor.CustomControls
             if (_trueAnswer == null)
             {
                 // Section ids 3, 6 and 8 use the letters of question types 9, 10 and 3; any other
-                // section gets empty letters, so only an empty letter maps to 1.
+                // section gets empty letters, which no letter matches.
                 switch (this.SectionID)
                 {
                     case 3:

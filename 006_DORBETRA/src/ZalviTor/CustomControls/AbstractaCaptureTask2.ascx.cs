@@ -309,13 +309,13 @@ namespace ZalviTor.CustomControls
             loadBinaryLetters();
             int retVal = 0;
 
-            // The true letter is tested first, so when both letters are equal (for example both ""
-            // outside positions 5, 6 and 8) the result is 1. Any other letter gives -1.
-            if (letter == _trueAnswer)
+            // The true letter is tested first, so when both letters are equal the result is 1. An
+            // empty letter (both letters are "" outside positions 5, 6 and 8) or any other gives -1.
+            if (!String.IsNullOrEmpty(letter) && letter == _trueAnswer)
             {
                 retVal = 1;
             }
-            else if (letter == _falseAnswer)
+            else if (!String.IsNullOrEmpty(letter) && letter == _falseAnswer)
             {
                 retVal = 0;
             }

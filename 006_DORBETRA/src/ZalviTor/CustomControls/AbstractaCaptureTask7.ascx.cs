@@ -411,12 +411,12 @@ namespace ZalviTor.CustomControls
             int intReturn = 0;
             // Binary letters are tested before the A–E scale, so if a resource letter equals one
             // of A–E, the binary meaning wins.
-            if (letter == _trueAnswer)
+            if (!String.IsNullOrEmpty(letter) && letter == _trueAnswer)
             {
                 intReturn = 1;
             }
             else
-                if (letter == _falseAnswer)
+                if (!String.IsNullOrEmpty(letter) && letter == _falseAnswer)
                 {
                     intReturn = 0;
                 }
@@ -467,8 +467,8 @@ namespace ZalviTor.CustomControls
             if (_trueAnswer == null)
             {
                 // Only position 7 has binary letters, taken from the type 3 resources. At other
-                // positions the true letter is "", so an empty letter converts to 1 instead of
-                // reaching the A–E scale.
+                // positions both letters are "", and an empty letter still reaches the A–E
+                // scale.
                 switch (SectionPosition)
                 {
                     case 7:
@@ -487,7 +487,7 @@ namespace ZalviTor.CustomControls
                         _falseAnswer = MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.False.3");
                         break;
                     default:
-                        _trueAnswer = "";
+                        _falseAnswer = "";
                         break;
                 }
             }

@@ -310,13 +310,12 @@ namespace ZalviTor.CustomControls
 
             int val = 0;
 
-            // A section with no mapping leaves both letters as "", so an empty letter counts as
-            // true (1) rather than -1.
-            if (letter == _trueAnswer)
+            // A section with no mapping leaves both letters as "", and an empty letter gives -1.
+            if (!String.IsNullOrEmpty(letter) && letter == _trueAnswer)
             {
                 val = 1;
             }
-            else if (letter == _falseAnswer)
+            else if (!String.IsNullOrEmpty(letter) && letter == _falseAnswer)
             {
                 val = 0;
             }

@@ -394,12 +394,12 @@ namespace ZalviTor.CustomControls
             int intReturn = 0;
             // String == compares ordinally and case-sensitively, so the posted letter must match
             // the resource text exactly.
-            if (letter == _trueAnswer)
+            if (!String.IsNullOrEmpty(letter) && letter == _trueAnswer)
             {
                 intReturn = 1;
             }
             else
-                if (letter == _falseAnswer)
+                if (!String.IsNullOrEmpty(letter) && letter == _falseAnswer)
                 {
                     intReturn = 0;
                 }
@@ -418,7 +418,7 @@ namespace ZalviTor.CustomControls
             if (_trueAnswer == null)
             {
                 // SectionID 3, 6 and 8 map to the resources of question types 9, 10 and 3. For any
-                // other ID the true letter is "", so an empty letter converts to 1.
+                // other ID the true letter is "", and an empty letter still gives -1.
                 switch (SectionID)
                 {
                     case 3:
