@@ -410,11 +410,11 @@ namespace ZalviTor.CustomControls
         {
             if (_trueAnswer == null)
             {
-                _trueAnswer = MultiLangUtils.GetString("Label.BinaryQuestLetr.True.13");
+                _trueAnswer = MultiLangUtils.GetString("Label.BinaryQuestLetr.True.3");
             }
             if (_falseAnswer == null)
             {
-                _falseAnswer = MultiLangUtils.GetString("Label.BinaryQuestLetr.False.13");
+                _falseAnswer = MultiLangUtils.GetString("Label.BinaryQuestLetr.False.3");
             }
         }
 
