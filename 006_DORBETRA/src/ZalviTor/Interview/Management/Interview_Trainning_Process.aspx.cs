@@ -315,10 +315,9 @@ namespace ZalviTor.Interview.Management
                     (e.Item.FindControl("imgCollapse")).Visible = true;
                     (e.Item.FindControl("imgExpand")).Visible = false;
                     idPregunta = int.Parse(e.CommandArgument.ToString());
-                    // The follow-up questions are loaded for the question in hdn_questionId, which
-                    // dtlEstados_ItemCommand sets on expand.
-                    Dt = GetComplementaryQuestions(int.Parse(hdn_questionId.Value));
-                    Dt1 = GetAdditionalQuestions(int.Parse(hdn_questionId.Value));
+                    // The follow-up questions are loaded for the clicked question.
+                    Dt = GetComplementaryQuestions(idPregunta);
+                    Dt1 = GetAdditionalQuestions(idPregunta);
 
                     ((GridView)e.Item.FindControl("gvwCiudades")).DataSource = Dt;
                     ((GridView)e.Item.FindControl("gvwCiudades")).DataBind();
