@@ -160,13 +160,11 @@ namespace ZalviTor.Reportes
 
             }
             // For COMPI the label of the n-th person point becomes the rango of the n-th row with
-            // pos_variable_persona > 0. This relies on those rows matching, in order, the points
-            // added above. A row with a negative or text value that was still plotted would shift
-            // the labels or run past rows.
+            // a non-empty pos_variable_persona, the same rows that were plotted above, in order.
             if (Code == "COMPI" )
             {
                 int x = 0;
-                DataRow[] rows = DtGraphValues.Select("pos_variable_persona >0");
+                DataRow[] rows = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
                 foreach (DataPoint dp1 in BasicLinearChart.Series[0].Points)
                 {
                     BasicLinearChart.Series[0].Points[x].Label = rows[x]["rango"].ToString();
@@ -194,12 +192,12 @@ namespace ZalviTor.Reportes
                     BasicLinearChart.Series[0].Points[BasicLinearChart.Series[0].Points.Count - 1].Label = num.ToString();
                 } 
             }
-            // Overwrites the labels set in the loop with rango from the filtered rows. It has the
-            // same order and count dependency as in SetLinearGraphPoints.
+            // Overwrites the labels set in the loop with rango from the plotted rows, in the
+            // same way as in SetLinearGraphPoints.
             if (Code == "COMPI" )
             {
                 int x = 0;
-                DataRow[] rows = DtGraphValues.Select("pos_variable_persona >0");
+                DataRow[] rows = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
                 foreach (DataPoint dp1 in BasicLinearChart.Series[0].Points)
                 {
                     BasicLinearChart.Series[0].Points[x].Label = rows[x]["rango"].ToString();
