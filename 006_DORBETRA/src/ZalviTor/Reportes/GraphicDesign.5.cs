@@ -156,7 +156,7 @@ namespace ZalviTor.Reportes
                     BasicLinearChart.ChartAreas["ChartArea1"].AxisX2.Enabled = AxisEnabled.True;
                     BasicLinearChart.Series[1].Points.AddXY(float.Parse(dt.Rows[j]["orden"].ToString()), dt.Rows[j]["perfil"].ToString());
 
-                    double promedio = float.Parse(dt.Rows[j]["promedio"].ToString());
+                    double promedio = dt.Rows[j]["promedio"].ToString() != "" ? float.Parse(dt.Rows[j]["promedio"].ToString()) : 0;
                     double perfil = float.Parse(dt.Rows[j]["perfil"].ToString());
 
                     // Yield is the average as a percentage of the profile value. For example, an
