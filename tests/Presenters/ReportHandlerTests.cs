@@ -56,6 +56,23 @@ namespace Tests.Presenters
             }
         }
 
+        // The COMPI report of a person evaluated on three competences, only the first one key (basic competences on, as company
+        // 1 has them): its chart gives each competence its own key, and the report is written.
+        [Fact]
+        public void Report_of_three_competences_with_one_key_is_written()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Var_Competencias]", "id_var_competencia", 9002))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Modelo_Competencias]", "id_var_competencia", 9002))
+            using (SqlServerFixture.Keep("[PyxoomUser].[Resultado_Competencia_Persona_Proceso]", "id_persona_proceso", 1))
+            {
+                Copy("[ElrerioUser].[Var_Competencias]", "id_var_competencia", 2, new Dictionary<string, object> { { "id_var_competencia", 9002 }, { "code", "TQ2" } });
+                Copy("[ElrerioUser].[Modelo_Competencias]", "id_var_competencia", 2, new Dictionary<string, object> { { "id_var_competencia", 9002 } });
+                Copy("[PyxoomUser].[Resultado_Competencia_Persona_Proceso]", "id_resultado_comp_persona", (int)SqlServerFixture.Sql("SELECT id_resultado_comp_persona FROM [PyxoomUser].[Resultado_Competencia_Persona_Proceso] WHERE id_persona_proceso = 1 AND id_var_competencia = 2").Rows[0][0],
+                    new Dictionary<string, object> { { "id_resultado_comp_persona", null }, { "id_var_competencia", 9002 } });
+                Assert.Contains("nombre_persona=Elena Torres Vega", Regex.Replace(Run("Reportes/ghReportes.ashx", "TR=COMPI&PP=1", null), "\\) '\n\\(", ""));
+            }
+        }
+
         // The documents shared with the admin (both processes' CV, shared through the model as the sharing control does), as a sheet.
         [Fact]
         public void Shared_documents_list_the_person()

@@ -185,11 +185,11 @@ namespace ZalviTor.Reportes
                 Chart1.Series[1].Points.AddXY((perfil[y].ran.HasValue ? perfil[y].ran : 0), y + 1);
 
                 var keys = from p in graphBasic
-                           where p.vpr > 0
+                           where p.vpr > 0 && p.vci == graphValorPerfil1[y].vci
                            select p;
 
-                // idrw only advances when a key entry exists. The basic check therefore indexes
-                // graphBasic by that counter, not by y.
+                // The key entry is the current competence's own; the basic check uses its
+                // competence too.
                 if (keys.Count() > 0)
                 {
                     var graphKeys = keys.FirstOrDefault();
@@ -201,7 +201,7 @@ namespace ZalviTor.Reportes
                     {
                         // A basic marker is drawn only for competences whose vci appears among the
                         // rows with bas > 0.
-                        if (arrBasic.Contains(graphBasic[idrw].vci))
+                        if (arrBasic.Contains(graphKeys.vci))
                         {
                             // The basic marker reuses the key point's position, so it overlays the
                             // diamond with a circle.
