@@ -23,17 +23,21 @@ namespace ZalviTor.Reportes
             if (config.IsValid(out message))
             {                
                 var custom = new GraphicKostickCustomize(widthTotal);
-                var bitmap = new Bitmap(widthTotal, widthTotal);
-                // At 192 DPI, point-sized fonts render twice as large in pixels as at 96 DPI, and
-                // the fixed pixel geometry assumes this.
-                bitmap.SetResolution(resolution, resolution);
-                var graphics = Graphics.FromImage(bitmap);
-                graphics.FillRectangle(Brushes.White, new Rectangle(0, 0, widthTotal, widthTotal));
-                DrawGraphic(graphics, config, custom);
-                using (var stream = new MemoryStream())
+                using (var bitmap = new Bitmap(widthTotal, widthTotal))
                 {
-                    bitmap.Save(stream, ImageFormat.Jpeg);
-                    return stream.ToArray();
+                    // At 192 DPI, point-sized fonts render twice as large in pixels as at 96 DPI, and
+                    // the fixed pixel geometry assumes this.
+                    bitmap.SetResolution(resolution, resolution);
+                    using (var graphics = Graphics.FromImage(bitmap))
+                    {
+                        graphics.FillRectangle(Brushes.White, new Rectangle(0, 0, widthTotal, widthTotal));
+                        DrawGraphic(graphics, config, custom);
+                    }
+                    using (var stream = new MemoryStream())
+                    {
+                        bitmap.Save(stream, ImageFormat.Jpeg);
+                        return stream.ToArray();
+                    }
                 }
             }
             else
