@@ -144,6 +144,11 @@ namespace ZalviTor.Reportes
             catch (Exception ex)
             {
                 exception = ex.Message;
+                context.Response.Clear();
+                context.Response.ClearHeaders();
+                context.Response.StatusCode = 500;
+                context.Response.ContentType = "text/plain";
+                context.Response.Write("Error al generar el reporte.");
             }
             finally
             {

@@ -227,6 +227,11 @@ namespace ZalviTor.Reportes
             catch (Exception ex)
             {
                 string error = ex.Message;
+                context.Response.Clear();
+                context.Response.ClearHeaders();
+                context.Response.StatusCode = 500;
+                context.Response.ContentType = "text/plain";
+                context.Response.Write("Error al generar el reporte.");
             }
             finally
             {
