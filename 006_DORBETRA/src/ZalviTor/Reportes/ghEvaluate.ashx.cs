@@ -413,6 +413,10 @@ namespace ZalviTor.Reportes
             catch (Exception ex)
             {
                 var error = ex.Message;
+                context.Response.Clear();
+                context.Response.ClearHeaders();
+                context.Response.StatusCode = 500;
+                context.Response.ContentType = "text/plain";
             }
             finally
             {
