@@ -250,8 +250,8 @@ namespace ZalviTor.Reportes
                     e.Row.Cells[(i * 2) + (bMuestraTodoMenosUV ? 5 : 4)].Text = DataBinder.Eval(e.Row.DataItem, "r" + i.ToString()).ToString().Equals("") ? "N.A." : DataBinder.Eval(e.Row.DataItem, "r" + i.ToString()).ToString();
                 }
 
-                e.Row.Cells[compVisibles - 5].Text = DataBinder.Eval(e.Row.DataItem, "rendimiento").ToString().Equals("") ? "N.D." : DataBinder.Eval(e.Row.DataItem, "rendimiento").ToString();
-                e.Row.Cells[compVisibles - 4].Text = DataBinder.Eval(e.Row.DataItem, "excedente").ToString().Equals("") ? "N.D." : DataBinder.Eval(e.Row.DataItem, "excedente").ToString();
+                e.Row.Cells[compVisibles - (bMuestraTodoMenosUV ? 5 : 6)].Text = DataBinder.Eval(e.Row.DataItem, "rendimiento").ToString().Equals("") ? "N.D." : DataBinder.Eval(e.Row.DataItem, "rendimiento").ToString();
+                e.Row.Cells[compVisibles - (bMuestraTodoMenosUV ? 4 : 5)].Text = DataBinder.Eval(e.Row.DataItem, "excedente").ToString().Equals("") ? "N.D." : DataBinder.Eval(e.Row.DataItem, "excedente").ToString();
             }
             else if (e.Row.RowType == DataControlRowType.Footer)
             {
@@ -307,7 +307,7 @@ namespace ZalviTor.Reportes
 
                     tblProm.Rows.Add(trProm1);
                     tblProm.Rows.Add(trProm2);
-                    e.Row.Cells[(i * 2) + 4].Controls.Add(tblProm);
+                    e.Row.Cells[(i * 2) + (bMuestraTodoMenosUV ? 4 : 3)].Controls.Add(tblProm);
 
                     tblProm = new Table();
                     trProm1 = new TableRow();
@@ -321,7 +321,7 @@ namespace ZalviTor.Reportes
 
                     tblProm.Rows.Add(trProm1);
                     tblProm.Rows.Add(trProm2);
-                    e.Row.Cells[(i * 2) + 5].Controls.Add(tblProm);
+                    e.Row.Cells[(i * 2) + (bMuestraTodoMenosUV ? 5 : 4)].Controls.Add(tblProm);
                 }
                 //Para rendimiento
 
@@ -349,7 +349,7 @@ namespace ZalviTor.Reportes
                 trProm2.Cells.Add(tdProm);
                 tblProm.Rows.Add(trProm1);
                 tblProm.Rows.Add(trProm2);
-                e.Row.Cells[compVisibles - 5].Controls.Add(tblProm);
+                e.Row.Cells[compVisibles - (bMuestraTodoMenosUV ? 5 : 6)].Controls.Add(tblProm);
 
                 tblProm = new Table();
                 trProm1 = new TableRow();
@@ -362,7 +362,7 @@ namespace ZalviTor.Reportes
                 trProm2.Cells.Add(tdProm);
                 tblProm.Rows.Add(trProm1);
                 tblProm.Rows.Add(trProm2);
-                e.Row.Cells[compVisibles - 4].Controls.Add(tblProm);
+                e.Row.Cells[compVisibles - (bMuestraTodoMenosUV ? 4 : 5)].Controls.Add(tblProm);
             }
         }
 
