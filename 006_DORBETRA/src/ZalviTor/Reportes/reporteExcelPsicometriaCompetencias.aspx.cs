@@ -560,27 +560,27 @@ namespace ZalviTor.Reportes
                 if (hasBarsit)
                 {
                     HeaderCell1 = new TableCell();
-                    HeaderCell1.Text = "BAR - Teórico";
+                    HeaderCell1.Text = "BAR - Habilidad Intelectual";
                     HeaderCell1.BackColor = System.Drawing.Color.FromName("#709FCD");
                     HeaderGridRow.Cells.Add(HeaderCell1);
                     HeaderCell1 = new TableCell();
-                    HeaderCell1.Text = "BAR - Económico";
+                    HeaderCell1.Text = "BAR - Conocimientos Generales";
                     HeaderCell1.BackColor = System.Drawing.Color.FromName("#709FCD");
                     HeaderGridRow.Cells.Add(HeaderCell1);
                     HeaderCell1 = new TableCell();
-                    HeaderCell1.Text = "BAR - Estético";
+                    HeaderCell1.Text = "BAR - Comprensión de Vocabulario";
                     HeaderCell1.BackColor = System.Drawing.Color.FromName("#709FCD");
                     HeaderGridRow.Cells.Add(HeaderCell1);
                     HeaderCell1 = new TableCell();
-                    HeaderCell1.Text = "BAR - Social";
+                    HeaderCell1.Text = "BAR - Razonamiento Verbal";
                     HeaderCell1.BackColor = System.Drawing.Color.FromName("#709FCD");
                     HeaderGridRow.Cells.Add(HeaderCell1);
                     HeaderCell1 = new TableCell();
-                    HeaderCell1.Text = "BAR - Político";
+                    HeaderCell1.Text = "BAR - Razonamiento Lógico";
                     HeaderCell1.BackColor = System.Drawing.Color.FromName("#709FCD");
                     HeaderGridRow.Cells.Add(HeaderCell1);
                     HeaderCell1 = new TableCell();
-                    HeaderCell1.Text = "BAR - Religioso";
+                    HeaderCell1.Text = "BAR - Razonamiento Numérico";
                     HeaderCell1.BackColor = System.Drawing.Color.FromName("#709FCD");
                     HeaderGridRow.Cells.Add(HeaderCell1);
 
