@@ -207,7 +207,7 @@ namespace ZalviTor.Resources.UIControls
 
                 if (idpadre == 0 || idpadre == CodEstrcutura)
                 {
-                    TreeNode tnNode = new TreeNode { Text = "<a class='treenode' href=javascript:GetTreeNodeID(" + CodEstrcutura + ");>" + desEstructura + "</a>", Value = CodEstrcutura.ToString(), ToolTip = desEstructura.ToString(), Checked = EstructuraActiva.IndexOf(";" + CodEstrcutura.ToString() + ";") == -1 ? false : true, SelectAction = TreeNodeSelectAction.Expand };
+                    TreeNode tnNode = new TreeNode { Text = "<a class='treenode' href=javascript:GetTreeNodeID(" + CodEstrcutura + ");>" + HttpUtility.HtmlEncode(desEstructura) + "</a>", Value = CodEstrcutura.ToString(), ToolTip = desEstructura.ToString(), Checked = EstructuraActiva.IndexOf(";" + CodEstrcutura.ToString() + ";") == -1 ? false : true, SelectAction = TreeNodeSelectAction.Expand };
                     treeViewCorp.Nodes.Add(tnNode);
                     CreateNodes(CodEstrcutura, dt, tnNode);
                 }
@@ -229,7 +229,7 @@ namespace ZalviTor.Resources.UIControls
                     if (node == idpadre)
                     {
                         idHijo = int.Parse(objCH.Rows[i]["id_estructura_negocio"].ToString());
-                        TreeNode child = new TreeNode { Text = "<a  class='treenode' href=javascript:GetTreeNodeID(" + idHijo + ");>" + desEstructura + "</a>", Value = idHijo.ToString(), ToolTip = desEstructura.ToString(), Checked = EstructuraActiva.IndexOf(";" + idHijo.ToString() + ";") == -1 ? false : true, SelectAction = TreeNodeSelectAction.Expand };
+                        TreeNode child = new TreeNode { Text = "<a  class='treenode' href=javascript:GetTreeNodeID(" + idHijo + ");>" + HttpUtility.HtmlEncode(desEstructura) + "</a>", Value = idHijo.ToString(), ToolTip = desEstructura.ToString(), Checked = EstructuraActiva.IndexOf(";" + idHijo.ToString() + ";") == -1 ? false : true, SelectAction = TreeNodeSelectAction.Expand };
                         nodeFather.ChildNodes.Add(child);
                         CreateNodes(idHijo, objCH, child);
                     }

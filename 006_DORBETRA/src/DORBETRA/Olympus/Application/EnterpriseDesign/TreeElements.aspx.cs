@@ -336,7 +336,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                     TreeNode tn = new TreeNode();
                     
                     // Resolver la duplicidad de elementos en el arbol de la jerarquia
-                    tn.Text = "<a class='treenode' href=javascript:GetTreeNodeID(" + node + ");>" + nodeText + "</a>";
+                    tn.Text = "<a class='treenode' href=javascript:GetTreeNodeID(" + node + ");>" + HttpUtility.HtmlEncode(nodeText) + "</a>";
                     // Value and ToolTip hold the element id. The link in Text passes the same id
                     // to GetTreeNodeID on the client.
                     tn.Value = node.ToString();
@@ -378,7 +378,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                         TreeNode tChild = new TreeNode();
 
                         // Resolver la duplicidad de elementos en el arbol de la jerarquia
-                        tChild.Text = "<a  class='treenode' href=javascript:GetTreeNodeID(" + elementID + ");>" + elementText + "</a>";
+                        tChild.Text = "<a  class='treenode' href=javascript:GetTreeNodeID(" + elementID + ");>" + HttpUtility.HtmlEncode(elementText) + "</a>";
 
                         tChild.Value = elementID.ToString();
                         
