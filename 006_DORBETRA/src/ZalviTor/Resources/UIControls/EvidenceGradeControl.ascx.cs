@@ -64,6 +64,7 @@ namespace ZalviTor.Resources.UIControls
                     // argument.
                     EvidenceGradeID = int.Parse(e.CommandArgument.ToString());
                     DeleteEvidenceGrade();
+                    EvidenceGradeID = 0;
                 }
             }
             if (e.CommandName == "EDIT_EVIDENCE_GRADE")
