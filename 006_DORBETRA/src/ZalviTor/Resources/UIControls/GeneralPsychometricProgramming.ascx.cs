@@ -146,8 +146,8 @@ namespace ZalviTor.Resources.UIControls
         /// <summary>
         /// rowIndex is the grid row index and is used directly as an index into TestScheduleSource,
         /// so the grid must be bound to that same table in the same row order. A P10 row cannot be
-        /// changed while the table also holds any P14 row, and the reverse. The check looks at
-        /// whether the row exists, not whether it is selected.
+        /// changed while the table also holds a selected P14 row, and the reverse. The check looks at
+        /// whether the other row is selected.
         /// </summary>
         private void UpdateTest(int rowIndex, bool checkValue, bool isCaptureMode)
         {
@@ -155,9 +155,9 @@ namespace ZalviTor.Resources.UIControls
             bool allowed = true;
             if (abreviatura == "P10" || abreviatura == "P14")
             {
-                if (abreviatura == "P10" && TestScheduleSource.Select("abreviatura = 'P14'").Length > 0)
+                if (abreviatura == "P10" && TestScheduleSource.Select("abreviatura = 'P14' AND seleccionado = true").Length > 0)
                     allowed = false;
-                else if (abreviatura == "P14" && TestScheduleSource.Select("abreviatura = 'P10'").Length > 0)
+                else if (abreviatura == "P14" && TestScheduleSource.Select("abreviatura = 'P10' AND seleccionado = true").Length > 0)
                     allowed = false;
             }
 
@@ -319,7 +319,7 @@ namespace ZalviTor.Resources.UIControls
             {
                 if (copyTestSource.Rows[i]["id_prueba"].ToString().Equals(testID.ToString()))
                 {
-                    copyTestSource.Rows[i]["retomado"] = "0";
+                    copyTestSource.Rows[i]["retomado"] = false;
                     copyTestSource.Rows[i]["examen_persona"] = DBNull.Value;
                 }
             }
@@ -365,9 +365,10 @@ namespace ZalviTor.Resources.UIControls
 
             txtUser.Attributes.Add("onblur", "return validateUser();");
             txtPassword.Attributes.Add("onblur", "return validateContra();");
-            // The panel is hidden on every load. chkLogin_CheckedChanged shows it again in the
-            // same postback when needed.
-            pnlUsuarioPass.Visible = false;
+            // The panel is hidden on the first load and whenever login is unchecked.
+            // chkLogin_CheckedChanged shows it again in the same postback when needed.
+            if (!this.Page.IsPostBack || !chkLogin.Checked)
+                pnlUsuarioPass.Visible = false;
         }
 
         /// <summary>
