@@ -727,7 +727,7 @@ namespace ZalviTor.Resources.UIControls
         }
         protected void Command_Entrevistadores(object sender, CommandEventArgs e)
         {
-            int nEntrevistador = (int)e.CommandArgument;
+            int nEntrevistador = Convert.ToInt32(e.CommandArgument);
         }
 
         protected void Report_RowCommand(object sender, CommandEventArgs e)
