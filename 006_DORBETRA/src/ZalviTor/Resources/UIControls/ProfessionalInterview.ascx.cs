@@ -440,7 +440,6 @@ namespace ZalviTor.Resources.UIControls
                 Entity.Id_caract = 0;
                 Entity.Complete = true;
                 EntityList.Add(Entity);
-                EntityList.Add(Entity);
                 #endregion
                 #region Prestaciones
                 Entity = new entity();
@@ -650,11 +649,11 @@ namespace ZalviTor.Resources.UIControls
                 if (hdnValidator.Value.ToString() == "")
                 {
                     GetEntityData();
-                    if (EntityList.Count == 20)
+                    if (EntityList.Count == 19)
                     {
                         btnOk_Save(sender, e);
                     }
-                    else if (EntityList.Count > 0 && EntityList.Count < 20)
+                    else if (EntityList.Count > 0 && EntityList.Count < 19)
                         modal_Mensaje_confirm_save.Show();
                     else
                     {
