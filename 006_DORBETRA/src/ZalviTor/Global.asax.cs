@@ -131,7 +131,8 @@ namespace ZalviTor
                 int sessionKey = int.Parse(Session["UserID"].ToString());
 
                 Dictionary<int, string> sessionList = (Dictionary<int, string>)Application["ActiveSessions"];
-                sessionList.Remove(sessionKey);
+                lock (sessionList)
+                    sessionList.Remove(sessionKey);
                 Application["ActiveSessions"] = sessionList;
             }
             // Removes every session value, including the ones reset above.

@@ -34,7 +34,8 @@ namespace ZalviTor.Common
         private void SessionClose()
         {
             var activeSessions = (Dictionary<int, string>)Application["ActiveSessions"];
-            activeSessions.Remove(UserID);
+            lock (activeSessions)
+                activeSessions.Remove(UserID);
 
             var secController = new SecurityController();
             secController.SessionEnd(UserID);

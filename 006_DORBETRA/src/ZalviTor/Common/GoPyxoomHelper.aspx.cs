@@ -54,7 +54,8 @@ namespace ZalviTor.Common
             Dictionary<string, string> listGuidToUser = objSecurity.GetGuidToUser(userId);
 
             Dictionary<int, string> activeSessions = (Dictionary<int, string>)context.Application["ActiveSessions"];
-            activeSessions.Remove(userId);
+            lock (activeSessions)
+                activeSessions.Remove(userId);
 
             objSecurity.SessionEnd(userId);
 

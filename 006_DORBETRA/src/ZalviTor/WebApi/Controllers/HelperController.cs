@@ -21,7 +21,8 @@ namespace ZalviTor.WebApi.Controllers
             Dictionary<string, string> _vDictGuid = _vSecurityController.GetGuidToUser(_vUserID);
             Dictionary<int, string> _vDictActiveSessions = (Dictionary<int, string>)_vHttpContext.Application["ActiveSessions"];
 
-            _vDictActiveSessions.Remove(_vUserID);
+            lock (_vDictActiveSessions)
+                _vDictActiveSessions.Remove(_vUserID);
 
             new SecurityController().SessionEnd(_vUserID);
 

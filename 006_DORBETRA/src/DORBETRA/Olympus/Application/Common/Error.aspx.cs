@@ -34,7 +34,8 @@ namespace DORBETRA.Olympus.Application.Common
                 {
                     int userId = int.Parse(Session["UserID"].ToString());
                     var activeSessions = (Dictionary<int, string>)Application["ActiveSessions"];
-                    activeSessions.Remove(userId);
+                    lock (activeSessions)
+                        activeSessions.Remove(userId);
                     Application["ActiveSessions"] = activeSessions;
                 }
                 

@@ -125,7 +125,8 @@ namespace DORBETRA.Olympus.Application.Common
             Dictionary<int, string> laActiveSessions = (Dictionary<int, string>)this.Application["ActiveSessions"];
             // Active sessions are keyed by user id. Removing a key that is not present does
             // nothing.
-            laActiveSessions.Remove(Obj.CurrentCredentials.UserID);
+            lock (laActiveSessions)
+                laActiveSessions.Remove(Obj.CurrentCredentials.UserID);
             // Se setea sesion cerrada definitivamente en la tabla.
             SecurityController objSecurity = new SecurityController();
             objSecurity.SessionEnd(Obj.CurrentCredentials.UserID);
@@ -148,7 +149,8 @@ namespace DORBETRA.Olympus.Application.Common
 
             // Eliminamos el usuario de la lista de usuarios activos
             Dictionary<int, string> laActiveSessions = (Dictionary<int, string>)this.Application["ActiveSessions"];
-            laActiveSessions.Remove(Obj.CurrentCredentials.UserID);
+            lock (laActiveSessions)
+                laActiveSessions.Remove(Obj.CurrentCredentials.UserID);
             // Se setea sesion cerrada definitivamente en la tabla.
             objSecurity.SessionEnd(Obj.CurrentCredentials.UserID);
 
@@ -185,7 +187,8 @@ namespace DORBETRA.Olympus.Application.Common
         {
             // Eliminamos el usuario de la lista de usuarios activos
             Dictionary<int, string> laActiveSessions = (Dictionary<int, string>)this.Application["ActiveSessions"];
-            laActiveSessions.Remove(Obj.CurrentCredentials.UserID);
+            lock (laActiveSessions)
+                laActiveSessions.Remove(Obj.CurrentCredentials.UserID);
             // Se setea sesion cerrada definitivamente en la tabla.
             SecurityController objSecurity = new SecurityController();
             objSecurity.SessionEnd(Obj.CurrentCredentials.UserID);
@@ -206,7 +209,8 @@ namespace DORBETRA.Olympus.Application.Common
             Dictionary<string, string> guid = objSecurity.GetGuidToUser(loUserID);
 
             Dictionary<int, string> laActiveSessions = (Dictionary<int, string>)context.Application["ActiveSessions"];
-            laActiveSessions.Remove(loUserID);
+            lock (laActiveSessions)
+                laActiveSessions.Remove(loUserID);
 
             objSecurity.SessionEnd(loUserID);
             FormsAuthentication.SignOut();
