@@ -417,8 +417,8 @@ namespace ZalviTor.WebApi.Controllers
 
                 //Subreporte Interpretaciones
                 var reqRowGenInt = tmInfo.Interpretations.dtGeneralInfo.NewdtGeneralInfoRow();
-                reqRowGenInt.perfilName = reportPersonInfo.pfn;
-                reqRowGenInt.personaName = reportPersonInfo.jpn;
+                reqRowGenInt.perfilName = reportPersonInfo.jpn;
+                reqRowGenInt.personaName = reportPersonInfo.pfn;
                 tmInfo.Interpretations.dtGeneralInfo.AdddtGeneralInfoRow(reqRowGenInt);
 
                 foreach (ReportAdmTalCompByLevelDes dr in reportInfoPP.AdmTalCompByLevelDes)
