@@ -35,6 +35,7 @@ namespace ZalviTor.WebApi.Controllers
 
         }
 
+        [Authorize]
         [HttpGet]
         public bool DelPendingJPs(int tmpId)
         {
