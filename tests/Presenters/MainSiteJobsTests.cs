@@ -326,6 +326,20 @@ namespace Tests.Presenters
             if (expected > 0) Assert.Equal("Elena Torres Vega", people.Rows[0]["nombre_persona"]);
         }
 
+        // A page change of the assessments repeats the search of a name with a comma, which finds no one.
+        [Fact]
+        public void Assessments_page_change_repeats_a_name_with_a_comma()
+        {
+            var page = Page<IAssessmentsView>();
+            page["PersonName"] = "Vega, Elena";
+            var presenter = new AssessmentsPresenter(page.View, false);
+            presenter.GetSearchPeopleSearch();
+            page["PersonName"] = "Torres";
+            presenter.GetSearchPeopleByPage();
+            var people = (DataTable)page["BindPeople"];
+            Assert.Equal(0, people == null ? 0 : people.Rows.Count);
+        }
+
         // The training page's load reads the media account (the stand-in's folder); its presenter asks for no video, so the
         // page gets none.
         [Fact]

@@ -87,9 +87,8 @@ namespace DORBETRA.Olympus.Presenters.Consultancy
             SearchFilters.Append(",");
             SearchFilters.Append(objView.JobPositionID == null ? string.Empty : objView.JobPositionID.ToString());
             SearchFilters.Append(",");
-            // A person name containing a comma shifts every later field and breaks the parsing on
-            // the next page.
-            SearchFilters.Append(objView.PersonName);
+            // The person name is URL-encoded so that a comma in it cannot shift the later fields.
+            SearchFilters.Append(HttpUtility.UrlEncode(objView.PersonName));
             SearchFilters.Append(",");
             SearchFilters.Append(objView.BeginYieldRange == null ? string.Empty : objView.BeginYieldRange.ToString());
             SearchFilters.Append(",");
@@ -131,7 +130,7 @@ namespace DORBETRA.Olympus.Presenters.Consultancy
             int? endAge;
             if (Filters[0].Length != 0) levelID = Convert.ToInt32(Filters[0]); else levelID = null;
             if (Filters[1].Length != 0) jobPositionID = Convert.ToInt32(Filters[1]); else jobPositionID = null;
-            personName = Filters[2];
+            personName = HttpUtility.UrlDecode(Filters[2]);
             if (Filters[3].Length != 0) beginYieldRange = Convert.ToDouble(Filters[3]); else beginYieldRange = null;
             if (Filters[4].Length != 0) endYieldRange = Convert.ToDouble(Filters[4]); else endYieldRange = null;
             if (Filters[5].Length != 0) registerBeginDate = DateTime.ParseExact(Filters[5], "dd/MM/yyyy", null); else registerBeginDate = null;
