@@ -105,9 +105,9 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         /// </summary>
         public void SearchCareerByPage()
         {
-            // The filter is "companyId,name", written by SearchCareer. A name containing a comma
-            // is cut at the comma.
-            string[] Filter = objView.FilterCareerSearch.Split(',');
+            // The filter is "companyId,name", written by SearchCareer. The name is the last field,
+            // so a comma in it stays in the name.
+            string[] Filter = objView.FilterCareerSearch.Split(new[] { ',' }, 2);
             int CompanyID = Convert.ToInt32(Filter[0]);
             string CareerName = Filter[1].ToString();
             GetCareersBind(CompanyID, CareerName);

@@ -100,7 +100,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         /// </summary>
         public void SearchUniversityByPage()
         {
-            String[] filter = objView.FilterUniversitySearch.Split(',');
+            String[] filter = objView.FilterUniversitySearch.Split('\u001F');
             Int32 CompanyID = objView.CurrentCompanyConfiguration.CompanyID;
             String UniversityName = filter[1].ToString();
             String siglas = filter[2].ToString();
@@ -115,9 +115,9 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         private void SearchUniversity()
         {
             objView.FilterUniversitySearch = objView.CurrentCompanyConfiguration.CompanyID.ToString()
-                                             + "," + objView.UniversityName
-                                             + ","   + objView.UniversityAcronym
-                                             + "," + objView.CurrentStateID.ToString();
+                                             + "\u001F" + objView.UniversityName
+                                             + "\u001F" + objView.UniversityAcronym
+                                             + "\u001F" + objView.CurrentStateID.ToString();
             GetUniversityBind(objView.CurrentCompanyConfiguration.CompanyID, objView.UniversityName,objView.UniversityAcronym,objView.CurrentStateID);
         }
 
