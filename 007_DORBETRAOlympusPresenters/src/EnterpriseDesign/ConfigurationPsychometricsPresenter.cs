@@ -192,12 +192,13 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
                 }
                
                 /// Recorremos el ArrayList de las pruebas para guardar la configuración
+                int id_config_pruebas = id_config_nueva;
                 foreach(ConfigTestPsychometric det_config in arr_det_config_psi)
                 {
                     // Each test row is stamped with the new configuration id before saving. If any
                     // test fails to save, the result becomes 0, but the loop keeps saving the
                     // remaining tests.
-                    det_config.ConfigPsiID = id_config_nueva;
+                    det_config.ConfigPsiID = id_config_pruebas;
                     if(!this.objMPsychometric.SavePruebasPsi(det_config.ConfigPsiID, det_config.PruebaID, det_config.Peso))
                         id_config_nueva = 0;
                     
