@@ -287,6 +287,20 @@ namespace Tests.Presenters
             }
         }
 
+        // A page change of the linked documents repeats the search of a name and a code with commas.
+        [Fact]
+        public void Linked_documents_page_change_repeats_names_with_commas()
+        {
+            var page = Page<ILinkedDocuments>();
+            page["MaxRowsByPage"] = 10; page["CurrentPage"] = 1; page["LinkedCode"] = "INE,1"; page["LinkedDocument_Name"] = "Acta, de nacimiento";
+            var presenter = new LinkedDocumentsPresenter(page.View, false);
+            page.Raise("SearchLinkedDocument");
+            var found = ((DataTable)page["LinkedDocumentsBind"]).Rows.Cast<DataRow>().Select(r => r["codigo"]).ToList();
+            page["LinkedCode"] = ""; page["LinkedDocument_Name"] = "";
+            presenter.SearchLinkedDocumentsByPage();
+            Assert.Equal(found, ((DataTable)page["LinkedDocumentsBind"]).Rows.Cast<DataRow>().Select(r => r["codigo"]));
+        }
+
         // The advisement page lists the model's active competences, the organizational and development levels and the
         // recommendations of each; two texts of one's own saved are what it lists again.
         [Fact]

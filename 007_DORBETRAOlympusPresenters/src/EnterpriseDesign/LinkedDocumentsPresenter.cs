@@ -110,13 +110,13 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         /// </summary>
         void SearchLinkedDocuments()
         {
-            // Saves the criteria as "company,code,name,interactive" so that later page changes
-            // reuse them even if the view's inputs change. SearchLinkedDocumentsByPage reads the
-            // fields back in this same order.
+            // Saves the criteria as "company,code,name,interactive", with code and name escaped,
+            // so that later page changes reuse them even if the view's inputs change.
+            // SearchLinkedDocumentsByPage reads the fields back in this same order.
             this.objView.FilterLinkedDocumentSearch =
               this.objView.CurrentCompanyConfiguration.CompanyID + "," +
-              this.objView.LinkedCode + "," +
-              this.objView.LinkedDocument_Name + "," +
+              Uri.EscapeDataString(this.objView.LinkedCode ?? string.Empty) + "," +
+              Uri.EscapeDataString(this.objView.LinkedDocument_Name ?? string.Empty) + "," +
               this.objView.ShowInteractive;
 
             GetLinkedDocumentsBind(this.objView.CurrentCompanyConfiguration.CompanyID, objView.LinkedDocument_Name, objView.LinkedCode, objView.ShowInteractive);
@@ -131,8 +131,8 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             // written by SearchLinkedDocuments.
             string[] strFilter = objView.FilterLinkedDocumentSearch.Split(',');
             int intCompanyID = Convert.ToInt32(strFilter[0]);
-            string strLinkedDocumentCode = strFilter[1].ToString();
-            string strLinkedDocument_Name = strFilter[2].ToString();
+            string strLinkedDocumentCode = Uri.UnescapeDataString(strFilter[1].ToString());
+            string strLinkedDocument_Name = Uri.UnescapeDataString(strFilter[2].ToString());
             bool blnShowInteractive = Convert.ToBoolean(strFilter[3].ToString());
 
             GetLinkedDocumentsBind(intCompanyID, strLinkedDocument_Name, strLinkedDocumentCode, blnShowInteractive);

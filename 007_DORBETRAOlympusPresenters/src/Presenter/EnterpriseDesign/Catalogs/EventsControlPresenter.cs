@@ -61,8 +61,8 @@ namespace Presenter.EnterpriseDesign.Catalogs
         public void SearchEvents()
         {
             // The filter is stored as one comma-joined string so paging can rebuild the same
-            // search. A comma inside the event name shifts the split fields read back in
-            // SearchEventByPage.
+            // search. The event name is the last field, so SearchEventByPage keeps a comma inside
+            // it.
             objView.FilterEventSearch = objView.CurrentCompany.CompanyID.ToString() + "," +
                     objView.CurrentUser.Id_Persona.ToString() + "," +
                     (objView.OrderBy == null ? String.Empty : objView.OrderBy) + "," +
@@ -76,7 +76,7 @@ namespace Presenter.EnterpriseDesign.Catalogs
 
         public void SearchEventByPage()
         {
-            String[] filterEventSearch = objView.FilterEventSearch.Split(',');
+            String[] filterEventSearch = objView.FilterEventSearch.Split(new[] { ',' }, 5);
 
             // Expects five fields in the same order SearchEvents writes them.
             GetEventosBind(Convert.ToInt32(filterEventSearch[0]), Convert.ToInt32(filterEventSearch[1]),
