@@ -57,21 +57,21 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         {
             System.Text.StringBuilder strSearchData = new System.Text.StringBuilder();
             strSearchData.Append(objView.CourseCode);
-            strSearchData.Append(",");
+            strSearchData.Append('\u001F');
             strSearchData.Append(objView.CourseName);
-            strSearchData.Append(",");
+            strSearchData.Append('\u001F');
             strSearchData.Append(objView.CourseDescription);
-            strSearchData.Append(",");
+            strSearchData.Append('\u001F');
             strSearchData.Append(objView.CourseProvider);
-            strSearchData.Append(",");
+            strSearchData.Append('\u001F');
             strSearchData.Append(objView.CourseContact);
-            strSearchData.Append(",");
+            strSearchData.Append('\u001F');
             strSearchData.Append(objView.CourseLink);
-            strSearchData.Append(",");
+            strSearchData.Append('\u001F');
             strSearchData.Append(objView.CourseIsProgram.ToString());
-            strSearchData.Append(",");
+            strSearchData.Append('\u001F');
             strSearchData.Append(objView.Sede);
-            strSearchData.Append(",");
+            strSearchData.Append('\u001F');
             strSearchData.Append(objView.CourseTypeId.ToString());
 
             objView.CoursesSearched = strSearchData.ToString();
@@ -85,7 +85,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         /// </summary>
         private void GetCoursesByPage()
         {
-            String[] arraySearched = objView.CoursesSearched.Split(',');
+            String[] arraySearched = objView.CoursesSearched.Split('\u001F');
 
             String courseCode = arraySearched[0];
             String courseName = arraySearched[1];
@@ -174,7 +174,8 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             objCourse.nombre_curso = objView.CourseName;
             objCourse.proveedor = objView.CourseProvider;
             objCourse.Sede = objView.Sede;
-            objCourse.id_tipo_curso = null;
+            // The combo's "0" item means no type, stored as null.
+            objCourse.id_tipo_curso = objView.CourseTypeId > 0 ? objView.CourseTypeId : (int?)null;
             
             objView.MsgSaveCourse = objModel.SaveCourse(objCourse);
         }
