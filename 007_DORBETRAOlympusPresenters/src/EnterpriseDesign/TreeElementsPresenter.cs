@@ -70,16 +70,17 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
 
         private void AdministrativeUnitElementSave()
         {
-            // Saving always uses the current company, not SelectedCompany, so the tree shown for
-            // another company is not the one written to.
-            objModel.SaveAUE_TreeView(objView.CurrentCompanyConfiguration.CompanyID, objView.AUEID, objView.Name, objView.AUEParentID, objView.CurrentIdentity.UserID, DateTime.Now, objView.Active);
+            // Saving uses SelectedCompany, falling back to the current company when it is empty,
+            // so the tree shown is the one written to.
+            Int32 intIdCompany = objView.SelectedCompany.Length > 0 ? Int32.Parse(objView.SelectedCompany) : objView.CurrentCompanyConfiguration.CompanyID;
+            objModel.SaveAUE_TreeView(intIdCompany, objView.AUEID, objView.Name, objView.AUEParentID, objView.CurrentIdentity.UserID, DateTime.Now, objView.Active);
         }
 
         private void objView_AdministrativeUnitElementDelete()
         {
             // Ids of zero or below are never sent to the model; Deleted is reported false instead.
             if (objView.AUEID>0)
-                objView.Deleted = objModel.DeleteAUE(objView.CurrentCompanyConfiguration.CompanyID, objView.AUEID);
+                objView.Deleted = objModel.DeleteAUE(objView.SelectedCompany.Length > 0 ? Int32.Parse(objView.SelectedCompany) : objView.CurrentCompanyConfiguration.CompanyID, objView.AUEID);
             else
                 objView.Deleted = false;
         }
