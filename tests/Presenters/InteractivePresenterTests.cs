@@ -86,6 +86,22 @@ namespace Tests.Presenters
             }
         }
 
+        // The candidate's list of tests (process 950, Tests.Presenters.CaptureP9P16Tests) with its one interactive exam completed and
+        // still active (as the list marks an exam whose sections are all answered): the exam counts as finished and is not listed.
+        [Fact]
+        public void Test_list_counts_the_finished_exam()
+        {
+            using (Request())
+                CaptureP9P16Tests.Captured(2, exam =>
+                {
+                    SqlServerFixture.Sql("UPDATE [ElrerioUser].[Examen_persona] SET completada = @p1 WHERE id_examen_persona = @p0", exam, true);
+                    var page = CaptureP9P16Tests.Page<IAssignedTests>(exam);
+                    page["CurrentIdentity"] = new DorbetraIdentity { UserID = 1, Id_Persona = 950, UserName = "Ana" };
+                    new AssignedTestsPresenter(page.View, false).Initialize();
+                    Assert.Equal(new object[] { 1, 1, 0 }, new[] { page["NumberOfTest"], page["FinishedTest"], ((System.Data.DataTable)page["TestBind"]).Rows.Count });
+                }, true);
+        }
+
         // An exam page tells the section's time (10 minutes) in the page's language.
         [Fact]
         public void Exam_page_shows_the_section_time()

@@ -55,8 +55,8 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             PersonProcessID = objModel.GetPersonProcessID (objTestListView.CurrentIdentity.Id_Persona, objTestListView.CurrentCompanyConfiguration.CompanyID);
             DataTable ObjDT = DeleteRepeatedCuestionaries(objModel.GetTestsForInteractive(objTestListView.CurrentIdentity.Id_Persona, objTestListView.PersonProcessID));
 
-            // A completed P1 still appears in the pending list. NumberOfTest counts these rows, so
-            // FinishedTest below works out to zero.
+            // A completed P1 still appears in the pending list, so it is not counted in
+            // FinishedTest below.
             DataRow[] ObjDRUncompleted = ObjDT.Select("completada<>1 or (completada=1 and abreviatura ='P1')");
             DataRow[] ObjDRCompleted = ObjDT.Select("completada=1");
             DataTable ObjDTResult = ObjDT.Clone();
@@ -65,7 +65,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 ObjDTResult.ImportRow(item);
             }
 
-            objTestListView.NumberOfTest = ObjDRUncompleted.Length;
+            objTestListView.NumberOfTest = ObjDT.Rows.Count;
 
             if (ObjDTResult.Rows.Count > 0)
             {
