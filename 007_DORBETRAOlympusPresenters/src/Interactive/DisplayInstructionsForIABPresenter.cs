@@ -51,19 +51,17 @@ namespace DORBETRA.Olympus.Presenters.Interactive
           objDTSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
 
         // Redirecciona a El examen si no se tienen que desplegar instrucciones
-        if (objDTSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
+        if (objDTSection.Rows.Count > 0 && objDTSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
           if (!(bool)objDTSection.Rows[0]["desplegar_instrucciones"])
             _objDisplayInstructionsView.RedirectToExam();
 
-        // Row 0 is already read in the redirect check above, so an empty section table fails there
-        // before this count check is reached.
+        // An empty section table skips the view updates below.
         if (objDTSection.Rows.Count > 0)
         {
           // Actualiza las variables de la vista
           _objDisplayInstructionsView.TestInstructions = objDTSection.Rows[0]["instrucciones_largas_texto"].ToString();
           _objDisplayInstructionsView.SectionTitle = objDTSection.Rows[0]["seccion_descripcion"].ToString();
-          // A null time becomes -1, which falls into the seconds branch below; that branch then
-          // casts the DBNull cell again.
+          // A null time becomes -1, and no time to work is shown for it.
           _objDisplayInstructionsView.SectionTimeMinutes = objDTSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? -1 : (decimal)objDTSection.Rows[0]["tiempo_minutos"];
 
           // A time of one minute or more is shown in minutes to one decimal place; below that it
@@ -71,7 +69,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
           if (_objDisplayInstructionsView.SectionTimeMinutes >= 1)
             _objDisplayInstructionsView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"),
               decimal.Round((decimal)objDTSection.Rows[0]["tiempo_minutos"], 1));
-          else
+          else if (objDTSection.Rows[0]["tiempo_minutos"] != DBNull.Value)
             _objDisplayInstructionsView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"),
               decimal.Round(60 * (decimal)objDTSection.Rows[0]["tiempo_minutos"]));
 
