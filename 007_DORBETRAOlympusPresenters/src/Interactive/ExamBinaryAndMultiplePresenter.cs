@@ -71,13 +71,13 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 {
                     //  Show Test UI Elements
                     _objExamBinaryAndMultipleView.TestShortInstructions = mydt.Rows[0]["instrucciones_cortas_texto"].ToString();
-                    // A missing time limit becomes 10 minutes, but the check below casts the raw
-                    // column, so a null there throws.
-                    _objExamBinaryAndMultipleView.SectionTimeMinutes = mydt.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)mydt.Rows[0]["tiempo_minutos"];
-                    if ((decimal)mydt.Rows[0]["tiempo_minutos"] >= 1)
-                        _objExamBinaryAndMultipleView.TimeToWork = String.Format((decimal.Parse(mydt.Rows[0]["tiempo_minutos"].ToString()) == 1) ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)mydt.Rows[0]["tiempo_minutos"], 1));
+                    // A missing time limit becomes 10 minutes, and that value is used below too.
+                    decimal decSectionTime = mydt.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)mydt.Rows[0]["tiempo_minutos"];
+                    _objExamBinaryAndMultipleView.SectionTimeMinutes = decSectionTime;
+                    if (decSectionTime >= 1)
+                        _objExamBinaryAndMultipleView.TimeToWork = String.Format((decSectionTime == 1) ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(decSectionTime, 1));
                     else
-                        _objExamBinaryAndMultipleView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)mydt.Rows[0]["tiempo_minutos"]));
+                        _objExamBinaryAndMultipleView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * decSectionTime));
 
                       
                         
