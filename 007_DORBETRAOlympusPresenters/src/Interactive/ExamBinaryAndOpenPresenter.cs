@@ -62,15 +62,16 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 {
                     //  Show Test UI Elements
                     _objExamBinaryAndOpenView.TestShortInstructions = mydt.Rows[0]["instrucciones_cortas_texto"].ToString();
-                    // A missing time limit becomes 10 minutes for the view, but the next line
-                    // still casts the raw column, so the column must hold a value.
-                    _objExamBinaryAndOpenView.SectionTimeMinutes = mydt.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)mydt.Rows[0]["tiempo_minutos"];
+                    // A missing time limit becomes 10 minutes, both for the view and for the
+                    // time label below.
+                    decimal decMinutes = mydt.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)mydt.Rows[0]["tiempo_minutos"];
+                    _objExamBinaryAndOpenView.SectionTimeMinutes = decMinutes;
                     // At exactly one minute the last two characters of the minutes label are cut
                     // off before formatting.
-                    if ((decimal)mydt.Rows[0]["tiempo_minutos"] >= 1)
-                        _objExamBinaryAndOpenView.TimeToWork = String.Format((decimal.Parse(mydt.Rows[0]["tiempo_minutos"].ToString()) == 1) ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)mydt.Rows[0]["tiempo_minutos"], 1));
+                    if (decMinutes >= 1)
+                        _objExamBinaryAndOpenView.TimeToWork = String.Format((decMinutes == 1) ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(decMinutes, 1));
                     else
-                        _objExamBinaryAndOpenView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)mydt.Rows[0]["tiempo_minutos"]));
+                        _objExamBinaryAndOpenView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * decMinutes));
 
                     
                       
