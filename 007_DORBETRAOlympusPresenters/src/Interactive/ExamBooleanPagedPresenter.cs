@@ -230,12 +230,14 @@ namespace DORBETRA.Olympus.Presenters.Interactive
       else
       {
         // With no questions loaded, a final submit still calculates results and closes the exam.
-        // P14 is not tested on this path and falls through to P10.
+        // P7, P14 and P10 are told apart as on the path with questions.
         if (!isAutoSave)
         {
           // Calcula los resultados
           if (objView.TestAbbreviation.Equals("P7"))
             new InteractiveBusinessComponent().CalculateP7Results(ExamID, objView.PersonProcessID);
+          else if (objView.TestAbbreviation.Equals("P14"))
+            new InteractiveBusinessComponent().CalculateP14Results(ExamID, objView.PersonProcessID);
           else
             new InteractiveBusinessComponent().CalculateP10Results(ExamID, objView.PersonProcessID);
 
