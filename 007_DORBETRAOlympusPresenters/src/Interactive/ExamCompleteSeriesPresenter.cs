@@ -52,12 +52,13 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 if (dtbSection.Rows.Count > 0)
                 {
                     _objExamCompSeriesView.TestShortInstructions = dtbSection.Rows[0]["instrucciones_cortas_texto"].ToString();
-                    _objExamCompSeriesView.SectionTimeMinutes = dtbSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtbSection.Rows[0]["tiempo_minutos"];
+                    decimal sectionMinutes = dtbSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtbSection.Rows[0]["tiempo_minutos"];
+                    _objExamCompSeriesView.SectionTimeMinutes = sectionMinutes;
                     _objExamCompSeriesView.TimeToWork =  string.Format(MultiLangUtils.GetString("Label.SectionTime"), dtbSection.Rows[0]["tiempo_minutos"]);
-                    if ((decimal)dtbSection.Rows[0]["tiempo_minutos"] >= 1)
-                        _objExamCompSeriesView.TimeToWork = string.Format(decimal.Parse(dtbSection.Rows[0]["tiempo_minutos"].ToString()) == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), Math.Round((decimal)dtbSection.Rows[0]["tiempo_minutos"], 1));
+                    if (sectionMinutes >= 1)
+                        _objExamCompSeriesView.TimeToWork = string.Format(sectionMinutes == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), Math.Round(sectionMinutes, 1));
                     else
-                        _objExamCompSeriesView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), Math.Round(60 * (decimal)dtbSection.Rows[0]["tiempo_minutos"])); 
+                        _objExamCompSeriesView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), Math.Round(60 * sectionMinutes)); 
                     DataTable dtbQuestions = null;
                     if (QuestionaryID == 10)
                     {
