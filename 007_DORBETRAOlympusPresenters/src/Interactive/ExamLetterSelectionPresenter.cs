@@ -68,12 +68,13 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 if (dtQuestionary.Rows.Count > 0)
                 {
                     _objMultSelView.TestShortInstructions = dtQuestionary.Rows[0]["instrucciones_cortas_texto"].ToString();
-                    _objMultSelView.SectionTimeMinutes = dtQuestionary.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtQuestionary.Rows[0]["tiempo_minutos"];
+                    decimal sectionMinutes = dtQuestionary.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtQuestionary.Rows[0]["tiempo_minutos"];
+                    _objMultSelView.SectionTimeMinutes = sectionMinutes;
 
-                    if ((decimal)dtQuestionary.Rows[0]["tiempo_minutos"] >= 1)
-                        _objMultSelView.TimeToWork = string.Format(decimal.Parse(dtQuestionary.Rows[0]["tiempo_minutos"].ToString()) == (decimal)1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)dtQuestionary.Rows[0]["tiempo_minutos"], 1));
+                    if (sectionMinutes >= 1)
+                        _objMultSelView.TimeToWork = string.Format(sectionMinutes == (decimal)1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(sectionMinutes, 1));
                     else
-                        _objMultSelView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)dtQuestionary.Rows[0]["tiempo_minutos"]));
+                        _objMultSelView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * sectionMinutes));
 
                     DataTable dtQuestions;
                     // The visible list is the missing questions, while the full section list is
