@@ -157,6 +157,34 @@ namespace Tests.Presenters
             }
         }
 
+        // Terman's multiple and double selection pages (P6) for a new candidate (process 950, Tests.Presenters.CaptureP9P16Tests) on
+        // the exam's last section: an auto-save records the answers and leaves the exam open; the candidate's save closes it.
+        [Theory]
+        [InlineData(typeof(ExamMultipleSelectionPresenter), 2)]
+        [InlineData(typeof(ExamForDoubleSelectionPresenter), 4)]
+        public void Selection_pages_close_the_exam_on_the_save_and_not_on_an_auto_save(Type presenter, int answers)
+        {
+            var saved = typeof(InteractivePresenterTests).GetMethod(nameof(AutoSaved), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
+            using (Request())
+                Assert.True((bool)CaptureP9P16Tests.Captured(6, exam => Assert.Equal(new object[] { answers, false }, (object[])saved.Invoke(null, new object[] { presenter, exam })), true)[1]);
+        }
+
+        // The answers and the completion the page's (of view T) auto-save leaves on the exam's last section; then the page's save.
+        static object[] AutoSaved<T>(Type presenter, long exam) where T : class
+        {
+            var page = CaptureP9P16Tests.Page<T>(exam);
+            foreach (var id in new[] { "TestID", "QuestionaryID" }) page[id] = 6;
+            page["QuestionarieSectionID"] = 160002;
+            page.Answer = (name, args) => new[] { CaptureP9P16Tests.AnswerId(6, args[0], args.Length > 1 ? int.Parse((string)args[1]) : 1).ToString(), "A" };
+            var shown = Activator.CreateInstance(presenter, page.View);
+            presenter.GetMethod("SaveAnswers").Invoke(shown, new object[] { true });
+            var left = SqlServerFixture.Sql("SELECT (SELECT count(*) FROM [ElrerioUser].[Respuestas_examen_persona] WHERE id_examen_persona = @p0), completada " +
+                "FROM [ElrerioUser].[Examen_persona] WHERE id_examen_persona = @p0", exam).Rows[0];
+            presenter.GetMethod("SaveAnswers").Invoke(shown, new object[] { false });
+            return new object[] { Convert.ToInt32(left[0]), left[1] };
+        }
+
         // The instruction pages of MMPI (P7: the example's two answers as IPM examples), Raven (P9: the example's picture for each
         // of its six answers) and LIFO (P12: the example's text after its number, its four answers) show the test's example to two
         // new candidates (Tests.Presenters.CaptureP2P8Tests's and CaptureP9P16Tests's), whose interactive exam of the test it is.

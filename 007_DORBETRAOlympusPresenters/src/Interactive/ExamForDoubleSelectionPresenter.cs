@@ -116,8 +116,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 			//Se actualiza la seccion a true que ya fue vista
 			objModel.SaveExamSection(base.ExamID, base.QuestionarieSectionID, true, this._objDoubleSelView.TimeAnsweredSpent);
 			//actualizar el estatus del examen
-			base.InteractiveAutoOpenTask=!this.objModel.UpdateExamStatus(base.ExamID,base.TestID,base.QuestionarieSectionID,
-				this._objDoubleSelView.PersonProcessID, true, this._objDoubleSelView.Has_Comp);
+			if (!autoSave)
+				base.InteractiveAutoOpenTask=!this.objModel.UpdateExamStatus(base.ExamID,base.TestID,base.QuestionarieSectionID,
+					this._objDoubleSelView.PersonProcessID, true, this._objDoubleSelView.Has_Comp);
 		}
 	} 
 }

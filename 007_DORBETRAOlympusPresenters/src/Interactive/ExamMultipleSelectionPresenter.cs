@@ -161,13 +161,14 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 }
             }
 
-            // With no answers the answer save is skipped, but the section time and the exam status
-            // are still updated.
+            // With no answers the answer save is skipped, but the section time is still updated,
+            // and the exam status too unless this is an auto-save.
             if (dtAnswers.Rows.Count > 0)
                 objModel.SaveAnswers3(dtAnswers);
 
             objModel.SaveExamSection(ExamID, QuestionarieSectionID, true, _objMultSelView.TimeAnsweredSpent);
-            InteractiveAutoOpenTask = !objModel.UpdateExamStatus(ExamID, TestID, QuestionarieSectionID, _objMultSelView.PersonProcessID, true, _objMultSelView.Has_Comp);
+            if (!autoSave)
+                InteractiveAutoOpenTask = !objModel.UpdateExamStatus(ExamID, TestID, QuestionarieSectionID, _objMultSelView.PersonProcessID, true, _objMultSelView.Has_Comp);
         }
     }
 }
