@@ -51,17 +51,17 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         if (objDTSection.Rows.Count > 0)
         {
           _objExamNumericAndSquareView.TestShortInstructions = objDTSection.Rows[0]["instrucciones_cortas_texto"].ToString();
-          // A null time defaults to 10 here, but the next two statements parse and cast the raw
-          // cell, so a null still throws.
-          _objExamNumericAndSquareView.SectionTimeMinutes = objDTSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)objDTSection.Rows[0]["tiempo_minutos"];
+          // A null time defaults to 10, and the statements below use that value.
+          decimal decSectionTime = objDTSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)objDTSection.Rows[0]["tiempo_minutos"];
+          _objExamNumericAndSquareView.SectionTimeMinutes = decSectionTime;
           // When the time is exactly 1, the last two characters of the label are cut off, to give
           // the singular form. The assignment below replaces this value.
-          _objExamNumericAndSquareView.TimeToWork = string.Format((decimal.Parse(objDTSection.Rows[0]["tiempo_minutos"].ToString()) == 1 ? MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime")), objDTSection.Rows[0]["tiempo_minutos"]);
+          _objExamNumericAndSquareView.TimeToWork = string.Format((decSectionTime == 1 ? MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime")), decSectionTime);
 
-          if ((decimal)objDTSection.Rows[0]["tiempo_minutos"] >= 1)
-            _objExamNumericAndSquareView.TimeToWork = string.Format((decimal.Parse(objDTSection.Rows[0]["tiempo_minutos"].ToString()) == 1 ? MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime")), decimal.Round((decimal)objDTSection.Rows[0]["tiempo_minutos"], 1));
+          if (decSectionTime >= 1)
+            _objExamNumericAndSquareView.TimeToWork = string.Format((decSectionTime == 1 ? MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime")), decimal.Round(decSectionTime, 1));
           else
-            _objExamNumericAndSquareView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(60 * (decimal)objDTSection.Rows[0]["tiempo_minutos"]));
+            _objExamNumericAndSquareView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(60 * decSectionTime));
 
           System.Data.DataTable objQuestions;
 
