@@ -67,12 +67,13 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 if (dtbQuestionarieSection.Rows.Count > 0)
                 {
                     _objExamNumView.TestShortInstructions = dtbQuestionarieSection.Rows[0]["instrucciones_cortas_texto"].ToString();
-                    _objExamNumView.SectionTimeMinutes = (dtbQuestionarieSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtbQuestionarieSection.Rows[0]["tiempo_minutos"]);
+                    decimal decSectionTime = (dtbQuestionarieSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtbQuestionarieSection.Rows[0]["tiempo_minutos"]);
+                    _objExamNumView.SectionTimeMinutes = decSectionTime;
                     
-                    if ((decimal)dtbQuestionarieSection.Rows[0]["tiempo_minutos"] >= 1)
-                        _objExamNumView.TimeToWork = string.Format((decimal.Parse(dtbQuestionarieSection.Rows[0]["tiempo_minutos"].ToString()) == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime")), decimal.Round((decimal)dtbQuestionarieSection.Rows[0]["tiempo_minutos"], 1));
+                    if (decSectionTime >= 1)
+                        _objExamNumView.TimeToWork = string.Format((decSectionTime == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime")), decimal.Round(decSectionTime, 1));
                     else
-                        _objExamNumView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)dtbQuestionarieSection.Rows[0]["tiempo_minutos"]));
+                        _objExamNumView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * decSectionTime));
 
                     if (QuestionaryID == 10)
                     {
