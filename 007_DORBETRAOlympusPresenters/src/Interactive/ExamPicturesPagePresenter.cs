@@ -68,16 +68,16 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 if (dtQuestionarieSection.Rows.Count > 0)
                 {
                     objView.TestShortInstructions = dtQuestionarieSection.Rows[0]["instrucciones_cortas_texto"].ToString();
-                    // A null section time falls back to 10 minutes here, but the next line casts
-                    // the same column directly, so a null value still fails there.
-                    objView.SectionTimeMinutes = dtQuestionarieSection.Rows[0]["tiempo_minutos"] is DBNull ? 10 : (decimal)dtQuestionarieSection.Rows[0]["tiempo_minutos"];
+                    // A null section time falls back to 10 minutes.
+                    decimal sectionMinutes = dtQuestionarieSection.Rows[0]["tiempo_minutos"] is DBNull ? 10 : (decimal)dtQuestionarieSection.Rows[0]["tiempo_minutos"];
+                    objView.SectionTimeMinutes = sectionMinutes;
                     // One minute or more is shown in minutes; with exactly 1 the label loses its
                     // last two characters (the plural ending). Below one minute it is shown in
                     // seconds, e.g. 0.5 becomes 30.
-                    if ((decimal)dtQuestionarieSection.Rows[0]["tiempo_minutos"] >= 1)
-                        objView.TimeToWork = string.Format(decimal.Parse(dtQuestionarieSection.Rows[0]["tiempo_minutos"].ToString()) == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)dtQuestionarieSection.Rows[0]["tiempo_minutos"], 1));
+                    if (sectionMinutes >= 1)
+                        objView.TimeToWork = string.Format(sectionMinutes == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(sectionMinutes, 1));
                     else
-                        objView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)dtQuestionarieSection.Rows[0]["tiempo_minutos"]));
+                        objView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * sectionMinutes));
 
                     DataTable dtPreguntPruebaTipoRespuesta = objModel.GetQuestionsListBySectionAndExam(QuestionarieSectionID, ExamID);
                     if (dtPreguntPruebaTipoRespuesta.Rows.Count > 0)
