@@ -115,6 +115,62 @@ namespace Tests.Presenters
             }
         }
 
+        // A section without a stored time (exam 1's, made so) takes the 10 minutes its exam page gives it, and the page tells them.
+        [Theory]
+        [InlineData(typeof(ExamSeriesPresenter))]
+        [InlineData(typeof(ExamSeriesAndImagePresenter))]
+        [InlineData(typeof(ExamBinaryPresenter))]
+        [InlineData(typeof(ExamBinaryAndMultiplePresenter))]
+        [InlineData(typeof(ExamBinaryAndOpenPresenter))]
+        [InlineData(typeof(ExamCompleteSeriesPresenter))]
+        [InlineData(typeof(ExamForDoubleSelectionPresenter))]
+        [InlineData(typeof(ExamLetterSelectionPresenter))]
+        [InlineData(typeof(ExamNumericPresenter))]
+        [InlineData(typeof(ExamNumericAndSquarePresenter))]
+        public void Exam_page_gives_a_section_without_time_ten_minutes(Type presenter)
+        {
+            var timed = typeof(InteractivePresenterTests).GetMethod(nameof(Timed), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
+            using (Request())
+            using (SqlServerFixture.KeepExam())
+            using (SqlServerFixture.Keep("[ElrerioUser].[Seccion_Cuestionario]", "id_seccion_cuestionario", 1, true))
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Seccion_Cuestionario] SET tiempo_minutos = NULL WHERE id_seccion_cuestionario = 1");
+                Assert.Equal(new object[] { 10m, true }, (object[])timed.Invoke(null, new object[] { presenter }));
+            }
+        }
+
+        // The section time exam 1's page (of view T) takes, and whether it tells 10 minutes.
+        static object[] Timed<T>(Type presenter) where T : class
+        {
+            var page = new ViewProxy<T>();
+            Exam(page);
+            var shown = Activator.CreateInstance(presenter, page.View);
+            var open = presenter.GetMethod("InitializeView") ?? presenter.GetMethod("Initialize");
+            open.Invoke(shown, open.GetParameters().Select(p => (object)false).ToArray());
+            return new[] { page["SectionTimeMinutes"], ((string)page["TimeToWork"] ?? "").Contains("10") };
+        }
+
+        // Allport's exam page (P8, a new candidate's, Tests.Presenters.CaptureP9P16Tests) gives its first section, without a stored
+        // time (made so), the same 10 minutes.
+        [Fact]
+        public void Allport_page_gives_a_section_without_time_ten_minutes()
+        {
+            using (Request())
+            using (SqlServerFixture.Keep("[ElrerioUser].[Seccion_Cuestionario]", "id_seccion_cuestionario", 62, true))
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Seccion_Cuestionario] SET tiempo_minutos = NULL WHERE id_seccion_cuestionario = 62");
+                CaptureP9P16Tests.Captured(8, exam =>
+                {
+                    var page = CaptureP9P16Tests.Page<IExamAllportAnswerView>(exam);
+                    foreach (var id in new[] { "TestID", "QuestionaryID" }) page[id] = 8;
+                    page["QuestionarieSectionID"] = 62;
+                    new ExamAllportAnswerPresenter(page.View).InitializeView();
+                    Assert.Equal(10m, page["TimeManagementMiutes"]);
+                }, true);
+            }
+        }
+
         // Barsit (P11) on its series page for a new candidate (process 950, Tests.Presenters.CaptureP9P16Tests): the page offers the
         // section's two questions (of a one-answer type) and its save records the answers given (answer 1 of each, the right
         // one), closes and scores the exam.

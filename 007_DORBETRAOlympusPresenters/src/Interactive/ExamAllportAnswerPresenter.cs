@@ -58,7 +58,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     if (dt.Rows.Count > 0)
                     {
                         this._objExamFixAnswerView.TestShortInstructions = dt.Rows[0]["instrucciones_cortas_texto"].ToString();
-                        this._objExamFixAnswerView.TimeManagementMiutes = (decimal)dt.Rows[0]["tiempo_minutos"];
+                        this._objExamFixAnswerView.TimeManagementMiutes = dt.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dt.Rows[0]["tiempo_minutos"];
 
                     }
                     //Get the question list.
