@@ -54,11 +54,11 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
 
         // The section is always read with the flag set to false, even for questionnaire 10. Row 0
-        // is then read without checking the row count.
+        // is then read only when the section has rows.
         objQuestionnarieSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
 
         // Redirecciona al examen si no se tienen que desplegar instrucciones
-        if (objQuestionnarieSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
+        if (objQuestionnarieSection.Rows.Count > 0 && objQuestionnarieSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
           if (!(bool)objQuestionnarieSection.Rows[0]["desplegar_instrucciones"])
             objView.RedirectToExam();
 
@@ -81,7 +81,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
             if (decTimeMinutes >= 1)
               objView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)objQuestionnarieSection.Rows[0]["tiempo_minutos"], 1));
-            else
+            else if (decTimeMinutes >= 0)
               objView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(60 * (decimal)objQuestionnarieSection.Rows[0]["tiempo_minutos"]));
 
             objView.QuestionsBind(dtDemo);
