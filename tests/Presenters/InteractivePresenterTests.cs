@@ -324,6 +324,44 @@ namespace Tests.Presenters
             return new[] { page["QuestionText"] ?? questions.Rows[0]["pregunta_descripcion"], page["MaxAnswers"] };
         }
 
+        // The instruction page of each kind tells no time for a section without a stored time (the test's sections, made so).
+        [Theory]
+        [InlineData(typeof(InstructionsCompleteSeriesPresenter), 6)]
+        [InlineData(typeof(InstructionsMultipleSelectionPresenter), 6)]
+        [InlineData(typeof(InstructionsBinaryAndMultiplePresenter), 6)]
+        [InlineData(typeof(InstructionsForDoubleSelectionPresenter), 6)]
+        [InlineData(typeof(InstructionsNumericPresenter), 6)]
+        [InlineData(typeof(InstructionsForExamSeriesPresenter), 11)]
+        [InlineData(typeof(InstructionsBinaryPresenter), 3)]
+        [InlineData(typeof(InstrucctionsForPicturesExamPresenter), 9)]
+        [InlineData(typeof(DisplayInstructionsForIABPresenter), 3)]
+        public void Instruction_pages_tell_no_time_for_a_section_without_time(Type presenter, int test)
+        {
+            var untimed = typeof(InteractivePresenterTests).GetMethod(nameof(Untimed), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
+            var sections = SqlServerFixture.Sql("SELECT id_seccion_cuestionario FROM [ElrerioUser].[Seccion_Cuestionario] WHERE id_cuestionario = @p0", test)
+                .Rows.Cast<System.Data.DataRow>().Select(r => SqlServerFixture.Keep("[ElrerioUser].[Seccion_Cuestionario]", "id_seccion_cuestionario", (int)r[0], true)).ToList();
+            try
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Seccion_Cuestionario] SET tiempo_minutos = NULL WHERE id_cuestionario = @p0", test);
+                using (Request())
+                    CaptureP9P16Tests.Captured(test, exam => Assert.Equal(new object[] { true, null }, (object[])untimed.Invoke(null, new object[] { presenter, exam })), true);
+            }
+            finally { sections.ForEach(k => k.Dispose()); }
+        }
+
+        // Whether the section's instruction page (of view T) shows the section, and the time it tells.
+        static object[] Untimed<T>(Type presenter, long exam) where T : class
+        {
+            var instructions = CaptureP9P16Tests.Page<ITestInstructionsView>(exam);
+            new TestInstructionsPresenter(instructions.View).InitializeView();
+            var page = CaptureP9P16Tests.Page<T>(exam);
+            page["QuestionarieSectionID"] = instructions["QuestionarieSectionID"];
+            var shown = Activator.CreateInstance(presenter, page.View);
+            (presenter.GetMethod("InitializeView") ?? presenter.GetMethod("Initialize")).Invoke(shown, null);
+            return new[] { page["TestInstructions"] != null, page["TimeToWork"] };
+        }
+
         // The paged true/false page lists exam 1's section once: its two groups, each with its four words (texts of one language).
         [Fact]
         public void Paged_exam_page_lists_each_question_and_answer_once()

@@ -70,9 +70,8 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 else
                     mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
 
-                // Row 0 is read before the row count is checked further down, so this throws when
-                // the section lookup returns no rows.
-                if (mydt.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
+                // Row 0 is read only when the section lookup returns rows.
+                if (mydt.Rows.Count > 0 && mydt.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
                     if (!(bool)mydt.Rows[0]["desplegar_instrucciones"])
                         _objInstMultSelView.RedirectToExam();
 
@@ -84,8 +83,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     {
                         _objInstMultSelView.TestInstructions = mydt.Rows[0]["instrucciones_largas_texto"].ToString();
                         _objInstMultSelView.SectionTitle = mydt.Rows[0]["seccion_descripcion"].ToString();
-                        // A missing time limit becomes -1 and is then shown through the seconds
-                        // label.
+                        // A missing time limit becomes -1, and no time label is shown for it.
                         if (mydt.Rows[0]["tiempo_minutos"] == DBNull.Value)
                             _objInstMultSelView.SectionTimeMinutes = -1M;
                         else
@@ -93,7 +91,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                         if (_objInstMultSelView.SectionTimeMinutes >= 1)
                             _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)mydt.Rows[0]["tiempo_minutos"], 1));
-                        else
+                        else if (_objInstMultSelView.SectionTimeMinutes >= 0)
                             _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)mydt.Rows[0]["tiempo_minutos"]));
 
                         _objInstMultSelView.QuestionsBind(dtTest);
