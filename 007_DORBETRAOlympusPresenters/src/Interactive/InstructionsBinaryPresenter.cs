@@ -73,8 +73,8 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     dtbSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
 
                 // A section set not to show instructions sends the candidate straight to the exam.
-                // The section table must have a row here.
-                if (dtbSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
+                // An empty section table keeps the instructions page.
+                if (dtbSection.Rows.Count > 0 && dtbSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
                     if (!(bool)dtbSection.Rows[0]["desplegar_instrucciones"])
                         _objInstBinaryView.RedirectToExam();
 
@@ -95,7 +95,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                             if (_objInstBinaryView.SectionTimeMinutes >= 1)
                                 _objInstBinaryView.TimeToWork = string.Format(MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)dtbSection.Rows[0]["tiempo_minutos"], 1));
-                            else
+                            else if (dtbSection.Rows[0]["tiempo_minutos"] != DBNull.Value)
                                 _objInstBinaryView.TimeToWork = string.Format(MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)dtbSection.Rows[0]["tiempo_minutos"]));
                         }
                         else
