@@ -72,12 +72,12 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                         _objInstCompSeriesView.TestInstructions = sectionTable.Rows[0]["instrucciones_largas_texto"].ToString();
                         _objInstCompSeriesView.SectionTitle = sectionTable.Rows[0]["seccion_descripcion"].ToString();
 
-                        // A null time is stored as -1, which falls into the seconds branch below.
+                        // A null time is stored as -1, and no time label is shown for it.
                         _objInstCompSeriesView.SectionTimeMinutes = (sectionTable.Rows[0]["tiempo_minutos"] == DBNull.Value ? -1 : (decimal)sectionTable.Rows[0]["tiempo_minutos"]);
 
                         if (_objInstCompSeriesView.SectionTimeMinutes >= 1)
                             _objInstCompSeriesView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)sectionTable.Rows[0]["tiempo_minutos"], 1));
-                        else
+                        else if (_objInstCompSeriesView.SectionTimeMinutes >= 0)
                             _objInstCompSeriesView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)sectionTable.Rows[0]["tiempo_minutos"]));
 
                         _objInstCompSeriesView.QuestionsBind(dtbl);
