@@ -55,9 +55,8 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     questionarieSectionTable = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
 
                 // A section whose flag is false skips the instructions and goes straight to the
-                // exam; a null flag shows them. This reads row 0 without checking the table has
-                // rows.
-                if (!(questionarieSectionTable.Rows[0]["desplegar_instrucciones"] == DBNull.Value))
+                // exam; a null flag or an empty table shows them.
+                if (questionarieSectionTable.Rows.Count > 0 && !(questionarieSectionTable.Rows[0]["desplegar_instrucciones"] == DBNull.Value))
                     if (!(bool)questionarieSectionTable.Rows[0]["desplegar_instrucciones"])
                     {
                         this._objInstDoubleSelectView.RedirectToExam();
@@ -84,10 +83,10 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                         // A null time becomes -1.
                         this._objInstDoubleSelectView.SectionTimeMinutes = questionarieSectionTable.Rows[0]["tiempo_minutos"] == DBNull.Value ? -1 : (decimal)questionarieSectionTable.Rows[0]["tiempo_minutos"];
                         // Values above 1 are shown as rounded minutes; anything else as seconds,
-                        // e.g. 0.5 minutes shows as 30 seconds, and -1 as -60.
+                        // e.g. 0.5 minutes shows as 30 seconds; -1 shows no time.
                         if (this._objInstDoubleSelectView.SectionTimeMinutes > 1)
                             this._objInstDoubleSelectView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), Decimal.Round((decimal)questionarieSectionTable.Rows[0]["tiempo_minutos"]), 2);
-                        else
+                        else if (this._objInstDoubleSelectView.SectionTimeMinutes >= 0)
                             this._objInstDoubleSelectView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)questionarieSectionTable.Rows[0]["tiempo_minutos"]));
                         this._objInstDoubleSelectView.QuestionsBind(dataTable);
                     }
