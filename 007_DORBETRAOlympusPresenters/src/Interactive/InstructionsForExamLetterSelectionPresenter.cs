@@ -68,7 +68,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 else
                     dtbQuestionarieSection = objModel.GetQuestionarieSection(this.LanguageID, this.QuestionarieSectionID, false);
 
-                if (dtbQuestionarieSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
+                if (dtbQuestionarieSection.Rows.Count > 0 && dtbQuestionarieSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
                     if (!(bool)dtbQuestionarieSection.Rows[0]["desplegar_instrucciones"])
                         _objInstMultSelView.RedirectToExam();
 
