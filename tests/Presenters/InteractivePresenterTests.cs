@@ -362,6 +362,37 @@ namespace Tests.Presenters
             return new[] { page["TestInstructions"] != null, page["TimeToWork"] };
         }
 
+        // The instruction page of each kind opens for a section it finds no row of in the page's language (a language without
+        // texts): it shows no instructions and stays.
+        [Theory]
+        [InlineData(typeof(InstructionsBinaryAndMultiplePresenter), 6)]
+        [InlineData(typeof(InstructionsForDoubleSelectionPresenter), 6)]
+        [InlineData(typeof(InstructionsForExamSeriesPresenter), 11)]
+        [InlineData(typeof(InstructionsForExamLetterSelectionPresenter), 13)]
+        [InlineData(typeof(InstructionsBinaryPresenter), 3)]
+        [InlineData(typeof(InstrucctionsForPicturesExamPresenter), 9)]
+        [InlineData(typeof(DisplayInstructionsForIABPresenter), 3)]
+        public void Instruction_pages_open_for_a_section_without_texts_in_the_language(Type presenter, int test)
+        {
+            var untexted = typeof(InteractivePresenterTests).GetMethod(nameof(Untexted), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
+            using (Request())
+                CaptureP9P16Tests.Captured(test, exam => Assert.Equal(new object[] { null, null }, (object[])untexted.Invoke(null, new object[] { presenter, exam })), true);
+        }
+
+        // The instructions and the redirection the section's instruction page (of view T) gives in a language without texts (99).
+        static object[] Untexted<T>(Type presenter, long exam) where T : class
+        {
+            var instructions = CaptureP9P16Tests.Page<ITestInstructionsView>(exam);
+            new TestInstructionsPresenter(instructions.View).InitializeView();
+            var page = CaptureP9P16Tests.Page<T>(exam);
+            page["QuestionarieSectionID"] = instructions["QuestionarieSectionID"];
+            page["LanguageID"] = 99;
+            var shown = Activator.CreateInstance(presenter, page.View);
+            (presenter.GetMethod("InitializeView") ?? presenter.GetMethod("Initialize")).Invoke(shown, null);
+            return new[] { page["TestInstructions"], page["RedirectToExam"] };
+        }
+
         // The paged true/false page lists exam 1's section once: its two groups, each with its four words (texts of one language).
         [Fact]
         public void Paged_exam_page_lists_each_question_and_answer_once()

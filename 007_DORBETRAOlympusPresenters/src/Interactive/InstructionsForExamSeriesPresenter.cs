@@ -71,10 +71,10 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 dtLast9 = objModel.GetBarsitDemoQuestion(LanguageID, QuestionarieSectionID, true);
                 dtQArieSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
 
-                // The section table is read at row 0 here before its row count is checked further
-                // down, so an empty result throws. A false flag skips straight to the exam; a null
+                // The section table is read at row 0 here only when it has rows; an empty result
+                // keeps the instructions page. A false flag skips straight to the exam; a null
                 // flag keeps the instructions page.
-                if (dtQArieSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
+                if (dtQArieSection.Rows.Count > 0 && dtQArieSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
                     if (!(bool)dtQArieSection.Rows[0]["desplegar_instrucciones"])
                         objView.RedirectToExam();
 
@@ -85,14 +85,14 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     if (dtQArieSection.Rows.Count > 0)
                     {
                         objView.TestInstructions = dtQArieSection.Rows[0]["instrucciones_largas_texto"].ToString();
-                        // A null time becomes -1, which takes the seconds branch.
+                        // A null time becomes -1, and no time label is set for it.
                         objView.SectionTimeMinutes = (dtQArieSection.Rows[0]["tiempo_minutos"] == DBNull.Value) ? -1 : (decimal)dtQArieSection.Rows[0]["tiempo_minutos"];
                         
-                        // Both branches cast the raw column again; with a null time that cast
-                        // fails even though -1 was stored. Both also use the minutes label format.
+                        // Both branches cast the raw column again, so the seconds branch runs only
+                        // when the time is not null. Both also use the minutes label format.
                         if (objView.SectionTimeMinutes >= 1)                        
                             objView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)(dtQArieSection.Rows[0]["tiempo_minutos"]), 1));
-                        else
+                        else if (dtQArieSection.Rows[0]["tiempo_minutos"] != DBNull.Value)
                             objView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(60 * (decimal)(dtQArieSection.Rows[0]["tiempo_minutos"]), 0));
 
                         objView.QuestionsBind(dtLastQuestions, dtLast9);
