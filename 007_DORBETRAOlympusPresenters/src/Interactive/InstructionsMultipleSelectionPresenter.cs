@@ -62,7 +62,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                         if (_objInstMultSelView.SectionTimeMinutes >= 1)
                             _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal) dt.Rows[0]["tiempo_minutos"], 1));
-                        else
+                        else if (_objInstMultSelView.SectionTimeMinutes >= 0)
                             _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)60 * (decimal)dt.Rows[0]["tiempo_minutos"]));
 
                         _objInstMultSelView.QuestionsBind(dtQuestions);
