@@ -86,8 +86,8 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                       {
                         _objInstNumView.TestInstructions = mydt.Rows[0]["instrucciones_largas_texto"].ToString();
                         _objInstNumView.SectionTitle = mydt.Rows[0]["seccion_descripcion"].ToString();
-                        // A missing time limit is stored as -1 minutes, which is below 1 and so
-                        // falls to the seconds branch.
+                        // A missing time limit is stored as -1 minutes, and no time label is shown
+                        // for it.
                         if (mydt.Rows[0]["tiempo_minutos"] == DBNull.Value)
                             _objInstNumView.SectionTimeMinutes = -1M;
                         else
@@ -97,7 +97,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                         // 2.3; less is shown in seconds, e.g. 0.5 minutes becomes 30.
                         if (_objInstNumView.SectionTimeMinutes >= 1)
                             _objInstNumView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)mydt.Rows[0]["tiempo_minutos"], 1));
-                        else
+                        else if (_objInstNumView.SectionTimeMinutes >= 0)
                             _objInstNumView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)mydt.Rows[0]["tiempo_minutos"]));
 
                         _objInstNumView.QuestionsBind(dtTest);
