@@ -46,7 +46,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         {
             string[] arrFilter = objView.FilterJobSearch.Split(',');
             int companyID = Convert.ToInt32(arrFilter[0]);
-            int nivel = Convert.ToInt32(arrFilter[1]);
+            int nivel = string.IsNullOrEmpty(arrFilter[1]) ? 0 : Convert.ToInt32(arrFilter[1]);
  
             GetJobPositions(companyID, nivel);
         }
