@@ -77,16 +77,16 @@ namespace DORBETRA.Olympus.Presenters.JobPosition
         /// <summary>
         /// Stores the current filters as one comma-joined string so that paging can rebuild the
         /// same query later. Example: element 5, no level, code "A1", name "Sales", type true gives
-        /// "5,,A1,Sales,True". A comma inside the code or name would shift the fields when the
-        /// string is split.
+        /// "5,,A1,Sales,True". The code and name are URI-escaped so that a comma inside them does
+        /// not shift the fields when the string is split.
         /// </summary>
         private void GetJobPositionsSearch()
         {
             //preparar variables de consulta
             objView.FiltersJPSearched = (!objView.AdministrativeElementID.HasValue ? string.Empty : objView.AdministrativeElementID.ToString()) + ","
                 + (!objView.OrganizationalLevelID.HasValue ? string.Empty : objView.OrganizationalLevelID.ToString()) + ","
-                + objView.JobPositionCode + ","
-                + objView.JobPositionName + ","
+                + Uri.EscapeDataString(objView.JobPositionCode ?? string.Empty) + ","
+                + Uri.EscapeDataString(objView.JobPositionName ?? string.Empty) + ","
                 + (!objView.JobPositionType.HasValue ? string.Empty : objView.JobPositionType.ToString()); 
             
                 
@@ -102,8 +102,8 @@ namespace DORBETRA.Olympus.Presenters.JobPosition
 
             int? elementID = filters[0].Length > 0 ? Convert.ToInt32(filters[0]) : (int?)null;
             int? levelOrgID = filters[1].Length > 0 ? Convert.ToInt32(filters[1]) : (int?)null;
-            string jobPositionCode = filters[2];
-            string jobPositionName = filters[3];
+            string jobPositionCode = Uri.UnescapeDataString(filters[2]);
+            string jobPositionName = Uri.UnescapeDataString(filters[3]);
             // Reads the text written by bool.ToString, such as "True" or "False", back into a
             // bool.
             bool? jobPositionType = filters[4].Length > 0 ? Convert.ToBoolean(filters[4]) : (bool?)null;
