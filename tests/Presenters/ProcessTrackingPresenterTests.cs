@@ -187,6 +187,19 @@ namespace Tests.Presenters
             Assert.Equal(expected, ((DataTable)page["BindPeople"]).Rows.Count);
         }
 
+        // "Select all" after a search for a name with a comma repeats that very name: no one is named "Torres,zzz", so it
+        // takes no one (not the people named "Torres").
+        [Fact]
+        public void Search_select_all_keeps_a_name_with_a_comma()
+        {
+            var page = Page<ISearchView>();
+            page["PersonName"] = "Torres,zzz"; page["SelectedCompaniesCorp"] = "1"; page["MaxRows"] = 25; page["CurrentPage"] = 1;
+            var presenter = new SearchPresenter(page.View, true);
+            presenter.GetFilteredPeopleSearch();
+            Assert.Equal(0, page["TotalRows"]);
+            Assert.Empty(presenter.GetFilteredPeopleSearchAll().Rows);
+        }
+
         // The search's chosen people go to the comparison report's calculation (each sent as "process,", as the page's list gives them).
         [Fact]
         public void Search_sends_the_chosen_people_to_the_comparison()

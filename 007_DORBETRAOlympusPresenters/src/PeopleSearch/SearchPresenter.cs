@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
+using System.Globalization;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Views.PeopleSearch.Interfaces;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
@@ -149,17 +150,17 @@ namespace DORBETRA.Olympus.Presenters.PeopleSearch
             fitersSearched.Append(",");
             fitersSearched.Append(objView.RegisterEndDate == null ? string.Empty : objView.RegisterEndDate.ToString());
             fitersSearched.Append(",");
-            fitersSearched.Append(objView.BeginYieldRange == null ? string.Empty : objView.BeginYieldRange.ToString());
+            fitersSearched.Append(objView.BeginYieldRange == null ? string.Empty : objView.BeginYieldRange.Value.ToString(CultureInfo.InvariantCulture));
             fitersSearched.Append(",");
-            fitersSearched.Append(objView.EndYieldRange == null ? string.Empty : objView.EndYieldRange.ToString());
+            fitersSearched.Append(objView.EndYieldRange == null ? string.Empty : objView.EndYieldRange.Value.ToString(CultureInfo.InvariantCulture));
             fitersSearched.Append(",");
             fitersSearched.Append(objView.CareerID == null ? string.Empty : objView.CareerID.ToString());
             fitersSearched.Append(",");
             fitersSearched.Append(objView.UniversityID == null ? string.Empty : objView.UniversityID.ToString());
             fitersSearched.Append(",");
-            fitersSearched.Append(objView.Alias == null ? string.Empty : objView.Alias.ToString());
+            fitersSearched.Append(objView.Alias == null ? string.Empty : Uri.EscapeDataString(objView.Alias.ToString()));
             fitersSearched.Append(",");
-            fitersSearched.Append(objView.PersonName);
+            fitersSearched.Append(objView.PersonName == null ? string.Empty : Uri.EscapeDataString(objView.PersonName));
             objView.FitersSearched = fitersSearched.ToString();
             GetFilteredPeople(objView.VacancyID, objView.EventID, objView.VacancyStatusID, objView.PersonStatusID, objView.ElementID, objView.LevelID, objView.JobPositionID, objView.RegisterBeginDate, objView.RegisterEndDate, objView.BeginYieldRange, objView.EndYieldRange, objView.PersonName, objView.CareerID, objView.UniversityID, objView.Alias);
         }
@@ -181,12 +182,12 @@ namespace DORBETRA.Olympus.Presenters.PeopleSearch
             int? jobPositionID = filtros[6].Length > 0 ? Convert.ToInt32(filtros[6]) : (int?)null;
             DateTime? registerBeginDate = filtros[7].Length > 0 ? Convert.ToDateTime(filtros[7]) : (DateTime?)null;
             DateTime? registerEndDate = filtros[8].Length > 0 ? Convert.ToDateTime(filtros[8]) : (DateTime?)null;
-            double? beginYieldRange = filtros[9].Length > 0 ? Convert.ToDouble(filtros[9]) : (double?)null;
-            double? endYieldRange = filtros[10].Length > 0 ? Convert.ToDouble(filtros[10]) : (double?)null;
+            double? beginYieldRange = filtros[9].Length > 0 ? Convert.ToDouble(filtros[9], CultureInfo.InvariantCulture) : (double?)null;
+            double? endYieldRange = filtros[10].Length > 0 ? Convert.ToDouble(filtros[10], CultureInfo.InvariantCulture) : (double?)null;
             int? careerID = filtros[11].Length > 0 ? Convert.ToInt32(filtros[11]) : (int?)null;
             int? universityID = filtros[12].Length > 0 ? Convert.ToInt32(filtros[12]) : (int?)null;
-            string Alias = filtros[13];
-            string personName = filtros[14];
+            string Alias = Uri.UnescapeDataString(filtros[13]);
+            string personName = Uri.UnescapeDataString(filtros[14]);
             return GetFilteredPeopleAllMasive(vacancyID, eventID, vacancyStatusID, personStatusID, elementID, levelID, jobPositionID, registerBeginDate, registerEndDate, beginYieldRange, endYieldRange, personName,careerID,universityID,Alias);
         }
         /// <summary>
@@ -207,12 +208,12 @@ namespace DORBETRA.Olympus.Presenters.PeopleSearch
             int? jobPositionID = filtros[6].Length > 0 ? Convert.ToInt32(filtros[6]) : (int?)null;
             DateTime? registerBeginDate = filtros[7].Length > 0 ? Convert.ToDateTime(filtros[7]) : (DateTime?)null;
             DateTime? registerEndDate = filtros[8].Length > 0 ? Convert.ToDateTime(filtros[8]) : (DateTime?)null;
-            double? beginYieldRange = filtros[9].Length > 0 ? Convert.ToDouble(filtros[9]) : (double?)null;
-            double? endYieldRange = filtros[10].Length > 0 ? Convert.ToDouble(filtros[10]) : (double?)null;
+            double? beginYieldRange = filtros[9].Length > 0 ? Convert.ToDouble(filtros[9], CultureInfo.InvariantCulture) : (double?)null;
+            double? endYieldRange = filtros[10].Length > 0 ? Convert.ToDouble(filtros[10], CultureInfo.InvariantCulture) : (double?)null;
             int? careerID = filtros[11].Length > 0 ? Convert.ToInt32(filtros[11]) : (int?)null;
             int? universityID = filtros[12].Length > 0 ? Convert.ToInt32(filtros[12]) : (int?)null;
-            string Alias = filtros[13];
-            string personName = filtros[14];
+            string Alias = Uri.UnescapeDataString(filtros[13]);
+            string personName = Uri.UnescapeDataString(filtros[14]);
             return GetFilteredPeopleAll(vacancyID, eventID, vacancyStatusID, personStatusID, elementID, levelID, jobPositionID, registerBeginDate, registerEndDate, beginYieldRange, endYieldRange, personName,careerID,universityID,Alias);
         }
         /// <summary>
@@ -233,12 +234,12 @@ namespace DORBETRA.Olympus.Presenters.PeopleSearch
             int? jobPositionID = filtros[6].Length > 0 ? Convert.ToInt32(filtros[6]) : (int?)null;
             DateTime? registerBeginDate = filtros[7].Length > 0 ? Convert.ToDateTime(filtros[7]) : (DateTime?)null;
             DateTime? registerEndDate = filtros[8].Length > 0 ? Convert.ToDateTime(filtros[8]) : (DateTime?)null;
-            double? beginYieldRange = filtros[9].Length > 0 ? Convert.ToDouble(filtros[9]) : (double?)null;
-            double? endYieldRange = filtros[10].Length > 0 ? Convert.ToDouble(filtros[10]) : (double?)null;
+            double? beginYieldRange = filtros[9].Length > 0 ? Convert.ToDouble(filtros[9], CultureInfo.InvariantCulture) : (double?)null;
+            double? endYieldRange = filtros[10].Length > 0 ? Convert.ToDouble(filtros[10], CultureInfo.InvariantCulture) : (double?)null;
             int? careerID = filtros[11].Length > 0 ? Convert.ToInt32(filtros[11]) : (int?)null;
             int? universityID = filtros[12].Length > 0 ? Convert.ToInt32(filtros[12]) : (int?)null;
-            string Alias = filtros[13];
-            string personName = filtros[14];
+            string Alias = Uri.UnescapeDataString(filtros[13]);
+            string personName = Uri.UnescapeDataString(filtros[14]);
             GetFilteredPeople(vacancyID, eventID, vacancyStatusID, personStatusID, elementID, levelID, jobPositionID, registerBeginDate, registerEndDate, beginYieldRange, endYieldRange, personName,careerID, universityID, Alias) ;
         }
         private void GetFilteredPeople(int? vacancyID, int? eventID, int? vacancyStatusID, int? personStatusID, int? elementID, int? levelID, int? jobPositionID, DateTime? registerBeginDate, DateTime? registerEndDate, double? beginYieldRange, double? endYieldRange, string personName, int? careerID, int? universityId, string Alias)
