@@ -113,15 +113,15 @@ namespace Presenter.EnterpriseDesign.Catalogs
                 // "None"; without a port each link is built only from its own directory.
                 if (strPyxoom_port != "None")
                 {
-                    strUrlPyxoom = "http:\\\\" + myIP + ":" + strPyxoom_port + "\\" + strPyxoom_targetVDir + "\\Common\\login.aspx";
-                    strUrlInteractive = "http:\\\\" + myIP + ":" + strPyxoom_port + "\\" + strInteractive_targetVDir + "\\Common\\login.aspx";
+                    strUrlPyxoom = "http://" + myIP + ":" + strPyxoom_port + "/" + strPyxoom_targetVDir + "/Common/login.aspx";
+                    strUrlInteractive = "http://" + myIP + ":" + strPyxoom_port + "/" + strInteractive_targetVDir + "/Common/login.aspx";
                 }
                 else
                 {
                     if (strPyxoom_targetVDir != "None")
-                        strUrlPyxoom = "http:\\\\" + myIP + "\\" + strPyxoom_targetVDir + "\\Common\\login.aspx";
+                        strUrlPyxoom = "http://" + myIP + "/" + strPyxoom_targetVDir + "/Common/login.aspx";
                     if (strInteractive_targetVDir != "None")
-                        strUrlInteractive = "http:\\\\" + myIP + "\\" + strInteractive_targetVDir + "\\Common\\login.aspx";
+                        strUrlInteractive = "http://" + myIP + "/" + strInteractive_targetVDir + "/Common/login.aspx";
                 }
 
                 if (strUrlPyxoom != string.Empty && objView.UrlPyxoom == "")
