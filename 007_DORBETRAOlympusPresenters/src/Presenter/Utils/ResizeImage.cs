@@ -23,10 +23,10 @@ namespace Presenter.Utils
 
             // Load the original image
             Image srcImage;
-            // The image is loaded while the stream is open and then used after the stream is
-            // disposed.
-            using (MemoryStream ms = new System.IO.MemoryStream(imageBytes))
-                srcImage = Image.FromStream(ms);
+            // The image is loaded from the stream, which stays open while the image is
+            // used.
+            MemoryStream srcStream = new System.IO.MemoryStream(imageBytes);
+            srcImage = Image.FromStream(srcStream);
 
             int origWidth = srcImage.Width;
             int origHeight = srcImage.Height;
@@ -97,8 +97,8 @@ namespace Presenter.Utils
 
             // Load the original image
             Image srcImage;
-            using (MemoryStream ms = new System.IO.MemoryStream(imageBytes))
-                srcImage = Image.FromStream(ms);
+            MemoryStream srcStream = new System.IO.MemoryStream(imageBytes);
+            srcImage = Image.FromStream(srcStream);
 
             int origWidth = srcImage.Width;
             int origHeight = srcImage.Height; 
