@@ -249,6 +249,20 @@ namespace Tests.Presenters
                 Assert.Equal(4, new ModelPsychometric().GetIPMEmptyQuestions(exam));
         }
 
+        // An interactive Allport exam not yet answered but retaken stays locked: its page offers no unlock.
+        [Fact]
+        public void Allport_page_offers_no_unlock_of_a_retaken_exam()
+        {
+            using (Candidate(8, out long exam, true))
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Persona_Proceso_Examen] SET bit_retomado = 1 WHERE id_examen_persona = @p0", exam);
+                var page = Page<IAllportCaptureView>(exam, null);
+                page["TestID"] = 8; page["QuestionarieID"] = 17; page["SectionID"] = 62; page["Section2ID"] = 63;
+                new AllportCapturePresenter(page.View).InitializeView();
+                Assert.Equal(false, page["ShowUnlockButton"]);
+            }
+        }
+
         // Allport (P8): its page's sections 62/63 and questionnaire 17 (the exam's own questionnaire is read); two answers of the
         // first section's questions and four of the second's, each variable n counting answer n.
         [Fact]

@@ -72,7 +72,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 // The exam is made read only when it was retaken ("1"), when the vacancy status is
                 // anything but 1, or when the candidate's process is inactive. dt.Rows[0] is read
                 // without a count check.
-                if (examInfo.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(personalInfo.Rows[0]["proceso_activo"]))
+                bool blnLocked = examInfo.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(personalInfo.Rows[0]["proceso_activo"]);
+                if (blnLocked)
                 {
                     objAbstractaCaptureView.SetDisable();
                     objAbstractaCaptureView.ShowUnlockButton = false;
@@ -86,7 +87,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         objAbstractaCaptureView.SetDisable();
                         if ((bool)examInfo.Rows[0]["completada"])
                             objAbstractaCaptureView.ShowUnlockButton = false;
-                        else
+                        else if (!blnLocked)
                             objAbstractaCaptureView.ShowUnlockButton = true;
                     }
                     else

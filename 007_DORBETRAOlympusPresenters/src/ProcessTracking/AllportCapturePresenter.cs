@@ -61,7 +61,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 // The exam is locked when it was retaken, the vacancy status is not 1, or the
                 // process is inactive; this assumes the vacancy table and personal information
                 // both have a row.
-                if (l_ExamData.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(objVacancy.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(l_PersonalInformation.Rows[0]["proceso_activo"]))
+                bool l_Locked = l_ExamData.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(objVacancy.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(l_PersonalInformation.Rows[0]["proceso_activo"]);
+                if (l_Locked)
                 {
                     this.objAllportCaptureView.SetDisable();
                     this.objAllportCaptureView.ShowUnlockButton = false;
@@ -78,7 +79,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         this.objAllportCaptureView.SetDisable();
                         if ((bool)l_ExamData.Rows[0]["completada"])
                             this.objAllportCaptureView.ShowUnlockButton = false;
-                        else
+                        else if (!l_Locked)
                             this.objAllportCaptureView.ShowUnlockButton = true;
                     }
                     else

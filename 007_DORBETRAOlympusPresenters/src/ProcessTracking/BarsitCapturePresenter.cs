@@ -69,7 +69,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 // The exam is made read only when it was retaken, when the vacancy status is not
                 // 1, or when the process is inactive. dt.Rows[0] and dtInfo.Rows[0] are read
                 // without count checks.
-                if (dtExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(dtInfo.Rows[0]["proceso_activo"].ToString()))
+                bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(dtInfo.Rows[0]["proceso_activo"].ToString());
+                if (blnLocked)
                 {
                     objBarsitCaptureView.SetDisable();
                     objBarsitCaptureView.ShowUnlockButton = false;
@@ -83,7 +84,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         objBarsitCaptureView.SetDisable();
                         if ((bool)dtExam.Rows[0]["completada"])
                             objBarsitCaptureView.ShowUnlockButton = false;
-                        else
+                        else if (!blnLocked)
                             objBarsitCaptureView.ShowUnlockButton = true;
                     }
                     else

@@ -90,15 +90,15 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     // anything other than 1, or the person's process is inactive. This test reads
                     // row 0 of the person table without checking its count, so a missing person
                     // row throws.
-                    if (dtExam.Rows[0]["retomado"].ToString().Equals("1") || Int32.Parse(dt_Vacants.Rows[0]["id_estatus"].ToString()) != 1 || !Boolean.Parse(dt_Person.Rows[0]["proceso_activo"].ToString()))
+                    bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || Int32.Parse(dt_Vacants.Rows[0]["id_estatus"].ToString()) != 1 || !Boolean.Parse(dt_Person.Rows[0]["proceso_activo"].ToString());
+                    if (blnLocked)
                     {
                         _objCaptureView.SetDisable();
                         _objCaptureView.ShowUnlockButton = false;
                     }
                     
-                    // The interactive flag can override the unlock button set above. An
-                    // interactive exam is always read-only here. Unlock is offered only while it
-                    // is not completed.
+                    // An interactive exam is always read-only here. Unlock is offered only while it
+                    // is not completed and was not locked above.
                     if (System.DBNull.Value != dtExam.Rows[0]["interactive"])
                     {
                         if ((bool)dtExam.Rows[0]["interactive"])
@@ -106,7 +106,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                             _objCaptureView.SetDisable();
                             if ((bool)dtExam.Rows[0]["completada"])
                                 _objCaptureView.ShowUnlockButton = false;
-                            else
+                            else if (!blnLocked)
                                 _objCaptureView.ShowUnlockButton = true;
                         }
                         else

@@ -94,8 +94,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 // Capture is locked when the exam was retaken, the vacancy status is not 1, or the
                 // candidate's process is inactive. Both the vacancy and candidate tables must have
                 // a row.
-                if (dtblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dtblVacancy.Rows[0]["id_estatus"].ToString()) != 1 
-                    || !Convert.ToBoolean(dtblCandidate.Rows[0]["proceso_activo"].ToString()))
+                bool blnLocked = dtblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dtblVacancy.Rows[0]["id_estatus"].ToString()) != 1 
+                    || !Convert.ToBoolean(dtblCandidate.Rows[0]["proceso_activo"].ToString());
+                if (blnLocked)
                 {
                     objMMPICaptureView.SetDisable();
                     objMMPICaptureView.ShowUnlockButton = false;
@@ -119,7 +120,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         // incomplete. The form is disabled in either case.
                         if ((bool)dtblExam.Rows[0]["completada"])
                             objMMPICaptureView.ShowUnlockButton = false;
-                        else
+                        else if (!blnLocked)
                             objMMPICaptureView.ShowUnlockButton = true;
 
                             objMMPICaptureView.SetDisable();

@@ -85,7 +85,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 objView.Calculated_Times = int.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());
                 // Editing is blocked when the exam was retaken, the vacancy status is not 1, or
                 // the process is inactive; dt and dtData are indexed here without a row check.
-                if (dtExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(dtData.Rows[0]["proceso_activo"].ToString()))
+                bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(dtData.Rows[0]["proceso_activo"].ToString());
+                if (blnLocked)
                 {
                     objView.SetDisable();
                     objView.ShowUnlockButton = false;
@@ -103,7 +104,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     if ((bool)dtExam.Rows[0]["interactive"])
                     {
                         if ((bool)dtExam.Rows[0]["completada"]) objView.ShowUnlockButton = false;
-                        else objView.ShowUnlockButton = true;
+                        else if (!blnLocked) objView.ShowUnlockButton = true;
                         objView.SetDisable();
                     }
                     else

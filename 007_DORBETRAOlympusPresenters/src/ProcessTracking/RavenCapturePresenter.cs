@@ -55,8 +55,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         // Capture is disabled when the exam was retaken, the vacancy status is 0, or the
         // candidate's process is inactive. This check reads row 0 of the vacancy and person tables
         // without first checking their row counts.
-        if (objExam.Rows[0]["retomado"].ToString().Equals("1") || (int)objVacancy.Rows[0]["id_estatus"] == 0
-          || !Convert.ToBoolean(objPerInfoByPersonID.Rows[0]["proceso_activo"].ToString()))
+        bool blnLocked = objExam.Rows[0]["retomado"].ToString().Equals("1") || (int)objVacancy.Rows[0]["id_estatus"] == 0
+          || !Convert.ToBoolean(objPerInfoByPersonID.Rows[0]["proceso_activo"].ToString());
+        if (blnLocked)
         {
           objRavenCaptureView.SetDisable();
           objRavenCaptureView.ShowUnlockButton = false;
@@ -71,7 +72,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             objRavenCaptureView.SetDisable();
             if ((bool)objExam.Rows[0]["completada"])
               objRavenCaptureView.ShowUnlockButton = false;
-            else
+            else if (!blnLocked)
               objRavenCaptureView.ShowUnlockButton = true;
           }
           else

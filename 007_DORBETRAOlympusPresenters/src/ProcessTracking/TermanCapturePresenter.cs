@@ -47,8 +47,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 // The exam is made read-only when it was retaken, when the vacancy status is not
                 // 1, or when the process is inactive. The vacancy and personal information are
                 // assumed to have a row.
-                if (exam.Rows[0]["retomado"].ToString().Equals("1") || Int32.Parse(dtVacancy.Rows[0]["id_estatus"].ToString()) != 1
-                || !Convert.ToBoolean(dtPersonalInformation.Rows[0]["proceso_activo"]))
+                bool blnLocked = exam.Rows[0]["retomado"].ToString().Equals("1") || Int32.Parse(dtVacancy.Rows[0]["id_estatus"].ToString()) != 1
+                || !Convert.ToBoolean(dtPersonalInformation.Rows[0]["proceso_activo"]);
+                if (blnLocked)
                 {
                     this.objTermanCaptureView.SetDisable();
                     this.objTermanCaptureView.ShowUnlockButton = false;
@@ -61,7 +62,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     {
                         this.objTermanCaptureView.SetDisable();
                         if ((Boolean)exam.Rows[0]["completada"]) this.objTermanCaptureView.ShowUnlockButton = false;
-                        else this.objTermanCaptureView.ShowUnlockButton = true;
+                        else if (!blnLocked) this.objTermanCaptureView.ShowUnlockButton = true;
                     }
                     else this.objTermanCaptureView.ShowUnlockButton = false;
                 }

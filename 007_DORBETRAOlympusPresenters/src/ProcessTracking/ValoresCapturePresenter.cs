@@ -155,7 +155,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         // Capture is locked and the unlock button hidden when the exam was
                         // retaken, when the vacancy status is not 1, or when the candidate's
                         // process is inactive.
-                        if (tblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(tblVacancy.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(tblPersonalInformation.Rows[0]["proceso_activo"].ToString()))
+                        bool blnLocked = tblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(tblVacancy.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(tblPersonalInformation.Rows[0]["proceso_activo"].ToString());
+                        if (blnLocked)
                         {
                             _objCaptureView.SetDisable();
                             _objCaptureView.ShowUnlockButton = false;
@@ -171,7 +172,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                                 _objCaptureView.SetDisable();
                                 if ((bool)tblExam.Rows[0]["completada"])
                                     _objCaptureView.ShowUnlockButton = false;
-                                else
+                                else if (!blnLocked)
                                     _objCaptureView.ShowUnlockButton = true;
                             }
                             else

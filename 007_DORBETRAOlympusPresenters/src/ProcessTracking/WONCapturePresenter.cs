@@ -50,9 +50,10 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             {
                 objWonderlicCaptureView.Calculated_Times = int.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());
 
-                if (dtExam.Rows[0]["retomado"].ToString().Equals("1") ||
+                bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") ||
                     int.Parse(dtVacancy.Rows[0]["id_estatus"].ToString()) != 1 ||
-                    !Convert.ToBoolean(dtPersonalInformation.Rows[0]["proceso_activo"]))
+                    !Convert.ToBoolean(dtPersonalInformation.Rows[0]["proceso_activo"]);
+                if (blnLocked)
                 {
                     objWonderlicCaptureView.SetDisable();
                     objWonderlicCaptureView.ShowUnlockButton = false;
@@ -65,7 +66,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         objWonderlicCaptureView.SetDisable();
                         if ((bool)dtExam.Rows[0]["completada"])
                             objWonderlicCaptureView.ShowUnlockButton = false;
-                        else
+                        else if (!blnLocked)
                             objWonderlicCaptureView.ShowUnlockButton = true;
                     }
                     else
