@@ -70,9 +70,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 objAbstractaCaptureView.Calculated_Times = int.Parse(examInfo.Rows[0]["contador_ediciones"].ToString());
 
                 // The exam is made read only when it was retaken ("1"), when the vacancy status is
-                // anything but 1, or when the candidate's process is inactive. dt.Rows[0] is read
-                // without a count check.
-                bool blnLocked = examInfo.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(personalInfo.Rows[0]["proceso_activo"]);
+                // anything but 1, or when the candidate's process is inactive. The vacancy and
+                // person rows are checked only when found.
+                bool blnLocked = examInfo.Rows[0]["retomado"].ToString().Equals("1") || (dt.Rows.Count > 0 && int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1) || (personalInfo.Rows.Count > 0 && !Convert.ToBoolean(personalInfo.Rows[0]["proceso_activo"]));
                 if (blnLocked)
                 {
                     objAbstractaCaptureView.SetDisable();

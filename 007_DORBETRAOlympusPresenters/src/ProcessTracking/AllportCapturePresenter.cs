@@ -59,9 +59,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 objAllportCaptureView.Calculated_Times = int.Parse(l_ExamData.Rows[0]["contador_ediciones"].ToString());
                 objAllportCaptureView.QuestionarieID = (int)l_ExamData.Rows[0]["id_cuestionario"];
                 // The exam is locked when it was retaken, the vacancy status is not 1, or the
-                // process is inactive; this assumes the vacancy table and personal information
-                // both have a row.
-                bool l_Locked = l_ExamData.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(objVacancy.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(l_PersonalInformation.Rows[0]["proceso_activo"]);
+                // process is inactive; the vacancy and personal-information rows are checked only
+                // when found.
+                bool l_Locked = l_ExamData.Rows[0]["retomado"].ToString().Equals("1") || (objVacancy.Rows.Count > 0 && int.Parse(objVacancy.Rows[0]["id_estatus"].ToString()) != 1) || (l_PersonalInformation.Rows.Count > 0 && !Convert.ToBoolean(l_PersonalInformation.Rows[0]["proceso_activo"]));
                 if (l_Locked)
                 {
                     this.objAllportCaptureView.SetDisable();

@@ -67,9 +67,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 objBarsitCaptureView.Calculated_Times = int.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());
 
                 // The exam is made read only when it was retaken, when the vacancy status is not
-                // 1, or when the process is inactive. dt.Rows[0] and dtInfo.Rows[0] are read
-                // without count checks.
-                bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(dtInfo.Rows[0]["proceso_activo"].ToString());
+                // 1, or when the process is inactive. dt and dtInfo are checked only when they
+                // have a row.
+                bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || (dt.Rows.Count > 0 && int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1) || (dtInfo.Rows.Count > 0 && !Convert.ToBoolean(dtInfo.Rows[0]["proceso_activo"].ToString()));
                 if (blnLocked)
                 {
                     objBarsitCaptureView.SetDisable();

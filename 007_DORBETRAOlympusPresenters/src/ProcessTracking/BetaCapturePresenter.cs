@@ -65,9 +65,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 DataTable QuestionList = model.GetQuestionsByQuestionarieID(LanguageID, objBetaCaptureView.QuestionarieID);
                 DataTable SectionsList = model.GetSectionsListByQuestionarieID(LanguageID, objBetaCaptureView.QuestionarieID);
                 // The read-only test here differs from Cleaver. It locks on vacancy status 0, not
-                // on status other than 1. Both the vacancy row and the person row are read without
-                // a count check.
-                if (dtExam.Rows[0]["retomado"].ToString().Equals("1") || (Int32)dt_Vacants.Rows[0]["id_estatus"] == 0 || dt_Person.Rows[0]["proceso_activo"].ToString().ToUpper().Equals("FALSE"))
+                // on status other than 1. The vacancy row and the person row are read only when
+                // present.
+                if (dtExam.Rows[0]["retomado"].ToString().Equals("1") || (dt_Vacants.Rows.Count > 0 && (Int32)dt_Vacants.Rows[0]["id_estatus"] == 0) || (dt_Person.Rows.Count > 0 && dt_Person.Rows[0]["proceso_activo"].ToString().ToUpper().Equals("FALSE")))
                 {
                     objBetaCaptureView.SetDisable();
                     objBetaCaptureView.ShowUnlockButton = false;

@@ -87,10 +87,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     // always hold a number.
                     _objCaptureView.Calculated_Times = Int32.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());                    
                     // Editing is locked if the exam was already retaken, the vacancy status is
-                    // anything other than 1, or the person's process is inactive. This test reads
-                    // row 0 of the person table without checking its count, so a missing person
-                    // row throws.
-                    bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || Int32.Parse(dt_Vacants.Rows[0]["id_estatus"].ToString()) != 1 || !Boolean.Parse(dt_Person.Rows[0]["proceso_activo"].ToString());
+                    // anything other than 1, or the person's process is inactive. The person row
+                    // is checked only when found.
+                    bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || Int32.Parse(dt_Vacants.Rows[0]["id_estatus"].ToString()) != 1 || (dt_Person.Rows.Count > 0 && !Boolean.Parse(dt_Person.Rows[0]["proceso_activo"].ToString()));
                     if (blnLocked)
                     {
                         _objCaptureView.SetDisable();

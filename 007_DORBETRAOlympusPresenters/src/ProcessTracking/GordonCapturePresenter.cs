@@ -71,7 +71,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     _objCaptureView.Calculated_Times = int.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());
 
                     // Para desabilitar si es retomada la prueba o no esta dentro de las asignadas
-                    bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || (int)dtVacancyDescriptor.Rows[0]["id_estatus"] == 0 || dtNextExam.Rows[0]["proceso_activo"].ToString().ToUpper().Equals("FALSE");
+                    bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || (int)dtVacancyDescriptor.Rows[0]["id_estatus"] == 0 || (dtNextExam.Rows.Count > 0 && dtNextExam.Rows[0]["proceso_activo"].ToString().ToUpper().Equals("FALSE"));
                     if (blnLocked)
                     {
                         // desabilitar

@@ -92,10 +92,10 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             {
                 objMMPICaptureView.Calculated_Times = int.Parse(dtblExam.Rows[0]["contador_ediciones"].ToString());
                 // Capture is locked when the exam was retaken, the vacancy status is not 1, or the
-                // candidate's process is inactive. Both the vacancy and candidate tables must have
-                // a row.
-                bool blnLocked = dtblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dtblVacancy.Rows[0]["id_estatus"].ToString()) != 1 
-                    || !Convert.ToBoolean(dtblCandidate.Rows[0]["proceso_activo"].ToString());
+                // candidate's process is inactive. The vacancy and candidate rows are checked only
+                // when found.
+                bool blnLocked = dtblExam.Rows[0]["retomado"].ToString().Equals("1") || (dtblVacancy.Rows.Count > 0 && int.Parse(dtblVacancy.Rows[0]["id_estatus"].ToString()) != 1) 
+                    || (dtblCandidate.Rows.Count > 0 && !Convert.ToBoolean(dtblCandidate.Rows[0]["proceso_activo"].ToString()));
                 if (blnLocked)
                 {
                     objMMPICaptureView.SetDisable();

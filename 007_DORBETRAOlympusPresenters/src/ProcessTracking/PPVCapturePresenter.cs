@@ -84,8 +84,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             {
                 objView.Calculated_Times = int.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());
                 // Editing is blocked when the exam was retaken, the vacancy status is not 1, or
-                // the process is inactive; dt and dtData are indexed here without a row check.
-                bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(dtData.Rows[0]["proceso_activo"].ToString());
+                // the process is inactive; dt and dtData are checked only when they have a row.
+                bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || (dt.Rows.Count > 0 && int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1) || (dtData.Rows.Count > 0 && !Convert.ToBoolean(dtData.Rows[0]["proceso_activo"].ToString()));
                 if (blnLocked)
                 {
                     objView.SetDisable();

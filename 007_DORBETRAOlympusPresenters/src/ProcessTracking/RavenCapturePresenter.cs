@@ -53,10 +53,10 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         objRavenCaptureView.Calculated_Times = int.Parse(objExam.Rows[0]["contador_ediciones"].ToString());
 
         // Capture is disabled when the exam was retaken, the vacancy status is 0, or the
-        // candidate's process is inactive. This check reads row 0 of the vacancy and person tables
-        // without first checking their row counts.
-        bool blnLocked = objExam.Rows[0]["retomado"].ToString().Equals("1") || (int)objVacancy.Rows[0]["id_estatus"] == 0
-          || !Convert.ToBoolean(objPerInfoByPersonID.Rows[0]["proceso_activo"].ToString());
+        // candidate's process is inactive. The vacancy and person rows are checked only when
+        // found.
+        bool blnLocked = objExam.Rows[0]["retomado"].ToString().Equals("1") || (objVacancy.Rows.Count > 0 && (int)objVacancy.Rows[0]["id_estatus"] == 0)
+          || (objPerInfoByPersonID.Rows.Count > 0 && !Convert.ToBoolean(objPerInfoByPersonID.Rows[0]["proceso_activo"].ToString()));
         if (blnLocked)
         {
           objRavenCaptureView.SetDisable();

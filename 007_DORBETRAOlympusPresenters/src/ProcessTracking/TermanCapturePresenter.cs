@@ -46,9 +46,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
                 // The exam is made read-only when it was retaken, when the vacancy status is not
                 // 1, or when the process is inactive. The vacancy and personal information are
-                // assumed to have a row.
-                bool blnLocked = exam.Rows[0]["retomado"].ToString().Equals("1") || Int32.Parse(dtVacancy.Rows[0]["id_estatus"].ToString()) != 1
-                || !Convert.ToBoolean(dtPersonalInformation.Rows[0]["proceso_activo"]);
+                // checked only when found.
+                bool blnLocked = exam.Rows[0]["retomado"].ToString().Equals("1") || (dtVacancy.Rows.Count > 0 && Int32.Parse(dtVacancy.Rows[0]["id_estatus"].ToString()) != 1)
+                || (dtPersonalInformation.Rows.Count > 0 && !Convert.ToBoolean(dtPersonalInformation.Rows[0]["proceso_activo"]));
                 if (blnLocked)
                 {
                     this.objTermanCaptureView.SetDisable();

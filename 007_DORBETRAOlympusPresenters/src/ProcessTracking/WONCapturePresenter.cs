@@ -51,8 +51,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 objWonderlicCaptureView.Calculated_Times = int.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());
 
                 bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") ||
-                    int.Parse(dtVacancy.Rows[0]["id_estatus"].ToString()) != 1 ||
-                    !Convert.ToBoolean(dtPersonalInformation.Rows[0]["proceso_activo"]);
+                    (dtVacancy.Rows.Count > 0 && int.Parse(dtVacancy.Rows[0]["id_estatus"].ToString()) != 1) ||
+                    (dtPersonalInformation.Rows.Count > 0 && !Convert.ToBoolean(dtPersonalInformation.Rows[0]["proceso_activo"]));
                 if (blnLocked)
                 {
                     objWonderlicCaptureView.SetDisable();
