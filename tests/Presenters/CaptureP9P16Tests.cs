@@ -133,6 +133,20 @@ namespace Tests.Presenters
             Assert.Contains("_setDisable='0';", ((System.Web.UI.WebControls.Literal)capture.GetType().GetField("LTSetDisable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(capture)).Text);
         }
 
+        // A CP short (P14) exam to capture that was retaken stays read-only: its page disables the capture and never enables it.
+        [Fact]
+        public void CP_short_page_keeps_a_retaken_exam_read_only()
+        {
+            Captured(14, exam =>
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Persona_Proceso_Examen] SET bit_retomado = 1 WHERE id_examen_persona = @p0", exam);
+                var page = Page<ICPCaptureView>(exam);
+                new CPShortCapturePresenter(page.View).InitializeView();
+                Assert.True(page.Values.ContainsKey("SetDisable"));
+                Assert.False(page.Values.ContainsKey("SetEnabled"));
+            });
+        }
+
         // LIFO (P12): the four answers of each question ranked 1..4 (value and answer id), saved and scored.
         [Fact]
         public void Lifo_capture_ranks_and_scores()

@@ -73,9 +73,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 objCPCaptureView.Calculated_Times = Int32.Parse(dt_data_3.Rows[0]["contador_ediciones"].ToString());
 
                 // Capture is locked when the exam was retaken, the vacancy status is not 1, or the
-                // process is inactive; this reads row 0 of the vacancy and person tables without
-                // checking they have rows.
-                if (dt_data_3.Rows[0]["retomado"].ToString().Equals("1") || Int32.Parse(dtb_Vacante.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(dt_data.Rows[0]["proceso_activo"].ToString()))
+                // process is inactive; the vacancy and person rows are checked only when found.
+                bool blnLocked = dt_data_3.Rows[0]["retomado"].ToString().Equals("1") || (dtb_Vacante.Rows.Count > 0 && Int32.Parse(dtb_Vacante.Rows[0]["id_estatus"].ToString()) != 1) || (dt_data.Rows.Count > 0 && !Convert.ToBoolean(dt_data.Rows[0]["proceso_activo"].ToString()));
+                if (blnLocked)
                 {
                     objCPCaptureView.SetDisable();
                     objCPCaptureView.ShowUnlockButton = false;
@@ -92,19 +92,21 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 if (!DBNull.Value.Equals(dt_data_3.Rows[0]["interactive"]))
                 {
                     // For interactive exams the capture is disabled and the unlock button shows
-                    // only while the exam is not completed; a null interactive flag hides the
-                    // button and leaves the enabled state as it was.
+                    // only while the exam is not completed; a non-interactive exam is re-enabled
+                    // unless it was locked just above; a null interactive flag hides the button and
+                    // leaves the enabled state as it was.
                     if ((bool)dt_data_3.Rows[0]["interactive"])
                     {
                         if ((bool)dt_data_3.Rows[0]["completada"])
                             objCPCaptureView.ShowUnlockButton = false;
-                        else
+                        else if (!blnLocked)
                             objCPCaptureView.ShowUnlockButton = true;
                         objCPCaptureView.SetDisable();
                     }
                     else
                     {
-                        objCPCaptureView.SetEnabled();
+                        if (!blnLocked)
+                            objCPCaptureView.SetEnabled();
                         objCPCaptureView.ShowUnlockButton = false;
                     }
                 }
@@ -112,9 +114,10 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     objCPCaptureView.ShowUnlockButton = false;
             }
 
-            // This read sits outside the row-count check, so an exam with no rows throws here; it
-            // overrides the questionnaire id taken from the section table.
-            this.objCPCaptureView.QuestionarieID = (int)dt_data_3.Rows[0]["id_cuestionario"];
+            // When an exam row is found, its questionnaire id overrides the one taken from the
+            // section table.
+            if (dt_data_3.Rows.Count > 0)
+                this.objCPCaptureView.QuestionarieID = (int)dt_data_3.Rows[0]["id_cuestionario"];
             DataTable dt_data_4 = objModel.GetQuestionsByQuestionarieID(objCPCaptureView.LanguageID, objCPCaptureView.QuestionarieID);
 
             DataTable dt_data_6 = objModel.GetExamAnswerCapturedMMPI(objCPCaptureView.ExamID, objCPCaptureView.SectionID, objCPCaptureView.LanguageID);

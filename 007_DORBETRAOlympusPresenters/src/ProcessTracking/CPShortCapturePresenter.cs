@@ -106,9 +106,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
                 objCPCaptureView.Calculated_Times = int.Parse(tblExam.Rows[0]["contador_ediciones"].ToString());
 
-                // This needs both a vacancy row and a personal-information row. Either table being
-                // empty throws here.
-                if (tblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(tblVacancy.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(tblPersonalInformation.Rows[0]["proceso_activo"].ToString()))
+                // The vacancy and personal-information rows are checked only when they are found.
+                bool blnLocked = tblExam.Rows[0]["retomado"].ToString().Equals("1") || (tblVacancy.Rows.Count > 0 && int.Parse(tblVacancy.Rows[0]["id_estatus"].ToString()) != 1) || (tblPersonalInformation.Rows.Count > 0 && !Convert.ToBoolean(tblPersonalInformation.Rows[0]["proceso_activo"].ToString()));
+                if (blnLocked)
                 {
                     objCPCaptureView.SetDisable();
                     objCPCaptureView.ShowUnlockButton = false;
@@ -125,28 +125,30 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 if (DBNull.Value != tblExam.Rows[0]["interactive"])
                 {
                     // An interactive exam is locked, and unlocking is offered only while it is
-                    // incomplete. A non-interactive exam is explicitly re-enabled, which can undo
-                    // the lock set just above.
+                    // incomplete. A non-interactive exam is re-enabled unless it was locked just
+                    // above.
                     if ((bool)tblExam.Rows[0]["interactive"])
                     {
                         if ((bool)tblExam.Rows[0]["completada"])
                             objCPCaptureView.ShowUnlockButton = false;
-                        else
+                        else if (!blnLocked)
                             objCPCaptureView.ShowUnlockButton = true;
 
                         objCPCaptureView.SetDisable();
                     }
                     else
                     {
-                        objCPCaptureView.SetEnabled();
+                        if (!blnLocked)
+                            objCPCaptureView.SetEnabled();
                         objCPCaptureView.ShowUnlockButton = false;
                     }
                 }
                 else objCPCaptureView.ShowUnlockButton = false;
             }
 
-            // This read sits outside the exam-count check, so an exam with no rows throws here.
-            objCPCaptureView.QuestionarieID = (int)tblExam.Rows[0]["id_cuestionario"];
+            // The questionnaire is taken from the exam row only when one is found.
+            if (tblExam.Rows.Count > 0)
+                objCPCaptureView.QuestionarieID = (int)tblExam.Rows[0]["id_cuestionario"];
             DataTable tblQuestions = objModel.GetQuestionsByQuestionarieID(objCPCaptureView.LanguageID, objCPCaptureView.QuestionarieID);
             DataTable tblQuestionsAnswers = objModel.GetExamAnswerCapturedMMPI(objCPCaptureView.ExamID, (int)objCPCaptureView.SectionID, objCPCaptureView.LanguageID);
             objCPCaptureView.NumberOfQuestions = tblQuestionsAnswers.Rows.Count;

@@ -127,7 +127,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     }
                     else
                     {
-                        objMMPICaptureView.SetEnabled();
+                        if (!blnLocked)
+                            objMMPICaptureView.SetEnabled();
                         objMMPICaptureView.ShowUnlockButton = false;
                     }
                 }
@@ -137,8 +138,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 }
             }
 
-            // Reads the exam row outside the count check, so an exam with no rows throws here.
-            objMMPICaptureView.QuestionarieID = (int)dtblExam.Rows[0]["id_cuestionario"];
+            // The questionnaire is taken from the exam row only when one is found.
+            if (dtblExam.Rows.Count > 0)
+                objMMPICaptureView.QuestionarieID = (int)dtblExam.Rows[0]["id_cuestionario"];
 
             DataTable dtblQuestions = objModel.GetQuestionsByQuestionarieID(objMMPICaptureView.LanguageID, objMMPICaptureView.QuestionarieID);
             DataTable dtblAnswers = objModel.GetExamAnswerCapturedMMPI(objMMPICaptureView.ExamID, objMMPICaptureView.SectionID, objMMPICaptureView.LanguageID);

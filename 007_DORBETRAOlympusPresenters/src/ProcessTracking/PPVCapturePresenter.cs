@@ -109,15 +109,17 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     }
                     else
                     {
-                        objView.SetEnabled();
+                        if (!blnLocked)
+                            objView.SetEnabled();
                         objView.ShowUnlockButton = false;
                     }
                 }
                 else objView.ShowUnlockButton = false;
             }
-            // This overwrites the questionnaire id taken from the section and indexes dtExam even
-            // when it has no rows.
-            objView.QuestionnarieID = (int)dtExam.Rows[0]["id_cuestionario"];
+            // When an exam row is found, its questionnaire id overwrites the one taken from the
+            // section.
+            if (dtExam.Rows.Count > 0)
+                objView.QuestionnarieID = (int)dtExam.Rows[0]["id_cuestionario"];
             DataTable dtQuestions = objModel.GetQuestionsByQuestionarieID(objView.LanguageID, objView.QuestionnarieID);
             DataTable dtAnswers = objModel.GetExamAnswerCapturedMMPI(objView.ExamID, objView.SectionID, objView.LanguageID);
             // The count is taken from the answers already captured, not from the questions.
