@@ -111,6 +111,21 @@ namespace Tests.Presenters
             }
         }
 
+        // A page change of the candidates list repeats the search of a name with a comma (the vacancy's candidate is
+        // "Elena Torres Vega").
+        [Fact]
+        public void Candidates_page_change_repeats_a_name_with_a_comma()
+        {
+            var page = Page<ICandidatesView>();
+            page["VacantID"] = 1; page["MaxRows"] = 10; page["CurrentPage"] = 1; page["CandidateName"] = "Vega, Elena";
+            var presenter = new CandidatesPresenter(page.View, true);
+            page.Raise("SearchPeople");
+            Assert.Equal(0, page["TotalRows"]);
+            page["CandidateName"] = "Torres";
+            presenter.SearchPeopleByPage();
+            Assert.Equal(0, page["TotalRows"]);
+        }
+
         // The assessments page's first load lists the company's people whose age (read from the encrypted birth date) is in the range.
         [Theory]
         [InlineData(18, 99, 1)]

@@ -73,8 +73,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public void SearchPeopleSearch()
         {
             // The filters are saved as comma-separated text so that page changes can repeat the
-            // same search. A comma inside CandidateName shifts every later field, and
-            // SearchPeopleByPage then parses the wrong values.
+            // same search. CandidateName may contain commas, so SearchPeopleByPage reads the
+            // fields after it from the end.
             StringBuilder strFiltersSearched = new StringBuilder();
 
             strFiltersSearched.Append(objView.RecruiterID.ToString());
@@ -99,12 +99,13 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             // The six fields are read in the same order they were written: recruiter, name, begin
             // date, end date, status, vacancy.
             string[] filtersSearchedArray = objView.FiltersSearched.Split(',');
+            int intFieldCount = filtersSearchedArray.Length;
             int recruiterID = Convert.ToInt32(filtersSearchedArray[0]);
-            string candidateName = filtersSearchedArray[1];
-            DateTime? beginDate = filtersSearchedArray[2].Length == 0 ? null : (DateTime?)DateTime.ParseExact(filtersSearchedArray[2], "dd/MM/yyyy", null);
-            DateTime? endDate = filtersSearchedArray[3].Length == 0 ? null : (DateTime?)DateTime.ParseExact(filtersSearchedArray[3], "dd/MM/yyyy", null);
-            int? candidateStatusID = filtersSearchedArray[4].Length == 0 ? null : (int?)Convert.ToInt32(filtersSearchedArray[4]);            
-            int vacantID = Convert.ToInt32(filtersSearchedArray[5]);
+            string candidateName = string.Join(",", filtersSearchedArray, 1, intFieldCount - 5);
+            DateTime? beginDate = filtersSearchedArray[intFieldCount - 4].Length == 0 ? null : (DateTime?)DateTime.ParseExact(filtersSearchedArray[intFieldCount - 4], "dd/MM/yyyy", null);
+            DateTime? endDate = filtersSearchedArray[intFieldCount - 3].Length == 0 ? null : (DateTime?)DateTime.ParseExact(filtersSearchedArray[intFieldCount - 3], "dd/MM/yyyy", null);
+            int? candidateStatusID = filtersSearchedArray[intFieldCount - 2].Length == 0 ? null : (int?)Convert.ToInt32(filtersSearchedArray[intFieldCount - 2]);            
+            int vacantID = Convert.ToInt32(filtersSearchedArray[intFieldCount - 1]);
 
             SearchPeople(recruiterID, candidateName, beginDate, endDate, candidateStatusID, vacantID);
         }
