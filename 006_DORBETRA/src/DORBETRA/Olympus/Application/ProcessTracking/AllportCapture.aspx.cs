@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using MultiLanguage.Utils;
 using System.Text;
+using System.Web;
 using DORBETRA.Olympus.Application.Utils;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Delegates;
@@ -452,7 +453,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
 
                 if (oldPos != newPos)
                 {
-                    string pregunta = JsEscape(answer["pregunta_descripcion"].ToString());
+                    string pregunta = HttpUtility.JavaScriptStringEncode(answer["pregunta_descripcion"].ToString());
 
                     scriptArray.AppendFormat("_qa[{0}] = new Array(1);", newPos);
                     scriptArray.AppendLine();
@@ -475,7 +476,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
 
                 scriptArray.AppendFormat("_qa[{0}][{1}] = new Array(1);", newPos, ansPos);
                 scriptArray.AppendLine();
-                scriptArray.AppendFormat("_qa[{0}][{1}][0] = '{2}';", newPos, ansPos, JsEscape(Convert.ToString(answer["respuesta_descripcion"])));
+                scriptArray.AppendFormat("_qa[{0}][{1}][0] = '{2}';", newPos, ansPos, HttpUtility.JavaScriptStringEncode(Convert.ToString(answer["respuesta_descripcion"])));
                 scriptArray.AppendLine();
                 scriptArray.AppendFormat("_qa[{0}][{1}][1] = {2};", newPos, ansPos, answer["id_respuestas_prueba"]);
                 scriptArray.AppendLine();
@@ -490,13 +491,6 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
 
         }
         #region Utils
-        private static string JsEscape(string value)
-        {
-            if (value == null) return string.Empty;
-            return value.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"")
-                .Replace("\r", "\\r").Replace("\n", "\\n").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029")
-                .Replace("<", "\\u003c").Replace(">", "\\u003e");
-        }
         public string Resta(string uno)
         {
             if (int.Parse(uno) > 44)

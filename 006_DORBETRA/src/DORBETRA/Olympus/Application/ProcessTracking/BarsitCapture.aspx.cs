@@ -5,6 +5,7 @@ using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using System;
 using System.Data;
 using System.Text;
+using System.Web;
 using System.Web.UI;
 using MultiLanguage.Utils;
 namespace DORBETRA.Olympus.Application.ProcessTracking
@@ -282,7 +283,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     jscriptAnswersArray.AppendFormat("_qa[{0}][{1}][0][0] = '{2}';", questAreaType, questIndex, questIndex.ToString());
                     jscriptAnswersArray.AppendLine();
 
-                    jscriptAnswersArray.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", questAreaType, questIndex, jsStringEscape(answerRow["pregunta_descripcion"].ToString()));
+                    jscriptAnswersArray.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", questAreaType, questIndex, HttpUtility.JavaScriptStringEncode(answerRow["pregunta_descripcion"].ToString()));
                     jscriptAnswersArray.AppendLine();
 
                 }
@@ -298,7 +299,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                 jscriptAnswersArray.AppendFormat("_qa[{0}][{1}][{2}][0] = {3};", questAreaType, questIndex, answIndex, answerRow["id_respuestas_prueba"]);
                 jscriptAnswersArray.AppendLine();
 
-                jscriptAnswersArray.AppendFormat("_qa[{0}][{1}][{2}][1] = '{3}';", questAreaType, questIndex, answIndex, jsStringEscape(answerRow["respuesta_descripcion"].ToString()));
+                jscriptAnswersArray.AppendFormat("_qa[{0}][{1}][{2}][1] = '{3}';", questAreaType, questIndex, answIndex, HttpUtility.JavaScriptStringEncode(answerRow["respuesta_descripcion"].ToString()));
                 jscriptAnswersArray.AppendLine();
 
                 lastQuestionAreaType = questAreaType;
@@ -309,19 +310,6 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
 
             this.ltlAnswersJS.Text = jscriptAnswersArray.ToString();
 
-        }
-
-        private static string jsStringEscape(string text)
-        {
-            StringBuilder sb = new StringBuilder(text.Length);
-            foreach (char c in text)
-            {
-                if (c < 0x20 || c == '\'' || c == '"' || c == '\\' || c == '<' || c == '>' || c == '&' || c == '\u2028' || c == '\u2029')
-                    sb.AppendFormat("\\u{0:x4}", (int)c);
-                else
-                    sb.Append(c);
-            }
-            return sb.ToString();
         }
 
         private void callSaveSections()

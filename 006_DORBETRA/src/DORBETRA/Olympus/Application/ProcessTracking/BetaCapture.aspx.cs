@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using System.Web;
 using System.Web.UI;
 using DORBETRA.Olympus.Application.Utils;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
@@ -345,10 +346,10 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     sb.AppendFormat("_qa[{0}][{1}][0] = new Array(1);", QA_sec, QA_task);
                     sb.AppendLine();
 
-                    sb.AppendFormat("_qa[{0}][{1}][0][0] = '{2}';", QA_sec, QA_task, escapeScriptString(dr["url_imagen"].ToString()));
+                    sb.AppendFormat("_qa[{0}][{1}][0][0] = '{2}';", QA_sec, QA_task, HttpUtility.JavaScriptStringEncode(dr["url_imagen"].ToString()));
                     sb.AppendLine();
 
-                    sb.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", QA_sec, QA_task, escapeScriptString(dr["pregunta_descripcion"].ToString()));
+                    sb.AppendFormat("_qa[{0}][{1}][0][1] = '{2}';", QA_sec, QA_task, HttpUtility.JavaScriptStringEncode(dr["pregunta_descripcion"].ToString()));
                     sb.AppendLine();
                 }
 
@@ -365,11 +366,6 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
 
             sb.AppendLine("</script>");
             ltlAnswersJS.Text = sb.ToString();
-        }
-
-        private static string escapeScriptString(string value)
-        {
-            return value.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n");
         }
 
         private bool callSaveSections()

@@ -368,7 +368,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     javaScripBuilder.AppendLine();
                     javaScripBuilder.AppendFormat("_qa[{0}][0] = new Array(1);", id);
                     javaScripBuilder.AppendLine();
-                    javaScripBuilder.AppendFormat("_qa[{0}][0][0] = '{1}';", id, dr["pregunta_descripcion"].ToString().Replace("\\", "\\\\").Replace("'", "\\'"));
+                    javaScripBuilder.AppendFormat("_qa[{0}][0][0] = '{1}';", id, HttpUtility.JavaScriptStringEncode(dr["pregunta_descripcion"].ToString()));
                     javaScripBuilder.AppendLine();
                     javaScripBuilder.AppendFormat("_qa[{0}][0][1] = {1};", id, dr["posicionamiento"].ToString());
                     javaScripBuilder.AppendLine();
@@ -382,7 +382,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                 int respID = (int)dr["respuesta_pos"];
                 javaScripBuilder.AppendFormat("_qa[{0}][{1}] = new Array(1);", id, respID);
                 javaScripBuilder.AppendLine();
-                javaScripBuilder.AppendFormat("_qa[{0}][{1}][0] = '{2}';", id, respID, dr["respuesta_descripcion"].ToString().Replace("\\", "\\\\").Replace("'", "\\'"));
+                javaScripBuilder.AppendFormat("_qa[{0}][{1}][0] = '{2}';", id, respID, HttpUtility.JavaScriptStringEncode(dr["respuesta_descripcion"].ToString()));
                 javaScripBuilder.AppendLine();
                 javaScripBuilder.AppendFormat("_qa[{0}][{1}][1] = {2};", id, respID, dr["id_respuestas_prueba"]);
                 javaScripBuilder.AppendLine();

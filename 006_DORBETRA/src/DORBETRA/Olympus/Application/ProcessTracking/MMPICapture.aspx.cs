@@ -387,7 +387,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     sbScript.AppendLine();
                     sbScript.AppendFormat("_qa[{0}][0] = new Array(1);", currSectionID);
                     sbScript.AppendLine();
-                    sbScript.AppendFormat("_qa[{0}][0][0] = '{1}';", currSectionID, jsEscape(question));
+                    sbScript.AppendFormat("_qa[{0}][0][0] = '{1}';", currSectionID, HttpUtility.JavaScriptStringEncode(question));
                     sbScript.AppendLine();
                     sbScript.AppendFormat("_qa[{0}][0][1] = {1};", currSectionID, dr["posicionamiento"].ToString());
                     sbScript.AppendLine();
@@ -396,7 +396,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                 currQuestionID = (int)dr["respuesta_pos"];
                 sbScript.AppendFormat("_qa[{0}][{1}] = new Array(1);", currSectionID, currQuestionID);
                 sbScript.AppendLine();
-                sbScript.AppendFormat("_qa[{0}][{1}][0] = '{2}';", currSectionID, currQuestionID, jsEscape(dr["respuesta_descripcion"]));
+                sbScript.AppendFormat("_qa[{0}][{1}][0] = '{2}';", currSectionID, currQuestionID, HttpUtility.JavaScriptStringEncode(Convert.ToString(dr["respuesta_descripcion"])));
                 sbScript.AppendLine();
                 sbScript.AppendFormat("_qa[{0}][{1}][1] = {2};", currSectionID, currQuestionID, dr["id_respuestas_prueba"]);
                 sbScript.AppendLine();
@@ -406,15 +406,6 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
             sbScript.AppendLine("</script>");
             ltlAnswersJS.Text = sbScript.ToString();
             NumberOfQuestions = questionCount;
-        }
-
-        private static string jsEscape(object value)
-        {
-            string s = Convert.ToString(value);
-            return s.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"")
-                .Replace("\r", "\\r").Replace("\n", "\\n")
-                .Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029")
-                .Replace("</", "<\\/");
         }
 
         public void GenerateScriptForQuestionType(string questionType)
