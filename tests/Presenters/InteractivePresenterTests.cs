@@ -129,14 +129,12 @@ namespace Tests.Presenters
         [InlineData(typeof(ExamNumericAndSquarePresenter))]
         public void Exam_page_gives_a_section_without_time_ten_minutes(Type presenter)
         {
-            var timed = typeof(InteractivePresenterTests).GetMethod(nameof(Timed), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
             using (Request())
             using (SqlServerFixture.KeepExam())
             using (SqlServerFixture.Keep("[ElrerioUser].[Seccion_Cuestionario]", "id_seccion_cuestionario", 1, true))
             {
                 SqlServerFixture.Sql("UPDATE [ElrerioUser].[Seccion_Cuestionario] SET tiempo_minutos = NULL WHERE id_seccion_cuestionario = 1");
-                Assert.Equal(new object[] { 10m, true }, (object[])timed.Invoke(null, new object[] { presenter }));
+                Assert.Equal(new object[] { 10m, true }, OnView(nameof(Timed), presenter, presenter));
             }
         }
 
@@ -145,10 +143,23 @@ namespace Tests.Presenters
         {
             var page = new ViewProxy<T>();
             Exam(page);
-            var shown = Activator.CreateInstance(presenter, page.View);
+            Open(presenter, page.View);
+            return new[] { page["SectionTimeMinutes"], ((string)page["TimeToWork"] ?? "").Contains("10") };
+        }
+
+        // Calls the page helper named (generic in the view) for the presenter's view, its constructor's parameter.
+        static object[] OnView(string helper, Type presenter, params object[] arguments) =>
+            (object[])typeof(InteractivePresenterTests).GetMethod(helper, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType).Invoke(null, arguments);
+
+        // The presenter of the page's view, opened as the page opens it (InitializeView or Initialize, false to any parameter).
+        static object Open(Type presenter, object view, Action<object> before = null)
+        {
+            var shown = Activator.CreateInstance(presenter, view);
+            before?.Invoke(shown);
             var open = presenter.GetMethod("InitializeView") ?? presenter.GetMethod("Initialize");
             open.Invoke(shown, open.GetParameters().Select(p => (object)false).ToArray());
-            return new[] { page["SectionTimeMinutes"], ((string)page["TimeToWork"] ?? "").Contains("10") };
+            return shown;
         }
 
         // Allport's exam page (P8, a new candidate's, Tests.Presenters.CaptureP9P16Tests) gives its first section, without a stored
@@ -220,10 +231,8 @@ namespace Tests.Presenters
         [InlineData(typeof(ExamForDoubleSelectionPresenter), 4)]
         public void Selection_pages_close_the_exam_on_the_save_and_not_on_an_auto_save(Type presenter, int answers)
         {
-            var saved = typeof(InteractivePresenterTests).GetMethod(nameof(AutoSaved), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
             using (Request())
-                Assert.True((bool)CaptureP9P16Tests.Captured(6, exam => Assert.Equal(new object[] { answers, false }, (object[])saved.Invoke(null, new object[] { presenter, exam })), true)[1]);
+                Assert.True((bool)CaptureP9P16Tests.Captured(6, exam => Assert.Equal(new object[] { answers, false }, OnView(nameof(AutoSaved), presenter, presenter, exam)), true)[1]);
         }
 
         // The answers and the completion the page's (of view T) auto-save leaves on the exam's last section; then the page's save.
@@ -302,26 +311,28 @@ namespace Tests.Presenters
         [InlineData(typeof(InstructionsForExamLetterSelectionPresenter), 13, 2)]
         public void Instruction_pages_show_their_tests_example(Type presenter, int test, int maxAnswers)
         {
-            var example = typeof(InteractivePresenterTests).GetMethod(nameof(Example), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
             using (Request())
-                CaptureP9P16Tests.Captured(test, exam => Assert.Equal(new object[] { "Ejemplo", maxAnswers }, (object[])example.Invoke(null, new object[] { presenter, exam })), true);
+                CaptureP9P16Tests.Captured(test, exam => Assert.Equal(new object[] { "Ejemplo", maxAnswers }, OnView(nameof(Example), presenter, presenter, exam)), true);
         }
 
         // The section's instruction page (of view T) as the page drives it, binding each example question's answers.
         static object[] Example<T>(Type presenter, long exam) where T : class
         {
+            var page = SectionPage<T>(exam);
+            Open(presenter, page.View, shown => page.On["QuestionsBind"] = bound => { foreach (System.Data.DataRow row in ((System.Data.DataTable)((bound as object[])?[0] ?? bound)).Rows)
+                presenter.GetMethod("GetAnswers")?.Invoke(shown, new[] { row["id_preguntas_prueba"] }); });
+            var questions = (System.Data.DataTable)((page["QuestionsBind"] as object[])?[0] ?? page["QuestionsBind"]);
+            return new[] { page["QuestionText"] ?? questions.Rows[0]["pregunta_descripcion"], page["MaxAnswers"] };
+        }
+
+        // The section's instruction page (of view T) that the test's instructions page sends the exam to.
+        static CaptureP9P16Tests.CapturePage<T> SectionPage<T>(long exam) where T : class
+        {
             var instructions = CaptureP9P16Tests.Page<ITestInstructionsView>(exam);
             new TestInstructionsPresenter(instructions.View).InitializeView();
             var page = CaptureP9P16Tests.Page<T>(exam);
             page["QuestionarieSectionID"] = instructions["QuestionarieSectionID"];
-            object shown = null;
-            page.On["QuestionsBind"] = bound => { foreach (System.Data.DataRow row in ((System.Data.DataTable)((bound as object[])?[0] ?? bound)).Rows)
-                presenter.GetMethod("GetAnswers")?.Invoke(shown, new[] { row["id_preguntas_prueba"] }); };
-            shown = Activator.CreateInstance(presenter, page.View);
-            (presenter.GetMethod("InitializeView") ?? presenter.GetMethod("Initialize")).Invoke(shown, null);
-            var questions = (System.Data.DataTable)((page["QuestionsBind"] as object[])?[0] ?? page["QuestionsBind"]);
-            return new[] { page["QuestionText"] ?? questions.Rows[0]["pregunta_descripcion"], page["MaxAnswers"] };
+            return page;
         }
 
         // The instruction page of each kind tells no time for a section without a stored time (the test's sections, made so).
@@ -337,15 +348,13 @@ namespace Tests.Presenters
         [InlineData(typeof(DisplayInstructionsForIABPresenter), 3)]
         public void Instruction_pages_tell_no_time_for_a_section_without_time(Type presenter, int test)
         {
-            var untimed = typeof(InteractivePresenterTests).GetMethod(nameof(Untimed), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
             var sections = SqlServerFixture.Sql("SELECT id_seccion_cuestionario FROM [ElrerioUser].[Seccion_Cuestionario] WHERE id_cuestionario = @p0", test)
                 .Rows.Cast<System.Data.DataRow>().Select(r => SqlServerFixture.Keep("[ElrerioUser].[Seccion_Cuestionario]", "id_seccion_cuestionario", (int)r[0], true)).ToList();
             try
             {
                 SqlServerFixture.Sql("UPDATE [ElrerioUser].[Seccion_Cuestionario] SET tiempo_minutos = NULL WHERE id_cuestionario = @p0", test);
                 using (Request())
-                    CaptureP9P16Tests.Captured(test, exam => Assert.Equal(new object[] { true, null }, (object[])untimed.Invoke(null, new object[] { presenter, exam })), true);
+                    CaptureP9P16Tests.Captured(test, exam => Assert.Equal(new object[] { true, null }, OnView(nameof(Untimed), presenter, presenter, exam)), true);
             }
             finally { sections.ForEach(k => k.Dispose()); }
         }
@@ -353,12 +362,8 @@ namespace Tests.Presenters
         // Whether the section's instruction page (of view T) shows the section, and the time it tells.
         static object[] Untimed<T>(Type presenter, long exam) where T : class
         {
-            var instructions = CaptureP9P16Tests.Page<ITestInstructionsView>(exam);
-            new TestInstructionsPresenter(instructions.View).InitializeView();
-            var page = CaptureP9P16Tests.Page<T>(exam);
-            page["QuestionarieSectionID"] = instructions["QuestionarieSectionID"];
-            var shown = Activator.CreateInstance(presenter, page.View);
-            (presenter.GetMethod("InitializeView") ?? presenter.GetMethod("Initialize")).Invoke(shown, null);
+            var page = SectionPage<T>(exam);
+            Open(presenter, page.View);
             return new[] { page["TestInstructions"] != null, page["TimeToWork"] };
         }
 
@@ -374,22 +379,16 @@ namespace Tests.Presenters
         [InlineData(typeof(DisplayInstructionsForIABPresenter), 3)]
         public void Instruction_pages_open_for_a_section_without_texts_in_the_language(Type presenter, int test)
         {
-            var untexted = typeof(InteractivePresenterTests).GetMethod(nameof(Untexted), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .MakeGenericMethod(presenter.GetConstructors()[0].GetParameters()[0].ParameterType);
             using (Request())
-                CaptureP9P16Tests.Captured(test, exam => Assert.Equal(new object[] { null, null }, (object[])untexted.Invoke(null, new object[] { presenter, exam })), true);
+                CaptureP9P16Tests.Captured(test, exam => Assert.Equal(new object[] { null, null }, OnView(nameof(Untexted), presenter, presenter, exam)), true);
         }
 
         // The instructions and the redirection the section's instruction page (of view T) gives in a language without texts (99).
         static object[] Untexted<T>(Type presenter, long exam) where T : class
         {
-            var instructions = CaptureP9P16Tests.Page<ITestInstructionsView>(exam);
-            new TestInstructionsPresenter(instructions.View).InitializeView();
-            var page = CaptureP9P16Tests.Page<T>(exam);
-            page["QuestionarieSectionID"] = instructions["QuestionarieSectionID"];
+            var page = SectionPage<T>(exam);
             page["LanguageID"] = 99;
-            var shown = Activator.CreateInstance(presenter, page.View);
-            (presenter.GetMethod("InitializeView") ?? presenter.GetMethod("Initialize")).Invoke(shown, null);
+            Open(presenter, page.View);
             return new[] { page["TestInstructions"], page["RedirectToExam"] };
         }
 
