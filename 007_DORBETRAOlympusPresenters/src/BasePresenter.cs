@@ -170,14 +170,9 @@ namespace DORBETRA.Olympus.Presenters
         /// <returns></returns>
         public string GetKeyCode()
         {
-            // Opens a WCF channel from the endpoint configuration named "IHaspApiService"; a
-            // missing entry throws here.
-            ChannelFactory<IHaspApiService> hspFactory = new ChannelFactory<IHaspApiService>("IHaspApiService");
-            IHaspApiService objHaspService = hspFactory.CreateChannel();
-            string key = objHaspService.GetEncriptionKey();
-            ((IClientChannel)objHaspService).Close();
-            hspFactory.Close();
-            return key;
+            // The model's GetKey opens (and closes) a WCF channel from the endpoint configuration
+            // named "IHaspApiService"; a missing entry throws there.
+            return new DORBETRA.Olympus.Model.BusinessLogic.SecurityBusinessComponent().GetKey();
         }
 
         public string KeyCode
