@@ -143,10 +143,10 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     strMainMessage = dtrow["main_Message"].ToString();
 
                     // Mail goes only when the row has an address, a login and notifications are
-                    // enabled. The address is always read from the first row, not the current one.
+                    // enabled. The address is read from the current row.
                     if (dtrow["correo_electronico"] != DBNull.Value && dtrow["login"].ToString() != string.Empty && SendNotification)
                     {
-                        string Email = dtMasterDetail.Rows[0]["correo_electronico"].ToString();
+                        string Email = dtrow["correo_electronico"].ToString();
                         objView.SendMailAccountTemplate(NombreCompleto, Email, NombrePuesto, LoginNombreUsuario, LoginPassword,
                             NombreResponsable, false, NoLogin, strMainMessage);
                     }
@@ -157,7 +157,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         dtblLogin = objModelEnterprise.GenerateLogin(int.Parse(dtrow["id_persona_proceso"].ToString()), 
                                                                      objView.ForConsultancy ? objModel.MaxDate: (DateTime?)null,
                                                                      objView.UserName,objView.Password);
-                        if (dtMasterDetail.Rows.Count > 0)
+                        if (dtblLogin.Rows.Count > 0)
                         {
                             LoginNombreUsuario = dtblLogin.Rows[0]["login"].ToString();
                             LoginPassword = dtblLogin.Rows[0]["password"].ToString();

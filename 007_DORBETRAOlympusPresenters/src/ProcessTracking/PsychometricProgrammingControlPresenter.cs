@@ -428,7 +428,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         // credentials, and the details are read from the returned table.
                         objLoginData = objEnterpriseModel.GenerateLogin(int.Parse(item["id_persona_proceso"].ToString()), null, String.Empty, String.Empty);
 
-                        if (objAccess.Rows.Count > 0)
+                        if (objLoginData.Rows.Count > 0)
                         {
                             objLogin = objLoginData.Rows[0]["login"].ToString();
                             objPassword = objLoginData.Rows[0]["password"].ToString();
