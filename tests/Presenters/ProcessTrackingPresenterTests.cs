@@ -126,6 +126,19 @@ namespace Tests.Presenters
             Assert.Equal(0, page["TotalRows"]);
         }
 
+        // A page change of My vacancies repeats the search of an alias with a comma (user 1's vacancy 1 is not found by it).
+        [Fact]
+        public void My_vacancies_page_change_repeats_an_alias_with_a_comma()
+        {
+            var page = Page<IMyVacanciesView>();
+            page["VacancyAlias"] = "Ventas, norte"; page["MaxRows"] = 10; page["CurrentPage"] = 1; page["SelectedCompanies"] = "1";
+            var presenter = new MyVacanciesPresenter(page.View, true);
+            presenter.SearchMyVacanciesSearch();
+            Assert.Empty(((DataTable)page["MyVacanciesBind"]).Rows);
+            presenter.SearchMyVacanciesByPage();
+            Assert.Empty(((DataTable)page["MyVacanciesBind"]).Rows);
+        }
+
         // The assessments page's first load lists the company's people whose age (read from the encrypted birth date) is in the range.
         [Theory]
         [InlineData(18, 99, 1)]

@@ -64,9 +64,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public void SearchMyVacanciesSearch()
         {
             StringBuilder strSearchFilters = new StringBuilder();
-            strSearchFilters.Append(this.objView.VacancyAlias);
+            strSearchFilters.Append(Uri.EscapeDataString(this.objView.VacancyAlias ?? string.Empty));
             strSearchFilters.Append(",");
-            strSearchFilters.Append(this.objView.JobPositionName);
+            strSearchFilters.Append(Uri.EscapeDataString(this.objView.JobPositionName ?? string.Empty));
             strSearchFilters.Append(",");
             strSearchFilters.Append(!this.objView.VacancyStatusID.HasValue ? string.Empty : this.objView.VacancyStatusID.ToString());
             strSearchFilters.Append(",");
@@ -80,7 +80,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             strSearchFilters.Append(",");
             strSearchFilters.Append(!this.objView.AdministrativeElementID.HasValue ? string.Empty : this.objView.AdministrativeElementID.ToString());
             strSearchFilters.Append(",");
-            strSearchFilters.Append(this.objView.CandidateName);
+            strSearchFilters.Append(Uri.EscapeDataString(this.objView.CandidateName ?? string.Empty));
 
             this.objView.FiltersSearched = strSearchFilters.ToString();
 
@@ -93,15 +93,15 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public void SearchMyVacanciesByPage()
         {
             string[] FiltersSearched = this.objView.FiltersSearched.Split(',');
-            string VacancyAlias = FiltersSearched[0];
-            string JobPositionName = FiltersSearched[1];
+            string VacancyAlias = Uri.UnescapeDataString(FiltersSearched[0]);
+            string JobPositionName = Uri.UnescapeDataString(FiltersSearched[1]);
             int? VacancyStatusID = FiltersSearched[2].Length == 0 ? null : (int?)Convert.ToInt32(FiltersSearched[2]);
             int? OrganizationalLevelID = FiltersSearched[3].Length == 0 ? null : (int?)Convert.ToInt32(FiltersSearched[3]);
             bool UseFastTracking = Convert.ToBoolean(FiltersSearched[4]);
             DateTime? ActivationBeginDate = FiltersSearched[5].Length == 0 ? null : (DateTime?)DateTime.ParseExact(FiltersSearched[5], "dd/MM/yyyy", null);
             DateTime? ActivationEndDate = FiltersSearched[6].Length == 0 ? null : (DateTime?)DateTime.ParseExact(FiltersSearched[6], "dd/MM/yyyy", null);
             int? AdministrativeElementID = FiltersSearched[7].Length == 0 ? null : (int?)Convert.ToInt32(FiltersSearched[7]);
-            string CandidateName = FiltersSearched[8];
+            string CandidateName = Uri.UnescapeDataString(FiltersSearched[8]);
 
             SearchMyVacancies(VacancyAlias, JobPositionName, VacancyStatusID, OrganizationalLevelID, UseFastTracking, ActivationBeginDate, ActivationEndDate, AdministrativeElementID, CandidateName);
         }

@@ -684,12 +684,12 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                 string mandarParam = string.Empty;
                 // The positions in FiltersSearched are fixed: 0 alias, 1 position, 2 status, 3
                 // level, 4 fast tracking, 5 begin date, 6 end date, 7 unit, 8 candidate. The
-                // string must have at least nine comma-separated parts or indexing throws. A comma
-                // inside a text filter shifts every later position.
+                // string must have at least nine comma-separated parts or indexing throws. The text
+                // filters are stored escaped (see MyVacanciesPresenter), so a comma in them is kept.
                 string[] Split_Param = FiltersSearched.Split(new char[] { ',' });
                 mandarParam = "personID=" + CurrentIdentity.Id_Persona;
-                mandarParam += Split_Param[0] != "" ? "&vacancyAlias=" + HttpUtility.UrlEncode(Split_Param[0]) : "";
-                mandarParam += Split_Param[1] != "" ? "&jobPositionName=" + HttpUtility.UrlEncode(Split_Param[1]) : "";
+                mandarParam += Split_Param[0] != "" ? "&vacancyAlias=" + HttpUtility.UrlEncode(Uri.UnescapeDataString(Split_Param[0])) : "";
+                mandarParam += Split_Param[1] != "" ? "&jobPositionName=" + HttpUtility.UrlEncode(Uri.UnescapeDataString(Split_Param[1])) : "";
                 // The outer check already makes the value non-empty, so the inner length test
                 // always takes the Convert.ToInt32 branch.
                 mandarParam += Split_Param[2] != "" ? "&statusID=" + (Split_Param[2].Length > 0 ? Convert.ToInt32(Split_Param[2]) : Convert.ToInt32(null)) : "";
@@ -700,7 +700,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                 mandarParam += Split_Param[5] != "" ? "&activationBeginDate=" + (Split_Param[5].Length > 0 ? Convert.ToDateTime(DateTime.ParseExact(Split_Param[5], "dd/MM/yyyy", null)) : Convert.ToDateTime(null)) : "";
                 mandarParam += Split_Param[6] != "" ? "&activationEndDate=" + (Split_Param[6].Length > 0 ? Convert.ToDateTime(DateTime.ParseExact(Split_Param[6], "dd/MM/yyyy", null)) : Convert.ToDateTime(null)) : "";
                 mandarParam += Split_Param[7] != "" ? "&administrativeElementID=" + (Split_Param[7].Length > 0 ? Convert.ToInt32(Split_Param[7]) : Convert.ToInt32(null)) : "";
-                mandarParam += Split_Param[8] != "" ? "&personName=" + HttpUtility.UrlEncode(Split_Param[8]) : "";
+                mandarParam += Split_Param[8] != "" ? "&personName=" + HttpUtility.UrlEncode(Uri.UnescapeDataString(Split_Param[8])) : "";
                 // SelectedCompanies is rebuilt each time it is read, so this line evaluates it
                 // twice. It is never empty, because it falls back to the current company.
                 mandarParam += this.SelectedCompanies != "" ? "&selectedCompanies=" + this.SelectedCompanies : "";
