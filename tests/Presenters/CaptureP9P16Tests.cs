@@ -147,6 +147,20 @@ namespace Tests.Presenters
             });
         }
 
+        // An invalid PPV (P13) exam to capture stays read-only: its page disables everything and never enables it.
+        [Fact]
+        public void PPV_page_keeps_an_invalid_exam_read_only()
+        {
+            Captured(13, exam =>
+            {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Examen_persona] SET invalido = 1 WHERE id_examen_persona = @p0", exam);
+                var page = Page<IPPVCaptureView>(exam);
+                new PPVCapturePresenter(page.View, false).Initialize();
+                Assert.True(page.Values.ContainsKey("DisableAll"));
+                Assert.False(page.Values.ContainsKey("SetEnabled"));
+            });
+        }
+
         // LIFO (P12): the four answers of each question ranked 1..4 (value and answer id), saved and scored.
         [Fact]
         public void Lifo_capture_ranks_and_scores()

@@ -83,6 +83,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             if (dtExam.Rows.Count > 0)
             {
                 objView.Calculated_Times = int.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());
+                bool locked = false;
                 // Editing is blocked when the exam was retaken, the vacancy status is not 1, or
                 // the process is inactive; dt and dtData are checked only when they have a row.
                 bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || (dt.Rows.Count > 0 && int.Parse(dt.Rows[0]["id_estatus"].ToString()) != 1) || (dtData.Rows.Count > 0 && !Convert.ToBoolean(dtData.Rows[0]["proceso_activo"].ToString()));
@@ -90,12 +91,13 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 {
                     objView.SetDisable();
                     objView.ShowUnlockButton = false;
+                    locked = true;
                 }
 
                 if (!DBNull.Value.Equals(dtExam.Rows[0]["invalido"]))
                 {
                     // An invalid exam disables the whole page, on top of the checks above.
-                    if ((bool)dtExam.Rows[0]["invalido"]) objView.DisableAll();
+                    if ((bool)dtExam.Rows[0]["invalido"]) { objView.DisableAll(); locked = true; }
                 }
                 if (!DBNull.Value.Equals(dtExam.Rows[0]["interactive"]))
                 {
@@ -110,7 +112,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     else
                     {
                         if (!blnLocked)
-                            objView.SetEnabled();
+                            if (!locked) objView.SetEnabled();
                         objView.ShowUnlockButton = false;
                     }
                 }
