@@ -167,6 +167,20 @@ namespace Tests.Presenters
             }
         }
 
+        // The capture pages' buttons of a candidate whose only test is the 16 FP (P16, not dynamic): no button, the candidate known.
+        [Fact]
+        public void Capture_pages_of_a_candidate_with_only_the_16_FP()
+        {
+            CaptureP9P16Tests.Captured(16, exam =>
+            {
+                var page = new ViewProxy<IRedirectCapturePagesView>();
+                page["PersonProcessID"] = 950;
+                new RedirectCapturePagesPresenter(page.View).Initialize();
+                Assert.Equal(950, page["PersonID"]);
+                Assert.Empty(((DataTable)page["ButtonsVisibilityBind"]).DefaultView);
+            });
+        }
+
         // The result page of a test shows the candidate's age from the stored birth date (day first, as the program writes it).
         [Fact]
         public void Test_result_shows_the_candidates_age()

@@ -35,6 +35,12 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         {
             DataTable dtbTestsByCandidate = objModel.GetAllTestCodes(this.objRCaptureView.PersonProcessID,"");
             
+            if (dtbTestsByCandidate.Rows.Count > 0)
+            {
+                this.objRCaptureView.IsEvento = bool.Parse(dtbTestsByCandidate.Rows[0]["bit_evento"].ToString());
+                this.objRCaptureView.PersonID = int.Parse(dtbTestsByCandidate.Rows[0]["id_persona"].ToString());
+            }
+
             //Se remueve el test del 16 FP que no es dinámico
             for (int i = dtbTestsByCandidate.Rows.Count -1; i >= 0; i--)
             {
@@ -43,8 +49,6 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     drFP16.Delete();
             }
 
-            this.objRCaptureView.IsEvento = bool.Parse(dtbTestsByCandidate.Rows[0]["bit_evento"].ToString());
-            this.objRCaptureView.PersonID = int.Parse(dtbTestsByCandidate.Rows[0]["id_persona"].ToString());
             this.objRCaptureView.ButtonsVisibilityBind(dtbTestsByCandidate);            
         }
         
