@@ -165,7 +165,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
             {
                 dump = reader.ReadToEnd();
                 DateTime myDateTime = DateTime.Now;
-                string sqlFormattedDate = myDateTime.ToString("yyyymmddMMss");
+                string sqlFormattedDate = myDateTime.ToString("yyyyMMddHHmmss");
                 var evidencePath = ConfigurationManager.AppSettings["EvidencePath"];
                 string fileName = "";
                 // With an empty EvidencePath setting the image goes under ~/WebImages. Otherwise
@@ -206,7 +206,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
 
             DateTime myDateTime = DateTime.Now;
 
-            string sqlFormattedDateTime = myDateTime.ToString("yyyymmddMMss");
+            string sqlFormattedDateTime = myDateTime.ToString("yyyyMMddHHmmss");
             var evidencePath = ConfigurationManager.AppSettings["EvidencePath"];
             string fileName = "";
             if (evidencePath == "")
