@@ -497,7 +497,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
 
                 homeModel.DeleteAllLanguagesPersona(persona.id_persona);
 
-                if (model.arrayIdiomasPersona.Length > 0)
+                if (model.arrayIdiomasPersona != null && model.arrayIdiomasPersona.Length > 0)
                 {
                     var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                     var idiomas = serializer.Deserialize<dynamic>(model.arrayIdiomasPersona);
@@ -512,7 +512,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
                             else if (i.Key == "id_evaluacion")
                                 disIdioma_Persona.id_evaluacion = (i.Value != null) ? ((i.Value.ToString() != "") ? ((int.Parse(i.Value.ToString()) != 0) ? (int?)int.Parse(i.Value.ToString()) : null) : null) : null;
                             else if (i.Key == "puntaje")
-                                disIdioma_Persona.puntaje = (i.Value != null) ? (int?)int.Parse(i.Value.ToString()) : null;
+                                disIdioma_Persona.puntaje = (i.Value != null && i.Value.ToString() != "") ? (int?)int.Parse(i.Value.ToString()) : null;
                             else if (i.Key == "EsPorcentaje")
                                 disIdioma_Persona.EsPorcentaje = (i.Value != null) ? (Boolean?)Convert.ToBoolean(i.Value.ToString()) : null;
                             else if (i.Key == "EsNativo")
@@ -529,7 +529,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
                 if (model.fileuploadFotografia != null)
                 {
 
-                    var extension = Path.GetExtension(model.fileuploadFotografia.FileName);
+                    var extension = Path.GetExtension(model.fileuploadFotografia.FileName).ToLowerInvariant();
                     if (extension == ".jpeg" || extension == ".png" || extension == ".jpg" || extension == ".gif")
                     {
                         model.fileuploadFotografia.InputStream.CopyTo(target);
