@@ -24,6 +24,7 @@ namespace Tests.GestionInteractive
         [Theory]
         [InlineData(0, 0, 10, 20, 5, 10, 5)]
         [InlineData(0, 20, 10, 0, 5, 10, 0)]
+        [InlineData(0, 20, 10, 20, 5, 20, 0)]
         public void Cleaver_line_maps_x_to_y_and_back_only_when_rising(float x1, float y1, float x2, float y2, double x, double y, double xBack)
         {
             var line = new LineFunction(x1, y1, x2, y2);

@@ -325,14 +325,13 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation {
         }
 
         /// <summary>
-        /// A zero slope yields 0.0 instead of the constant b, so a horizontal segment maps every x
-        /// to 0.
+        /// A zero slope yields the constant b, so a horizontal segment maps every x to its level.
         /// </summary>
         public double GetY(double x) {
             if (this._m != 0) {
                 return this._m * x + this._b;
             } else {
-                return 0.0;
+                return this._b;
             }
         }
 

@@ -52,7 +52,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
         {
             if (_m != 0)
                 return (_m * x) + _b;
-            return 0;
+            return _b;
         }
 
         public double GetX(double y)
