@@ -169,7 +169,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
             // BARSIT and A16 answers come from their own queries, and every other test from the
             // general one.
             var answers =
-                tq.TestAbbreviation == TestEnum.BARSIT.ToString() ? this.GetTestSetAnswersByQuestionsBarsit(context, tq, questionIds) :
+                tq.TestAbbreviation == TestAbbrEnum.Barsit.ToString() ? this.GetTestSetAnswersByQuestionsBarsit(context, tq, questionIds) :
                                       builtCoreTest ? this.GetTestSetAnswersByQuestionsRaven(context, tq, questionIds) : this.GetTestSetAnswersByQuestions(context, tq, questionIds);
             
             foreach (var q in tq.Set.Questions)
@@ -420,7 +420,14 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
 
             //idsAnsweredQuestions
             var idsAnsweredQuestion = (from f in context.Respuestas_examen_persona
+                                       from pp in context.Preguntas_prueba
+                                           .Where(pp => pp.id_preguntas_prueba == f.id_preguntas_prueba)
+                                       from sc in context.Seccion_Cuestionario
+                                           .Where(sc => sc.id_seccion_cuestionario == pp.id_seccion_cuestionario)
                                        where f.id_examen_persona == tq.ExamId
+                                            && sc.id_cuestionario == tq.QuestionaireId
+                                            && sc.posicionamiento == position
+                                            && pp.isDemo == false
                                        select f.id_preguntas_prueba
                                       ).Distinct().Count();
 
@@ -439,8 +446,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                 ).Count();
 
 
-            // The section at this position counts as finished when the number of distinct answered
-            // questions over the whole exam equals its number of non-demo questions, and the next
+            // The section at this position counts as finished when the number of its distinct answered
+            // non-demo questions equals its number of non-demo questions, and the next
             // position is returned then.
             if (idsAnsweredQuestion == idsDemoQuestions) position = position + 1;
 
