@@ -150,12 +150,12 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
                 }
                 else if (Nombressplit.Length == 2)
                 {
-                    inf.primer_nombre = Encryption.Decrypt(Nombressplit[0]);
-                    inf.segundo_nombre = Encryption.Decrypt(Nombressplit[1]);
+                    inf.primer_nombre = Nombressplit[0];
+                    inf.segundo_nombre = Nombressplit[1];
                 }
                 else
                 {
-                    inf.primer_nombre = Encryption.Decrypt(Nombressplit[0]);
+                    inf.primer_nombre = Nombressplit[0];
                     inf.segundo_nombre = string.Empty;
                 }
                 inf.apellido_paterno = Encryption.Decrypt(inf.apellido_paterno);
@@ -209,7 +209,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
 
                 // The birth date string must parse as dd/MM/yyyy, or ParseExact throws and the
                 // whole load fails.
-                DateTime fechanacimiento = DateTime.ParseExact(Encryption.Decrypt(inf.fecha_nacimientoString), "dd/MM/yyyy", null);
+                DateTime fechanacimiento = DateTime.ParseExact(inf.fecha_nacimientoString, "dd/MM/yyyy", null);
                 inf.edad = GetAge(fechanacimiento);
 
                 //obtener labels del cities
@@ -774,7 +774,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
                     // reads them back.
                     p.domicilio_actual = modelpersona.calle + "|" + modelpersona.numero_domicilio + "|" + modelpersona.colonia + "|" + modelpersona.codigo_postal;
                     p.fecha_registro = DateTime.Now;
-                    p.fotografia = modelpersona.fotografia;
+                    p.fotografia = modelpersona.fotografia ?? p.fotografia;
                     p.facebook = modelpersona.facebook;
                     p.twitter = modelpersona.twitter;
                     p.id_universidad = validaentero(modelpersona.numeroInstitucion, p.id_universidad, true);
