@@ -159,12 +159,12 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     }
                 }
             }
-            // Labels are matched by position to rows whose pos_variable_persona is greater than 0.
+            // Labels are matched by position to rows whose pos_variable_persona is not empty.
             // This assumes those rows line up one to one with the points added to series 0.
             if (Code == "COMPI")
             {
                 int k = 0;
-                DataRow[] validPoints = DtGraphValues.Select("pos_variable_persona >0");
+                DataRow[] validPoints = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
                 foreach (DataPoint dp in BasicLinearChart.Series[0].Points)
                 {
                     BasicLinearChart.Series[0].Points[k].Label = validPoints[k]["rango"].ToString();
@@ -193,7 +193,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             if (Code == "COMPI")
             {
                 int k = 0;
-                DataRow[] validPoints = DtGraphValues.Select("pos_variable_persona >0");
+                DataRow[] validPoints = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
                 foreach (DataPoint dp in BasicLinearChart.Series[0].Points)
                 {
                     BasicLinearChart.Series[0].Points[k].Label = validPoints[k]["rango"].ToString();
