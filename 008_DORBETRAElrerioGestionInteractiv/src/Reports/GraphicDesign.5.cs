@@ -146,7 +146,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
                     //graph cs
                     if (dtVariables.Rows[r]["pos_clave"].ToString() != "")
-                        BasicLinearChart.Series[2].Points.AddXY(dtVariables.Rows[r]["pos_clave"].ToString(), float.Parse(dtVariables.Rows[r]["rango"].ToString()));
+                        BasicLinearChart.Series[2].Points.AddXY(float.Parse(dtVariables.Rows[r]["pos_clave"].ToString()), float.Parse(dtVariables.Rows[r]["rango"].ToString()));
                 }
 
                 // Columns are read as R1 to Rn, so the range table must have at least one row and

@@ -119,10 +119,8 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                     if (chartTable.Rows[i]["pos_variable_perfil"].ToString() != "")
                         BasicLinearChart.Series[1].Points.AddXY(float.Parse(chartTable.Rows[i]["pos_variable_perfil"].ToString()) - 0.4, float.Parse(chartTable.Rows[i]["rango"].ToString()));
 
-                    // The key position is passed as text, unlike the numeric X values of the other
-                    // two series.
                     if (chartTable.Rows[i]["pos_clave"].ToString() != "")
-                        BasicLinearChart.Series[2].Points.AddXY(chartTable.Rows[i]["pos_clave"].ToString(), float.Parse(chartTable.Rows[i]["rango"].ToString()));
+                        BasicLinearChart.Series[2].Points.AddXY(float.Parse(chartTable.Rows[i]["pos_clave"].ToString()), float.Parse(chartTable.Rows[i]["rango"].ToString()));
                 }
 
 

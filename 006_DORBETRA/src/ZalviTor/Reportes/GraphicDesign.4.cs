@@ -144,10 +144,8 @@ namespace ZalviTor.Reportes
                         BasicLinearChart.Series[0].Points.AddXY(float.Parse(linearGraphData.Rows[i]["pos_variable_persona"].ToString()) - 0.3, float.Parse(linearGraphData.Rows[i]["rango"].ToString()));
                     if (linearGraphData.Rows[i]["pos_variable_perfil"].ToString() != "")
                         BasicLinearChart.Series[1].Points.AddXY(float.Parse(linearGraphData.Rows[i]["pos_variable_perfil"].ToString()) - 0.4, float.Parse(linearGraphData.Rows[i]["rango"].ToString()));
-                    // The key marker's X is added as a string, so the chart places key points at
-                    // consecutive indexes instead of at the stored value.
-                    if (linearGraphData.Rows[i]["pos_clave"].ToString() != "")//Plot for the (K) var (in consecutively positions)
-                        BasicLinearChart.Series[2].Points.AddXY(linearGraphData.Rows[i]["pos_clave"].ToString(), float.Parse(linearGraphData.Rows[i]["rango"].ToString()));
+                    if (linearGraphData.Rows[i]["pos_clave"].ToString() != "")//Plot for the (K) var
+                        BasicLinearChart.Series[2].Points.AddXY(float.Parse(linearGraphData.Rows[i]["pos_clave"].ToString()), float.Parse(linearGraphData.Rows[i]["rango"].ToString()));
                 }
                 // Each column R1..Rn of the first range row labels one Y band centred on an
                 // integer value. For i = 1 the label spans 0.5–1.5 around y = 1, and for i = 3 it
