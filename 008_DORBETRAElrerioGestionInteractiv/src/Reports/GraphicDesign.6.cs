@@ -168,9 +168,9 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
                     // The percentage divides the average by the profile value: an average of 3.5
                     // against a profile of 4 gives 87.50. A row with a profile but an empty
-                    // average fails to parse here, and a zero profile yields infinity, which still
+                    // average counts as zero here, and a zero profile yields infinity, which still
                     // passes the check below and is printed.
-                    double promedio = float.Parse(dt.Rows[i]["promedio"].ToString());
+                    double promedio = dt.Rows[i]["promedio"].ToString() != "" ? float.Parse(dt.Rows[i]["promedio"].ToString()) : 0;
                     double perfil = float.Parse(dt.Rows[i]["perfil"].ToString());
 
 
