@@ -155,8 +155,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
             var graphKeys = (from p in (from p in orderCompetences where p.cla > 0 && p.cla != null select p).OrderByDescending(f => f.nom)
                              select p).ToArray();
-            // Only vci values are kept, so a key competence is later matched to the basics by its
-            // vci.
+            // Only vci values are kept.
             var graphBasics = (from p in (from p in orderCompetences where p.bas > 0 && p.bas != null select p).OrderByDescending(f => f.nom)
                                select p.vci).ToArray();
 
@@ -167,21 +166,23 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             //arreglos de puntos
             for (int y = 0; y < numCompetences; y++)
             {
-                // Both arrays are indexed up to numCompetences, so there must be at least as many
-                // entries with vpf above zero as with vpr above zero. A missing ran is drawn at 0.
+                // Each row plots the person point and, when the competence has a profile entry (same
+                // vci), its profile point. A missing ran is drawn at 0.
                 graficaNueva.Series[0].Points.AddXY((filtroInfo[y].ran != null)? filtroInfo[y].ran: 0, y + 1);
-                graficaNueva.Series[1].Points.AddXY((graphValorPerfil[y].ran != null)? graphValorPerfil[y].ran: 0, y + 1);
+                var perfil = graphValorPerfil.FirstOrDefault(p => p.vci == filtroInfo[y].vci);
+                if (perfil != null)
+                    graficaNueva.Series[1].Points.AddXY((perfil.ran != null)? perfil.ran: 0, y + 1);
 
-                // Keys are matched to the profile row by name, so a key point lands on the same
-                // row as its profile point.
-                var graficaInfoClaves = graphKeys.Select(p => p).Where(p => p.nom == graphValorPerfil[y].nom).Select(p => p);
+                // Keys are matched to the person row by name, so a key point lands on the same
+                // row as its person point.
+                var graficaInfoClaves = graphKeys.Select(p => p).Where(p => p.nom == filtroInfo[y].nom).Select(p => p);
                 if (graficaInfoClaves.Count() > 0)
                 {
                     var graficaInfo = graficaInfoClaves.FirstOrDefault();
                     graficaNueva.Series[2].Points.AddXY((graficaInfo.ran != null) ? graficaInfo.ran : 0, y + 1);
                     // A basic marker is drawn over the key marker at the same position, and only
                     // when the basics series exists.
-                    if (WithBasics && graphBasics.Contains(graphKeys[j].vci))
+                    if (WithBasics && graficaInfo.bas > 0)
                     {
                         graficaNueva.Series[3].Points.AddXY((graficaInfo.ran != null) ? graficaInfo.ran : 0, y + 1);
                     }
@@ -209,7 +210,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             }
             
 
-            var graphInfoValorPerfil = (from q in orderCompetences where q.vpf > 0 && q.vpf != null select q).OrderByDescending(f => f.nom).Select(p => p).ToArray();
+            var graphInfoValorPerfil = (from q in orderCompetences where q.vpr > 0 && q.vpr != null select q).OrderByDescending(f => f.nom).Select(p => p).ToArray();
 
             for (int y = 0; y < graphInfoValorPerfil.Length; y++)
             {

@@ -35,8 +35,7 @@ namespace ZalviTor.Reportes
             // and label set below is re-sorted from this array.
             var hdMaxRow = graphInfo.OrderBy(f => f.nom).Distinct().ToArray();
             // Row count comes from the unfiltered graphInfo, not hdMaxRow. The loop below reads
-            // perfil[y] and graphValorPerfil1[y] up to this count, so both arrays must hold at
-            // least maxRow entries.
+            // graphValorPerfil1[y] up to this count.
             var maxRow = graphInfo.Where(f => f.vpr > 0).Select(p => p).ToArray().Length;
 
             var Chart1 = new Chart();
@@ -182,7 +181,9 @@ namespace ZalviTor.Reportes
                 // A missing level is plotted at 0, which lies on the axis minimum and outside
                 // every range label.
                 Chart1.Series[0].Points.AddXY((graphValorPerfil1[y].ran.HasValue ? graphValorPerfil1[y].ran : 0), y + 1);
-                Chart1.Series[1].Points.AddXY((perfil[y].ran.HasValue ? perfil[y].ran : 0), y + 1);
+                var perfilRow = perfil.FirstOrDefault(p => p.vci == graphValorPerfil1[y].vci);
+                if (perfilRow != null)
+                    Chart1.Series[1].Points.AddXY((perfilRow.ran.HasValue ? perfilRow.ran : 0), y + 1);
 
                 var keys = from p in graphBasic
                            where p.vpr > 0 && p.vci == graphValorPerfil1[y].vci
@@ -236,12 +237,12 @@ namespace ZalviTor.Reportes
                 Chart1.ChartAreas[0].AxisX.CustomLabels.Add(i + (1 - 0.5), i + (1 + 0.5), rng);
             }
 
-            graphValorPerfil = hdMaxRow.Where(q => q.vpf > 0).OrderByDescending(f => f.nom).Select(p => p).ToArray();
+            graphValorPerfil = hdMaxRow.Where(q => q.vpr > 0).OrderByDescending(f => f.nom).Select(p => p).ToArray();
             for (int i = 0; i < graphValorPerfil.Length; i++)
             {
-                // The profile rows are looked up by vpf as a competence Id. It throws when no
+                // The person rows are looked up by vci as a competence Id. It throws when no
                 // competence, or more than one, matches.
-                var comp = lComp.SingleOrDefault(q => q.Id == graphValorPerfil[i].vpf).Name;
+                var comp = lComp.SingleOrDefault(q => q.Id == graphValorPerfil[i].vci).Name;
                 // Labels use the same i+1 positions as the plotted rows, so label i names row i+1.
                 Chart1.ChartAreas[0].AxisY.CustomLabels.Add(i + (1 - 0.5), i + (1 + 0.5), comp);
                 Chart1.ChartAreas[0].AxisY.LabelStyle.Font = new Font("Tahoma", 9);
