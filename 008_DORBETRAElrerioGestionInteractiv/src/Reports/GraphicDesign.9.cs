@@ -89,7 +89,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     if (DtGraphValues[i].pvp != "0")
                         BasicLinearChart.Series[1].Points.AddXY(float.Parse(DtGraphValues[i].pvp) - .4, float.Parse(DtGraphValues[i].rgo));
                     if (DtGraphValues[i].pcl != "0")
-                        BasicLinearChart.Series[2].Points.AddXY(DtGraphValues[i].pcl, float.Parse(DtGraphValues[i].rgo));
+                        BasicLinearChart.Series[2].Points.AddXY(float.Parse(DtGraphValues[i].pcl), float.Parse(DtGraphValues[i].rgo));
                 }
                 string label;
                 // Range Ids are expected to run 1..Count. SingleOrDefault returns null for a

@@ -326,7 +326,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
 
                     if (DtGraphValues[m].pcl != "0")
-                        BasicLinearChart.Series[2].Points.AddXY(DtGraphValues[m].pcl, float.Parse(DtGraphValues[m].rgo));
+                        BasicLinearChart.Series[2].Points.AddXY(float.Parse(DtGraphValues[m].pcl), float.Parse(DtGraphValues[m].rgo));
                 }
 
 

@@ -100,9 +100,7 @@ namespace ZalviTor.Reportes
                     // culture and throws on empty or non-numeric text.
                     if (DtGraphValues[i].pvpe != "0") BasicLinearChart.Series[0].Points.AddXY(float.Parse(DtGraphValues[i].pvpe) - 0.3, float.Parse(DtGraphValues[i].rgo));
                     if (DtGraphValues[i].pvp != "0") BasicLinearChart.Series[1].Points.AddXY(float.Parse(DtGraphValues[i].pvp) - 0.4, float.Parse(DtGraphValues[i].rgo));
-                    // Unlike the two lines above, the key marker's X value is passed as the raw
-                    // string, not parsed.
-                    if (DtGraphValues[i].pcl != "0") BasicLinearChart.Series[2].Points.AddXY(DtGraphValues[i].pcl, float.Parse(DtGraphValues[i].rgo));
+                    if (DtGraphValues[i].pcl != "0") BasicLinearChart.Series[2].Points.AddXY(float.Parse(DtGraphValues[i].pcl), float.Parse(DtGraphValues[i].rgo));
                 }
 
                 //Asignar Los rangos para Y (Ocupaciones)
