@@ -63,5 +63,14 @@ namespace Tests.GestionInteractive
 
             Assert.Contains("perfilName=Analista de Recursos Humanos | personaName=Elena Torres", pdf);
         }
+
+        // Its cover names the candidate in clear.
+        [Fact]
+        public void Evaluation_report_cover_names_the_candidate()
+        {
+            var pdf = Encoding.UTF8.GetString(ReportEvaluateHandler.GenerateReport(1, 1, "crEvaluate.rpt"));
+
+            Assert.Contains("persona_nombre=Elena Torres |", pdf);
+        }
     }
 }

@@ -66,7 +66,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             {
                 DataRow row = dtHeader.Rows[0];
                 var dtPorEva = dt.dtPortadaEvaluate.NewdtPortadaEvaluateRow();
-                dtPorEva.persona_nombre = row["persona_nombre"].ToString();
+                dtPorEva.persona_nombre = Encryption.DecryptFullName(row["persona_nombre"].ToString());
                 dtPorEva.persona_profesion = row["persona_profesion"].ToString();
                 dtPorEva.puesto_nombre = row["puesto_nombre"].ToString();
                 dtPorEva.puesto_Id = Convert.ToInt32(row["puesto_Id"]);
@@ -81,9 +81,9 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
                 idLevelOrganizational = dtPorEva.nivel_organizacional_id;
 
-                // The stored name is encrypted; the decrypted form is the one put into the other
-                // data sets.
-                strPsico = Encryption.DecryptFullName(dtPorEva.persona_nombre);
+                // The stored name is encrypted; the decrypted form is the one put into the data
+                // sets.
+                strPsico = dtPorEva.persona_nombre;
 
                 perfilName = dtPorEva.puesto_nombre;
             }
@@ -322,14 +322,22 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             }
 
             // Only this branch loads a report, so exporting depends on reportType being "E".
-            Stream fs = cryRpt.ExportToStream(exportFormat);
-            using (fs)
+            try
             {
-                // The stream length is read into an int for Read, so the PDF must stay under 2 GB.
-                Byte[] pdfBytes = new Byte[fs.Length];
-                fs.Position = 0;
-                fs.Read(pdfBytes, 0, Convert.ToInt32(fs.Length));
-                return pdfBytes;
+                Stream fs = cryRpt.ExportToStream(exportFormat);
+                using (fs)
+                {
+                    // The stream length is read into an int for Read, so the PDF must stay under 2 GB.
+                    Byte[] pdfBytes = new Byte[fs.Length];
+                    fs.Position = 0;
+                    fs.Read(pdfBytes, 0, Convert.ToInt32(fs.Length));
+                    return pdfBytes;
+                }
+            }
+            finally
+            {
+                cryRpt.Close();
+                cryRpt.Dispose();
             }
         }
     }
