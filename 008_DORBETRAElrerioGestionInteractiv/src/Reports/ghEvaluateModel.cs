@@ -268,9 +268,9 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                                         REPP.id_tipo_calculo_lifo == tipo_calculo
                                  select new
                                  {
-                                     nombre = Encryption.Decrypt(VP.nombre),
+                                     nombre = VP.nombre,
                                      valor = REPP.valor
-                                 });
+                                 }).ToList().Select(p => new { nombre = Encryption.Decrypt(p.nombre), valor = p.valor });
 
                 // The array is one longer than the row count to hold the leading marker.
                 string[] result = new string[graphData.Count() + 1];
@@ -350,7 +350,16 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                                   posicionamiento = VP.posicionamiento,
                                   Linea1 = 50,
                                   Linea2 = 65,
-                                  Disfuncional = GetDisfuncional(REP.rango_persona, REP.id_var_psicometrica, VP.tipo),
+                              }).ToList().Select(p => new
+                              {
+                                  id_var_psicometrica = p.id_var_psicometrica,
+                                  codigo = p.codigo,
+                                  rango_persona = p.rango_persona,
+                                  tipo = p.tipo,
+                                  posicionamiento = p.posicionamiento,
+                                  Linea1 = p.Linea1,
+                                  Linea2 = p.Linea2,
+                                  Disfuncional = GetDisfuncional(p.rango_persona, p.id_var_psicometrica, p.tipo),
                               });
 
                 return result.AsDataTable();
@@ -1074,7 +1083,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 String encryptedParam = DORBETRA.Elrerio.Utility.Encryption.Encrypt("competencia_basica");
                 var ParamCompBasica = context.Parametros_Empresa.Where(PE => PE.nombre_parametro == encryptedParam).Select(PE => PE.id_parametro).SingleOrDefault();
                 var PlantillaPerfilIdioma = context.Empresa_Parametros_Empresa.Where(EPE => EPE.id_parametro == ParamCompBasica && EPE.id_empresa == IdEmpresa)
-                    .Select(EPE => DORBETRA.Elrerio.Utility.Encryption.Decrypt(EPE.valor.ToString()));
+                    .Select(EPE => EPE.valor).ToList().Select(v => DORBETRA.Elrerio.Utility.Encryption.Decrypt(v.ToString()));
                 var valor = PlantillaPerfilIdioma.SingleOrDefault();
 
 
