@@ -505,6 +505,11 @@ namespace DORBETRA.Elrerio.Model
                 {
                     counter = total + 1;
                     login = Encrypt(strLogin + counter.ToString());
+                    while (dc.Usuario.Any(U => U.login == login))
+                    {
+                        counter++;
+                        login = Encrypt(strLogin + counter.ToString());
+                    }
                 }
 
                 return login;

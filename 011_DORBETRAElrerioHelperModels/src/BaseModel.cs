@@ -100,7 +100,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         {
             get
             {
-                return DateTime.ParseExact("31/12/9999", "dd/MM/yyyy", null);
+                return DateTime.ParseExact("31/12/9999", "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
         }
         
@@ -207,9 +207,15 @@ namespace DORBETRA.Elrerio.Helper.Models
 
                 if (user > 0)
                 {
-                    // The suffix is count plus one; e.g. with 2 matches the login gets "3".
+                    // The suffix starts at count plus one; e.g. with 2 matches the login gets "3",
+                    // and is raised while that login already exists.
                     contador = user + 1;
                     login = Encryption.Encrypt(strLogin.ToLower().Trim() + contador.ToString());
+                    while (context.Usuario.Any(U => U.login == login))
+                    {
+                        contador++;
+                        login = Encryption.Encrypt(strLogin.ToLower().Trim() + contador.ToString());
+                    }
                 }
 
                 return login;

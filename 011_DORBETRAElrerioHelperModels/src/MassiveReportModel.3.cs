@@ -76,7 +76,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         {
             // Only the exact "dd/MM/yyyy" form is accepted; any other format, or a null or empty
             // string, throws instead of returning NoData.
-            var age = GetAge(DateTime.ParseExact(birthday, "dd/MM/yyyy", null));
+            var age = GetAge(DateTime.ParseExact(birthday, "dd/MM/yyyy", CultureInfo.InvariantCulture));
 
             // GetAge returns 0 both for a missing date and for a real age under one year, so
             // either case is shown as NoData.

@@ -220,7 +220,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 dt.nivel_organizacional_id = person.loi.Value;
                 // Fec must be exactly in day/month/year form such as "05/03/2021", whatever the
                 // report culture is, or ParseExact throws FormatException.
-                dt.fecha_aplicacion = DateTime.ParseExact(frontInfo.Fec, "dd/MM/yyyy", null);
+                dt.fecha_aplicacion = DateTime.ParseExact(frontInfo.Fec, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 dt.empresa_logo = g.CompanyLogo;
                 dt.empresa_paginaWeb = g.UrlSite;
                 // The raw gender code is passed on here, unlike the company front, which turns it

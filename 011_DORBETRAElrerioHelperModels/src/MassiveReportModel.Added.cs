@@ -152,7 +152,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                      select new { p, Position = pu.nombre, School = es.id_texto_esc }).Single();
             var ind = context.Indicadores_Competencias.FirstOrDefault(i => i.id_persona_proceso == ppId);
             DateTime birthday;
-            bool hasBirthday = DateTime.TryParseExact(Encryption.Decrypt(f.p.fecha_nacimiento), "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out birthday);
+            bool hasBirthday = DateTime.TryParseExact(Encryption.Decrypt(f.p.fecha_nacimiento), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out birthday);
             return new ReportFrontInfo
             {
                 BirthDay = hasBirthday ? (DateTime?)birthday : null,

@@ -88,7 +88,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 profileEdit.Email = rdata.correo_electronico;
                 // The procedure must return a row. Its birth date, decrypted, must be text in exactly
                 // "dd/MM/yyyy" form, or ParseExact throws and the whole profile load fails.
-                profileEdit.Birthday = DateTime.ParseExact(Encryption.Decrypt(rdata.fecha_nacimiento), "dd/MM/yyyy", null);
+                profileEdit.Birthday = DateTime.ParseExact(Encryption.Decrypt(rdata.fecha_nacimiento), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 profileEdit.JobPositionId = rdata.id_puesto;
                 profileEdit.JobPositionName = rdata.NombrePuesto;
                 profileEdit.idStatusPerson = rdata.id_estatus;
@@ -497,7 +497,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 }
                 // The expiry date uses a two-digit year in "dd/MM/yy" form. An empty value means
                 // no expiry and stores MaxDate.
-                docPerson.fecha_vigencia = !string.IsNullOrEmpty(model.ExpireDateStr) ? DateTime.ParseExact(model.ExpireDateStr, "dd/MM/yy", null) : BaseModel.MaxDate;
+                docPerson.fecha_vigencia = !string.IsNullOrEmpty(model.ExpireDateStr) ? DateTime.ParseExact(model.ExpireDateStr, "dd/MM/yy", System.Globalization.CultureInfo.InvariantCulture) : BaseModel.MaxDate;
                 // An empty file keeps the stored file and name, so metadata can be edited without
                 // re-uploading. FileData must not be null.
                 if (model.FileData.Length > 0)

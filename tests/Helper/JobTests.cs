@@ -9,6 +9,7 @@ using DORBETRA.Elrerio.Helper.Classes.Security;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Helper.ViewModels;
+using DORBETRA.Elrerio.Utility;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -25,6 +26,7 @@ namespace Tests.Helper
         [InlineData("folders", "Vacante de analista")]
         [InlineData("person", "Elena Torres Vega, Analista de Recursos Humanos")]
         [InlineData("test report", "Elena Torres Vega Cleaver")]
+        [InlineData("login", "candidato3")]
         public void Job_shows_the_seed_candidate(string job, string shown)
         {
             Assert.Equal(shown, CaptureTests.InHelper<HelperJobs, string>(j => j.Run(job)));
@@ -55,6 +57,12 @@ namespace Tests.Helper
                 case "person":
                     var profile = PersonModel.PersonProcessInfoGet(1, 5, 1, 7, 1).Profile;
                     return profile.FullName + ", " + profile.JobPositionName;
+                case "login":   // the candidate's login, its first suffixed form taken by another user
+                    using (SqlServer.SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_usuario", 10, true))
+                    {
+                        SqlServer.SqlServerFixture.Sql("UPDATE [ElrerioUser].[Usuario] SET login = @p0 WHERE id_usuario = 10", Encryption.Encrypt("candidato2"));
+                        return Encryption.Decrypt(new BaseModel().GenerateUser("Candidato", 1));
+                    }
                 default:
                     var info = JObject.FromObject(SignedIn<ReportController>().GetInformationGrid(1, "P1").Data)["person_info"];
                     return info["Name"] + " " + info["TestName"];

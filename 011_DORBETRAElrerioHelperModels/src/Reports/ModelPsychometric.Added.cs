@@ -66,7 +66,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
                 string name = GetFullName(person.p.primer_nombre, person.p.segundo_nombre, person.p.apellido_paterno, person.p.apellido_materno);
                 DateTime birthday;
-                string age = DateTime.TryParseExact(Encryption.Decrypt(person.p.fecha_nacimiento), "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out birthday)
+                string age = DateTime.TryParseExact(Encryption.Decrypt(person.p.fecha_nacimiento), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out birthday)
                     ? GetAge(birthday).ToString() : string.Empty;
                 foreach (var t in tests)
                     table.Rows.Add(t.abreviatura, Encryption.Decrypt(t.nombre), t.completada ?? false, (object)t.fecha_contestado ?? DBNull.Value, t.Baremo, name, person.p.sexo, age, person.Position);

@@ -231,7 +231,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             };
             info.nombre_persona = string.Join(" ", new[] { info.primer_nombre, info.segundo_nombre, info.apellido_paterno, info.apellido_materno }.Where(s => !string.IsNullOrEmpty(s)));
             DateTime birthday;
-            if (DateTime.TryParseExact(info.fecha_nacimiento, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out birthday))
+            if (DateTime.TryParseExact(info.fecha_nacimiento, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out birthday))
                 info.edad = (DateTime.Today.AddTicks(-birthday.Ticks).Year - 1).ToString();
             return info;
         }

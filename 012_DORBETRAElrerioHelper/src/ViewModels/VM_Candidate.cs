@@ -116,7 +116,7 @@ namespace DORBETRA.Elrerio.Helper.ViewModels
                     // A 10-character value that does not match the format makes ParseExact throw a
                     // FormatException. With a null provider the current culture is used, so the
                     // "/" separator follows that culture.
-                    this.Birthday = DateTime.ParseExact(value, this.DateTimeFormat, null);
+                    this.Birthday = DateTime.ParseExact(value, this.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
         }

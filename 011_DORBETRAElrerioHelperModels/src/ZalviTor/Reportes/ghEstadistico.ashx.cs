@@ -111,7 +111,7 @@ namespace ZalviTor.Reportes
                 // match "dd/MM/yyyy" exactly, e.g. "05/03/2021" is 5 March.
                 if (long.TryParse(s, out test))
                     return DateTime.Parse(s);
-                return DateTime.ParseExact(s, "dd/MM/yyyy", null);
+                return DateTime.ParseExact(s, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return defaultValue;
         }

@@ -50,7 +50,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.Entitys
                 if (string.IsNullOrWhiteSpace(value) || value.Length != 10)
                     value = string.Empty;
                 if (value.Length > 0)
-                    Birthday = DateTime.ParseExact(value, DateTimeFormat, null);
+                    Birthday = DateTime.ParseExact(value, DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
         public DateTime? Birthday { get; set; }

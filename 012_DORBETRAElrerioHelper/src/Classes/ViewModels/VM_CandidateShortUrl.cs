@@ -155,7 +155,7 @@ namespace DORBETRA.Elrerio.Helper.Classes.ViewModels
                 // FormatException on a 10-character value that does not match, such as
                 // "1990-03-07".
                 if (value.Length > 0)
-                    Birthday = DateTime.ParseExact(value, DateTimeFormat, null);
+                    Birthday = DateTime.ParseExact(value, DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

@@ -115,8 +115,8 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 int? iBeginRange = string.IsNullOrEmpty(context.Request.QueryString["beginRange"]) ? (int?)null : int.Parse(context.Request.QueryString["beginRange"].ToString());
                 int? iEndRange = string.IsNullOrEmpty(context.Request.QueryString["endRange"]) ? (int?)null : int.Parse(context.Request.QueryString["endRange"].ToString());
 
-                DateTime? dtBeginEvaluationDate = string.IsNullOrEmpty(context.Request.QueryString["beginEvaluationDate"]) || string.Empty == context.Request.QueryString["beginEvaluationDate"].ToString() ? (DateTime?)null : DateTime.ParseExact(context.Request.QueryString["beginEvaluationDate"].ToString(), "dd/MM/yyyy", null);
-                DateTime? dtEndEvaluationDate = string.IsNullOrEmpty(context.Request.QueryString["endEvaluationDate"]) || string.Empty == context.Request.QueryString["endEvaluationDate"].ToString() ? (DateTime?)null : DateTime.ParseExact(context.Request.QueryString["endEvaluationDate"].ToString(), "dd/MM/yyyy", null);
+                DateTime? dtBeginEvaluationDate = string.IsNullOrEmpty(context.Request.QueryString["beginEvaluationDate"]) || string.Empty == context.Request.QueryString["beginEvaluationDate"].ToString() ? (DateTime?)null : DateTime.ParseExact(context.Request.QueryString["beginEvaluationDate"].ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                DateTime? dtEndEvaluationDate = string.IsNullOrEmpty(context.Request.QueryString["endEvaluationDate"]) || string.Empty == context.Request.QueryString["endEvaluationDate"].ToString() ? (DateTime?)null : DateTime.ParseExact(context.Request.QueryString["endEvaluationDate"].ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 var culture = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
 

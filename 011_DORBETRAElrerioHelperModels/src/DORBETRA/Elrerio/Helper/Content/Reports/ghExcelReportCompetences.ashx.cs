@@ -37,7 +37,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
         private DateTime? GetRequestDateTimeValue(HttpContext context, string key, DateTime? defaultValue = null)
         {
             var strValue = GetRequestStringValue(context, key);
-            return string.IsNullOrWhiteSpace(strValue) ? defaultValue : (DateTime?)DateTime.ParseExact(strValue, "dd/MM/yy", null);
+            return string.IsNullOrWhiteSpace(strValue) ? defaultValue : (DateTime?)DateTime.ParseExact(strValue, "dd/MM/yy", CultureInfo.InvariantCulture);
         }
 
         private int? GetRequestIntValue(HttpContext context, string key, int? defaultValue = null)
