@@ -28,15 +28,18 @@ namespace DORBETRA.Elrerio.Helper.Models {
             }
 
             //ADDING THE CODE BELOW TO COVER POSIBLE FALLA ON ANSWERS
-            int quest = (from q in context.Respuestas_examen_persona where q.id_examen_persona == tq.ExamId select q).Select(f => f.id_preguntas_prueba).Distinct().Count();
+            int quest = (from q in context.Respuestas_examen_persona
+                         from pp in context.Preguntas_prueba
+                         from sc in context.Seccion_Cuestionario
+                         where q.id_examen_persona == tq.ExamId && pp.id_preguntas_prueba == q.id_preguntas_prueba && pp.id_seccion_cuestionario == sc.id_seccion_cuestionario && sc.id_cuestionario == tq.QuestionaireId && sc.posicionamiento == position && pp.isDemo == false
+                         select q).Select(f => f.id_preguntas_prueba).Distinct().Count();
 
 
             var p = (from sc in context.Seccion_Cuestionario join pp in context.Preguntas_prueba on (int?)sc.id_seccion_cuestionario equals pp.id_seccion_cuestionario where sc.id_cuestionario == tq.QuestionaireId && sc.posicionamiento==position && pp.isDemo == false select 1).Count();
 
-            // The answer count covers the whole exam, while the question count covers only this
-            // section's non-demo questions. For example, 12 answered questions against a
-            // 12-question section moves position 3 to 4.
-            if (quest == p)
+            // Both counts cover only this section's non-demo questions. For example, 12 answered
+            // questions against a 12-question section moves position 3 to 4.
+            if (position != -1 && quest == p)
                 position++;
 
 
