@@ -463,6 +463,8 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
             catch (Exception ex)
             {
                 var message = ex.Message;
+                context.Response.Clear();
+                context.Response.StatusCode = 500;
 
             }
             finally
