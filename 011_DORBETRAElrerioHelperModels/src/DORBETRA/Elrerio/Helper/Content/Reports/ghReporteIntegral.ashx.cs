@@ -458,7 +458,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 }
                 foreach (Interpretations drIn in dtInterpretaciones)
                 {
-                    if (!(drIn.categoria.GetValueOrDefault() == 1 && drIn.categoria != null))
+                    if (drIn.categoria != null && drIn.categoria.GetValueOrDefault() != 1)
                     {
                         dsInterpretaciones.dtInterpretacionesRow row;
                         row = ds.dtInterpretaciones.NewdtInterpretacionesRow();
