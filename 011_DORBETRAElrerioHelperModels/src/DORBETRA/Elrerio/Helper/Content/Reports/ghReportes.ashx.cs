@@ -143,7 +143,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 int count = 0;
                 foreach (DataRow row in idiomas.Rows)
                 {
-                    if (!String.IsNullOrEmpty(row["idioma"].ToString()))
+                    if (count < idiomasP.Length && !String.IsNullOrEmpty(row["idioma"].ToString()))
                     {
                         idiomasP[count] = row["idioma"].ToString();
                         if ((bool)row["EsNativo"])
@@ -1284,6 +1284,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 finally
                 {
