@@ -41,7 +41,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         [HttpPost]
         public PartialViewResult Update(bool isOrderAscending = true, int comapny = 0)
         {
-            var companyId = comapny == 0 ? Identity.CompanyId : comapny;
+            var companyId = Identity.CompanyId;
             const int folderId = 0;
             var userId = Identity.UserId;
             List<VM_Folder> _list = (folderId > 0)
