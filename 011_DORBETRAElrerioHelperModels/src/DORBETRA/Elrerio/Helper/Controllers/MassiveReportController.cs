@@ -37,7 +37,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             var zipFileName = string.Format("Procesos_{0}_{1}.zip", isByCompany ? "Empresa" : "Evaluado", centralTimeStamp);
             var folderToGenerate = Server.MapPath("~/Reports/ReportGenerate");
             var generateMassiveReportId = MassiveReportModel.RegisterNewProcess(Identity.UserId, isByCompany, zipFileName, centralTimezone, folderToGenerate);
-            return Json(generateMassiveReportId, JsonRequestBehavior.DenyGet);
+            return Json(generateMassiveReportId, JsonRequestBehavior.AllowGet);
         }
 
         [HttpPost]
@@ -57,7 +57,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo((lang ?? "E").Equals("I") ? "en-US" : "es-MX", true);
             }
             var idioma = Thread.CurrentThread.CurrentUICulture.Name;
-            var languageId = Identity.LanguageId == 2 ? "en-US" : "es-MX";
+            var languageId = idioma;
 
             var personProcessIdsList = personProcessIds.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(f => long.Parse(f)).ToArray();
             personProcessIdsList = MassiveReportModel.PersonProcessIdsValidsForCompetences(personProcessIdsList.ToList());
@@ -93,7 +93,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             var folderToGenerate = Server.MapPath(REPORT_URL_OUTPUT);
             var isByCompany = false;
             var generateMassiveReportId = MassiveReportModel.RegisterNewProcess(Identity.UserId, isByCompany, zipFileName, centralTimezone, folderToGenerate);
-            return Json(generateMassiveReportId, JsonRequestBehavior.DenyGet);
+            return Json(generateMassiveReportId, JsonRequestBehavior.AllowGet);
         }
 
         [HttpPost]
@@ -129,7 +129,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         {
             var zipCanDownloadFileName = MassiveReportModel.ZipReportsCanDownload(generateMassiveReportId);
             var zipPath = string.IsNullOrEmpty(zipCanDownloadFileName) ? string.Empty : Url.Content(string.Format("{0}{1}", REPORT_URL_OUTPUT, zipCanDownloadFileName));
-            return Json(zipPath, JsonRequestBehavior.DenyGet);
+            return Json(zipPath, JsonRequestBehavior.AllowGet);
         }
 
         private SectionConfig GetSectionConfig(string sections)
