@@ -289,7 +289,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                 }
                                 else
                                 {
-                                    return Json(new ProcessResult() { Msg= LngElrerioHelper.ErrorSendRememberEmpty, IsSuccess = true }, JsonRequestBehavior.AllowGet);
+                                    continue;
                                 }
                             }
                             return Json(new ProcessResult() { Msg = LngElrerioHelper.SuccessSaveShare, IsSuccess = true }, JsonRequestBehavior.AllowGet);
@@ -365,7 +365,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                             }
                             else
                             {
-                                return Json(new ProcessResult() { Msg = LngElrerioHelper.ErrorSendRememberEmpty, IsSuccess = true }, JsonRequestBehavior.AllowGet);
+                                continue;
                             }
                         }
                         return Json(new ProcessResult() { Msg = LngElrerioHelper.SuccessSaveShare, IsSuccess = true }, JsonRequestBehavior.AllowGet);
@@ -448,7 +448,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                             }
                             else
                             {
-                                return Json(new ProcessResult() { Msg = LngElrerioHelper.ErrorSendRememberEmpty, IsSuccess = true }, JsonRequestBehavior.AllowGet);
+                                continue;
                             }
                         }
                         return Json(new ProcessResult() { Msg = LngElrerioHelper.SuccessSaveShare, IsSuccess = true }, JsonRequestBehavior.AllowGet);
@@ -525,7 +525,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                 }
                                 else
                                 {
-                                    return Json(new ProcessResult() { Msg = LngElrerioHelper.ErrorSendRememberEmpty, IsSuccess = true }, JsonRequestBehavior.AllowGet);
+                                    continue;
                                 }
                             }
                         }
