@@ -77,8 +77,8 @@ namespace DORBETRA.Elrerio.Helper
         }
         
         /// <summary>
-        /// Emits "Push" with a capital P, exactly as written. CSS class names are case-sensitive,
-        /// so the output only matches a stylesheet rule spelled the same way.
+        /// Emits "push" in lowercase. CSS class names are case-sensitive,
+        /// so this matches the Bootstrap 3 grid stylesheet rules.
         /// </summary>
         public static string GridColsPush(this HtmlHelper html, int xs, int sm, int md, int lg)
         {
@@ -86,29 +86,29 @@ namespace DORBETRA.Elrerio.Helper
 
             if (xs > 0)
             {
-                cols.AppendFormat(" col-xs-Push-{0}", xs);
+                cols.AppendFormat(" col-xs-push-{0}", xs);
             }
 
             if (sm > 0)
             {
-                cols.AppendFormat(" col-sm-Push-{0}", sm);
+                cols.AppendFormat(" col-sm-push-{0}", sm);
             }
 
             if (md > 0)
             {
-                cols.AppendFormat(" col-md-Push-{0}", md);
+                cols.AppendFormat(" col-md-push-{0}", md);
             }
 
             if (lg > 0)
             {
-                cols.AppendFormat(" col-lg-Push-{0}", lg);
+                cols.AppendFormat(" col-lg-push-{0}", lg);
             }
 
             return cols.ToString();
         }
 
         /// <summary>
-        /// Emits "Pull" with a capital P, exactly as written. It only matches a stylesheet rule
+        /// Emits "pull" in lowercase. It matches the Bootstrap 3 grid stylesheet rule
         /// with the same casing.
         /// </summary>
         public static string GridColsPull(this HtmlHelper html, int xs, int sm, int md, int lg)
@@ -117,22 +117,22 @@ namespace DORBETRA.Elrerio.Helper
 
             if (xs > 0)
             {
-                cols.AppendFormat(" col-xs-Pull-{0}", xs);
+                cols.AppendFormat(" col-xs-pull-{0}", xs);
             }
 
             if (sm > 0)
             {
-                cols.AppendFormat(" col-sm-Pull-{0}", sm);
+                cols.AppendFormat(" col-sm-pull-{0}", sm);
             }
 
             if (md > 0)
             {
-                cols.AppendFormat(" col-md-Pull-{0}", md);
+                cols.AppendFormat(" col-md-pull-{0}", md);
             }
 
             if (lg > 0)
             {
-                cols.AppendFormat(" col-lg-Pull-{0}", lg);
+                cols.AppendFormat(" col-lg-pull-{0}", lg);
             }
 
             return cols.ToString();
