@@ -33,10 +33,9 @@ namespace DORBETRA.Elrerio.Helper
             var divTag = new TagBuilder("div");
             divTag.AddCssClass("inputsLine");
             var label = new TagBuilder("label");
-            // The label is emitted as a start tag only, and the input is appended after it. The
-            // browser then nests or closes these tags itself.
+            // The label is emitted as a complete element, and the input is appended after it.
             label.SetInnerText(string.Format("{0}.", question.Position));
-            divTag.InnerHtml = label.ToString(TagRenderMode.StartTag);
+            divTag.InnerHtml = label.ToString();
             var txt = new TagBuilder("input");
             txt.AddCssClass("responseChar");
             txt.MergeAttribute("id", "txtAnswerResponse");
@@ -56,9 +55,8 @@ namespace DORBETRA.Elrerio.Helper
                 txt.MergeAttributes(new System.Web.Routing.RouteValueDictionary(htmlAttributes), true);
             }
             divTag.InnerHtml += txt;
-            // Only the opening div is returned, but its InnerHtml is lost. TagRenderMode.StartTag
-            // does not render inner content.
-            return MvcHtmlString.Create(divTag.ToString(TagRenderMode.StartTag));
+            // The whole div is returned, including its InnerHtml.
+            return MvcHtmlString.Create(divTag.ToString());
         }
 
 
@@ -80,9 +78,9 @@ namespace DORBETRA.Elrerio.Helper
             {
                 imgOption.MergeAttribute("onClick", "mngrTest.setAnswerValue(event," + answer.Position + ");");
             }
-            divTag.InnerHtml += imgOption.ToString(TagRenderMode.StartTag);
+            divTag.InnerHtml += imgOption.ToString();
 
-            return MvcHtmlString.Create(divTag.ToString(TagRenderMode.StartTag));
+            return MvcHtmlString.Create(divTag.ToString());
         }
     }
 }
