@@ -93,6 +93,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        throw;
                     }
 
                     // The tree is always rebuilt in ascending order, whatever order the caller
