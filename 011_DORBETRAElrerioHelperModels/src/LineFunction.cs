@@ -57,7 +57,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             if (_m != 0)
                 return (_m * x) + _b;
 
-            return 0;
+            return _b;
         }
 
         /// <summary>
