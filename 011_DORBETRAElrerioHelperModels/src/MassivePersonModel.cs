@@ -605,6 +605,7 @@ namespace DORBETRA.Elrerio.Helper.Models
 
         private static int GetDaysExpiration(Entities context, int companyId)
         {
+            var expirationParamName = Encryption.Encrypt(KeyExpirationDays);
             var diasExpiracion = context.Parametros_Empresa.Join(context.Empresa_Parametros_Empresa,
                 pe => pe.id_parametro, epe => epe.id_parametro, (pe, epe) => new
                 {
@@ -612,7 +613,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                     epe
                 })
                 .Where(h =>
-                    h.pe.nombre_parametro == Encryption.Encrypt(KeyExpirationDays) && h.epe.id_empresa == companyId)
+                    h.pe.nombre_parametro == expirationParamName && h.epe.id_empresa == companyId)
                     .Select(h => h.epe.valor).Single();
             if (diasExpiracion != null)
             {
