@@ -71,9 +71,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                                 string cadenaption = string.Empty;
                                 string fileExcelNameption;
                                 ReportPersonInfo personInfo;
-                                // This increment runs outside the lock; the counter is also
-                                // incremented inside the lock below, so each report adds two.
-                                ppCount++;
+                                // The shared counter is incremented only inside the lock below.
 
                                 // Takes the suffix from the last underscore of the batch zip name
                                 // and swaps .zip for .pdf. Example: "batch_2024.zip" gives
@@ -113,8 +111,10 @@ namespace DORBETRA.Elrerio.Helper.Models
 
                         string file = string.Format("~/repository/p_{0}/ReportIndustriales_{1}/{2}", ProductEntity.ProductId, MassiveReport.MassiveReportId.ToString(), MassiveReport.FileName);
                         // Outside a web request there is no HttpContext, so the virtual path is
-                        // passed as is and is not mapped to a physical path.
-                        zip.Save(System.Web.HttpContext.Current != null ? System.Web.HttpContext.Current.Server.MapPath(file) : file);
+                        // mapped through the hosting environment or the application base directory.
+                        zip.Save(System.Web.HttpContext.Current != null ? System.Web.HttpContext.Current.Server.MapPath(file)
+                            : System.Web.Hosting.HostingEnvironment.IsHosted ? System.Web.Hosting.HostingEnvironment.MapPath(file)
+                            : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file.Substring(2)));
                     }
                 }
 
