@@ -33,7 +33,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         {
             var pInfo = mr.PersonInfo;
 
-            using (var result = new TalentManagementInfo())
+            var result = new TalentManagementInfo();
             {
                 result.Requeriments = new dsEvaluateInterpretations();
                 result.Interpretations = new dsEvaluateInterpretations();

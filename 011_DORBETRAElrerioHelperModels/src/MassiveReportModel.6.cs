@@ -21,7 +21,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             var personInfo = mr.PersonInfo;
             var lDesDecript = g.LevelsDes;
             var lDescomp = g.Competences;
-            using (var evaluateTalentManagement = new TalentManagementInfo())
+            var evaluateTalentManagement = new TalentManagementInfo();
             {
                 evaluateTalentManagement.Requeriments = new dsEvaluateInterpretations();
                 evaluateTalentManagement.Interpretations = new dsEvaluateInterpretations();
@@ -208,8 +208,6 @@ namespace DORBETRA.Elrerio.Helper.Models
                     cdr.liga = dr.lnk;
                     evaluateTalentManagement.TechnicalCources.dtCoursesComplement.AdddtCoursesComplementRow(cdr);
                 }
-                // Returning from inside the using block still runs Dispose on
-                // evaluateTalentManagement before the caller receives it.
                 return evaluateTalentManagement;
             }
         }
