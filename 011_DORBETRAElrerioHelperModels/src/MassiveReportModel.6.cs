@@ -100,8 +100,9 @@ namespace DORBETRA.Elrerio.Helper.Models
                     byDr.levelDesID = dr.ndi;
                     byDr.levelDesName = GetDictionaryValue(lDesDecript, dr.ndi);
                     byDr.definition = lDescomp.SingleOrDefault(f => f.Id == dr.vci).Descr;
-                    // ran is nullable. Reading Value throws when a row has no range.
-                    byDr.rango = dr.ran.Value;
+                    // ran is nullable. A row with no range leaves rango unset.
+                    if (dr.ran.HasValue)
+                        byDr.rango = dr.ran.Value;
                     byDr.valor = dr.val;
                     byDr.ActionsTip = Language.LngElrerioHelper.ActionsTip;
                     byDr.Actions = Language.LngElrerioHelper.Actions;
@@ -253,9 +254,8 @@ namespace DORBETRA.Elrerio.Helper.Models
                 }
 
 
-                // Unused slots from currentI through 6 get empty datasets. With three indicators,
-                // slots 4 to 6 are cleared. Once currentI is past 6, nothing here runs.
-                for (int i = currentI; i <= 6; i++)
+                // Unused slots from currentI through 14, the loaded report's last slot, get empty datasets.
+                for (int i = currentI; i <= 14; i++)
                 {
                     rep.Subreports["crGraficaIntegral" + i.ToString()].SetDataSource(new dsGraficas());
                     rep.Subreports["crInterpretacionesIntegral" + i.ToString()].SetDataSource(new dsInterpretaciones());

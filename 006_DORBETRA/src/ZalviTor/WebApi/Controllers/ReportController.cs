@@ -1361,7 +1361,7 @@ namespace ZalviTor.WebApi.Controllers
                     rd.Subreports["crInterpretacionesIntegral" + r2.ToString()].SetDataSource(dsI);
                     r2++;
                 }
-                for (int i = r2; i <= 6; i++)
+                for (int i = r2; i <= 14; i++)
                 {
                     rd.Subreports["crGraficaIntegral" + i.ToString()].SetDataSource(new dsGraficas());
                     rd.Subreports["crInterpretacionesIntegral" + i.ToString()].SetDataSource(new dsInterpretaciones());
