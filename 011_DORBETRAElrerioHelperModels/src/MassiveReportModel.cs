@@ -256,7 +256,9 @@ namespace DORBETRA.Elrerio.Helper.Models
                 else
                 {
                   //Si no tiene prueboas no hacer nada
-                  return;
+                  if (report.Exception == null)
+                    return;
+                  fileName = string.Format(fileNameMask, string.Empty, string.Empty, j);
                 }
 
                 //Si hubo un error al cargar la informacion del reporte
