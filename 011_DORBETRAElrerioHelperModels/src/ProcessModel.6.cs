@@ -49,7 +49,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                {
                    // Entity Framework turns Contains on a local list into an SQL IN clause. Rows
                    // whose id_estructura_negocio is not in structure_id are dropped.
-                   return res.Where(em => structure_id.Contains(Convert.ToInt32(em.id_estructura_negocio)))
+                   return res.Where(em => structure_id.Contains((int)em.id_estructura_negocio))
                                .OrderByDescending(em => em.id_empresa == idEmpresa ? true : false)
                                .ThenBy(em => em.nombre)
                                .Select(em => new
