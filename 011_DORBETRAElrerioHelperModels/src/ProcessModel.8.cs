@@ -233,7 +233,7 @@ namespace DORBETRA.Elrerio.Helper.Models
 
             foreach (var part in parts)
             {
-                var partParts = part.Split(new char[] { '¬' }, StringSplitOptions.RemoveEmptyEntries);
+                var partParts = part.Split(new char[] { '¬' }, StringSplitOptions.None);
                 int personId = Int32.Parse(partParts[0]);
                 var comps = partParts[1].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(f => Int32.Parse(f)).ToArray();
 
