@@ -56,7 +56,9 @@ namespace DORBETRA.Elrerio.Helper.Models
         {
             using (var dbContext = new Entities())
             {
+                var testAllowCompany = dbContext.PruebasEmpresa(companyID).Select(p => p.id_prueba).ToArray();
                 var test = dbContext.Prueba
+                                            .Where(P => testAllowCompany.Contains(P.id_prueba))
                                             .OrderBy(P => P.orden)
                                             .Select(P => new TestsProfile
                                             {
