@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace DORBETRA.Elrerio.Helper.Models
 {
@@ -7,8 +8,9 @@ namespace DORBETRA.Elrerio.Helper.Models
     /// </summary>
     public class Reclutador_Plazas
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int id_reclutador { get; set; }
+        [Key, Column(Order = 1)]
         public int id_plaza { get; set; }
         /// <summary>
         /// Null while the position has no candidate.
