@@ -464,11 +464,9 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             {
                 int Cont = 0;
                 DataRow[] foundRows;
-                // The label for the n-th person point is taken from the n-th row with
-                // pos_variable_persona > 0. This lines up only while every non-empty person value
-                // is positive. A plotted row with 0 or less shifts all later labels, and fewer
-                // matching rows than points throws IndexOutOfRangeException.
-                foundRows = DtGraphValues.Select("pos_variable_persona >0");
+                // The label for the n-th person point is taken from the n-th row with a non-empty
+                // pos_variable_persona, the same rows that were plotted as person points above.
+                foundRows = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
                 foreach (DataPoint Valor in BasicLinearChart.Series[0].Points)
                 {
                     // Replaces the value label of each person point with that row's rango text, so
