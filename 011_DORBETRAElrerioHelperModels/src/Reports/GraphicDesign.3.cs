@@ -36,13 +36,12 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 }
             }
 
-            // For COMPI the labels are replaced using rows where pos_variable_persona > 0. This
-            // assumes those rows line up one-to-one and in order with the points added above. If
-            // there are more points than matching rows, rangs[i] throws.
+            // For COMPI the labels are replaced using the same rows that added a point above, so
+            // they line up one-to-one and in order with the points.
             if (Code == "COMPI")
             {
                 int i = 0; 
-                DataRow[] rangs = DtGraphValues.Select("pos_variable_persona >0");
+                DataRow[] rangs = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
                 foreach (DataPoint punto in BasicLinearChart.Series[0].Points)
                 {
                     BasicLinearChart.Series[0].Points[i].Label = rangs[i]["rango"].ToString();
@@ -62,6 +61,8 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 if (DtGraphValues[i].pvpe != "0")
                 {
                     BasicLinearChart.Series[0].Points.AddXY(rango / 20, DtGraphValues[i].pvpe);
+                    // Labels the point just added to series 0.
+                    BasicLinearChart.Series[0].Points[BasicLinearChart.Series[0].Points.Count - 1].Label = rango.ToString();
                 }
                 if (DtGraphValues[i].pvp != "0")
                 {
@@ -71,10 +72,6 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 {
                     BasicLinearChart.Series[2].Points.AddXY(rango / 20, DtGraphValues[i].pcl);
                 }
-                // Labels series 0 by input index i. This assumes every earlier entry added a point
-                // to series 0, so pvpe must never be "0" before the last point. Otherwise
-                // Points[i] is out of range or lands on the wrong point.
-                BasicLinearChart.Series[0].Points[i].Label = rango.ToString();
             }
             BasicLinearChart.Series[1].IsVisibleInLegend = false;
         }
