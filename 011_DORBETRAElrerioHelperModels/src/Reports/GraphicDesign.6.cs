@@ -148,10 +148,10 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                     // percentages above each column.
                     BasicLinearChart.ChartAreas["ChartArea1"].AxisX2.Enabled = System.Web.UI.DataVisualization.Charting.AxisEnabled.True;
                     BasicLinearChart.Series[1].Points.AddXY(float.Parse(Dt.Rows[i]["orden"].ToString()), Dt.Rows[i]["perfil"].ToString());
-                    // Reads promedio without checking it, so a row with a profile but no average
-                    // fails float.Parse here. Parsing uses the current culture, so the stored
+                    // A row with a profile but no average counts as zero here, so its yield label
+                    // stays empty. Parsing uses the current culture, so the stored
                     // decimal separator must match it.
-                    double Value = float.Parse(Dt.Rows[i]["promedio"].ToString());
+                    double Value = Dt.Rows[i]["promedio"].ToString() != "" ? float.Parse(Dt.Rows[i]["promedio"].ToString()) : 0;
                     double Profile = float.Parse(Dt.Rows[i]["perfil"].ToString());
                     // Yield is average over expected level as a percentage. Average 3 against
                     // profile 4 gives 75, labelled "75.00". A zero profile yields infinity or NaN.
