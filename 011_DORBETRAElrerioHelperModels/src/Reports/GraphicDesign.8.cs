@@ -36,7 +36,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             // Distinct relies on the equality ReportGraphInfo defines. With reference equality,
             // the same instance listed twice is dropped while equal copies are kept.
             var profiles = graphInfo.OrderBy(f => f.nom).Distinct().ToArray();
-            var count = graphInfo.Where(f => f.vpr > 0).Select(p => p).ToArray().Length;
+            var count = profiles.Where(f => f.vpr > 0).Select(p => p).ToArray().Length;
             var chart = new Chart();
             chart.ChartAreas.Clear();
             chart.BackColor = Color.White;
@@ -157,8 +157,8 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
             var graphBasicsKeys = profiles.Where(p => p.bas > 0).OrderByDescending(f => f.nom).Select(f => f.vci).ToArray();
             var j = 0;
-            // Loops over the count of entries with vpr > 0, yet indexes perfil by the same i, so
-            // perfil must hold at least as many entries as result. Every point is plotted at y = i
+            // Loops over the count of entries with vpr > 0 and finds the perfil entry of the same
+            // competency by its vci. Every point is plotted at y = i
             // + 1, so row 1 is the last name alphabetically.
             for (var i = 0; i < count; i++)
             {
@@ -169,9 +169,13 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 var valueRange = range == null ? new decimal(0) : result[i].ran;
                 graphSeries.AddXY(valueRange, i + 1);
                 var graphValorPerfilLocal = chart.Series[1].Points;
-                var valueRangePerfil = perfil[i].ran == null ? new decimal(0) : perfil[i].ran;
-                graphValorPerfilLocal.AddXY(valueRangePerfil, i + 1);
-                var varKey = graphKey.Select(p => p).Where(p => p.vci == perfil[i].vci).Select(p => p);
+                var perfilItem = perfil.FirstOrDefault(p => p.vci == result[i].vci);
+                if (perfilItem != null)
+                {
+                    var valueRangePerfil = perfilItem.ran == null ? new decimal(0) : perfilItem.ran;
+                    graphValorPerfilLocal.AddXY(valueRangePerfil, i + 1);
+                }
+                var varKey = graphKey.Select(p => p).Where(p => p.vci == result[i].vci).Select(p => p);
                 if (varKey.Count() > 0)
                 {
                     var graphKeyChart = varKey.FirstOrDefault();
@@ -208,13 +212,12 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 chart.ChartAreas[0].AxisX.CustomLabels.Add(i + 0.5, i + 1.5, varRanges);
             }
 
-            graphValorPerfil = profiles.OrderByDescending(f => f.nom).Where(q => q.vpf > 0).Select(p => p).ToArray();
+            graphValorPerfil = profiles.OrderByDescending(f => f.nom).Where(q => q.vpr > 0).Select(p => p).ToArray();
             for (var i = 0; i < graphValorPerfil.Length; i++)
             {
                 var perfil1 = lComp.SingleOrDefault(f => f.Id == graphValorPerfil[i].vci).Name;
                 // Each competency name is centred on its row i + 1. The names come from entries
-                // with vpf > 0, so they line up with the points only when that set has the same
-                // order and size as the vpr > 0 set.
+                // with vpr > 0, so they line up with the plotted rows.
                 chart.ChartAreas[0].AxisY.CustomLabels.Add(i + 0.5, i + 1.5, perfil1);
                 chart.ChartAreas[0].AxisY.LabelStyle.Font = new Font("Tahoma", 9);
             }
