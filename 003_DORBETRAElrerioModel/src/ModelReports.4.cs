@@ -196,7 +196,7 @@ namespace DORBETRA.Elrerio.Model
                 // unused at that moment.
                 foreach (var r1 in r1R)
                 {
-                    if (r1.idvp != item.idvp && item.idvp == 0)
+                    if (r1.idvp != item.idvp && r1.usado == 0)
                     {
 
                         dtResult = FuncGet_Interpretacion_MMPI(item.idvp, item.rango, r1.idvp, r1.rango, personprocessID, "Muy Alto", "Muy Alto");

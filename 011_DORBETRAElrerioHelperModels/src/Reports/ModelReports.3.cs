@@ -273,7 +273,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
                 foreach (var item2 in Temp2)
                 {
-                    if (item2.idvp != item1.idvp && item1.idvp == 0)
+                    if (item2.idvp != item1.idvp && item2.usado == 0)
                     {
                         // Both ranges are passed with the label "Muy Alto" regardless of the
                         // actual rango values.
