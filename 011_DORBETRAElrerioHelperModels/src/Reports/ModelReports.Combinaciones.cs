@@ -153,7 +153,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                         if (a.Row == counter)
                         {
                             foreach (var mmpi in FuncGet_Interpretacion_MMPI(a.id_var_psicometrica, a.rango_persona, null, null,
-                                                          personprocessID, "Alto", null))
+                                                          personprocessID, "Bajo", null))
                             {
                                 IntMMPI temp = new IntMMPI()
                                 {
