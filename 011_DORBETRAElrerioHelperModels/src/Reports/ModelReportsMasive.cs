@@ -41,20 +41,20 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             var i = 1;
 
 
-            // DefaultIfEmpty yields a null element when a position is missing, and the next step
-            // then reads IdPrueba from that null and throws.
+            // DefaultIfEmpty yields a null element when a position is missing, and the later steps
+            // read from it with null-conditional access so the missing name stays null.
             var newVars = (from a in varpsi where a.posicion == 1 select new { a.Name, a.IdPrueba })
                 .SelectMany(a => (from b in varpsi where b.posicion == 2 && b.IdPrueba == a.IdPrueba select new { b.Name, b.IdPrueba })
                 .DefaultIfEmpty(), (a, b) => new { a, b })
-        .SelectMany(a => (from c in varpsi where c.posicion == 3 && c.IdPrueba == a.b.IdPrueba select new { c.Name, c.IdPrueba })
+        .SelectMany(a => (from c in varpsi where c.posicion == 3 && c.IdPrueba == a.b?.IdPrueba select new { c.Name, c.IdPrueba })
                 .DefaultIfEmpty(), (a, c) => new { a, c })
-        .SelectMany(a => (from d in varpsi where d.posicion == 4 && d.IdPrueba == a.c.IdPrueba select new { d.Name, d.IdPrueba })
+        .SelectMany(a => (from d in varpsi where d.posicion == 4 && d.IdPrueba == a.c?.IdPrueba select new { d.Name, d.IdPrueba })
                 .DefaultIfEmpty(), (a, d) => new { a, d })
-        .SelectMany(a => (from e in varpsi where e.posicion == 5 && e.IdPrueba == a.d.IdPrueba select new { e.Name, e.IdPrueba })
+        .SelectMany(a => (from e in varpsi where e.posicion == 5 && e.IdPrueba == a.d?.IdPrueba select new { e.Name, e.IdPrueba })
                 .DefaultIfEmpty(), (a, e) => new { a, e })
-        .SelectMany(a => (from f in varpsi where f.posicion == 6 && f.IdPrueba == a.e.IdPrueba select new { f.Name, f.IdPrueba })
+        .SelectMany(a => (from f in varpsi where f.posicion == 6 && f.IdPrueba == a.e?.IdPrueba select new { f.Name, f.IdPrueba })
                 .DefaultIfEmpty(), (a, f) => new { a, f })
-        .Select(a => new { Y1 = a.a.a.a.a.a.Name, Y2 = a.a.a.a.a.b.Name, Y3 = a.a.a.a.c.Name, Y4 = a.a.a.d.Name, Y5 = a.a.e.Name, Y6 = a.f.Name }).ToList();
+        .Select(a => new { Y1 = a.a.a.a.a.a.Name, Y2 = a.a.a.a.a.b?.Name, Y3 = a.a.a.a.c?.Name, Y4 = a.a.a.d?.Name, Y5 = a.a.e?.Name, Y6 = a.f?.Name }).ToList();
 
 
             // Only the first combination is used; an input with no position 1 variable leaves the
