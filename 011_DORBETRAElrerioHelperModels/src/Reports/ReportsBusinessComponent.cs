@@ -98,7 +98,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 // every row.
                 r["Competencia"] = Decrypt(r["Competencia"].ToString());
                 r["Var1"] = Decrypt(r["Var1"].ToString());
-                if (r["Var2"] != null)
+                if (r["Var2"] != DBNull.Value)
                 {
                     r["Var2"] = Decrypt(r["Var2"].ToString());
                 }

@@ -92,7 +92,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
                 // Competencia and Var1 are decrypted on every row, so both must hold ciphertext.
                 dr["Competencia"] = this.Decrypt(dr["Competencia"].ToString());
                 dr["Var1"] = this.Decrypt(dr["Var1"].ToString());
-                if (dr["Var2"] != null)
+                if (dr["Var2"] != DBNull.Value)
                     dr["Var2"] = this.Decrypt(dr["Var2"].ToString());
                 // After this line Prueba holds the test name rather than its code, so callers must
                 // not map it through GetTestNameByCode again.
