@@ -38,6 +38,11 @@ namespace DORBETRA.Elrerio.Language
         {
             // ResourceType must be assigned before use; if it stays null, the attribute gets no
             // resource type from here.
+            if (!string.IsNullOrEmpty(Attribute.ErrorMessage))
+            {
+                return;
+            }
+
             if (Attribute.ErrorMessageResourceType == null)
             {
                 Attribute.ErrorMessageResourceType = ResourceType;
