@@ -80,7 +80,7 @@ namespace DORBETRA.Elrerio.Language
         /// <param name="language">Instancia del componente que expone la cultura</param>
         public static string GetCultureInfo(ILanguage language)
         {
-            return language.ICulture.Name;
+            return (language.ICulture ?? Thread.CurrentThread.CurrentUICulture).Name;
         }
 
         /// <summary>

@@ -25,5 +25,17 @@ namespace Tests.Language
                 Thread.CurrentThread.CurrentUICulture = before;
             }
         }
+
+        class Language : ILanguage
+        {
+            public System.Resources.ResourceManager IResourceManager => null;
+            public CultureInfo ICulture { get; set; }
+        }
+
+        [Fact]
+        public void GetCultureInfo_without_a_culture_gives_the_thread_UI_culture()
+        {
+            Assert.Equal(Thread.CurrentThread.CurrentUICulture.Name, LanguageProvider.GetCultureInfo(new Language()));
+        }
     }
 }
