@@ -27,7 +27,7 @@ namespace DORBETRA.Elrerio.Utility
         {
             ValidateServerMailConfig(config);
 
-            MailMessage Mail = CreateEMail(config);
+            using (MailMessage Mail = CreateEMail(config))
             using (SmtpClient client = new SmtpClient(config.ServerSMTP, config.ServerPort))
             {
                 client.EnableSsl = config.UseSSL;
@@ -72,7 +72,10 @@ namespace DORBETRA.Elrerio.Utility
             if (config.MsgContentUrlImage != null)
                 _mensaje.AlternateViews.Add(CreateImageMailView(config.MsgContentUrlImage, "uniqueId"));
 
-            _mensaje.AlternateViews.Add(CreateHtmlView(strTemplatedHtml));
+            AlternateView _htmlView = CreateHtmlView(strTemplatedHtml);
+            if (config.MsgContentUrlImage != null)
+                _htmlView.LinkedResources.Add(new LinkedResource(config.MsgContentUrlImage.LocalPath, MediaTypeNames.Image.Jpeg) { ContentId = "uniqueId" });
+            _mensaje.AlternateViews.Add(_htmlView);
 
             return _mensaje;
         }
@@ -147,8 +150,8 @@ namespace DORBETRA.Elrerio.Utility
             }
             else if (config.MsgContentUrlTemplate != null)
             {
-                // Only the Uri's AbsolutePath is read, so the template must be a local file.
-                _msgContent = File.ReadAllText(config.MsgContentUrlTemplate.AbsolutePath);
+                // Only the Uri's LocalPath is read, so the template must be a local file.
+                _msgContent = File.ReadAllText(config.MsgContentUrlTemplate.LocalPath);
             }
 
             if (config.MsgContentParametersReplace != null)
@@ -170,7 +173,7 @@ namespace DORBETRA.Elrerio.Utility
         /// </summary>
         private static AlternateView CreateImageMailView(Uri imageUri, string imageId)
         {
-            string _strUrlImage = imageUri.AbsolutePath;
+            string _strUrlImage = imageUri.LocalPath;
             LinkedResource _ImageResource = new LinkedResource(_strUrlImage, MediaTypeNames.Image.Jpeg);
             _ImageResource.ContentId = imageId;
 

@@ -329,6 +329,8 @@ namespace DORBETRA.Olympus.Application
             // Added after the image view. In multipart/alternative the last part is preferred, so
             // clients show the HTML.
             AlternateView alvHtml = AlternateView.CreateAlternateViewFromString(strTemplatedHtml.ToString(), null, "text/html");
+            if (LogoURL != null)
+                alvHtml.LinkedResources.Add(new LinkedResource(LogoURL, "image/jpeg") { ContentId = "uniqueId" });
             _correo.AlternateViews.Add(alvHtml);
         }
         /// <summary>
@@ -359,7 +361,8 @@ namespace DORBETRA.Olympus.Application
                     CreateHtmlView();
 
                 _correo.Priority = MailPriority.Normal;
-                return SendsEmail(_correo, true);
+                using (_correo)
+                    return SendsEmail(_correo, true);
             }
             else
                 return "El correo no pudo ser enviado, falta parámetros de configuración. Verifique la sección ''Configuraciones > Correo''.";
