@@ -35,6 +35,7 @@ namespace  DORBETRA.Elrerio.Utility.Entities
             {
                 this.isEmpty = true;
             }
+            this.GetPartsName();
         }
         public string Name
         {
@@ -171,11 +172,11 @@ namespace  DORBETRA.Elrerio.Utility.Entities
                 if (position > 0)
                 {
                     this.directory = this.directoryAndName.Substring(0, position);
-                    this.fullName = this.directoryAndName.Substring(position + 1);
-                    position = this.fullName.LastIndexOf(".");
-                    this.name = this.fullName.Substring(0, position > 0 ? position : this.fullName.Length);
-                    this.extension = position > 0 ? this.fullName.Substring(position + 1).ToLower() : null;
                 }
+                this.fullName = this.directoryAndName.Substring(position + 1);
+                position = this.fullName.LastIndexOf(".");
+                this.name = this.fullName.Substring(0, position > 0 ? position : this.fullName.Length);
+                this.extension = position > 0 ? this.fullName.Substring(position + 1).ToLower() : null;
                 if(this.extension == null)
                     this.GetExtension();
             }
