@@ -81,9 +81,9 @@ namespace DORBETRA.Elrerio.Utility.Enums
             mimeTypes.Add("application/x-authorware-map", ".aam");
             mimeTypes.Add("application/x-authorware-seg", ".aas");
             mimeTypes.Add("text/vnd.abc", ".abc");
-            // First "text/html" entry, so "text/html" resolves to ".acgi", not ".htm" or ".html".
-            // The ".htm", ".html", ".htmls", ".htx" and ".shtml" lines below are ignored for this
-            // content type.
+            // First "text/html" entry, so "text/html" resolves to ".html". The ".acgi", ".htm",
+            // ".html", ".htmls", ".htx" and ".shtml" lines below are ignored for this content type.
+            mimeTypes.Add("text/html", ".html");
             mimeTypes.Add("text/html", ".acgi");
             mimeTypes.Add("video/animaflex", ".afl");
             mimeTypes.Add("application/postscript", ".ai");
@@ -130,8 +130,9 @@ namespace DORBETRA.Elrerio.Utility.Enums
             mimeTypes.Add("application/x-bsh", ".bsh");
             mimeTypes.Add("application/x-bzip", ".bz");
             mimeTypes.Add("application/x-bzip2", ".bz2");
-            // First "text/plain" entry, so "text/plain" resolves to ".c". The ".txt", ".log",
+            // First "text/plain" entry, so "text/plain" resolves to ".txt". The ".c", ".log",
             // ".conf" and every other "text/plain" line further down never win.
+            mimeTypes.Add("text/plain", ".txt");
             mimeTypes.Add("text/plain", ".c");
             // First "text/x-c" entry, so that type gives ".c"; ".cc" and ".cpp" below are not
             // returned for it.
@@ -348,8 +349,9 @@ namespace DORBETRA.Elrerio.Utility.Enums
             // First "video/mpeg" entry, so "video/mpeg" resolves to ".m1v". The ".mpeg", ".mpg",
             // ".mp2" and ".mp3" lines with this type are ignored.
             mimeTypes.Add("video/mpeg", ".m1v");
-            // First "audio/mpeg" entry, so "audio/mpeg" resolves to ".m2a" rather than ".mp2",
-            // ".mpa", ".mpg" or ".mpga".
+            // First "audio/mpeg" entry, so "audio/mpeg" resolves to ".mp3" rather than ".m2a",
+            // ".mp2", ".mpa", ".mpg" or ".mpga".
+            mimeTypes.Add("audio/mpeg", ".mp3");
             mimeTypes.Add("audio/mpeg", ".m2a");
             mimeTypes.Add("video/mpeg", ".m2v");
             mimeTypes.Add("audio/x-mpequrl", ".m3u");
@@ -705,13 +707,13 @@ namespace DORBETRA.Elrerio.Utility.Enums
             mimeTypes.Add("image/vnd.xiff", ".xif");
             // First "application/excel" entry, so that type resolves to ".xl". Other Excel types
             // take the first extension registered for them: "application/x-excel" and
-            // "application/x-msexcel" give ".xla", and "application/vnd.ms-excel" gives ".xlb", so
-            // none of them reaches ".xls".
+            // "application/x-msexcel" give ".xla", and "application/vnd.ms-excel" gives ".xls".
             mimeTypes.Add("application/excel", ".xl");
             mimeTypes.Add("application/excel", ".xla");
             mimeTypes.Add("application/x-excel", ".xla");
             mimeTypes.Add("application/x-msexcel", ".xla");
             mimeTypes.Add("application/excel", ".xlb");
+            mimeTypes.Add("application/vnd.ms-excel", ".xls");
             mimeTypes.Add("application/vnd.ms-excel", ".xlb");
             mimeTypes.Add("application/x-excel", ".xlb");
             mimeTypes.Add("application/excel", ".xlc");
