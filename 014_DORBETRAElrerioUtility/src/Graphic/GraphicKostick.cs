@@ -201,17 +201,21 @@ namespace DORBETRA.Elrerio.Utility.Graphic
                 var custom = new GraphicKostickCustomize(widthTotal);
                 // The canvas is widthTotal square. Its centre, 525, is hard-coded as the origin in
                 // every drawing method below.
-                var imageBitmap = new Drawing.Bitmap(widthTotal, widthTotal);
-                imageBitmap.SetResolution(resolution, resolution);
-                var graphics = Drawing.Graphics.FromImage(imageBitmap);
-                // The background is filled white first, because JPEG has no transparency and the
-                // unfilled canvas starts transparent.
-                graphics.FillRectangle(Drawing.Brushes.White, new Drawing.Rectangle(0, 0, widthTotal, widthTotal));
-                DrawGraphic(graphics, config, custom);
-                using (var ms = new MemoryStream())
+                using (var imageBitmap = new Drawing.Bitmap(widthTotal, widthTotal))
                 {
-                    imageBitmap.Save(ms, Imaging.ImageFormat.Jpeg);
-                    result = ms.ToArray();
+                    imageBitmap.SetResolution(resolution, resolution);
+                    using (var graphics = Drawing.Graphics.FromImage(imageBitmap))
+                    {
+                        // The background is filled white first, because JPEG has no transparency and the
+                        // unfilled canvas starts transparent.
+                        graphics.FillRectangle(Drawing.Brushes.White, new Drawing.Rectangle(0, 0, widthTotal, widthTotal));
+                        DrawGraphic(graphics, config, custom);
+                    }
+                    using (var ms = new MemoryStream())
+                    {
+                        imageBitmap.Save(ms, Imaging.ImageFormat.Jpeg);
+                        result = ms.ToArray();
+                    }
                 }
             }
             else
