@@ -14,7 +14,7 @@ namespace DORBETRA.Elrerio.Utility
 
             byte[] result;
             System.Drawing.Image image;
-            using (var ms = new MemoryStream(imageBytes))
+            var ms = new MemoryStream(imageBytes);
             {
                 image = System.Drawing.Image.FromStream(ms);
             }
@@ -74,6 +74,9 @@ namespace DORBETRA.Elrerio.Utility
                 }
             }
 
+            bmPhoto.Dispose();
+            image.Dispose();
+            ms.Dispose();
             return result;
         }
 
@@ -91,7 +94,7 @@ namespace DORBETRA.Elrerio.Utility
 
             byte[] result;
             System.Drawing.Image image;
-            using (var ms = new MemoryStream(imageBytes))
+            var ms = new MemoryStream(imageBytes);
             {
                 image = System.Drawing.Image.FromStream(ms);
             }
@@ -162,6 +165,9 @@ namespace DORBETRA.Elrerio.Utility
                 }
             }
 
+            bmPhoto.Dispose();
+            image.Dispose();
+            ms.Dispose();
             return result;
         }
 

@@ -82,6 +82,9 @@ namespace Presenter.Utils
                 }
             }
 
+            destImage.Dispose();
+            srcImage.Dispose();
+            srcStream.Dispose();
             return arrayBytes;            
         }
 
@@ -158,6 +161,9 @@ namespace Presenter.Utils
                 }
             }
 
+            destImage.Dispose();
+            srcImage.Dispose();
+            srcStream.Dispose();
             return arrayBytes;
         }
 
