@@ -25,6 +25,15 @@ namespace Tests.Small
         }
 
         [Fact]
+        public void Grid_searches_on_a_nullable_column()
+        {
+            var grid = new GridFilterModel { Search = true };
+            grid.Filters["Item1"] = "2";
+            var rows = new[] { System.Tuple.Create((int?)1, "a"), System.Tuple.Create((int?)2, "b"), System.Tuple.Create((int?)null, "c") }.AsQueryable();
+            Assert.Equal(new[] { "b" }, grid.ApplyFilter(rows).Select(r => r.Item2).ToArray());
+        }
+
+        [Fact]
         public void Login_fails_and_records_why_when_the_service_cannot_be_reached()
         {
             var request = new UserRequest { headerRequest = new HeaderRequest(), businessRequest = new BusinessRequest() };

@@ -251,7 +251,7 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
 
                 var propertyType = GetPropertyType<TParameter>(filterName);
                 var left = Expression.Property(parameter, filterName);
-                var right = Expression.Constant(filterValue.Convert(propertyType));
+                var right = Expression.Constant(filterValue.Convert(Nullable.GetUnderlyingType(propertyType) ?? propertyType));
                 var comparisonExpression = GetComparisonExpression(propertyType: propertyType, left: left, right: right);
 
                 body = Expression.And(body, comparisonExpression);
@@ -269,7 +269,7 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
             if (propertyTypeCode == TypeCode.String)
                 return Expression.Call(left, typeof(string).GetMethod("Contains"), right);
 
-            return Expression.Equal(left, right);
+            return Expression.Equal(left, Expression.Convert(right, left.Type));
         }
 
         private static Type GetPropertyType<TParameter>(string propertyName) where TParameter : class
