@@ -161,6 +161,19 @@ namespace Tests.Presenters
             });
         }
 
+        // LIFO's page binds an exam to capture for a user of another company (2), who has no personal information of the candidate.
+        [Fact]
+        public void Lifo_page_binds_without_the_personal_information()
+        {
+            Captured(12, exam =>
+            {
+                var page = Page<ILifoCaptureView>(exam);
+                page["CurrentCompanyConfiguration"] = new CompanyConfigurationData { CompanyID = 2, CompanyIdCalculate = 1 };
+                new LifoCapturePresenter(page.View).InitializeView();
+                Assert.NotNull(page["SectionID"]);
+            });
+        }
+
         // LIFO (P12): the four answers of each question ranked 1..4 (value and answer id), saved and scored.
         [Fact]
         public void Lifo_capture_ranks_and_scores()

@@ -165,8 +165,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 if (tblPersonalInformation.Rows.Count > 0)
                     _objCaptureView.CandidateName = tblPersonalInformation.Rows[0]["primer_nombre"].ToString() + ' ' + tblPersonalInformation.Rows[0]["segundo_nombre"].ToString() + ' ' + tblPersonalInformation.Rows[0]["apellido_paterno"].ToString() + ' ' + tblPersonalInformation.Rows[0]["apellido_materno"].ToString();
                 
-                    // This is reached even without a personal-information row, and then reading
-                    // proceso_activo below fails.
+                    // This is reached even without a personal-information row, and then the
+                    // proceso_activo check below is skipped.
                     if (tblExam.Rows.Count > 0)
                     {
 
@@ -174,7 +174,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
                         // Capture is locked when the exam was retaken, when the vacancy status is
                         // not 1, or when the process is inactive.
-                        bool blnLocked = tblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(tblVacancy.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(tblPersonalInformation.Rows[0]["proceso_activo"].ToString());
+                        bool blnLocked = tblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(tblVacancy.Rows[0]["id_estatus"].ToString()) != 1 || (tblPersonalInformation.Rows.Count > 0 && !Convert.ToBoolean(tblPersonalInformation.Rows[0]["proceso_activo"].ToString()));
                         if (blnLocked)
                         {
                             _objCaptureView.SetDisable();
