@@ -140,6 +140,19 @@ namespace Tests.Presenters
             }
         }
 
+        // Valores' page binds an exam to capture for a user of another company (2), who has no personal information of the candidate.
+        [Fact]
+        public void Valores_page_binds_without_the_personal_information()
+        {
+            using (Candidate(4, out long exam))
+            {
+                var page = Page<IValoresCaptureView>(exam, null);
+                page["CurrentCompanyConfiguration"] = new CompanyConfigurationData { CompanyID = 2, CompanyIdCalculate = 1 };
+                new ValoresCapturePresenter(page.View).InitializeView();
+                Assert.Equal(58, page["SectionID"]);
+            }
+        }
+
         // Beta (P5): each section's task saves its questions' answers, the page scores them.
         [Fact]
         public void Beta_capture_is_saved_and_scored()

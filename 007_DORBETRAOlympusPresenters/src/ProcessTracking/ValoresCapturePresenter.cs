@@ -147,7 +147,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     _objCaptureView.CandidateName = tblPersonalInformation.Rows[0]["primer_nombre"].ToString() + ' ' + tblPersonalInformation.Rows[0]["segundo_nombre"].ToString() + ' ' + tblPersonalInformation.Rows[0]["apellido_paterno"].ToString() + ' ' + tblPersonalInformation.Rows[0]["apellido_materno"].ToString();
                 
                     // The exam block runs even when no personal-information row exists. In that
-                    // case the proceso_activo read below throws.
+                    // case the proceso_activo check below is skipped.
                     if (tblExam.Rows.Count > 0)
                     {
                         _objCaptureView.Calculated_Times = int.Parse(tblExam.Rows[0]["contador_ediciones"].ToString());
@@ -155,7 +155,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         // Capture is locked and the unlock button hidden when the exam was
                         // retaken, when the vacancy status is not 1, or when the candidate's
                         // process is inactive.
-                        bool blnLocked = tblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(tblVacancy.Rows[0]["id_estatus"].ToString()) != 1 || !Convert.ToBoolean(tblPersonalInformation.Rows[0]["proceso_activo"].ToString());
+                        bool blnLocked = tblExam.Rows[0]["retomado"].ToString().Equals("1") || int.Parse(tblVacancy.Rows[0]["id_estatus"].ToString()) != 1 || (tblPersonalInformation.Rows.Count > 0 && !Convert.ToBoolean(tblPersonalInformation.Rows[0]["proceso_activo"].ToString()));
                         if (blnLocked)
                         {
                             _objCaptureView.SetDisable();
