@@ -155,13 +155,6 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
             var graphKeys = (from p in (from p in orderCompetences where p.cla > 0 && p.cla != null select p).OrderByDescending(f => f.nom)
                              select p).ToArray();
-            // Only vci values are kept.
-            var graphBasics = (from p in (from p in orderCompetences where p.bas > 0 && p.bas != null select p).OrderByDescending(f => f.nom)
-                               select p.vci).ToArray();
-
-            // j advances only when a key competence is found. graphKeys[j] is therefore the j-th
-            // key met in the same descending name order as the rows.
-            int j = 0; //contador independiente
 
             //arreglos de puntos
             for (int y = 0; y < numCompetences; y++)
@@ -186,7 +179,6 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     {
                         graficaNueva.Series[3].Points.AddXY((graficaInfo.ran != null) ? graficaInfo.ran : 0, y + 1);
                     }
-                    j++;
                 }
             }
 
