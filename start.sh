@@ -13,9 +13,9 @@ if [ "${1:-}" = stop ]; then
   exit 0
 fi
 case "${1:-}" in
-  main)   project=006_DORBETRA/ZalviTor.csproj; root=006_DORBETRA/src; port=8081 ;;
-  gi)     project=008_DORBETRAElrerioGestionInteractiv/GestionInteractive.csproj; root=008_DORBETRAElrerioGestionInteractiv/src; port=8082 ;;
-  helper) project=011_DORBETRAElrerioHelperModels/Helper.csproj; root=011_DORBETRAElrerioHelperModels/src; port=8083 ;;
+  main)   project=ZalviTor/ZalviTor.csproj; root=ZalviTor/src; port=8081 ;;
+  gi)     project=DORBETRA.Elrerio.GestionInteractive/GestionInteractive.csproj; root=DORBETRA.Elrerio.GestionInteractive/src; port=8082 ;;
+  helper) project=DORBETRA.Elrerio.Helper/Helper.csproj; root=DORBETRA.Elrerio.Helper/src; port=8083 ;;
   *) echo "usage: bash start.sh main|gi|helper|stop" >&2; exit 2 ;;
 esac
 site="$1"

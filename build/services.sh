@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts or stops, in the background, the licence service host (010 HaspAPI) on 127.0.0.1:8733 and the mail server (Debian's
+# Starts or stops, in the background, the licence service host (DORBETRA.Elrerio.HaspAPI) on 127.0.0.1:8733 and the mail server (Debian's
 # python3-aiosmtpd) on 127.0.0.1:25, which keeps each message it receives as a file under run/mail (Maildir: run/mail/new).
 # Usage: bash build/services.sh start|stop
 set -euo pipefail
@@ -21,8 +21,8 @@ if ! { [ -f "$mail" ] && kill -0 "$(cat "$mail")" 2>/dev/null; }; then
   wait_port 25 "$run/mail.log" "mail server"
 fi
 [ -f "$pid" ] && kill -0 "$(cat "$pid")" 2>/dev/null && exit 0
-exe=010_DORBETRAElrerioHaspAPI/Host/bin/Debug/net48/HaspApiHost.exe
-[ -f "$exe" ] || dotnet build 010_DORBETRAElrerioHaspAPI/Host/HaspApiHost.csproj -nologo -v q -clp:ErrorsOnly
+exe=DORBETRA.Elrerio.HaspAPI/Host/bin/Debug/net48/HaspApiHost.exe
+[ -f "$exe" ] || dotnet build DORBETRA.Elrerio.HaspAPI/Host/HaspApiHost.csproj -nologo -v q -clp:ErrorsOnly
 nohup mono "$exe" > "$run/haspapi.log" 2>&1 &
 echo $! > "$pid"
 wait_port 8733 "$run/haspapi.log" "licence service"

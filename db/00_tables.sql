@@ -1,5 +1,5 @@
 -- Elrerio database (PostgreSQL 15), loaded in file-name order. Names quoted in exact case, as the mappings give them.
--- LINQ to SQL classes: schema and table from [Table(Name=...)]. EF6 entities (Entities of 008 and 011): the table of the same
+-- LINQ to SQL classes: schema and table from [Table(Name=...)]. EF6 entities (Entities of GestionInteractive and Helper): the table of the same
 -- name in its LINQ to SQL schema; EF-only entities in "ElrerioUser". Keys: the mapping's IsPrimaryKey; EF-only: id_<name> (identity) or the link columns.
 
 CREATE SCHEMA IF NOT EXISTS "Elrerio";

@@ -1,4 +1,4 @@
--- Catalog and lookup procedures of the EF6 function imports (008/011) and LINQ to SQL functions, as functions in "ElrerioUser".
+-- Catalog and lookup procedures of the EF6 function imports (GestionInteractive/Helper) and LINQ to SQL functions, as functions in "ElrerioUser".
 CREATE FUNCTION "ElrerioUser"."PuestoSel"("idEmpresa" integer, "languageId" integer, "bilingual" boolean)
 RETURNS TABLE("ItemId" integer, "TextId" varchar) LANGUAGE sql STABLE AS $$
 SELECT p.id_puesto, coalesce(ti.texto, p.nombre)::varchar FROM "ElrerioUser"."Puesto" p JOIN "ElrerioUser"."Puesto_Empresa" pe ON pe.id_puesto = p.id_puesto

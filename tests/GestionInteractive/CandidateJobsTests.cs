@@ -26,7 +26,7 @@ namespace Tests.GestionInteractive
         // The site's request as a controller sees it: the response written to a text, the form or body posted, ~/ the site's folder.
         class Site : HttpContextBase
         {
-            public static readonly string Root = Path.Combine(FindRoot(), "008_DORBETRAElrerioGestionInteractiv/src");
+            public static readonly string Root = Path.Combine(FindRoot(), "DORBETRA.Elrerio.GestionInteractive/src");
             public readonly StringWriter Output = new StringWriter();
             readonly HttpResponse response;
             readonly Posted request;

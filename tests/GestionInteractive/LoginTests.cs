@@ -25,7 +25,7 @@ namespace Tests.GestionInteractive
             var p = Process.Start(new ProcessStartInfo("bash", "build/db.sh start") { WorkingDirectory = root, UseShellExecute = false });
             p.WaitForExit();
             if (p.ExitCode != 0) throw new InvalidOperationException("build/db.sh start failed");
-            var add = XDocument.Load(Path.Combine(root, "008_DORBETRAElrerioGestionInteractiv/src/Web.config")).Descendants("connectionStrings").Elements("add").Single();
+            var add = XDocument.Load(Path.Combine(root, "DORBETRA.Elrerio.GestionInteractive/src/Web.config")).Descendants("connectionStrings").Elements("add").Single();
             var cs = add.Attribute("connectionString").Value.Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";");
             if (ConfigurationManager.ConnectionStrings["Entities"] == null)
                 ConfigurationManager.ConnectionStrings.Add(new ConnectionStringSettings("Entities", cs, add.Attribute("providerName").Value));

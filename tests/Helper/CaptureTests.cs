@@ -29,7 +29,7 @@ namespace Tests.Helper
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var web = XDocument.Load(Path.Combine(root, "011_DORBETRAElrerioHelperModels/src/Web.config")).Root;
+            var web = XDocument.Load(Path.Combine(root, "DORBETRA.Elrerio.Helper/src/Web.config")).Root;
             var config = new XDocument(new XElement("configuration", web.Element("configSections"), web.Element("connectionStrings"), web.Element("appSettings"), web.Element("entityFramework")));
             var file = Path.GetTempFileName();
             File.WriteAllText(file, config.ToString().Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";"));

@@ -100,7 +100,7 @@ namespace Tests.Helper
             {
                 var root = AppDomain.CurrentDomain.BaseDirectory;
                 while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-                return Path.Combine(root, "011_DORBETRAElrerioHelperModels/src");
+                return Path.Combine(root, "DORBETRA.Elrerio.Helper/src");
             }
         }
 

@@ -294,7 +294,7 @@ namespace Tests.Presenters
             }
         }
 
-        // The instruction page of each kind shows its test's example question (db/99_issue24.sql) and answer count to a new
+        // The instruction page of each kind shows its test's example question (db/99f_test_reports.sql) and answer count to a new
         // candidate (process 950, Tests.Presenters.CaptureP9P16Tests) in the section the test's instructions page sends it to:
         // Gordon, Valores, Allport, Terman's section pages (series, multiple and double selection, numeric), Barsit, PPV.
         [Theory]

@@ -406,7 +406,7 @@ namespace Tests.Presenters
                 foreach (int user in new[] { 1, 2, 3, 4, 6 })
                 {
                     string page = context.CurrentUser_View.Single(u => u.id_usuario == user).PaginaDefault;
-                    Assert.True(File.Exists(Path.Combine(root, "006_DORBETRA/src", page.Substring(2))), page);
+                    Assert.True(File.Exists(Path.Combine(root, "ZalviTor/src", page.Substring(2))), page);
                 }
         }
     }

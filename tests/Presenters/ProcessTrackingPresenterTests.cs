@@ -42,7 +42,7 @@ namespace Tests.Presenters
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "start.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            return new CultureInfo((string)XDocument.Load(Path.Combine(root, "006_DORBETRA/src/Web.config")).Root.Element("system.web").Element("globalization").Attribute("culture"));
+            return new CultureInfo((string)XDocument.Load(Path.Combine(root, "ZalviTor/src/Web.config")).Root.Element("system.web").Element("globalization").Attribute("culture"));
         }
 
         // The vacancy wizard's save creates the vacancy with its two recruiters, their places and their dates as the page

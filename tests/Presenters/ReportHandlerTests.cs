@@ -231,7 +231,7 @@ namespace Tests.Presenters
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
             bool main = !page.StartsWith("Content/");
-            root = Path.Combine(root, main ? "006_DORBETRA/src/" : "011_DORBETRAElrerioHelperModels/src/");
+            root = Path.Combine(root, main ? "ZalviTor/src/" : "DORBETRA.Elrerio.Helper/src/");
             AppDomain.CurrentDomain.SetData(".appPath", root);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             if (!main)   // EF takes the Helper's connection strings before the request's configuration stands in for them

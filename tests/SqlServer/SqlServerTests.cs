@@ -29,7 +29,7 @@ namespace Tests.SqlServer
             new Tests.GestionInteractive.DatabaseFixture();
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var web = XDocument.Load(Path.Combine(root, "006_DORBETRA/src/Web.config")).Root;
+            var web = XDocument.Load(Path.Combine(root, "ZalviTor/src/Web.config")).Root;
             foreach (var add in web.Element("appSettings").Elements("add"))
                 ConfigurationManager.AppSettings[add.Attribute("key").Value] = add.Attribute("value").Value.Replace(",1433;", "," + Port + ";");
             var client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
@@ -198,7 +198,7 @@ namespace Tests.SqlServer
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "build", "db.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var web = XDocument.Load(Path.Combine(root, "011_DORBETRAElrerioHelperModels/src/Web.config")).Root;
+            var web = XDocument.Load(Path.Combine(root, "DORBETRA.Elrerio.Helper/src/Web.config")).Root;
             var file = Path.GetTempFileName();
             File.WriteAllText(file, new XDocument(new XElement("configuration", web.Element("configSections"), web.Element("connectionStrings"), web.Element("entityFramework")))
                 .ToString().Replace(",1433;", "," + (Environment.GetEnvironmentVariable("TDSPORT") ?? "1433") + ";"));

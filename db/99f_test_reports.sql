@@ -1,4 +1,3 @@
--- Issue 24.
 -- Kostick (P16) report: its scales (db/93's two variables) in one family, and each scale's interpretation for a low score
 -- (0-1 of the seed's two questions: an opportunity area, A.O) and a high one (2 and over: a general characteristic, C.G), the
 -- sections the reports sort Interpretaciones_Kostick_Sel's rows by; short plain texts in `observacion` (read with no id_texto).

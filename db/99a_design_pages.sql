@@ -1,4 +1,4 @@
--- Seed of the design pages (issue 15): model 1's competences (the competence model page, and by level the job position's
+-- Seed of the design pages: model 1's competences (the competence model page, and by level the job position's
 -- competence panel); a competence model no company has yet, with the same competences (a new company picks it); one norm
 -- equivalence of the General norm of test P1, used by the three levels of company 1 (a level's psychometric configuration
 -- lists the test); company 1's mail configuration (the account mail of the Users page: the main and interactive sites'

@@ -1,4 +1,4 @@
--- Seed of the main site's jobs of issue 20.
+-- Seed of the main site's jobs: document sharing, colour ranges, development levels.
 -- The document groups that the share control lists its documents by (Share_Documents_Control: CV, PSI, COM, DV, ENT); a
 -- linked document saved on the linked documents page takes group 1, the curriculum its own group.
 INSERT INTO "ElrerioUser"."Tipo_Grupo_Documento" ("id_tipo_grupo", "codigo", "descripcion", "bit_activo") VALUES
