@@ -7,7 +7,7 @@ namespace DORBETRA.Elrerio.Model
     {
         public void SaveExamSection(long personExamID, int questionarieSectionID, bool isInteractive, int secondTimeUsed)
         {
-            var eo = new { personExamID = personExamID, questionarieSectionID = questionarieSectionID };
+            var keys = new { personExamID = personExamID, questionarieSectionID = questionarieSectionID };
             using (var context = new ElrerioDataContext())
             {
                 // Indexing [0] throws when the person exam has no linked questionnaire, so
@@ -15,12 +15,12 @@ namespace DORBETRA.Elrerio.Model
                 int testId = (from ep in context.Examen_persona
                               join c in context.Cuestionario
                               on ep.id_cuestionario equals c.id_cuestionario
-                              where ep.id_examen_persona == eo.personExamID
+                              where ep.id_examen_persona == keys.personExamID
                               select c.id_prueba).ToList()[0];
 
                 /*Existe la seccion contestanda*/
                 var sectionsAnswered = (from esc in context.Examen_Seccion_Contestada
-                                        where (esc.id_examen_persona == eo.personExamID && esc.id_seccion_cuestionario == eo.questionarieSectionID &&
+                                        where (esc.id_examen_persona == keys.personExamID && esc.id_seccion_cuestionario == keys.questionarieSectionID &&
                                             esc.id_prueba == testId)
                                         select new { esc.id_examen_seccion_contestada, esc.id_examen_persona }).ToList();
                 long sectionAnsweredId = 0;
@@ -32,7 +32,7 @@ namespace DORBETRA.Elrerio.Model
 
                 Examen_persona personExam =
                 (from f in context.Examen_persona
-                 where f.id_examen_persona == eo.personExamID
+                 where f.id_examen_persona == keys.personExamID
                  select f).SingleOrDefault();
 
                 // The interactive flag is written on every call, so the last section saved decides
@@ -55,8 +55,8 @@ namespace DORBETRA.Elrerio.Model
                 {
                     /*Insertar el registro en Examen_Seccion_Contestada*/
                     Examen_Seccion_Contestada seccionContestada = new Examen_Seccion_Contestada();
-                    seccionContestada.id_examen_persona = eo.personExamID;
-                    seccionContestada.id_seccion_cuestionario = eo.questionarieSectionID;
+                    seccionContestada.id_examen_persona = keys.personExamID;
+                    seccionContestada.id_seccion_cuestionario = keys.questionarieSectionID;
                     seccionContestada.id_prueba = testId;
                     seccionContestada.tiempo_utilizado_segundos = secondTimeUsed;
                     context.Examen_Seccion_Contestada.InsertOnSubmit(seccionContestada);
@@ -69,16 +69,16 @@ namespace DORBETRA.Elrerio.Model
 
         public void DeleteAnswersIABySection(long personExamID, int sectionID)
         {
-            var fo = new { personExamID = personExamID, sectionID = sectionID };
+            var keys = new { personExamID = personExamID, sectionID = sectionID };
             using (var context = new ElrerioDataContext())
             {
                 // Answers are tied to a section only through Preguntas_prueba, hence the join; an
                 // empty list just submits nothing.
-                var go = (from rep in context.Respuestas_examen_persona
+                var sectionAnswers = (from rep in context.Respuestas_examen_persona
                           join pp in context.Preguntas_prueba on rep.id_preguntas_prueba equals pp.id_preguntas_prueba
-                          where rep.id_examen_persona == fo.personExamID && pp.id_seccion_cuestionario == fo.sectionID
+                          where rep.id_examen_persona == keys.personExamID && pp.id_seccion_cuestionario == keys.sectionID
                           select rep).ToList();
-                context.Respuestas_examen_persona.DeleteAllOnSubmit(go);
+                context.Respuestas_examen_persona.DeleteAllOnSubmit(sectionAnswers);
                 context.SubmitChanges();
             }
 
@@ -86,16 +86,16 @@ namespace DORBETRA.Elrerio.Model
 
         public System.Data.DataTable GetAbstractaQuestionsAnswersTask10_Square_BySectionID(int personTestID, int questID)
         {
-            var bo = new { personTestID = personTestID, questID = questID };
+            var keys = new { personTestID = personTestID, questID = questID };
             using (var context = new ElrerioDataContext())
             {
                 // The left join keeps every Respuestas_prueba row for the question, so one
                 // recorded answer can appear once per option row; Distinct below collapses those
                 // copies. Because the where clause filters on rep, rows without a recorded answer
                 // are dropped, so the result holds only this candidate's answers.
-                var ho = from rp in context.Respuestas_prueba
+                var candidateAnswers = from rp in context.Respuestas_prueba
                          from rep in context.Respuestas_examen_persona.Where(f => f.id_preguntas_prueba == rp.id_preguntas_prueba).DefaultIfEmpty()
-                         where (rep.id_preguntas_prueba == bo.questID && rep.id_examen_persona == bo.personTestID)
+                         where (rep.id_preguntas_prueba == keys.questID && rep.id_examen_persona == keys.personTestID)
                          select new
                          {
                              rep.id_Respuestas_examen_persona,
@@ -109,7 +109,7 @@ namespace DORBETRA.Elrerio.Model
                              rep.resp_numero
                          };
                 // The query runs here, while the context is still open.
-                return ho.Distinct().AsDataTable();
+                return candidateAnswers.Distinct().AsDataTable();
             }
         }
     }
