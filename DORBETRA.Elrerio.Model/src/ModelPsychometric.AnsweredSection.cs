@@ -14,17 +14,17 @@ namespace DORBETRA.Elrerio.Model
         public DataTable GetAnsweredSection(int positionID, long personExamID)
         {
 
-            var answeredSection = new { positionID, personExamID };
-            var db = new { context = new PyxoomDataContext(), mnl = answeredSection };
+            var keys = new { positionID, personExamID };
+            var db = new { context = new PyxoomDataContext(), keys };
             DataTable result;
             try
             {
                 // Answered sections match positionID, positionID + 10 or positionID + 20, one
                 // offset per booklet; with positionID 4, values 4, 14 and 24 land in booklets 1, 2
                 // and 3.
-                var uaSections = (from esc in db.context.Examen_Seccion_Contestada
+                var answeredSections = (from esc in db.context.Examen_Seccion_Contestada
                                   join sc in db.context.Seccion_Cuestionario on esc.id_seccion_cuestionario equals sc.id_seccion_cuestionario
-                                  where esc.id_examen_persona == answeredSection.personExamID && (sc.posicionamiento == answeredSection.positionID || sc.posicionamiento == (answeredSection.positionID + 10) || sc.posicionamiento == (answeredSection.positionID + 20))
+                                  where esc.id_examen_persona == keys.personExamID && (sc.posicionamiento == keys.positionID || sc.posicionamiento == (keys.positionID + 10) || sc.posicionamiento == (keys.positionID + 20))
                                   select new { esc, sc }).Select(m => new
                       {
                           id_seccion_cuestionario = m.sc.id_seccion_cuestionario,
@@ -33,9 +33,9 @@ namespace DORBETRA.Elrerio.Model
                                    ).ToList();
 
 
-                if (uaSections.Count() > 0)
+                if (answeredSections.Count() > 0)
                 {
-                    result = uaSections.AsDataTable();
+                    result = answeredSections.AsDataTable();
                 }
                 else
                 {
@@ -43,16 +43,16 @@ namespace DORBETRA.Elrerio.Model
                     // when positionID is below 11, and only from questionnaires whose description
                     // contains "Abstracta".
                     IQueryable<Seccion_Cuestionario> sections = from sc in db.context.Seccion_Cuestionario
-                                                                where sc.posicionamiento == db.mnl.positionID && db.context.Cuestionario.Where(c=>c.descripcion.Contains("Abstracta")).Select(c=>c.id_cuestionario).Contains(sc.id_cuestionario)
+                                                                where sc.posicionamiento == db.keys.positionID && db.context.Cuestionario.Where(c=>c.descripcion.Contains("Abstracta")).Select(c=>c.id_cuestionario).Contains(sc.id_cuestionario)
                                                                 select sc;
-                    var result2 = sections.Select(s => new
+                    var defaultSections = sections.Select(s => new
                     {
                         id_seccion_cuestionario = s.id_seccion_cuestionario,
                         Cuadernillo = s.posicionamiento < 11 ? 1 : ((s.posicionamiento > 10 && s.posicionamiento < 21) ? 2 : 3)
                     });
                    // AsDataTable runs here, before the context is disposed in finally; a query
                    // enumerated after disposal would fail.
-                   result = result2.AsDataTable();
+                   result = defaultSections.AsDataTable();
                 }
 
             }

@@ -22,7 +22,7 @@ namespace DORBETRA.Elrerio.Model
         // Only questions with an answer row for this exam survive the where clause, because it
         // filters on the joined answer row. Unanswered questions come from the second query
         // instead.
-        var Querys = (from PPB in context.Preguntas_prueba
+        var answeredQuestions = (from PPB in context.Preguntas_prueba
             from REX in context.Respuestas_examen_persona.Where(re => re.id_preguntas_prueba == PPB.id_preguntas_prueba).DefaultIfEmpty()
             where (PPB.id_seccion_cuestionario == sectionQuestID && REX.id_examen_persona == examID && PPB.isDemo == false)
             select new
@@ -40,7 +40,7 @@ namespace DORBETRA.Elrerio.Model
             .ToList()
             .Distinct();
 
-        var QueryRespuestasPsychometrics = (from PPB in context.Preguntas_prueba
+        var unansweredQuestions = (from PPB in context.Preguntas_prueba
                       where (PPB.id_seccion_cuestionario == sectionQuestID && PPB.isDemo == false &&
                         !(from REP in context.Respuestas_examen_persona
                            where REP.id_examen_persona == examID 
@@ -64,7 +64,7 @@ namespace DORBETRA.Elrerio.Model
 
         // This must run inside the using block, since Concat enumerates the second query while the
         // context is open. Answered rows come first and unanswered rows follow in position order.
-        Dt = Querys.Concat(QueryRespuestasPsychometrics).AsDataTable();
+        Dt = answeredQuestions.Concat(unansweredQuestions).AsDataTable();
       }
 
       return Dt;

@@ -13,10 +13,10 @@ namespace DORBETRA.Elrerio.Model
                 var CountAnswers = db.Respuestas_examen_persona.Where(RES => RES.id_examen_persona == examID).Select(RES => RES.id_Respuestas_examen_persona).ToList().Count();
                 // Counts the non-demo questions of the exam's questionnaire.
                 int questionaryID = db.Examen_persona.Single(e => e.id_examen_persona == examID).id_cuestionario;
-                var CountCuestions = db.Preguntas_prueba.Where(PP => PP.id_cuestionario == questionaryID && PP.isDemo == false).Select(PP => PP.id_preguntas_prueba).ToList().Count();
+                var CountQuestions = db.Preguntas_prueba.Where(PP => PP.id_cuestionario == questionaryID && PP.isDemo == false).Select(PP => PP.id_preguntas_prueba).ToList().Count();
                 // Can go negative when answers outnumber questions, e.g. 10 questions and 12
                 // answers gives -2.
-                return CountCuestions - CountAnswers;
+                return CountQuestions - CountAnswers;
             }
         }
 

@@ -152,15 +152,15 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext db = new ElrerioDataContext())
             {
-                DataTable temp = ((from C in db.Cuestionario where C.id_cuestionario == questionaryID select C).AsDataTable());
-                foreach (DataRow row in temp.Rows)
+                DataTable questionary = ((from C in db.Cuestionario where C.id_cuestionario == questionaryID select C).AsDataTable());
+                foreach (DataRow row in questionary.Rows)
                 {
                     // The description is decrypted in the returned table only. Nothing is written
                     // back to the database.
                     row["descripcion"] = Decrypt(row["descripcion"].ToString());
                     
                 }
-                return(temp);
+                return(questionary);
             }
         }
         #endregion
@@ -173,12 +173,12 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext db = new ElrerioDataContext())
             {
-                var ex = from SC in db.Seccion_Cuestionario where SC.id_cuestionario == questionnaireID select SC.id_seccion_cuestionario;
+                var sectionIDs = from SC in db.Seccion_Cuestionario where SC.id_cuestionario == questionnaireID select SC.id_seccion_cuestionario;
                 // This returns the first id the query yields. With no explicit ordering, "first"
                 // follows the order the database returns.
-                if (ex.ToList().Count > 0)
+                if (sectionIDs.ToList().Count > 0)
                 {
-                     return ex.ToList()[0];
+                     return sectionIDs.ToList()[0];
                 }
                 else
                 {

@@ -16,12 +16,12 @@ namespace DORBETRA.Elrerio.Model
                 // Demo questions are excluded, and a question counts as missing when no answer row
                 // for this exam references it. The subquery becomes a NOT EXISTS in SQL, so a
                 // second answer to the same question does not change the count.
-                var resul = objPyxoomContext.Preguntas_prueba.Where(
+                var missingQuestionIDs = objPyxoomContext.Preguntas_prueba.Where(
                                             PP => PP.isDemo == false &&
                                             PP.id_cuestionario == questionnaireID &&
                                             !objPyxoomContext.Respuestas_examen_persona.Where(RES => RES.id_examen_persona == ExamID).Select(RES => RES.id_preguntas_prueba).Contains(PP.id_preguntas_prueba)).Select(PP => PP.id_preguntas_prueba);
 
-                allAnswers = resul;
+                allAnswers = missingQuestionIDs;
                 // The id list is materialized before counting, so each missing id crosses the
                 // wire.
                 return allAnswers.ToList().Count();

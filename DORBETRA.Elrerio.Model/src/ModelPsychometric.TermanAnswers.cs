@@ -152,7 +152,7 @@ namespace DORBETRA.Elrerio.Model
             {
                 // Demo questions are excluded, and rows follow posicionamiento so the section
                 // keeps its display order.
-                var qq = from ppv in dataContext.Preguntas_Prueba_View
+                var questions = from ppv in dataContext.Preguntas_Prueba_View
                          where ppv.id_seccion_cuestionario == sectionID && ppv.isDemo == false && ppv.id_idioma == languageID
                          orderby ppv.posicionamiento
                          select new { ppv.id_preguntas_prueba, ppv.id_cuestionario, ppv.id_texto, ppv.id_tipo_pregunta, ppv.posicionamiento, ppv.isDemo, 
@@ -161,7 +161,7 @@ namespace DORBETRA.Elrerio.Model
                              ppv.url_imagen, ppv.id_idioma, ppv.IsBinary, ppv.respuestas_requeridas, ppv.imagen };
                 // The query must be materialised here, before the data context is disposed at the
                 // end of the using block.
-                return qq.AsDataTable();
+                return questions.AsDataTable();
             }
         }
 
