@@ -190,11 +190,11 @@ namespace DORBETRA.Elrerio.Model
             personaProcessPuesto.id_persona_proceso = personProcess.id_persona_proceso;
             context.SubmitChanges();
 
-            CalculatePersonProcessJobPosiotionsExFinishProcess(context, companyId
+            CalculatePersonProcessJobPositionsExFinishProcess(context, companyId
                                                                 , personProcess.id_persona_proceso, identifier);
         }
 
-        private void CalculatePersonProcessJobPosiotionsExFinishProcess(ElrerioDataContext context,
+        private void CalculatePersonProcessJobPositionsExFinishProcess(ElrerioDataContext context,
                                                                         int companyId, int personProcessId, string identifier)
         {
             Persona_Proceso personProcess;
@@ -235,7 +235,7 @@ namespace DORBETRA.Elrerio.Model
             if (NotificateValriNorModuleWS()) //Module notifications
                 ThreadPool.QueueUserWorkItem(s => //Asynchronous execution
                 {
-                    PersonProcessJobPosiotionsExNotificationWebService(personProcessId, identifier);
+                    PersonProcessJobPositionsExNotificationWebService(personProcessId, identifier);
                 });
         }
 
@@ -244,7 +244,7 @@ namespace DORBETRA.Elrerio.Model
         /// </summary>
         /// <param name="personProcessId"></param>
         /// <param name="identifier"></param>
-        private void PersonProcessJobPosiotionsExNotificationWebService(int personProcessId, string identifier)
+        private void PersonProcessJobPositionsExNotificationWebService(int personProcessId, string identifier)
         {
             // Placeholders: 0 send time, 1 identifier, 2 process id, 3 response time, 4 status, 5
             // error message, 6 custom properties.

@@ -174,7 +174,7 @@ namespace DORBETRA.Elrerio.Model
             Persona_Proceso process = context.Persona_Proceso.Single(p => p.id_persona_proceso == personProcessID);
             string identifier = context.Persona.Where(p => p.id_persona == process.id_persona).Select(p => p.identificador_personal).Single();
 
-            CalculatePersonProcessJobPosiotionsExFinishProcess(context, companyId, personProcessID, identifier);
+            CalculatePersonProcessJobPositionsExFinishProcess(context, companyId, personProcessID, identifier);
 
             List<IdText> exams = (from PPE in context.Persona_Proceso_Examen
                                   join EP in context.Examen_persona on PPE.id_examen_persona equals EP.id_examen_persona
