@@ -34,8 +34,8 @@ namespace DORBETRA.Elrerio.Model
               id_tipo_pregunta = PPB.id_tipo_pregunta,
               id_respuesta_prueba  = (PPB.id_tipo_pregunta != 5) ? (int?)REX.id_respuestas_prueba : GetBarsitQuerys(PPB.id_preguntas_prueba, examID, PPB.id_tipo_pregunta, 1),
               resp_seleccion       = (PPB.id_tipo_pregunta != 5) ? REX.resp_seleccion           : GetBarsitQuerys(PPB.id_preguntas_prueba, examID, null                , 1),
-              id_respuesta_prueba2 = (int?)GetBarsitQuerys(PPB.id_preguntas_prueba, examID, PPB.id_tipo_pregunta, 2),
-              resp_seleccion2      = (int?)GetBarsitQuerys(PPB.id_preguntas_prueba, examID, null                , 2)
+              id_respuesta_prueba2 = GetBarsitQuerys(PPB.id_preguntas_prueba, examID, PPB.id_tipo_pregunta, 2),
+              resp_seleccion2      = GetBarsitQuerys(PPB.id_preguntas_prueba, examID, null                , 2)
             })
             .ToList()
             .Distinct();
