@@ -67,8 +67,7 @@ namespace DORBETRA.Elrerio.Model
             {
                 // Distinct collapses repeated vacancy ids; with no matching row, indexing the
                 // empty list throws rather than returning a default.
-                int vacancyId = (from PP in dc.Persona_Proceso where PP.id_persona_proceso==PersonProcessID select PP.id_vacante).Distinct().ToList()[0];
-                return vacancyId;
+                return (from PP in dc.Persona_Proceso where PP.id_persona_proceso==PersonProcessID select PP.id_vacante).Distinct().ToList()[0];
             }
         }
     }

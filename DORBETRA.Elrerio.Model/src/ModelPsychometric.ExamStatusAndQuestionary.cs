@@ -98,11 +98,9 @@ namespace DORBETRA.Elrerio.Model
             {
                 // Only processID filters the rows. The result is one column of person exam ids for
                 // that process.
-                DataTable pruebasTotales = (from PPE in db.Persona_Proceso_Examen
+                return (from PPE in db.Persona_Proceso_Examen
                                             where PPE.id_persona_proceso == processID
                                             select PPE.id_examen_persona).AsDataTable();
-                
-                return (pruebasTotales);
             }
         }
         #endregion

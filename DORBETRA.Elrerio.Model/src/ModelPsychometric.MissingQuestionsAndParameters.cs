@@ -9,8 +9,6 @@ namespace DORBETRA.Elrerio.Model
     {
         public int GetMissingQuestions(long ExamID, int questionnaireID)
         {
-            IQueryable<int> allAnswers;
-
             using (PyxoomDataContext objPyxoomContext = new PyxoomDataContext())
             {
                 // Demo questions are excluded, and a question counts as missing when no answer row
@@ -20,11 +18,9 @@ namespace DORBETRA.Elrerio.Model
                                             PP => PP.isDemo == false &&
                                             PP.id_cuestionario == questionnaireID &&
                                             !objPyxoomContext.Respuestas_examen_persona.Where(RES => RES.id_examen_persona == ExamID).Select(RES => RES.id_preguntas_prueba).Contains(PP.id_preguntas_prueba)).Select(PP => PP.id_preguntas_prueba);
-
-                allAnswers = missingQuestionIDs;
                 // The id list is materialized before counting, so each missing id crosses the
                 // wire.
-                return allAnswers.ToList().Count();
+                return missingQuestionIDs.ToList().Count();
             }
         }
 

@@ -38,8 +38,7 @@ namespace DORBETRA.Elrerio.Model {
         public System.Data.DataTable GetExamAnswer(long examAnswer) {
             using (ElrerioDataContext pdc = new ElrerioDataContext()) {
                 // An exam with no recorded answers gives an empty table.
-                var result = pdc.Respuestas_examen_persona.Where(REP => REP.id_examen_persona == examAnswer).AsDataTable();
-                return result;
+                return pdc.Respuestas_examen_persona.Where(REP => REP.id_examen_persona == examAnswer).AsDataTable();
             }
         }
 
@@ -85,7 +84,7 @@ namespace DORBETRA.Elrerio.Model {
 
         public System.Data.DataTable GetQuestionAnswers(int LanguageID, int questionID, bool decrypt) {
             using (ElrerioDataContext pdc = new ElrerioDataContext()) {
-                var result = pdc.Respuestas_Prueba_View.Where(RP => RP.id_preguntas_prueba == questionID && RP.id_idioma == LanguageID).Select(RP => new {
+                return pdc.Respuestas_Prueba_View.Where(RP => RP.id_preguntas_prueba == questionID && RP.id_idioma == LanguageID).Select(RP => new {
                     RP.id_idioma,
                     RP.id_preguntas_prueba,
                     RP.id_respuestas_prueba,
@@ -95,7 +94,6 @@ namespace DORBETRA.Elrerio.Model {
                     respuesta_descripcion = decrypt ? Decrypt(RP.respuesta_descripcion) : RP.respuesta_descripcion,
                     RP.url_imagen
                 }).AsDataTable();
-                return result;
             }
         }
     }
