@@ -121,7 +121,7 @@ namespace DORBETRA.Elrerio.Model
                         if (valorConfiguracion == "1")
                         {
                             pp = context.Persona_Proceso.Where(p => p.id_persona_proceso == personProcessID).SingleOrDefault();
-                            pp.id_estatus_proceso = 2;
+                            pp.id_estatus_proceso = (int)ProcessStatusCode.CER;
                             context.SubmitChanges();
                         }
                     }
@@ -155,8 +155,8 @@ namespace DORBETRA.Elrerio.Model
             personProcess.id_vacante = vacancyId;
             personProcess.id_puesto = jobPositionId;
             personProcess.id_reclutador = recluiterId;
-            personProcess.id_estatus_persona = 1;
-            personProcess.id_estatus_proceso = 1;
+            personProcess.id_estatus_persona = (int)PersonStatusCode.DIA;
+            personProcess.id_estatus_proceso = (int)ProcessStatusCode.ABT;
             personProcess.bit_recordado = false;
             personProcess.envio_datos = 0;
             personProcess.fecha_registro = DateTime.Now;
@@ -203,13 +203,13 @@ namespace DORBETRA.Elrerio.Model
             // Only a process still in status 1 is closed, so a process that is already closed is
             // not recalculated or given another history row.
             if (context.Persona_Proceso.Any(f => f.id_persona_proceso == personProcessId &&
-                                            f.id_estatus_proceso == 1))
+                                            f.id_estatus_proceso == (int)ProcessStatusCode.ABT))
             {
                 if (VerifyPerfilCompetence(personProcessId))
                     new ModelCompetences().CalculateCompetencesResults(personProcessId, companyId, false);
 
                 personProcess = context.Persona_Proceso.Single(p => p.id_persona_proceso == personProcessId);
-                personProcess.id_estatus_proceso = 2;
+                personProcess.id_estatus_proceso = (int)ProcessStatusCode.CER;
                 context.SubmitChanges();
                 // The history is saved after the status change so its open row shows status 2.
                 PersonProcessHistoricalSave(context, personProcess);
