@@ -27,25 +27,25 @@ namespace DORBETRA.Elrerio.Model
                 //Agrego una nueva activacion al mismo o actualice su fecha por desactivacion
                 //Y le pongo general uno nuevo en la historico
 
-                Empresa_Parametros_Empresa c;
+                Empresa_Parametros_Empresa rangeCountParameter;
                 // The psi flag picks which company parameter holds the count, so psychometric and
                 // regular results keep separate settings. SingleOrDefault throws if more than one
                 // row matches.
                 if (psi)
-                    c = (from P in _db.Parametros_Empresa
+                    rangeCountParameter = (from P in _db.Parametros_Empresa
                                        join PE in _db.Empresa_Parametros_Empresa on P.id_parametro equals PE.id_parametro
                          where PE.id_empresa == id_company &&
                                 P.nombre_parametro == "+9MxwZEdTj+o+TTAK1WRQg=="
                                select PE).SingleOrDefault();
                 else
-                    c = (from P in _db.Parametros_Empresa
+                    rangeCountParameter = (from P in _db.Parametros_Empresa
                                        join PE in _db.Empresa_Parametros_Empresa on P.id_parametro equals PE.id_parametro
                          where PE.id_empresa == id_company &&
                                 P.nombre_parametro == "WMlErNVjCknOxEkkPzli9w=="
                                select PE).SingleOrDefault();
                 // The range count is stored encrypted as text; for example, a range of 5 is saved
                 // as Encrypt("5").
-                c.valor = Encrypt(range.ToString());
+                rangeCountParameter.valor = Encrypt(range.ToString());
                 // These ids are read before deactivation because afterwards the same filter would
                 // find nothing. They are used later to close the detail history of the range sets
                 // being switched off.
@@ -53,73 +53,73 @@ namespace DORBETRA.Elrerio.Model
                                                                         RCD.bit_activo == true &&
                                                                         RCD.bit_psicometria == psi).Select(RCD => RCD.id_rango_color).ToList();
 
-                var d = _db.Rango_Color.Where(RCD => RCD.id_empresa == id_company &&
+                var activeRanges = _db.Rango_Color.Where(RCD => RCD.id_empresa == id_company &&
                                                      RCD.bit_activo == true &&
                                                      RCD.bit_psicometria == psi);
                 // Counting materializes the query, so the batch update runs only when at least one
                 // active set exists.
-                if (d.ToList().Count > 0)
-                    _db.Rango_Color.UpdateBatch(d, ra => new Rango_Color { bit_activo = false });
+                if (activeRanges.ToList().Count > 0)
+                    _db.Rango_Color.UpdateBatch(activeRanges, ra => new Rango_Color { bit_activo = false });
 
                 // This matches by range count only, not by the active flag, so every set with the
                 // chosen count is switched on.
-                var e = _db.Rango_Color.Where(RCN => RCN.id_empresa == id_company &&
+                var chosenRanges = _db.Rango_Color.Where(RCN => RCN.id_empresa == id_company &&
                                                      RCN.num_rangos == range &&
                                                      RCN.bit_psicometria == psi);
-                if (e.ToList().Count > 0)
-                    _db.Rango_Color.UpdateBatch(e, rn => new Rango_Color { bit_activo = true });
+                if (chosenRanges.ToList().Count > 0)
+                    _db.Rango_Color.UpdateBatch(chosenRanges, rn => new Rango_Color { bit_activo = true });
 
 
                 // An end date equal to MaxDate marks a history entry as still open. Only open
                 // entries for this company and psi flag are closed here.
-                var b = _db.Historia_Rango_Color.Where(AHR => (AHR.id_empresa == id_company &&
+                var openHistory = _db.Historia_Rango_Color.Where(AHR => (AHR.id_empresa == id_company &&
                                                                 AHR.bit_psicometria == psi) &&
                                                                 AHR.fin_historico == MaxDate);
-                if (b.ToList().Count > 0)
-                    _db.Historia_Rango_Color.UpdateBatch(b, ar => new Historia_Rango_Color { fin_historico = DateTime.Now });
+                if (openHistory.ToList().Count > 0)
+                    _db.Historia_Rango_Color.UpdateBatch(openHistory, ar => new Historia_Rango_Color { fin_historico = DateTime.Now });
 
 
                 // Detail history is matched through the range ids captured earlier, not by
                 // company, so only details of the previously active sets are closed.
-                var f = _db.Historia_Color_Detalle.Where(AHD => rangosDesact.Contains((int)AHD.id_rango_color));
-                if (f.ToList().Count > 0)
-                    _db.Historia_Color_Detalle.UpdateBatch(f, ad => new Historia_Color_Detalle { fin_historico = DateTime.Now });
+                var openDetailHistory = _db.Historia_Color_Detalle.Where(AHD => rangosDesact.Contains((int)AHD.id_rango_color));
+                if (openDetailHistory.ToList().Count > 0)
+                    _db.Historia_Color_Detalle.UpdateBatch(openDetailHistory, ad => new Historia_Color_Detalle { fin_historico = DateTime.Now });
 
 
 
                 // One history row is added for each range set with the chosen count. Each copies
                 // the set's fields and opens with MaxDate as its end.
-                var g = _db.Rango_Color.Where(IH => IH.id_empresa == id_company &&
+                var chosenRangeSets = _db.Rango_Color.Where(IH => IH.id_empresa == id_company &&
                                               IH.num_rangos == range &&
                                                                  IH.bit_psicometria == psi);
-                foreach (var k in g)
+                foreach (var rangeSet in chosenRangeSets)
                 {
-                    var i = new Historia_Rango_Color();
-                    i.id_rango_color = k.id_rango_color;
-                    i.id_empresa = k.id_empresa;
-                    i.id_nivel_organizacional = k.id_nivel_organizacional;
-                    i.num_rangos = k.num_rangos;
-                    i.bit_tope = k.bit_tope;
-                    i.bit_activo = k.bit_activo;
-                    i.bit_psicometria = k.bit_psicometria;
-                    i.bit_default = k.bit_default;
-                    i.id_persona_crea = k.id_persona_crea;
-                    i.fecha_creacion = DateTime.Now;
-                    i.inicio_historico = DateTime.Now;
+                    var rangeHistory = new Historia_Rango_Color();
+                    rangeHistory.id_rango_color = rangeSet.id_rango_color;
+                    rangeHistory.id_empresa = rangeSet.id_empresa;
+                    rangeHistory.id_nivel_organizacional = rangeSet.id_nivel_organizacional;
+                    rangeHistory.num_rangos = rangeSet.num_rangos;
+                    rangeHistory.bit_tope = rangeSet.bit_tope;
+                    rangeHistory.bit_activo = rangeSet.bit_activo;
+                    rangeHistory.bit_psicometria = rangeSet.bit_psicometria;
+                    rangeHistory.bit_default = rangeSet.bit_default;
+                    rangeHistory.id_persona_crea = rangeSet.id_persona_crea;
+                    rangeHistory.fecha_creacion = DateTime.Now;
+                    rangeHistory.inicio_historico = DateTime.Now;
                     // MaxDate keeps the entry open, so a later call can find it through the filter
                     // above and close it.
-                    i.fin_historico = MaxDate;
-                    _db.Historia_Rango_Color.InsertOnSubmit(i);
+                    rangeHistory.fin_historico = MaxDate;
+                    _db.Historia_Rango_Color.InsertOnSubmit(rangeHistory);
                 }
 
                 // This query stays unexecuted and is used as a subquery, so the Contains below
                 // filters by these range ids inside the detail query.
-                var query1 = _db.Rango_Color.Where(RC => RC.id_empresa == id_company &&
+                var chosenRangeIDs = _db.Rango_Color.Where(RC => RC.id_empresa == id_company &&
                                                                  RC.num_rangos == range &&
                                                                  RC.bit_psicometria == psi).Select(RC => RC.id_rango_color);
 
-                var query2 = from HD in _db.Color_Detalle
-                             where query1.Contains((int)HD.id_rango_color)
+                var chosenDetails = from HD in _db.Color_Detalle
+                             where chosenRangeIDs.Contains((int)HD.id_rango_color)
                              select new
                              {
                                  HD.id_color,
@@ -138,26 +138,26 @@ namespace DORBETRA.Elrerio.Model
 
                 // Each colour detail of the chosen sets gets a new open history snapshot with the
                 // same limits, colours and flags.
-                foreach (var l in query2)
+                foreach (var detail in chosenDetails)
                 {
-                    var m = new Historia_Color_Detalle
+                    var detailHistory = new Historia_Color_Detalle
                     {
-                        id_color = l.id_color,
-                        id_rango_color = l.id_rango_color,
-                        rango = l.rango,
-                        nombre = l.nombre,
-                        descripcion = l.descripcion,
-                        color = l.color,
-                        nombre_color = l.nombre_color,
-                        lim_inf = l.lim_inf,
-                        lim_sup = l.lim_sup,
-                        excedente = l.excedente,
-                        bit_excedido = l.bit_excedido,
-                        bit_excluido = l.bit_excluido,
+                        id_color = detail.id_color,
+                        id_rango_color = detail.id_rango_color,
+                        rango = detail.rango,
+                        nombre = detail.nombre,
+                        descripcion = detail.descripcion,
+                        color = detail.color,
+                        nombre_color = detail.nombre_color,
+                        lim_inf = detail.lim_inf,
+                        lim_sup = detail.lim_sup,
+                        excedente = detail.excedente,
+                        bit_excedido = detail.bit_excedido,
+                        bit_excluido = detail.bit_excluido,
                         inicio_historico = DateTime.Now,
                         fin_historico = MaxDate
                     };
-                    _db.Historia_Color_Detalle.InsertOnSubmit(m);
+                    _db.Historia_Color_Detalle.InsertOnSubmit(detailHistory);
                 }
 
                 #endregion
