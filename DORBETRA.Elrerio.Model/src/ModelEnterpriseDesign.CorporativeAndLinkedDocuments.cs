@@ -33,7 +33,7 @@ namespace DORBETRA.Elrerio.Model
             DataTable result;
             using (ElrerioDataContext dcElrerio = new ElrerioDataContext( ))
             {
-                var ies_emp = from cor in dcElrerio.Corporativo_Empresa
+                var memberCompanies = from cor in dcElrerio.Corporativo_Empresa
                               join emp in dcElrerio.Empresa on cor.id_empresa equals emp.id_empresa
                               where cor.id_corporativo == idCorporativo
                               select new { emp.id_empresa, emp.nombre, emp.id_estructura_negocio };
@@ -45,7 +45,7 @@ namespace DORBETRA.Elrerio.Model
 
                 // Union merges the member companies with the group's head company and drops rows
                 // that appear in both lists.
-                var todas_emp = ies_emp.Union(cor_empDirecta);
+                var todas_emp = memberCompanies.Union(cor_empDirecta);
 
                 // An empty structure list means no filter, so all companies in the group are
                 // returned.
@@ -124,7 +124,7 @@ namespace DORBETRA.Elrerio.Model
                 string name = LinkedDocumentName.Trim().ToUpper();
                 // Names are stored encrypted, so the comparison cannot run in SQL; every other
                 // document's row is loaded and decrypted in memory before filtering.
-                var lLDR = dcElrerio.Documento_Vinculado.Where(DV => DV.id_documento_vinculado != linkedID).Select(DV => new
+                var linkedDocuments = dcElrerio.Documento_Vinculado.Where(DV => DV.id_documento_vinculado != linkedID).Select(DV => new
                 {
                     DV.id_documento_vinculado,
                     DV.codigo,
@@ -133,7 +133,7 @@ namespace DORBETRA.Elrerio.Model
                 
                 // Names are compared after decrypting, trimming and upper-casing, so a duplicate
                 // is a match on both name and code, ignoring case and surrounding spaces.
-                var result = lLDR.Where(Docto => Docto.nombre_documento.Trim().ToUpper() == name && Docto.codigo == LinkedCode);
+                var result = linkedDocuments.Where(Docto => Docto.nombre_documento.Trim().ToUpper() == name && Docto.codigo == LinkedCode);
                 if (result.Count() > 0)
                     return true;
                 return false;

@@ -28,7 +28,7 @@ namespace DORBETRA.Elrerio.Model
                 var name = LinkedDocumentName.Trim();
                 // Decrypt is a local method, so this projection runs after the rows are read.
                 // ToList loads every Documento_Vinculado row into memory before any filtering.
-                var ListaDocumentosVinculados11111 = (from DV in Context.Documento_Vinculado
+                var linkedDocuments = (from DV in Context.Documento_Vinculado
                                                       select new
                                                       {
                                                           DV.id_documento_vinculado,
@@ -39,10 +39,10 @@ namespace DORBETRA.Elrerio.Model
 
                 // Only rows whose id is nonzero are counted, and this filter runs in memory. If no
                 // rows qualify, the result is 0.
-                var result100 = ListaDocumentosVinculados11111.Where(DV => DV.id_documento_vinculado != 0).Select(DV => DV.id_documento_vinculado).ToList();
+                var linkedDocumentIDs = linkedDocuments.Where(DV => DV.id_documento_vinculado != 0).Select(DV => DV.id_documento_vinculado).ToList();
 
 
-                return result100.Count;
+                return linkedDocumentIDs.Count;
 
 
             }

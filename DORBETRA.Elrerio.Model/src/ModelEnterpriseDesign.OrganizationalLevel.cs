@@ -90,10 +90,10 @@ namespace DORBETRA.Elrerio.Model
                 //Se notifica a Olimipo que se realizan cambios en el Nivel Organizacional
                 if (validatedRelatedLevel)
                 {
-                    TrackingBusinessComponent w = new TrackingBusinessComponent();
+                    TrackingBusinessComponent tracking = new TrackingBusinessComponent();
                     // For an update this passes the id from the company link, so the level must
                     // already be linked to companyID.
-                    w.OrganizationLevel_Based(companyID, objLevelByCompany.id_nivel_organizacional, currentLevel.id_nivel_basado, isExistingLevel);
+                    tracking.OrganizationLevel_Based(companyID, objLevelByCompany.id_nivel_organizacional, currentLevel.id_nivel_basado, isExistingLevel);
                 }
 
                 // Removes every other company's link to this level, then re-adds links only if the
@@ -201,7 +201,7 @@ namespace DORBETRA.Elrerio.Model
                 // Each template recommendation joined to the strategic level is cloned as a new
                 // company-owned row. Because no company filter is applied, the template's own rows
                 // are copied regardless of which company owns them.
-                var recomendaDesorroll = from R in db.Recomendacion_Desarrollo
+                var recomendacionesDesarrollo = from R in db.Recomendacion_Desarrollo
                                          join D in recomendacionComp on R.id_recomendacion equals D.id_recomendacion
                                          select new
                                          {
@@ -213,7 +213,7 @@ namespace DORBETRA.Elrerio.Model
 
 
                 int idRecomendacion = 0;
-                foreach (var item in recomendaDesorroll.ToList())
+                foreach (var item in recomendacionesDesarrollo.ToList())
                 {
                     Recomendacion_Desarrollo recomendacionDesRow = new Recomendacion_Desarrollo();
                     recomendacionDesRow.id_empresa = companyID;

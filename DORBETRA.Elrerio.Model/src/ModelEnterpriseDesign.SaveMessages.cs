@@ -43,8 +43,8 @@ namespace DORBETRA.Elrerio.Model
                 // Takes the company's existing welcome text id, so the new row becomes one more
                 // language of that text. SingleOrDefault throws if the company has several
                 // EmpresaTextosInteractive rows.
-                var idTextoPrivacyExist = context.EmpresaTextosInteractive.Where(f => f.id_empresa == companyId).Select(f => f.id_texto_bienvenida).SingleOrDefault();
-                textoIdioma = new Texto_idioma() { id_texto_idioma = idMax + 1, id_texto = idTextoPrivacyExist, id_idioma = languageId };
+                var idTextoExist = context.EmpresaTextosInteractive.Where(f => f.id_empresa == companyId).Select(f => f.id_texto_bienvenida).SingleOrDefault();
+                textoIdioma = new Texto_idioma() { id_texto_idioma = idMax + 1, id_texto = idTextoExist, id_idioma = languageId };
                 isnewTextoIdioma = true;
             }
             textoIdioma.texto = Encrypt(text);
@@ -64,8 +64,8 @@ namespace DORBETRA.Elrerio.Model
             if (textoIdioma == null)
             {
                 long idMax = context.Texto_idioma.Select(f => f.id_texto_idioma).Max();
-                var idTextoPrivacyExist = context.EmpresaTextosInteractive.Where(f => f.id_empresa == companyId).Select(f => f.id_texto_instrBienvenida).SingleOrDefault();
-                textoIdioma = new Texto_idioma() { id_texto_idioma = idMax + 1, id_texto = idTextoPrivacyExist, id_idioma = languageId };
+                var idTextoExist = context.EmpresaTextosInteractive.Where(f => f.id_empresa == companyId).Select(f => f.id_texto_instrBienvenida).SingleOrDefault();
+                textoIdioma = new Texto_idioma() { id_texto_idioma = idMax + 1, id_texto = idTextoExist, id_idioma = languageId };
                 isnewTextoIdioma = true;
             }
             textoIdioma.texto = Encrypt(text);
@@ -83,8 +83,8 @@ namespace DORBETRA.Elrerio.Model
             if (textoIdioma == null)
             {
                 long idMax = context.Texto_idioma.Select(f => f.id_texto_idioma).Max();
-                var idTextoPrivacyExist = context.EmpresaTextosInteractive.Where(f => f.id_empresa == companyId).Select(f => f.id_texto_despedida).SingleOrDefault();
-                textoIdioma = new Texto_idioma() { id_texto_idioma = idMax + 1, id_texto = idTextoPrivacyExist, id_idioma = languageId };
+                var idTextoExist = context.EmpresaTextosInteractive.Where(f => f.id_empresa == companyId).Select(f => f.id_texto_despedida).SingleOrDefault();
+                textoIdioma = new Texto_idioma() { id_texto_idioma = idMax + 1, id_texto = idTextoExist, id_idioma = languageId };
                 isnewTextoIdioma = true;
             }
             textoIdioma.texto = Encrypt(text);
