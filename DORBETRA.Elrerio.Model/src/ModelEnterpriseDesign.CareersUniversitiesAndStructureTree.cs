@@ -395,7 +395,6 @@ namespace DORBETRA.Elrerio.Model {
 
             ElrerioDataContext DB = new ElrerioDataContext();
 
-            DataTable dt;
             try {
 
 
@@ -404,9 +403,7 @@ namespace DORBETRA.Elrerio.Model {
                 // root nodes. For example, node 7 named Sales under node 3 becomes "7,Sales,3". A
                 // comma inside the name would add extra fields to this string.
                 var query = DB.Estructura_Negocio.Where(EUA => EUA.id_empresa == idEmpresa).OrderBy(EUA => EUA.id_estructura_negocio).Select(EUA => new { elemento = (EUA.id_estructura_negocio + "," + EUA.nombre_estructura + ","+ (EUA.id_estructura_negocio_padre == null ? 0 : EUA.id_estructura_negocio_padre)), id_estructura_negocio = EUA.id_estructura_negocio});
-                dt = LINQExtensions.DataTableExtensions.AsDataTable(query);
-
-                return dt;
+                return LINQExtensions.DataTableExtensions.AsDataTable(query);
 
 
 

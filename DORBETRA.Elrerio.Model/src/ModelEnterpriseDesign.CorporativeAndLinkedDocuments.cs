@@ -69,8 +69,7 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext dcElrerio = new ElrerioDataContext())
             {
-                var LinkedDocument = dcElrerio.Documento_Vinculado.SingleOrDefault(dv => dv.id_documento_vinculado == LinkedDocumentID);
-                return LinkedDocument;
+                return dcElrerio.Documento_Vinculado.SingleOrDefault(dv => dv.id_documento_vinculado == LinkedDocumentID);
             }
         }
 

@@ -75,11 +75,9 @@ namespace DORBETRA.Elrerio.Model
                 // On an empty table this Max has no value for a non-nullable long and throws.
                 maxIdTexto = context.Texto_idioma.Select<Texto_idioma, long>(f => f.id_texto_idioma).Max();
                 long? maxTextId = context.Texto_idioma.Select<Texto_idioma, long?>(f => f.id_texto).Max();
-                long? nullable = maxTextId;
-                long? nullable2 = null;
                 // id_texto becomes null when no row has one; otherwise it is one above the current
                 // highest, e.g. 40 gives 41.
-                id_text = !nullable.HasValue ? nullable2 : new long?(nullable.GetValueOrDefault() + 1L);
+                id_text = !maxTextId.HasValue ? null : new long?(maxTextId.GetValueOrDefault() + 1L);
                 Texto_idioma t = new Texto_idioma
                 {
                     id_texto_idioma = maxIdTexto + 1L,

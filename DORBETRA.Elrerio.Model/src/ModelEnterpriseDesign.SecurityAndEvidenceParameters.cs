@@ -100,9 +100,7 @@ namespace DORBETRA.Elrerio.Model
                 // and is passed to Decrypt as is.
                 String email = db.Configuracion_Correo.Where(CC => CC.id_empresa == companyID).Select(CC=>CC.ubicacion_int).FirstOrDefault();
 
-                string ubicacion_int = Decrypt(email);
-
-                return ubicacion_int;
+                return Decrypt(email);
             }
         }
 

@@ -40,9 +40,7 @@ namespace DORBETRA.Elrerio.Model
                 
                 // Drops the trailing separator left by the loop, so roles "A" and "B" give "A.B"
                 // rather than "A.B.". With no active roles the result is an empty string.
-                string stringResult =  (documentInformation.Length > 0) && (documentInformation.Contains('.')) ?documentInformation.Substring(0, documentInformation.Length-1) : documentInformation;
-
-                return stringResult;
+                return (documentInformation.Length > 0) && (documentInformation.Contains('.')) ?documentInformation.Substring(0, documentInformation.Length-1) : documentInformation;
 
             }
         }
