@@ -36,7 +36,7 @@ namespace DORBETRA.Elrerio.Model
                     SingleOrDefault();
 
                 // A closed process returns before any position lookup or change.
-                if ( personProcess.id_estatus_proceso == 2 ) // proceso cerrado
+                if ( personProcess.id_estatus_proceso == (int)ProcessStatusCode.CER ) // proceso cerrado
                 {
                     result = "The process of the person is closed";
                     return result;
@@ -451,7 +451,7 @@ namespace DORBETRA.Elrerio.Model
                     vacanteDb.fast_tracking = false;
                     vacanteDb.fecha_activacion = DateTime.Now;
                     vacanteDb.id_empresa = companyID;
-                    vacanteDb.id_estatus = 1;//activa
+                    vacanteDb.id_estatus = (int)VacancyStatusCode.ACT;//activa
                     vacanteDb.id_responsable = (string.IsNullOrEmpty(nameVacancy)) ? admUVPersonId : recluiterPersonID;
                     vacanteDb.bit_default = (string.IsNullOrEmpty(nameVacancy)) ? true : false; ;
                     vacanteDb.observacion = (string.IsNullOrEmpty(nameVacancy)) ? "Default" : nameVacancy;
