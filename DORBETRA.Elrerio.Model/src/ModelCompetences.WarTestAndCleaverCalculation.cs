@@ -139,7 +139,7 @@ namespace DORBETRA.Elrerio.Model
                 {
                     id_var_competencia = RULE[0].id_var_competencia,
                     clave = false,
-                    valor = (decimal)PCTJPOND,
+                    valor = PCTJPOND,
                     id_prueba = RULE[0].id_prueba
                 };
 
@@ -308,7 +308,7 @@ namespace DORBETRA.Elrerio.Model
                     idCompetencias = Q12.Min(p => p.id_var_competencia == null ? 0 : (int)p.id_var_competencia);
 
                     // Capturar el rango
-                    idValorRango = Q12.Min(p => p.id_rango_prueba == 0 ? 0 : (int)p.id_rango_prueba);
+                    idValorRango = Q12.Min(p => p.id_rango_prueba == 0 ? 0 : p.id_rango_prueba);
 
                     // Equivalence rows for the smallest range id in the group, kept only if they
                     // also have a Rangos_Prueba row.
@@ -419,7 +419,7 @@ namespace DORBETRA.Elrerio.Model
                     idCompetencias = Q12.Min(p => p.id_var_competencia == null ? 0 : (int)p.id_var_competencia);
 
                     // Capturar el rango
-                    idValorRango = Q12.Min(p => p.id_rango_prueba == 0 ? 0 : (int)p.id_rango_prueba);
+                    idValorRango = Q12.Min(p => p.id_rango_prueba == 0 ? 0 : p.id_rango_prueba);
 
                     // Equivalence rows for the smallest range id in the group, kept only if they
                     // also have a Rangos_Prueba row.
