@@ -301,7 +301,7 @@ namespace DORBETRA.Elrerio.Model
                         if (item.Row == cantrow)
                         {
                             var l1 = Temp1.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row)
-                                .OrderBy(tmp => tmp.Field<Int32>("Row")).Select(tmp => (Int32)tmp.Field<Int32>("usado")).ToList();
+                                .OrderBy(tmp => tmp.Field<Int32>("Row")).Select(tmp => tmp.Field<Int32>("usado")).ToList();
                             int usado = l1[0];
 
                             if (usado == 0)
@@ -398,7 +398,7 @@ namespace DORBETRA.Elrerio.Model
                                           (
                                            (correct.id_examen_persona == personTestID)
                                           && (correct.id_persona_proceso == personProcessID))
-                                      select (int?)correct.aciertos).ToList().Sum();
+                                      select correct.aciertos).ToList().Sum();
 
                         // For test 3: summed hits divided by the total of the ten id groups, as a
                         // percentage. For example, 45 hits over 60 gives 75.0. A zero total leaves

@@ -73,7 +73,7 @@ namespace DORBETRA.Elrerio.Model
                                join pc in context.Puesto_Configuracion_Psi on pp.id_puesto equals pc.id_Puesto
                                join cp in context.Prueba_Configuracion_Psi on pc.id_configuracion_psi equals cp.id_configuracion_psi
                                where pp.id_persona_proceso == personProcessID && pc.bit_activa == true
-                               select cp.peso).ToList().Sum(w => (decimal?)w ?? 0);
+                               select cp.peso).ToList().Sum(w => w ?? 0);
                 tests.Columns.Add("sumaPeso", typeof(decimal));
                 foreach (DataRow row in tests.Rows)
                     row["sumaPeso"] = sum;
