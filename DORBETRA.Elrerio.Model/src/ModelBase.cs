@@ -147,7 +147,7 @@ namespace DORBETRA.Elrerio.Model
                         {
                             var Logger = new
                             {
-                                logtypeId = (int)0,
+                                logtypeId = 0,
                                 date = DateTime.Now,
                                 message = ex.InnerException != null ? ex.InnerException.ToString() : ex.ToString(),
                                 exception = ex.Message

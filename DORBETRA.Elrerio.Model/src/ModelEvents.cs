@@ -209,7 +209,7 @@ namespace DORBETRA.Elrerio.Model
                                     {
                                         id_vacante = VVW.id_vacante,
                                         descripcion_vacante = VVW.descripcion_vacante,
-                                        bit_publico = (bool)VVW.bit_publico,
+                                        bit_publico = VVW.bit_publico,
                                         no_asociados = context.Reclutador.Where(RET => RET.id_vacante == VVW.id_vacante).Count(),
                                         codigo = VVW.codigo,
                                         id_responsable = VVW.id_responsable,

@@ -175,7 +175,7 @@ namespace DORBETRA.Elrerio.Model
                         from d in det.DefaultIfEmpty()
                         where v.id_prueba == testID
                         orderby c.id_pregunta
-                        select new { c.id_pregunta, c.pregunta, c.id_var_psicometrica, valor = (int?)d.valor, valorchar_lifo = d.valorchar_lifo }).ToList()
+                        select new { c.id_pregunta, c.pregunta, c.id_var_psicometrica, valor = d.valor, valorchar_lifo = d.valorchar_lifo }).ToList()
                        .Select(x => new { x.id_pregunta, x.pregunta, x.id_var_psicometrica, respuesta = x.valor.HasValue ? x.valor.ToString() : null, x.valorchar_lifo }).AsDataTable();
             }
         }

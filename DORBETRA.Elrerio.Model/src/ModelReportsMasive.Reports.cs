@@ -106,7 +106,7 @@ namespace DORBETRA.Elrerio.Model
                          join ES in context.Escolaridad on P.id_escolaridad equals ES.id_escolaridad into ess
                          from ES in ess.DefaultIfEmpty()
                          where PP.id_persona_proceso == personProcessID
-                         select new { P, Position = PU.nombre, School = (long?)ES.id_texto_esc }).Single();
+                         select new { P, Position = PU.nombre, School = ES.id_texto_esc }).Single();
                 var ind = context.Indicadores_Competencias.FirstOrDefault(i => i.id_persona_proceso == personProcessID);
                 DateTime? reportDate = GetReportDate(vacancyID, context);
                 int companyId = GetCompanyIdByPersonProcessId(personProcessID, context);

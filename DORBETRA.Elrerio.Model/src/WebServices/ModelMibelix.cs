@@ -20,7 +20,7 @@ namespace DORBETRA.Elrerio.Model.WebServices
                 // SingleOrDefault throws if the company has more than one value for this
                 // parameter.
                 string payload = context.Parametros_Empresa.Join(context.Empresa_Parametros_Empresa, pe => pe.id_parametro, epe => epe.id_parametro, (pe, epe) => new { pe, epe })
-                    .Where(f => f.pe.nombre_parametro == "KpqVMlC8bbyUErRSl/H2FOWTDBqMAFg+" && f.epe.id_empresa == companyId).Select(f => (string)f.epe.valor).SingleOrDefault();
+                    .Where(f => f.pe.nombre_parametro == "KpqVMlC8bbyUErRSl/H2FOWTDBqMAFg+" && f.epe.id_empresa == companyId).Select(f => f.epe.valor).SingleOrDefault();
                 return Decrypt(payload);
             }
         }

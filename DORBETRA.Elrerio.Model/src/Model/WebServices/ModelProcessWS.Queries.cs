@@ -53,7 +53,7 @@ namespace Model.WebServices
                         select new
                         {
                             PP.id_persona_proceso, P.primer_nombre, P.segundo_nombre, P.apellido_paterno, P.apellido_materno,
-                            JobPosition = PU.nombre, Psi = (double?)IP.rendimiento, Comp = (decimal?)IC.rendimiento
+                            JobPosition = PU.nombre, Psi = (double?)IP.rendimiento, Comp = IC.rendimiento
                         }).ToList()
                        .Select(f => new CandidateResult
                        {
