@@ -36,8 +36,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
             this.AddParameter("PASSWORD", Encrypt(password), false);
             this.AddParameter("IS_INTERACTIVE", IsInteractive, false);
             this.AddParameter("AUTH", true, false);
-            DataTable testTable = this.GetData("Usuario_Get_SP");
-            return testTable;
+            return this.GetData("Usuario_Get_SP");
         }
 
         ///<summary>
@@ -48,8 +47,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
         {
             this.ResetParameters();
             this.AddParameter("id_empresa", CompanyID, false);
-             DataTable testTable = this.GetData("Get_Active_Users");
-            return testTable;
+             return this.GetData("Get_Active_Users");
         }
     
         /// <summary>
@@ -61,8 +59,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
             SqlXml sqlXML = new SqlXml(new XmlTextReader(XmlSessionsObject.ToString(), XmlNodeType.Document, null));
             this.AddParameter("XML_SESSIONS", sqlXML, false);
             this.AddParameter("COMPANY_ID", CompanyID, false);
-            DataTable testTable = this.GetData("Get_ActiveSessions_Users"); 
-            return testTable;
+            return this.GetData("Get_ActiveSessions_Users"); 
         }
 
         ///<summary>
@@ -73,8 +70,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
         {
             this.ResetParameters();
             this.AddParameter("id_empresa", CompanyID, false);
-            DataTable testTable= this.GetData("Get_Contact_User_Info");
-            return testTable;
+            return this.GetData("Get_Contact_User_Info");
         }
 
         /// <summary>
@@ -87,8 +83,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
 
             this.ResetParameters();
             this.AddParameter("id_usuario", UserID, false);
-            DataTable testTable= this.GetData("Credencial_Usuario_Get_SP");
-            return testTable;
+            return this.GetData("Credencial_Usuario_Get_SP");
 
         }
 
@@ -262,8 +257,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
         {
             this.ResetParameters();
             this.AddParameter("id_usuario", UserID, false);
-            DataTable table = this.GetData("Info_Empresa_Usuario_Get_SP");
-            return table;
+            return this.GetData("Info_Empresa_Usuario_Get_SP");
         }
 
         /// <summary>

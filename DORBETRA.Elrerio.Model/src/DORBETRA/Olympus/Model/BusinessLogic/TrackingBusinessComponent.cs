@@ -220,8 +220,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
             // Both procedures receive the same parameters; the flag only chooses which one runs.
             if (ShowTestColumns)
             {
-                DataTable dt = GetData("Persona_GetFilteredPeople_SP");
-                return dt;
+                return GetData("Persona_GetFilteredPeople_SP");
             }
             else return GetData("Persona_GetFilteredPeopleNoTestColumns_SP");
         }
