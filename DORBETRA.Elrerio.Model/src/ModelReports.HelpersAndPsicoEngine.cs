@@ -77,8 +77,7 @@ namespace DORBETRA.Elrerio.Model
             {
                 // ToList runs the query before the context is disposed, because a deferred query
                 // returned from here could not be enumerated afterwards.
-                var indicadores = context.Indicadores.Where(ind => ind.id_persona_proceso == personProcessID && ind.id_examen_persona == personTestID).ToList();
-                return indicadores;
+                return context.Indicadores.Where(ind => ind.id_persona_proceso == personProcessID && ind.id_examen_persona == personTestID).ToList();
             }
         }
 

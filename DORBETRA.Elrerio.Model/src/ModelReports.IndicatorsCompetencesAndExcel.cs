@@ -169,8 +169,7 @@ namespace DORBETRA.Elrerio.Model {
                 valorparam = ctx.Empresa_Parametros_Empresa.Where(EPE => (EPE.id_parametro == ParamCompBasica) && (EPE.id_empresa == IdEmpresa)).Select(EPE => Decrypt(EPE.valor.ToString())).SingleOrDefault();
                 // bool.Parse accepts only "True" or "False", ignoring case and surrounding
                 // whitespace. A null returns false; any other decrypted text throws.
-                bool hasscore = valorparam != null && bool.Parse(valorparam);
-                return hasscore;
+                return valorparam != null && bool.Parse(valorparam);
             }
         }
 

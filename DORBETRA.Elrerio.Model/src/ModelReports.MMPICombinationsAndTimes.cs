@@ -457,10 +457,9 @@ namespace DORBETRA.Elrerio.Model
                     return DateTime.Now;
                 else
                 {
-                    var vacancyHistory = context.Historia_Vacante.Where(f => (f.id_vacante == vacancyID)
+                    return context.Historia_Vacante.Where(f => (f.id_vacante == vacancyID)
                         && ((f.id_estatus == 1) || (f.id_estatus == 2)))
                         .Max(f => f.fin_historico);
-                    return vacancyHistory;
                 }
             }
 
@@ -478,10 +477,9 @@ namespace DORBETRA.Elrerio.Model
             {
                 using (ElrerioDataContext context = new ElrerioDataContext())
                 {
-                    DateTime? fechac = context.Historia_Vacante.Where(f => (f.id_vacante == vacancy.id_vacante)
+                    return context.Historia_Vacante.Where(f => (f.id_vacante == vacancy.id_vacante)
                         && ((f.id_estatus == 1) || (f.id_estatus == 2)))
                         .Max(f => f.fin_historico);
-                    return fechac;
                 }
             }
 
