@@ -130,8 +130,7 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                List<int> PP = context.Persona_Proceso_PeopleInformation_View.Where(f => f.id_vacante == eventId && f.COMP_reporte == true).Select(f => f.id_persona_proceso).ToList();
-                return PP;
+                return context.Persona_Proceso_PeopleInformation_View.Where(f => f.id_vacante == eventId && f.COMP_reporte == true).Select(f => f.id_persona_proceso).ToList();
             }
         }
 
@@ -139,8 +138,7 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                List<int> PP = context.Persona_Proceso_PeopleInformation_View.Where(f => f.id_vacante == eventId && f.INT_reporte == true).Select(f => f.id_persona_proceso).ToList();
-                return PP;
+                return context.Persona_Proceso_PeopleInformation_View.Where(f => f.id_vacante == eventId && f.INT_reporte == true).Select(f => f.id_persona_proceso).ToList();
             }
         }
 
@@ -151,8 +149,7 @@ namespace DORBETRA.Elrerio.Model
                 // Each element of lPP becomes one SQL parameter in an IN list, so SQL Server's
                 // limit of about 2100 parameters caps the list size. An empty list returns an
                 // empty result. Ids not flagged for a competency report are dropped.
-                List<int> PP = context.Persona_Proceso_PeopleInformation_View.Where(f => lPP.Contains(f.id_persona_proceso) && f.COMP_reporte == true).Select(f => f.id_persona_proceso).ToList();
-                return PP;
+                return context.Persona_Proceso_PeopleInformation_View.Where(f => lPP.Contains(f.id_persona_proceso) && f.COMP_reporte == true).Select(f => f.id_persona_proceso).ToList();
             }
         }
 
@@ -162,8 +159,7 @@ namespace DORBETRA.Elrerio.Model
             {
                 // Same as GetPersonProcessWithCompReport, filtered on the integral report flag
                 // instead.
-                List<int> PP = context.Persona_Proceso_PeopleInformation_View.Where(f => lPP.Contains(f.id_persona_proceso) && f.INT_reporte == true).Select(f => f.id_persona_proceso).ToList();
-                return PP;
+                return context.Persona_Proceso_PeopleInformation_View.Where(f => lPP.Contains(f.id_persona_proceso) && f.INT_reporte == true).Select(f => f.id_persona_proceso).ToList();
             }
         }
 
@@ -369,15 +365,12 @@ namespace DORBETRA.Elrerio.Model
         /// <param name="context">Contexto de la BD</param>
         private static int GetCompanyIdByPersonProcessId(int personProcessID, ElrerioDataContext context)
         {
-            int companyID;
-
             var cp = from per in context.Persona
                      join pp in context.Persona_Proceso on per.id_persona equals pp.id_persona
                      where pp.id_persona_proceso == personProcessID
                      select per.id_empresa;
             // Yields 0 when the person process is not found.
-            companyID = cp.FirstOrDefault();
-            return companyID;
+            return cp.FirstOrDefault();
         }
         /// <summary>
         ///     Devuelve la VacancyId  de la PP
