@@ -11,8 +11,6 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                List<int> _listaEmpresasCorporativo;
-
                 // Taking element [0] of the list throws when the company has no Corporativo row,
                 // so the company must belong to a corporate group before this is called.
                 int idCorporativo = (from c in context.Corporativo
@@ -27,8 +25,7 @@ namespace DORBETRA.Elrerio.Model
                     where e.id_corporativo == idCorporativo
                     select new { m.id_modelo };
 
-                _listaEmpresasCorporativo = query.Select(f => f.id_modelo).ToList();
-                return _listaEmpresasCorporativo;
+                return query.Select(f => f.id_modelo).ToList();
             }
         }
 

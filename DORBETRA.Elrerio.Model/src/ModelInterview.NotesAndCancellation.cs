@@ -23,8 +23,7 @@ namespace DORBETRA.Elrerio.Model
             {
                 // The query runs here while the context is still open, and only the note text and
                 // its creation date are read.
-                DataTable interviewsNotes = context.Apuntes_Entrevista.Where(APE => APE.Id_entrevista == interviewID).Select(APE => new { APE.Apuntes, APE.Fecha_Creacion }).AsDataTable();
-                return interviewsNotes;
+                return context.Apuntes_Entrevista.Where(APE => APE.Id_entrevista == interviewID).Select(APE => new { APE.Apuntes, APE.Fecha_Creacion }).AsDataTable();
             }
         }
 

@@ -25,12 +25,11 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 Puesto P = context.Puesto.Single(x => x.id_puesto == jobPositionID);
-                DataTable dt = new[] { new { P.id_puesto, P.id_perfil, P.id_estatus_puesto, P.id_nivel_organizacional, bit_generico = P.bit_generico ?? false, P.codigo, P.id_elemento_ua,
+                return new[] { new { P.id_puesto, P.id_perfil, P.id_estatus_puesto, P.id_nivel_organizacional, bit_generico = P.bit_generico ?? false, P.codigo, P.id_elemento_ua,
                     P.descripcion, P.nombre,
                     id_segmento = context.Puesto_Segmento.Where(s => s.id_puesto == jobPositionID).Select(s => (int?)s.id_segmento).FirstOrDefault(),
                     empresa_crea = (from PER in context.Persona join E in context.Empresa on PER.id_empresa equals E.id_empresa where PER.id_persona == P.id_persona_crea select E.nombre).FirstOrDefault(),
                     persona_actualiza = FullNameOfPerson(context, P.id_persona_actualiza) } }.AsDataTable();
-                return dt;
             }
         }
 

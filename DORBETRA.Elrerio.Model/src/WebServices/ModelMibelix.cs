@@ -29,9 +29,8 @@ namespace DORBETRA.Elrerio.Model.WebServices
         {
             using (var dataContext = new ElrerioDataContext())
             {
-                var payload = dataContext.Puesto.Join(dataContext.Puesto_Estatus, p => p.id_estatus_puesto, pe => pe.id_estatus_puesto,
+                return dataContext.Puesto.Join(dataContext.Puesto_Estatus, p => p.id_estatus_puesto, pe => pe.id_estatus_puesto,
                     (p, pe) => new { p, pe }).Where(f => f.pe.descripcion_estatus_puesto == "Activo").Select(f => new JobPosItem { Id = f.p.id_puesto, Code=f.p.codigo, Name=f.p.nombre }).ToList();
-                return payload;
             }
         }
 
@@ -81,8 +80,7 @@ namespace DORBETRA.Elrerio.Model.WebServices
                 if (personId == 0)
                     throw new MibelixWSException() { Code = 12, Description = "No existe la persona que intenta consultar" };
 
-                ProcessTestStatus result = StatusProcessTestsGet(context, personId);
-                return result;
+                return StatusProcessTestsGet(context, personId);
             }
         }
 
