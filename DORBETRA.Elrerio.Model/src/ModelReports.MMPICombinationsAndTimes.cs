@@ -153,11 +153,7 @@ namespace DORBETRA.Elrerio.Model
             }
 
             //limpiar estructura
-            DataTable d = TempInt.Clone();
-
-            DataTable var3 = d;
-
-            return var3;
+            return TempInt.Clone();
         }
 
         /// <summary>
@@ -216,11 +212,7 @@ namespace DORBETRA.Elrerio.Model
                 }
             }
 
-            DataTable d = TempInt.Clone();
-
-            DataTable var2 = d;
-
-            return var2;
+            return TempInt.Clone();
         }
 
         /// <summary>
@@ -252,11 +244,10 @@ namespace DORBETRA.Elrerio.Model
                             var l1 = Temp1.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row + 1)
                                .OrderBy(tmp => tmp.Field<Int32>("Row")).Select(tmp => new { id_var_psicometrica = tmp.Field<int?>("id_var_psicometrica"), rango2 = tmp.Field<Int32?>("rango_persona"),
                                   usado2 = tmp.Field<Int32>("usado"), TRango2 = tmp.Field<String>("texto") }).ToList();
-                            var l3 = l1;
-                            var idvaridpsc = l3[0].id_var_psicometrica;
-                            var rango = l3[0].rango2;
-                            var usado = l3[0].usado2;
-                            texto = l3[0].TRango2;
+                            var idvaridpsc = l1[0].id_var_psicometrica;
+                            var rango = l1[0].rango2;
+                            var usado = l1[0].usado2;
+                            texto = l1[0].TRango2;
 
                             if (usado == 0)
                             {
