@@ -30,8 +30,8 @@ namespace DORBETRA.Elrerio.Model
                 // values by position.
                 tablaResultado.Columns.AddRange(new DataColumn[] { categoria, nombre_entrevistador, texto });
 
-                DataTable tabla1 = ObservacionesCategor(true, false, false, personaProcesoID);
-                foreach (DataRow row in tabla1.Rows)
+                DataTable strengthRows = ObservacionesCategor(true, false, false, personaProcesoID);
+                foreach (DataRow row in strengthRows.Rows)
                 {
                     DataRow reg = tablaResultado.NewRow();
                     // The source tables must expose categoria, nombre_entrevistador and texto. A
@@ -44,8 +44,8 @@ namespace DORBETRA.Elrerio.Model
                 // AcceptChanges leaves every copied row Unchanged.
                 tablaResultado.AcceptChanges();
 
-                DataTable tabla2 = ObservacionesCategor(false, true, false, personaProcesoID);
-                foreach (DataRow row in tabla2.Rows)
+                DataTable opportunityRows = ObservacionesCategor(false, true, false, personaProcesoID);
+                foreach (DataRow row in opportunityRows.Rows)
                 {
                     DataRow reg = tablaResultado.NewRow();
                     object[] lista = { row["categoria"], row["nombre_entrevistador"], row["texto"] };
@@ -55,8 +55,8 @@ namespace DORBETRA.Elrerio.Model
                 tablaResultado.AcceptChanges();
 
 
-                DataTable tabla3 = ObservacionesCategor(false, false, true, personaProcesoID);
-                foreach (DataRow row in tabla3.Rows)
+                DataTable conclusionRows = ObservacionesCategor(false, false, true, personaProcesoID);
+                foreach (DataRow row in conclusionRows.Rows)
                 {
                     DataRow reg = tablaResultado.NewRow();
                     object[] lista = { row["categoria"], row["nombre_entrevistador"], row["texto"] };
