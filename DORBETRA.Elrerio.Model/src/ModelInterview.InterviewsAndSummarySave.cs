@@ -85,9 +85,9 @@ namespace DORBETRA.Elrerio.Model
                                                             where q21.id_persona_proceso == personProcessID
                                                             select q21;
 
-                var ir2 = q2.Select(r21 => r21.id_persona_proceso);
+                var personProcessIDs = q2.Select(r21 => r21.id_persona_proceso);
 
-                count = ir2.Count();
+                count = personProcessIDs.Count();
                 
             }
             return count;
@@ -124,11 +124,11 @@ namespace DORBETRA.Elrerio.Model
             {
                 if (newregister)
                 {
-                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
                     // Takes the first section matching the code; an unknown code leaves the list
                     // empty and indexing it throws ArgumentOutOfRangeException before anything is
                     // inserted.
-                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    int Id_Seccion = sections.Select(RPSA => RPSA.id_seccion).ToList()[0];
                     Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
                     rp.id_seccion = Id_Seccion;
                     rp.id_persona_proceso = id_persona_proceso;
@@ -181,8 +181,8 @@ namespace DORBETRA.Elrerio.Model
                 int Id_Car = id_caract;
                 if (newregister)
                 {
-                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
-                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    int Id_Seccion = sections.Select(RPSA => RPSA.id_seccion).ToList()[0];
                     Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
                     rp.id_seccion = Id_Seccion;
                     rp.id_persona_proceso = id_persona_proceso;
@@ -223,8 +223,8 @@ namespace DORBETRA.Elrerio.Model
                 int Id_Car = id_caract;
                 if (newregister)
                 {
-                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
-                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    int Id_Seccion = sections.Select(RPSA => RPSA.id_seccion).ToList()[0];
                     Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
                     rp.id_seccion = Id_Seccion;
                     rp.id_persona_proceso = id_persona_proceso;
@@ -262,8 +262,8 @@ namespace DORBETRA.Elrerio.Model
                 int Id_Car = id_caract;
                 if (newregister)
                 {
-                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
-                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    int Id_Seccion = sections.Select(RPSA => RPSA.id_seccion).ToList()[0];
                     Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
                     rp.id_seccion = Id_Seccion;
                     rp.id_persona_proceso = id_persona_proceso;
@@ -300,8 +300,8 @@ namespace DORBETRA.Elrerio.Model
                 int Id_Car = id_caract;
                 if (complete)
                 {
-                    var q1 = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
-                    int Id_Seccion = q1.Select(RPSA => RPSA.id_seccion).ToList()[0];
+                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    int Id_Seccion = sections.Select(RPSA => RPSA.id_seccion).ToList()[0];
                     Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
                     rp.id_seccion = Id_Seccion;
                     rp.id_persona_proceso = id_persona_proceso;
