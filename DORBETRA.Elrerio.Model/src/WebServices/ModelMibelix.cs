@@ -114,7 +114,7 @@ namespace DORBETRA.Elrerio.Model.WebServices
             // Code 3 is raised only for an already registered person who still has a process in
             // status 1.
             var emailUsed = (personId>0) ? (context.Persona.Join(context.Persona_Proceso, p => p.id_persona, pp => pp.id_persona, (p, pp) => new { p, pp })
-                .Where(f => f.p.identificador_personal == cveUser && f.pp.id_estatus_proceso == 1).Count() > 0) : false;
+                .Where(f => f.p.identificador_personal == cveUser && f.pp.id_estatus_proceso == (int)BasePuestos.EstatusBusqueda.AbiertoYAbierto).Count() > 0) : false;
             if(emailUsed)
                 throw new MibelixWSException() { Code = 3, Description = "Ya existe la persona que intenta registrar con un proceso de evaluación abierto" };
             
@@ -215,9 +215,9 @@ namespace DORBETRA.Elrerio.Model.WebServices
             // A person keeps at most one open process (status 1). It is reused here and only its
             // position, vacancy and recruiter are updated. The status and registration fields are
             // set only on a new row.
-            bool remainOpen = context.Persona_Proceso.Any(f => f.id_persona == personId && f.id_estatus_proceso== 1);
+            bool remainOpen = context.Persona_Proceso.Any(f => f.id_persona == personId && f.id_estatus_proceso== (int)BasePuestos.EstatusBusqueda.AbiertoYAbierto);
                
-            Persona_Proceso pp = (remainOpen) ? context.Persona_Proceso.Single(f => f.id_persona == personId && f.id_estatus_proceso == 1) : new Persona_Proceso();
+            Persona_Proceso pp = (remainOpen) ? context.Persona_Proceso.Single(f => f.id_persona == personId && f.id_estatus_proceso == (int)BasePuestos.EstatusBusqueda.AbiertoYAbierto) : new Persona_Proceso();
             pp.id_puesto = puesto.id_puesto;
             pp.id_vacante = vacancyId;
             pp.id_reclutador = recluiterPersonId;
@@ -225,11 +225,11 @@ namespace DORBETRA.Elrerio.Model.WebServices
             if (!remainOpen)
             {
                 pp.id_persona = personId;
-                pp.id_estatus_persona = 1;
-                pp.id_estatus_proceso = 1;
+                pp.id_estatus_persona = (int)BasePuestos.EstatusPersonaVacante.EnProceso;
+                pp.id_estatus_proceso = (int)BasePuestos.EstatusBusqueda.AbiertoYAbierto;
                 pp.fecha_registro = DateTime.Now;
                 pp.bit_recordado = false;
-                pp.envio_datos = 1;
+                pp.envio_datos = (int)BasePuestos.EstatusEnvioDatos.Enviado;
                 context.Persona_Proceso.InsertOnSubmit(pp);
             }
             // Submitting first gives a new process its id_persona_proceso, which the history row
@@ -330,7 +330,7 @@ namespace DORBETRA.Elrerio.Model.WebServices
                 .Where(f => f.ppe.id_persona_proceso == pp.id_persona_proceso && f.ep.veces_contestado > 0)
                 .OrderBy(f => f.ep.fecha_contestado).Select(f => f.ep.fecha_contestado).FirstOrDefault();
 
-            bool testProcessFinished = (pp.id_estatus_proceso == 2);
+            bool testProcessFinished = (pp.id_estatus_proceso == (int)BasePuestos.EstatusBusqueda.Cerrado);
             // The process counts as completed when it has status 2 or when every assigned test is
             // marked completed. With no assigned tests both counts are 0, so this is true, but
             // DateEndPSI then stays null.
@@ -343,12 +343,12 @@ namespace DORBETRA.Elrerio.Model.WebServices
                 .OrderByDescending(f => f.ep.fecha_contestado).Select(f => f.ep.fecha_contestado).FirstOrDefault();
 
             if (result.DateStartPSI != null) result.Status = 1;
-            if (result.DateStartPSI != null && pp.id_estatus_proceso == 2) result.Status = 2;
+            if (result.DateStartPSI != null && pp.id_estatus_proceso == (int)BasePuestos.EstatusBusqueda.Cerrado) result.Status = 2;
             if (result.DateEndPSI != null) result.Status = 3;
             // Later checks override earlier ones, so the order sets priority. 0 means no test
             // answered, 1 started, 2 started with process status 2, 3 all tests completed, and 4
             // means process status 2 while at least one test is still incomplete.
-            if (pp.id_estatus_proceso == 2 && context.Persona_Proceso_Examen.Join(context.Examen_persona, ppe => ppe.id_examen_persona, ep => ep.id_examen_persona, (ppe, ep) => new { ppe, ep })
+            if (pp.id_estatus_proceso == (int)BasePuestos.EstatusBusqueda.Cerrado && context.Persona_Proceso_Examen.Join(context.Examen_persona, ppe => ppe.id_examen_persona, ep => ep.id_examen_persona, (ppe, ep) => new { ppe, ep })
                 .Any(f => f.ppe.id_persona_proceso == pp.id_persona_proceso && f.ep.completada == false))
                 result.Status = 4;
             result.PersonProcessId=pp.id_persona_proceso;
@@ -371,8 +371,8 @@ namespace DORBETRA.Elrerio.Model.WebServices
             // When the vacancy is no longer in status 1 or 2, the date used is the last time its
             // history was in one of those statuses. With no such history, Max is null and the
             // current time is kept.
-            if (!context.Vacante.Any(f => f.id_vacante == vacancyId && (f.id_estatus == 1 || f.id_estatus == 2)))
-                d = context.Historia_Vacante.Where(hv => hv.id_vacante == vacancyId && (hv.id_estatus == 1 || hv.id_estatus == 2)).Select(hv => hv.fin_historico).Max() ?? d;
+            if (!context.Vacante.Any(f => f.id_vacante == vacancyId && (f.id_estatus == (int)VacancyStatusCode.ACT || f.id_estatus == (int)VacancyStatusCode.PEN)))
+                d = context.Historia_Vacante.Where(hv => hv.id_vacante == vacancyId && (hv.id_estatus == (int)VacancyStatusCode.ACT || hv.id_estatus == (int)VacancyStatusCode.PEN)).Select(hv => hv.fin_historico).Max() ?? d;
 
             return d;
         }
