@@ -444,12 +444,12 @@ namespace DORBETRA.Elrerio.Model
                 // SingleOrDefault throws if more than one vacancy has this id.
                 var vacancy = context.Vacante.SingleOrDefault(f => f.id_vacante == vacancyID);
 
-                if (vacancy.id_estatus == 1 || vacancy.id_estatus == 2)
+                if (vacancy.id_estatus == (int)VacancyStatusCode.ACT || vacancy.id_estatus == (int)VacancyStatusCode.PEN)
                     return DateTime.Now;
                 else
                 {
                     return context.Historia_Vacante.Where(f => (f.id_vacante == vacancyID)
-                        && ((f.id_estatus == 1) || (f.id_estatus == 2)))
+                        && ((f.id_estatus == (int)VacancyStatusCode.ACT) || (f.id_estatus == (int)VacancyStatusCode.PEN)))
                         .Max(f => f.fin_historico);
                 }
             }
@@ -462,14 +462,14 @@ namespace DORBETRA.Elrerio.Model
         /// </summary>
         private DateTime? GetReportDate(Vacante vacancy)
         {
-            if (vacancy.id_estatus == 1 || vacancy.id_estatus == 2)
+            if (vacancy.id_estatus == (int)VacancyStatusCode.ACT || vacancy.id_estatus == (int)VacancyStatusCode.PEN)
                 return DateTime.Now;
             else
             {
                 using (ElrerioDataContext context = new ElrerioDataContext())
                 {
                     return context.Historia_Vacante.Where(f => (f.id_vacante == vacancy.id_vacante)
-                        && ((f.id_estatus == 1) || (f.id_estatus == 2)))
+                        && ((f.id_estatus == (int)VacancyStatusCode.ACT) || (f.id_estatus == (int)VacancyStatusCode.PEN)))
                         .Max(f => f.fin_historico);
                 }
             }
