@@ -67,7 +67,7 @@ namespace DORBETRA.Elrerio.Model
                 int[] vIds = context.Persona_Proceso.Where(f => lPP.Contains(f.id_persona_proceso)).Select(f => f.id_vacante).Distinct().ToArray();
                 return (from IC in context.Indicadores_Competencias
                         join PP in context.Persona_Proceso on IC.id_persona_proceso equals PP.id_persona_proceso
-                        where vIds.Contains(PP.id_vacante) && PP.id_estatus_persona == 2
+                        where vIds.Contains(PP.id_vacante) && PP.id_estatus_persona == (int)PersonStatusCode.CON
                         group IC by PP.id_vacante into grp
                         select new { id_vacante = grp.Key, rend = grp.Average(f => f.rendimiento) }).ToDictionary(f => f.id_vacante, f => f.rend);
             }

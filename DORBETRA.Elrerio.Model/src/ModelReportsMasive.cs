@@ -172,7 +172,7 @@ namespace DORBETRA.Elrerio.Model
                 // Only a finished job (status 3) is handed out. It moves to 4 at once, so a second
                 // call for the same job gets an empty string. Any job not in status 3 also gets an
                 // empty string.
-                if (context.Proceso_Reporte.Any(f => f.id_proceso == processId && f.id_estatus == 3))
+                if (context.Proceso_Reporte.Any(f => f.id_proceso == processId && f.id_estatus == (int)ProcessReportStatus.Completado))
                 {
                     Proceso_Reporte item = context.Proceso_Reporte.Single(f => f.id_proceso == processId);
 
@@ -285,9 +285,9 @@ namespace DORBETRA.Elrerio.Model
             // An open vacancy (status 1 or 2) reports as of now. Otherwise the report uses the
             // latest end stamp of its history rows in status 1 or 2. A missing vacancy reads as
             // status 0 and takes the history path.
-            DateTime? reportDate = (vacancyStatus == 1 || vacancyStatus == 2)
+            DateTime? reportDate = (vacancyStatus == (int)VacancyStatusCode.ACT || vacancyStatus == (int)VacancyStatusCode.PEN)
                 ? DateTime.Now
-                : (from p in context.Historia_Vacante where p.id_vacante == vacancyID && (p.id_estatus == 1 || p.id_estatus == 2) select p.fin_historico).Max();
+                : (from p in context.Historia_Vacante where p.id_vacante == vacancyID && (p.id_estatus == (int)VacancyStatusCode.ACT || p.id_estatus == (int)VacancyStatusCode.PEN) select p.fin_historico).Max();
 
             return reportDate;
         }
