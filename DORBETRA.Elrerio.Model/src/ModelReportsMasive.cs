@@ -285,11 +285,9 @@ namespace DORBETRA.Elrerio.Model
             // An open vacancy (status 1 or 2) reports as of now. Otherwise the report uses the
             // latest end stamp of its history rows in status 1 or 2. A missing vacancy reads as
             // status 0 and takes the history path.
-            DateTime? reportDate = (vacancyStatus == (int)VacancyStatusCode.ACT || vacancyStatus == (int)VacancyStatusCode.PEN)
+            return (vacancyStatus == (int)VacancyStatusCode.ACT || vacancyStatus == (int)VacancyStatusCode.PEN)
                 ? DateTime.Now
                 : (from p in context.Historia_Vacante where p.id_vacante == vacancyID && (p.id_estatus == (int)VacancyStatusCode.ACT || p.id_estatus == (int)VacancyStatusCode.PEN) select p.fin_historico).Max();
-
-            return reportDate;
         }
         /// <summary>
         ///     retorna si la Vacancia es un evaluacion
