@@ -43,7 +43,7 @@ namespace DORBETRA.Elrerio.Model
                     { "id_persona_proceso", p.id_persona_proceso }, { "id_persona", p.id_persona }, { "primer_nombre", Decrypt(p.primer_nombre) },
                     { "segundo_nombre", string.IsNullOrEmpty(p.segundo_nombre) ? string.Empty : Decrypt(p.segundo_nombre) }, { "apellido_paterno", Decrypt(p.apellido_paterno) },
                     { "apellido_materno", string.IsNullOrEmpty(p.apellido_materno) ? string.Empty : Decrypt(p.apellido_materno) }, { "sexo", p.sexo }, { "bit_candidato", p.bit_candidato },
-                    { "proceso_activo", p.proceso_activo }, { "seleccionado", p.id_estatus_persona == 2 },
+                    { "proceso_activo", p.proceso_activo }, { "seleccionado", p.id_estatus_persona == (int)PersonStatusCode.CON },
                     { "total_pruebas", p.total_pruebas }, { "actual_pruebas", p.actual_pruebas }, { "porcentaje_avance_psicometria", p.total_pruebas == 0 ? 0d : p.actual_pruebas * 100d / p.total_pruebas },
                     { "total_entrevistas", p.total_entrevistas }, { "actual_entrevistas", p.actual_entrevistas }, { "porcentaje_avance_entrevista", p.total_entrevistas == 0 ? 0d : p.actual_entrevistas * 100d / p.total_entrevistas }
                 }).Where(p => string.IsNullOrEmpty(name) || JoinName(p["primer_nombre"], p["segundo_nombre"], p["apellido_paterno"], p["apellido_materno"]).IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
@@ -247,7 +247,7 @@ namespace DORBETRA.Elrerio.Model
                 Persona_Proceso pp = new Persona_Proceso
                 {
                     id_persona = personID, id_vacante = vacantID, id_puesto = context.Vacante.Where(v => v.id_vacante == vacantID).Select(v => v.id_puesto).FirstOrDefault(),
-                    id_reclutador = recruiterID, id_estatus_persona = 1, id_estatus_proceso = 1, fecha_registro = DateTime.Now
+                    id_reclutador = recruiterID, id_estatus_persona = (int)BasePuestos.EstatusPersonaVacante.EnProceso, id_estatus_proceso = (int)BasePuestos.EstatusBusqueda.AbiertoYAbierto, fecha_registro = DateTime.Now
                 };
                 context.Persona_Proceso.InsertOnSubmit(pp);
                 context.SubmitChanges();

@@ -40,7 +40,7 @@ namespace DORBETRA.Elrerio.Model
                         join es in context.Estatus_Proceso on pp.id_estatus_proceso equals es.id_estatus_proceso
                         join pu in context.Puesto on v.id_puesto equals pu.id_puesto into pus
                         from pu in pus.DefaultIfEmpty()
-                        where v.id_estatus == 1 && v.Eliminado != true && ep.codigo == personStatus
+                        where v.id_estatus == (int)VacancyStatusCode.ACT && v.Eliminado != true && ep.codigo == personStatus
                               && (v.id_responsable == personID || v.id_jefe_vacante == personID || context.Reclutador.Any(r => r.id_vacante == v.id_vacante && r.id_persona == personID))
                         orderby pp.fecha_registro
                         select new DashboardCandidate
@@ -165,7 +165,7 @@ namespace DORBETRA.Elrerio.Model
                 return (from v in context.Vacante
                         join pu in context.Puesto on v.id_puesto equals pu.id_puesto into pus
                         from pu in pus.DefaultIfEmpty()
-                        where v.id_estatus == 1 && v.Eliminado != true && !v.bit_evento && v.fecha_meta != null && v.fecha_meta < limit
+                        where v.id_estatus == (int)VacancyStatusCode.ACT && v.Eliminado != true && !v.bit_evento && v.fecha_meta != null && v.fecha_meta < limit
                               && (v.id_responsable == personID || v.id_jefe_vacante == personID || context.Reclutador.Any(r => r.id_vacante == v.id_vacante && r.id_persona == personID))
                         orderby v.fecha_meta
                         select new { v.id_vacante, puesto = pu.nombre, v.observacion, v.fecha_activacion, v.fecha_meta, v.id_responsable, v.id_jefe_vacante }).ToList()

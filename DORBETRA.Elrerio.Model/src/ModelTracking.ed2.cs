@@ -135,7 +135,7 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                Persona_Proceso pp = personProcessID == 0 ? new Persona_Proceso { id_persona = personID, id_estatus_persona = 1, id_estatus_proceso = 1, fecha_registro = DateTime.Now }
+                Persona_Proceso pp = personProcessID == 0 ? new Persona_Proceso { id_persona = personID, id_estatus_persona = (int)BasePuestos.EstatusPersonaVacante.EnProceso, id_estatus_proceso = (int)BasePuestos.EstatusBusqueda.AbiertoYAbierto, fecha_registro = DateTime.Now }
                                                           : context.Persona_Proceso.Single(p => p.id_persona_proceso == personProcessID);
                 pp.id_vacante = processID;
                 pp.id_puesto = jobPositionID;
