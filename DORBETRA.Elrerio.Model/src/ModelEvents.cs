@@ -171,7 +171,7 @@ namespace DORBETRA.Elrerio.Model
                 // agrees with the pages.
                 var vacancies = from VVW in context.Vacante_View
                                 where EmpresasActCorporativo.Contains(VVW.id_empresa) && VVW.bit_evento == true && VVW.descripcion_vacante.Contains(eventName)
-                                && (VVW.id_estatus == 1 || VVW.id_estatus == 3) && (VVW.bit_publico == true || context.Reclutador.Where(RET => RET.id_persona == personID && RET.id_vacante == VVW.id_vacante).Count() > 0)
+                                && (VVW.id_estatus == (int)VacancyStatusCode.ACT || VVW.id_estatus == (int)VacancyStatusCode.CON) && (VVW.bit_publico == true || context.Reclutador.Where(RET => RET.id_persona == personID && RET.id_vacante == VVW.id_vacante).Count() > 0)
                                 select VVW.id_vacante;
 
                 return vacancies.ToList().Count;
@@ -203,7 +203,7 @@ namespace DORBETRA.Elrerio.Model
                 var currentEvents = from VVW in context.Vacante_View
                                     join emp in context.Empresa on VVW.id_empresa equals emp.id_empresa
                                     where EmpresasActCorporativo.Contains(Convert.ToInt32(VVW.id_empresa)) && VVW.bit_evento == true && VVW.descripcion_vacante.Contains(eventName)
-                                    && (VVW.id_estatus == 1 || VVW.id_estatus == 3) && (VVW.bit_publico == true || context.Reclutador.Where(RET => RET.id_persona == personID && RET.id_vacante == VVW.id_vacante).Count() > 0)
+                                    && (VVW.id_estatus == (int)VacancyStatusCode.ACT || VVW.id_estatus == (int)VacancyStatusCode.CON) && (VVW.bit_publico == true || context.Reclutador.Where(RET => RET.id_persona == personID && RET.id_vacante == VVW.id_vacante).Count() > 0)
                                     orderby VVW.descripcion_vacante
                                     select new Lista_Eventos
                                     {
@@ -247,7 +247,7 @@ namespace DORBETRA.Elrerio.Model
                 Vacante vacancy = context.Vacante.SingleOrDefault(e => e.id_vacante == eventID);
                 // Toggles between status 1 and 3. Any status other than 1 becomes 3. The event
                 // must exist, or vacancy is null.
-                vacancy.id_estatus = vacancy.id_estatus == 1 ? 3 : 1;
+                vacancy.id_estatus = vacancy.id_estatus == (int)VacancyStatusCode.ACT ? (int)VacancyStatusCode.CON : (int)VacancyStatusCode.ACT;
                 context.SubmitChanges();
 
             }
