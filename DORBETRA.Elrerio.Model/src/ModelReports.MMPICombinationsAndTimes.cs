@@ -168,8 +168,6 @@ namespace DORBETRA.Elrerio.Model
                 new { idvp = t1.Field<Int32>("id_var_psicometrica"),
                     rango = t1.Field<Int32?>("rango_persona"), codigo = t1.Field<String>("codigo"), tipo = t1.Field<String>("tipo"), texto = t1.Field<String>("texto"), usado = t1.Field<Int32>("usado"), tipo_var = t1.Field<String>("tipo_var") });
 
-            var r1R = repetElements;
-
             foreach (var item in repetElements)
             {
                 // repetElements is a deferred query, so ToList() re-runs it each pass. The count
@@ -188,9 +186,9 @@ namespace DORBETRA.Elrerio.Model
                     }
                 }
 
-                // r1R is the same deferred query, so this inner pass sees only the rows still
+                // repetElements is a deferred query, so this inner pass sees only the rows still
                 // unused at that moment.
-                foreach (var r1 in r1R)
+                foreach (var r1 in repetElements)
                 {
                     if (r1.idvp != item.idvp && r1.usado == 0)
                     {
