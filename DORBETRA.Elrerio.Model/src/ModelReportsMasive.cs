@@ -706,21 +706,21 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                var tmp = from p in context.Parametros_Empresa
+                var parameterIDs = from p in context.Parametros_Empresa
                           where p.nombre_parametro == "v8lRRdeoDJlW6oCF/vBbg7A6qo2krP09nTp+ZH+Lg68="
                           select p.id_parametro;
                 // Yields 0 when no parameter row has this name, so the next query then matches no
                 // company setting.
-                int ParamCompBasica = tmp.SingleOrDefault();
+                int ParamCompBasica = parameterIDs.SingleOrDefault();
 
-                var tmp2 = from p in context.Empresa_Parametros_Empresa
+                var settingValues = from p in context.Empresa_Parametros_Empresa
                            where p.id_parametro == ParamCompBasica
                                  && p.id_empresa == IdEmpresa
                            select new ModelBase().Decrypt(p.valor.ToString());
 
                 // bool.Parse accepts only "True" or "False", in any case and with surrounding
                 // spaces. Any other decrypted text throws.
-                return bool.Parse(tmp2.SingleOrDefault() ?? "False");
+                return bool.Parse(settingValues.SingleOrDefault() ?? "False");
             }
         }
         #endregion
