@@ -133,15 +133,15 @@ namespace DORBETRA.Elrerio.Model
                                             }
                                             ).AsDataTable();
 
-                        foreach (DataRow newRecord2 in wTAssociated.Rows)
+                        foreach (DataRow associatedRow in wTAssociated.Rows)
                         {
-                            Usuario_Tipo_Aviso newRecord3 = new Usuario_Tipo_Aviso();
+                            Usuario_Tipo_Aviso newRecord = new Usuario_Tipo_Aviso();
                             // Columns are read by position, following the member order above: 0 is
                             // id_usuario, 1 is id_tipo_aviso. Reordering those members would swap
                             // them.
-                            newRecord3.id_usuario = (int)newRecord2[0];
-                            newRecord3.id_tipo_aviso = (int)newRecord2[1];
-                            wTypesWaiting.Add(newRecord3);
+                            newRecord.id_usuario = (int)associatedRow[0];
+                            newRecord.id_tipo_aviso = (int)associatedRow[1];
+                            wTypesWaiting.Add(newRecord);
                         }
 
                         // All new links go in with one SubmitChanges. If it fails after the delete
