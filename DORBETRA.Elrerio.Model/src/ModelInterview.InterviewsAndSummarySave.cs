@@ -49,7 +49,7 @@ namespace DORBETRA.Elrerio.Model
             DataTable table;
             using (ElrerioDataContext pkn = new ElrerioDataContext())
             {
-                var q3 = from rpsc in pkn.Resumen_Profesional_Seccion_Caracteristica
+                var interviewers = from rpsc in pkn.Resumen_Profesional_Seccion_Caracteristica
                          join per in pkn.Persona on rpsc.id_persona equals per.id_persona
                          where rpsc.id_persona_proceso == personProcessID
                          select new
@@ -67,7 +67,7 @@ namespace DORBETRA.Elrerio.Model
                 // Distinct runs in memory on the anonymous type, which compares by value, so an
                 // interviewer with several entries for the process appears once. It must follow
                 // ToList because GetFullName cannot be translated to SQL.
-                table = q3.ToList().Distinct().AsDataTable();
+                table = interviewers.ToList().Distinct().AsDataTable();
             }
 
             return table;
@@ -81,11 +81,11 @@ namespace DORBETRA.Elrerio.Model
             int count;
             using (ElrerioDataContext pkn = new ElrerioDataContext())
             {
-                IQueryable<Persona_Proceso_Entrevista> q2 = from q21 in pkn.Persona_Proceso_Entrevista
+                IQueryable<Persona_Proceso_Entrevista> interviews = from q21 in pkn.Persona_Proceso_Entrevista
                                                             where q21.id_persona_proceso == personProcessID
                                                             select q21;
 
-                var personProcessIDs = q2.Select(r21 => r21.id_persona_proceso);
+                var personProcessIDs = interviews.Select(r21 => r21.id_persona_proceso);
 
                 count = personProcessIDs.Count();
                 
