@@ -305,7 +305,7 @@ namespace DORBETRA.Elrerio.Model
                     valorPsicometrica = Q12.Min(p => p.valor1 == null ? 0 : (int)p.valor1);
                     // All rows were filtered to idCompetencia, so this minimum always equals that
                     // id.
-                    idCompetencias = Q12.Min(p => p.id_var_competencia == null ? 0 : (int)p.id_var_competencia);
+                    idCompetencias = Q12.Min(p => p.id_var_competencia == null ? 0 : p.id_var_competencia);
 
                     // Capturar el rango
                     idValorRango = Q12.Min(p => p.id_rango_prueba == 0 ? 0 : p.id_rango_prueba);
@@ -416,7 +416,7 @@ namespace DORBETRA.Elrerio.Model
                     valorPsicometrica = Q12.Min(p => p.valor1 == null ? 0 : (int)p.valor1);
                     // All rows were filtered to idCompetencia, so this minimum always equals that
                     // id.
-                    idCompetencias = Q12.Min(p => p.id_var_competencia == null ? 0 : (int)p.id_var_competencia);
+                    idCompetencias = Q12.Min(p => p.id_var_competencia == null ? 0 : p.id_var_competencia);
 
                     // Capturar el rango
                     idValorRango = Q12.Min(p => p.id_rango_prueba == 0 ? 0 : p.id_rango_prueba);
@@ -533,7 +533,7 @@ namespace DORBETRA.Elrerio.Model
                     V_psicometrica = Q12.Min(p => p.valor1 == null ? 0 : (int)p.valor1);
                     // All rows were filtered to idCompetencia, so this minimum always equals that
                     // id.
-                    ID_competencias = Q12.Min(p => p.id_var_competencia == null ? 0 : (int)p.id_var_competencia);
+                    ID_competencias = Q12.Min(p => p.id_var_competencia == null ? 0 : p.id_var_competencia);
 
                     // Capturar el rango
                     ID_valor_Rango = Q12.Min(p => p.id_rango_prueba == null ? 0 : (int)p.id_rango_prueba);
