@@ -297,9 +297,7 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 // A missing vacancy yields false.
-                bool isEvent = (from p in context.Vacante where p.id_vacante == vacancyID select p.bit_evento).FirstOrDefault();
-
-                return isEvent;
+                return (from p in context.Vacante where p.id_vacante == vacancyID select p.bit_evento).FirstOrDefault();
             }
         }
 
@@ -488,9 +486,7 @@ namespace DORBETRA.Elrerio.Model
 
 
                 // The result carries both series in one array, told apart by tipo.
-                ReportGraphInfo[] lGraphics = lGraph1.Union(lGraph2).ToArray();
-
-                return lGraphics;
+                return lGraph1.Union(lGraph2).ToArray();
             }
         }
 
@@ -598,9 +594,7 @@ namespace DORBETRA.Elrerio.Model
                 // long over many person processes.
                 context.CommandTimeout = int.MaxValue;
                 // The language id is derived from the culture name passed in.
-                List<GetJsonReportPsiInfoResult> list = context.GetJsonReportPsiInfo(companyId, PPs, mr.getIdioma(culture), sDecrypt(System.Configuration.ConfigurationManager.AppSettings["SQLKeyCode"])).ToList();
-
-                return list;
+                return context.GetJsonReportPsiInfo(companyId, PPs, mr.getIdioma(culture), sDecrypt(System.Configuration.ConfigurationManager.AppSettings["SQLKeyCode"])).ToList();
             }
         }
 
@@ -616,9 +610,7 @@ namespace DORBETRA.Elrerio.Model
 
                 context.CommandTimeout = int.MaxValue;
                 // Single requires the procedure to return exactly one row.
-                GetJsonReportPsiInfoResult item = context.GetJsonReportPsiInfo(companyId, PPs, idIdioma, sDecrypt(System.Configuration.ConfigurationManager.AppSettings["SQLKeyCode"])).Single();
-
-                return item;
+                return context.GetJsonReportPsiInfo(companyId, PPs, idIdioma, sDecrypt(System.Configuration.ConfigurationManager.AppSettings["SQLKeyCode"])).Single();
             }
         }
 
