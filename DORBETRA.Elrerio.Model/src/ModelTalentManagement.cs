@@ -81,10 +81,8 @@ namespace DORBETRA.Elrerio.Model
                 // Programs get the prefix "P - " so they can be told apart from courses in the
                 // list. Ids become string keys, so "5" maps to "P - Course A" when course 5 is a
                 // program.
-                var lstCourses = objContext.Curso.Where(CUR => CUR.id_empresa == companyID)
+                return objContext.Curso.Where(CUR => CUR.id_empresa == companyID)
                     .Select(CUR => new { id_curso = CUR.id_curso, nombre = (CUR.bit_programa == true ? "P - " : "") + CUR.nombre_curso }).ToDictionary(f => f.id_curso.ToString(), r => r.nombre);
-
-                return lstCourses;
             }
         }
 
@@ -98,10 +96,8 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext objContext = new ElrerioDataContext())
             {
                 // Keys are course type ids as strings, and values are the type names.
-                var lstCoursesTypes = objContext.Tipo_Curso.Where(CUR => CUR.id_empresa == companyID)
+                return objContext.Tipo_Curso.Where(CUR => CUR.id_empresa == companyID)
                     .Select(CUR => new { id_tipo_curso = CUR.id_tipo_curso, nombre = CUR.nombre_tipo }).ToDictionary(f => f.id_tipo_curso.ToString(), r => r.nombre);
-
-                return lstCoursesTypes;
             }
         }
 
