@@ -56,7 +56,7 @@ namespace Model.WebServices
                 };
                 context.Codigos_Guids.InsertOnSubmit(code);
                 context.SubmitChanges();
-                return new ProcessWSResult() { Return = 0, Error = false, Description = guid };
+                return new ProcessWSResult() { Return = IdCodMsgResult.Success, Error = false, Description = guid };
             }
         }
 
