@@ -1,6 +1,0 @@
-namespace DORBETRA.Elrerio.Helper.Models
-{
-    public partial class ProcessModel : BaseModel
-    {
-    }
-}
