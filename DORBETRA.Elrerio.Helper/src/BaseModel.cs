@@ -122,8 +122,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         
         public string GenerateRandomPassword(int length)
         {
-            string pass = GetRandomString(length, "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789");
-            return pass;
+            return GetRandomString(length, "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789");
         }
         
         /// <summary>
@@ -180,8 +179,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             string login = GenerateUser(primer_nombre + "_" + primer_apellido, companyId);
             // The password is returned encrypted, never as plain text.
             string password = Encryption.Encrypt(GenerateRandomPassword(9));
-            string[] valores = { login, password };
-            return valores;
+            return new string[] { login, password };
         }
 
         /// <summary>

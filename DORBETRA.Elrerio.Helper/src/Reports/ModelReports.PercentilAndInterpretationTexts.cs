@@ -48,8 +48,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 else
                 {
                     //Se debe tomar de la fecha del último cambio de estatus a Activo - 
-                    var historica = db.Historia_Vacante.Where(hv => hv.id_vacante == vacancyID && (hv.id_estatus == 1 || hv.id_estatus == 2)).Max(hv => hv.fin_historico); ;
-                    return historica;
+                    return db.Historia_Vacante.Where(hv => hv.id_vacante == vacancyID && (hv.id_estatus == 1 || hv.id_estatus == 2)).Max(hv => hv.fin_historico);
                 }
             }
             
@@ -256,8 +255,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
         public List<DORBETRA.Elrerio.Helper.Classes.Entitys.Reports.Interpretations> GetInterpretacionesClever(int personProcessID, int personTestID, string culture)
         {
-            var result = new InteractiveBusinessComponent().GetIntepretacionesClever(personProcessID, personTestID, getIdioma(culture));
-            return result; 
+            return new InteractiveBusinessComponent().GetIntepretacionesClever(personProcessID, personTestID, getIdioma(culture));
         }
 
 
