@@ -380,8 +380,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             strUsuario = ((strUsuario == null) || (strUsuario == "")) ? null : Encrypt(strUsuario);
             strPassword = ((strPassword == null) || (strPassword == "")) ? null : Encrypt(strPassword);
 
-            string[] strLoginPassword = {strUsuario, strPassword};
-            return strLoginPassword;
+            return new string[] {strUsuario, strPassword};
         }
 
 

@@ -82,8 +82,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             ResetParameters();
             AddParameter("PERSON_PROCESS_ID", PersonProcessID, false);
 
-            var pResult = GetData("Cleaver_Resultados_Examen_GetByPersonID_SP");
-            return pResult;
+            return GetData("Cleaver_Resultados_Examen_GetByPersonID_SP");
         }
 
         public DataTable GetDataCompetences(int PersonProcessID)

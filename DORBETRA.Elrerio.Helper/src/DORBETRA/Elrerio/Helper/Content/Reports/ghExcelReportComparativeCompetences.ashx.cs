@@ -172,9 +172,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
 
             form.RenderControl(htmlWrite);
             
-            string strGrid = stringWrite.ToString();
-
-            return strGrid;
+            return stringWrite.ToString();
         }
 
         protected void gvResultados_RowDataBound(object sender, GridViewRowEventArgs e)
@@ -818,14 +816,12 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
         {
             // Template with ## tokens filled by RepeterRowgvResultados. The token names must match
             // the Replace calls exactly.
-            string defaultTable = "<table id=\"table\"  ><tr  ><td   colspan=\"6\"><span style=\"font-weight: bold\">"+LngElrerioHelper.Level+":</span><Label>##lblNivel</Label></td></tr><tr ><td  colspan=\"6\"><span style=\"font-weight: bold\">"+LngElrerioHelper.Position+":</span><Label>##lblPuesto</Label></td></tr><tr ><td >##gvResultados</td><td >&nbsp;</td><td ><table id=\"tbDistColores\"  border=\"1\"><tr><td colspan=\"2\" style=\"font-weight: bold\">"+LngElrerioHelper.DistColorFreq+"</td></tr><tr><td style=\"background-color: #00ff00\">" + LngElrerioHelper.Green + "</td><td><Label>##lblVerde</Label> </td></tr><tr><td style=\"background-color: Blue\">"+LngElrerioHelper.Blue+"</td><td><Label>##lblAzul</Label></td></tr><tr><td style=\"background-color: Yellow\">"+LngElrerioHelper.Yellow+"</td><td><Label>##lblAmarillo</Label></td></tr><tr><td style=\"background-color: #ffaa00\">"+LngElrerioHelper.Orange+"</td><td><Label>##lblNaranja</Label></td></tr><tr><td style=\"background-color: Red\">"+LngElrerioHelper.Red+"</td><td><Label>##lblRojo</Label></td></tr><tr><td>"+LngElrerioHelper.Total+"</td><td><Label>##lblTotal</Label></td></tr><tr></tr><tr><td colspan=\"2\">"+LngElrerioHelper.CriteriaColors+"</td></tr><tr><td colspan=\"2\">"+ LngElrerioHelper.PerfilNotFound + "</td></tr></table></td><td></td></tr></table><br /><br />";
-            return defaultTable;
+            return "<table id=\"table\"  ><tr  ><td   colspan=\"6\"><span style=\"font-weight: bold\">"+LngElrerioHelper.Level+":</span><Label>##lblNivel</Label></td></tr><tr ><td  colspan=\"6\"><span style=\"font-weight: bold\">"+LngElrerioHelper.Position+":</span><Label>##lblPuesto</Label></td></tr><tr ><td >##gvResultados</td><td >&nbsp;</td><td ><table id=\"tbDistColores\"  border=\"1\"><tr><td colspan=\"2\" style=\"font-weight: bold\">"+LngElrerioHelper.DistColorFreq+"</td></tr><tr><td style=\"background-color: #00ff00\">" + LngElrerioHelper.Green + "</td><td><Label>##lblVerde</Label> </td></tr><tr><td style=\"background-color: Blue\">"+LngElrerioHelper.Blue+"</td><td><Label>##lblAzul</Label></td></tr><tr><td style=\"background-color: Yellow\">"+LngElrerioHelper.Yellow+"</td><td><Label>##lblAmarillo</Label></td></tr><tr><td style=\"background-color: #ffaa00\">"+LngElrerioHelper.Orange+"</td><td><Label>##lblNaranja</Label></td></tr><tr><td style=\"background-color: Red\">"+LngElrerioHelper.Red+"</td><td><Label>##lblRojo</Label></td></tr><tr><td>"+LngElrerioHelper.Total+"</td><td><Label>##lblTotal</Label></td></tr><tr></tr><tr><td colspan=\"2\">"+LngElrerioHelper.CriteriaColors+"</td></tr><tr><td colspan=\"2\">"+ LngElrerioHelper.PerfilNotFound + "</td></tr></table></td><td></td></tr></table><br /><br />";
         }
 
         private string AppendgvResultados()
         {
-            string defaultTable = "<Label>AQUI DEBERIA DE HABER RESULTADOS</Label> ";
-            return defaultTable;
+            return "<Label>AQUI DEBERIA DE HABER RESULTADOS</Label> ";
         }
         public bool IsReusable
         {
