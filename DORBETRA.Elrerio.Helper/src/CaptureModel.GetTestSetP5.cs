@@ -54,7 +54,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                                                   ti => ti.id_texto,
                                                   (t, ti) => new { t, ti })
                                              .Where(joined => joined.t.id_texto == sc.nombre_texto_id
-                                                             && joined.ti.id_idioma == (int)tq.LanguageId)
+                                                             && joined.ti.id_idioma == tq.LanguageId)
                                              .Select(joined => joined.ti.texto)
                                              .FirstOrDefault(),
                         Instruction = context.Texto.Join(context.Texto_idioma,
@@ -64,7 +64,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                                                     .Where(joined => joined.t.id_texto == (isDemo
                                                                           ? sc.instrucciones_largas_texto_id
                                                                           : sc.instrucciones_cortas_texto_id)
-                                                                          && joined.ti.id_idioma == (int)tq.LanguageId)
+                                                                          && joined.ti.id_idioma == tq.LanguageId)
                                                 .Select(joined => joined.ti.texto)
                                                 .FirstOrDefault()
                     })
@@ -95,7 +95,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                                                   ti => ti.id_texto,
                                                   (t, ti) => new { t, ti })
                                              .Where(joined => joined.t.id_texto == sc.nombre_texto_id
-                                                             && joined.ti.id_idioma == (int)tq.LanguageId)
+                                                             && joined.ti.id_idioma == tq.LanguageId)
                                              .Select(joined => joined.ti.texto)
                                              .FirstOrDefault(),
                         Instruction = context.Texto.Join(context.Texto_idioma,
@@ -105,7 +105,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                                                     .Where(joined => joined.t.id_texto == (isDemo
                                                                           ? sc.instrucciones_largas_texto_id
                                                                           : sc.instrucciones_cortas_texto_id)
-                                                                          && joined.ti.id_idioma == (int)tq.LanguageId)
+                                                                          && joined.ti.id_idioma == tq.LanguageId)
                                                 .Select(joined => joined.ti.texto)
                                                 .FirstOrDefault()
                     }).ToList();
