@@ -47,7 +47,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                     // other categories are copied one row each, after that merged row.
                     if (tipoReporte.Equals("P4"))
                     {
-                        var desc = (string)"";
+                        var desc = "";
 
                         foreach (var intrp in result)
                         {

@@ -759,7 +759,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                         // returned otherwise.
                         if ((from ev in context.Entrevista_VarCompetencias where ev.id_entrevista == original select ev).Count() == 0)
                         {
-                            personId = (int)qry.id_persona;
+                            personId = qry.id_persona;
                             context.Persona_Proceso_Entrevista.Remove(pproceso);
                             context.Entrevista.Remove(qry);
                             context.SaveChanges();

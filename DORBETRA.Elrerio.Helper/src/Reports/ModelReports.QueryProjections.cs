@@ -19,7 +19,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         /// Missing section totals become integers through cInt, so every report row carries all
         /// five sections A to E even when the source has none.
         /// </summary>
-        private dynamic CreateSectionScores(dynamic p) { return new { SeccionA = (int)cInt((int?)p.SeccionA), SeccionB = (int)cInt((int?)p.SeccionB), SeccionC = (int)cInt((int?)p.SeccionC), SeccionD = (int)cInt((int?)p.SeccionD), SeccionE = (int)cInt((int?)p.SeccionE) }; }
+        private dynamic CreateSectionScores(dynamic p) { return new { SeccionA = cInt((int?)p.SeccionA), SeccionB = cInt((int?)p.SeccionB), SeccionC = cInt((int?)p.SeccionC), SeccionD = cInt((int?)p.SeccionD), SeccionE = cInt((int?)p.SeccionE) }; }
         private dynamic CreateVariableRange(dynamic p)
         {
             int id_var_psicometrica = p.id_var_psicometrica;
