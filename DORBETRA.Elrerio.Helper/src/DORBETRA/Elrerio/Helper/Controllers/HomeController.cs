@@ -50,7 +50,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         public ActionResult Login(string returnUrl, string ShowMessageModel = null)
         {
             // Se incluye la alerta cuando se mandan los parametros por medio del gateway
-            string messageAlert = ShowMessageModel ?? Request.QueryString["ShowMessageModel"] as string;
+            string messageAlert = ShowMessageModel ?? Request.QueryString["ShowMessageModel"];
             string EsGuid = Request.Form["EsGuid"];
             if (string.IsNullOrEmpty(EsGuid))
                 EsGuid = Request.QueryString["EsGuid"];
@@ -707,8 +707,8 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                 }
 
 
-                                idProcess = ProcessModel.SaveNewPersonProcessCopy((long)processId, info.JobPositionId.Value, info.isBilingue);
-                                ProcessModel.SavePsychometricNewProcess((int)idProcess, (long)processId, info.JobPositionId.Value, model.CompanyId, testsHistory);
+                                idProcess = ProcessModel.SaveNewPersonProcessCopy(processId, info.JobPositionId.Value, info.isBilingue);
+                                ProcessModel.SavePsychometricNewProcess(idProcess, processId, info.JobPositionId.Value, model.CompanyId, testsHistory);
 
                                 ProcessController competenceController = new ProcessController();
                                 competenceController.CalculateCompetences(idProcess.ToString());

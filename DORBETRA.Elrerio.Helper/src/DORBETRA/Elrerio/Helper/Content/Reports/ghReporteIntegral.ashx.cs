@@ -281,7 +281,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     strPruebas = strPruebas.Substring(0, strPruebas.Length - 2);
                 }
                 rowPortadaIntegral.pruebas = strPruebas;
-                rowPortadaIntegral.rendimiento = (personInfo.rendimiento == null || (string)personInfo.rendimiento == string.Empty) ? LngPyxoomHelper.NoData : personInfo.rendimiento.ToString();
+                rowPortadaIntegral.rendimiento = (personInfo.rendimiento == null || personInfo.rendimiento == string.Empty) ? LngPyxoomHelper.NoData : personInfo.rendimiento.ToString();
                 rowPortadaIntegral.excedente = personInfo.excedente == null ? LngPyxoomHelper.NoData : personInfo.excedente.ToString();
                 rowPortadaIntegral.clasificacion = personInfo.clasificacion == null ? LngPyxoomHelper.NoData : listClasificacion.Where(p => p.nombre == personInfo.clasificacion.ToString()).
                         Select(p => p.valor).SingleOrDefault();

@@ -175,7 +175,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
 
                     if (strReportType == (ReportsType.IPM).ToString())
                     {
-                        dsPortada.dtPortadaIPMRow rowPortadaIPM = rptPortada.dtPortadaIPM.NewdtPortadaIPMRow() as dsPortada.dtPortadaIPMRow;
+                        dsPortada.dtPortadaIPMRow rowPortadaIPM = rptPortada.dtPortadaIPM.NewdtPortadaIPMRow();
                         rowPortadaIPM.nombre_persona = row.nombre_persona.ToString();
                         rowPortadaIPM.sexo = row.sexo.ToString();
                         rowPortadaIPM.edad = row.edad.ToString();
@@ -232,7 +232,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     }
                     else if(strReportType == (ReportsType.Int).ToString()){ 
 
-                        dsPortada.dtPortadaIntegralRow rowPortadaIntegral = rptPortada.dtPortadaIntegral.NewdtPortadaIntegralRow() as dsPortada.dtPortadaIntegralRow;
+                        dsPortada.dtPortadaIntegralRow rowPortadaIntegral = rptPortada.dtPortadaIntegral.NewdtPortadaIntegralRow();
                         rowPortadaIntegral.notas = string.Empty;
                         rowPortadaIntegral.IsEng = _date;
 
@@ -403,7 +403,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     }
                     else
                     {
-                        dsPortada.dtPortadaRow rowPortada = rptPortada.dtPortada.NewdtPortadaRow() as dsPortada.dtPortadaRow;
+                        dsPortada.dtPortadaRow rowPortada = rptPortada.dtPortada.NewdtPortadaRow();
 
               
                         //<!-- TAG Language - Translate -->
@@ -537,7 +537,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 GraphicDesign graphLogic = new GraphicDesign();
                 byte[][] chartImages = graphLogic.GetChart(intPersonProcessID, intEvalueID, strReportType, KEYCODE, lang);
 
-                dsGraficas.dtGraficasRow rowGraficas = dataGraficas.dtGraficas.NewdtGraficasRow() as dsGraficas.dtGraficasRow;
+                dsGraficas.dtGraficasRow rowGraficas = dataGraficas.dtGraficas.NewdtGraficasRow();
 
                 rowGraficas.grafica1 = chartImages[0];
                 rowGraficas.grafica2 = chartImages[1];
@@ -602,7 +602,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     {
                         activos = activos.Substring(0, activos.Length - 2);
 
-                        dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow() as dsInterpretaciones.dtInterpretacionesRow;
+                        dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow();
 
                         rowint.categoria = 1;
                         rowint.texto = DORBETRA.Elrerio.Language.LngElrerioHelper.ValuesPrevail + " " + activos + " " + DORBETRA.Elrerio.Language.LngElrerioHelper.CouldAfirmThat + " ";
@@ -638,7 +638,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     {
                         if (row.categoria != 1)
                         {
-                            dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow() as dsInterpretaciones.dtInterpretacionesRow;
+                            dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow();
                             rowint.categoria = (int)row.categoria;
                             rowint.texto = row.texto.ToString();
 
@@ -678,7 +678,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     {
                         if (showExceptIPM)
                         {
-                            dsInterpretaciones.dtInterpretacionesIPMRow rowint = rowInterpretacion.dtInterpretacionesIPM.NewdtInterpretacionesIPMRow() as dsInterpretaciones.dtInterpretacionesIPMRow;
+                            dsInterpretaciones.dtInterpretacionesIPMRow rowint = rowInterpretacion.dtInterpretacionesIPM.NewdtInterpretacionesIPMRow();
                             rowint.tipo_var = row.tipo_var.ToString();
                             rowint.texto = row.texto.ToString();
 
@@ -686,7 +686,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                         }
                         else
                         {
-                            dsInterpretaciones.dtInterpretacionesIPMRow rowint = rptInterpretacionesDescriptor.dtInterpretacionesIPM.NewdtInterpretacionesIPMRow() as dsInterpretaciones.dtInterpretacionesIPMRow;
+                            dsInterpretaciones.dtInterpretacionesIPMRow rowint = rptInterpretacionesDescriptor.dtInterpretacionesIPM.NewdtInterpretacionesIPMRow();
                             rowint.tipo_var = row.tipo_var.ToString();
                             rowint.texto = row.texto.ToString();
 
@@ -698,7 +698,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 {
                     foreach (Interpretations row in rptInt)
                     {
-                        dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow() as dsInterpretaciones.dtInterpretacionesRow;
+                        dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow();
                         if (row.tipo.ToString() != string.Empty)
                         {
                             rowint.categoria = Convert.ToInt32(row.tipo.ToString());
@@ -738,7 +738,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 {
                     foreach (Interpretations row in rptInt)
                     {
-                        dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow() as dsInterpretaciones.dtInterpretacionesRow;
+                        dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow();
 
                         if (rptInt != null)
                         {
@@ -779,7 +779,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 {
                     foreach (Interpretations row in rptInt)
                     {
-                        dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow() as dsInterpretaciones.dtInterpretacionesRow;
+                        dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow();
 
                         if (row.categoria.ToString() != string.Empty)
                         {
@@ -1202,7 +1202,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                                     {
                                         if (row.categoria != 0)
                                         {
-                                            dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow() as dsInterpretaciones.dtInterpretacionesRow;
+                                            dsInterpretaciones.dtInterpretacionesRow rowint = rptInterpretacionesDescriptor.dtInterpretaciones.NewdtInterpretacionesRow();
                                             rowint.categoria = (int)row.categoria;
                                             rowint.texto = row.texto.ToString();
                                             rowint.codigoReporte = strReportType;
