@@ -74,8 +74,8 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             VM_Candidate model = PersonModel.getPersonProfile(idPersona); 
             if (model.Photo != null)
             {
-                string imreBase64Data = Convert.ToBase64String(model.Photo);
-                model.PhotoSrc = Url.Content(string.Format("data:image/gif;base64,{0}", imreBase64Data));
+                string imageBase64Data = Convert.ToBase64String(model.Photo);
+                model.PhotoSrc = Url.Content(string.Format("data:image/gif;base64,{0}", imageBase64Data));
             }
             else
             {
@@ -161,8 +161,8 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             if (imageData.Length > 0)
             {
                 PersonModel.UpdatePersonPhoto( personId, imageData);
-                string imreBase64Data = Convert.ToBase64String(imageData);
-                ImageSrc = Url.Content(string.Format("data:image/gif;base64,{0}", imreBase64Data));
+                string imageBase64Data = Convert.ToBase64String(imageData);
+                ImageSrc = Url.Content(string.Format("data:image/gif;base64,{0}", imageBase64Data));
             }
             return Json(ImageSrc, JsonRequestBehavior.AllowGet);
         }
