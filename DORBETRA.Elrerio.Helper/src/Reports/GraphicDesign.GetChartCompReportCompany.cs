@@ -195,13 +195,13 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 }
             }
             var labelResult = profiles.OrderByDescending(f => f.nom).Where(q => q.vpr > 0).Select(p => p).ToArray();
-            var i1 = 0;
+            var pointIndex = 0;
             foreach (var dataPoint in chart.Series[0].Points)
             {
                 // Each person point is labelled with its own rating. labelResult is filtered and
-                // sorted just like result, so the i1-th label falls on the i1-th point.
-                chart.Series[0].Points[i1].Label = labelResult[i1].ran == null ? "" : labelResult[i1].ran.ToString();
-                i1++;
+                // sorted just like result, so the pointIndex-th label falls on the pointIndex-th point.
+                chart.Series[0].Points[pointIndex].Label = labelResult[pointIndex].ran == null ? "" : labelResult[pointIndex].ran.ToString();
+                pointIndex++;
             }
 
             for (var i = 0; i < lRanges.Count; i++)
