@@ -80,17 +80,17 @@ namespace DORBETRA.Elrerio.Helper.Classes.Entitys
                 // Starts from the year difference and subtracts one if this year's birthday is
                 // still ahead. For example, born 15/03/2000 and today 10/03/2024: 24 minus one
                 // gives 23.
-                var yeas = yearToday - year;
+                var years = yearToday - year;
 
-                var age = yeas;
+                var age = years;
                 if (month == monthToday && day == dayToday)
-                    age = yeas;
+                    age = years;
                 else if (month > monthToday)
                     age--;
                 else if (year < yearToday && month == monthToday && dayToday < day)
                     age--;
                 else
-                    age = yeas;
+                    age = years;
 
                 return age;
             }
