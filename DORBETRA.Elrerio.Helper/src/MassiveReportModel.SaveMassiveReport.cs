@@ -67,9 +67,9 @@ namespace DORBETRA.Elrerio.Helper.Models
                         Parallel.For(0, reports.Count, j =>
                             {
                                 var item = reports.ElementAt(j);
-                                byte[] bytption = null;
-                                string cadenaption = string.Empty;
-                                string fileExcelNameption;
+                                byte[] reportBytes = null;
+                                string reportText = string.Empty;
+                                string entryName;
                                 ReportPersonInfo personInfo;
                                 // The shared counter is incremented only inside the lock below.
 
@@ -82,20 +82,20 @@ namespace DORBETRA.Elrerio.Helper.Models
                                 // Two people with the same pnf, pnl and ppi yield the same entry
                                 // name; ZipFile.AddEntry rejects duplicate names, failing the
                                 // whole batch.
-                                fileExcelNameption = string.Format(nameFormat, personInfo.pnf, personInfo.pnl, personInfo.ppi);
+                                entryName = string.Format(nameFormat, personInfo.pnf, personInfo.pnl, personInfo.ppi);
 
-                                bytption = GetReportInt(item, MassiveReport, personInfo, lPsi, Ranges);
+                                reportBytes = GetReportInt(item, MassiveReport, personInfo, lPsi, Ranges);
                                 // ZipFile and the shared counter are not guarded otherwise, so
                                 // every AddEntry and log write happens under this lock.
                                 lock (l)
                                 {
                                     ppCount++;
-                                    // cadenaption is never assigned in the shown code, so the byte
+                                    // reportText is never assigned in the shown code, so the byte
                                     // array branch is always the one taken.
-                                    if (cadenaption.Length > 0)
-                                        zip.AddEntry(fileExcelNameption, cadenaption);
+                                    if (reportText.Length > 0)
+                                        zip.AddEntry(entryName, reportText);
                                     else
-                                        zip.AddEntry(fileExcelNameption, bytption);
+                                        zip.AddEntry(entryName, reportBytes);
 
                                     // Logs only when the counter lands on a multiple of ten;
                                     // logFrmt receives the count as {0} and the total as {1}.
