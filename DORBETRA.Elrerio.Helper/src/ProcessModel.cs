@@ -296,7 +296,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                             // The old process is closed and saved before the new one is created. A
                             // failure after this point leaves the old process finished with no
                             // replacement.
-                            personProccess.id_estatus_proceso = 2; //Finalizado                            
+                            personProccess.id_estatus_proceso = (int)EstatusProcesoEnum.Completo; //Finalizado                            
                             context.SaveChanges();
                             //Fin Finalizar proceso anterior
 
