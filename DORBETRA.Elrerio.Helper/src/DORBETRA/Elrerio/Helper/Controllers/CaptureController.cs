@@ -12,6 +12,7 @@ using DORBETRA.Elrerio.Utility;
 using DORBETRA.Elrerio.Helper.ViewModels;
 using DORBETRA.Elrerio.Language;
 using DORBETRA.Elrerio.HaspAPI;
+using DORBETRA.Elrerio.Helper.Enums;
 
 namespace DORBETRA.Elrerio.Helper.Controllers
 {
@@ -36,7 +37,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         {
             var viewModel = new ManualCaptureViewModel();
 
-            var model = Identity.LanguageId == 2 ? ProcessModel.GetTestsActual(ppId).Where(P => P.isBilingual).ToList() : ProcessModel.GetTestsActual(ppId);
+            var model = Identity.LanguageId == (int)EnumLanguage.ENGLISH ? ProcessModel.GetTestsActual(ppId).Where(P => P.isBilingual).ToList() : ProcessModel.GetTestsActual(ppId);
 
             
             viewModel.name = ProcessModel.GetFullName(ppId);

@@ -662,7 +662,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                         info.txtfolders = model.txtfolders;
                         info.JobPositionId = model.JobPositionId;
                         info.itisVacancy = model.itisVacancy;
-                        info.isBilingue = storeProcedure.LanguageId == 2 ? true : false;
+                        info.isBilingue = storeProcedure.LanguageId == (int)EnumLanguage.ENGLISH ? true : false;
                         info.Evidence = storeProcedure.EvidenceU;
                         info.EvidenceReq = storeProcedure.EvidenceReqU;
                         info.internalCandidate = storeProcedure.interno;

@@ -6,6 +6,7 @@ using System.Threading;
 using DORBETRA.Elrerio.Helper.Models;
 using System.Globalization;
 using DORBETRA.Elrerio.Helper.Classes.Entitys.Reports;
+using DORBETRA.Elrerio.Helper.Enums;
 
 namespace DORBETRA.Elrerio.Helper.Controllers
 {
@@ -49,7 +50,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             
             if (lang == string.Empty)
             {
-               lang = Identity.LanguageId == 1 ? "E" : "I";
+               lang = Identity.LanguageId == (int)EnumLanguage.SPANISH ? "E" : "I";
             }
 
              lock (this)
@@ -101,7 +102,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         {
             if (lang == string.Empty)
             {
-                lang = Identity.LanguageId == 1 ? "E" : "I";
+                lang = Identity.LanguageId == (int)EnumLanguage.SPANISH ? "E" : "I";
             }
 
             Thread.CurrentThread.CurrentUICulture = new CultureInfo((lang ?? "E").Equals("I") ? "en-US" : "es-MX", true);
