@@ -271,9 +271,7 @@ namespace ZalviTor.CustomControls
         // For languages B
         public string[] GetValueAnswerB(string questionPos)
         {
-            string[] values = new string[2];
-           
-            return values;
+            return new string[2];
         }
 
         /// <summary>

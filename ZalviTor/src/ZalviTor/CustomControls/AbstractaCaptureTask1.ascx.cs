@@ -190,15 +190,12 @@ namespace ZalviTor.CustomControls
 
         public string[] GetValueAnswerB(string questionPos)
         {
-            string[] answerValue = new string[2];
-
-            return answerValue;
+            return new string[2];
         }
 
         public int GetRespValueAnswer(string letter)
         {
-            int answerValue = GetValueFromLetter(letter);
-            return answerValue;
+            return GetValueFromLetter(letter);
 
         }
 

@@ -240,9 +240,7 @@ namespace ZalviTor.CustomControls
 
         public string[] GetValueAnswerB(String questionPos)
         {
-            string[] arrayValues = new string[2];
-
-            return arrayValues;
+            return new string[2];
         }
        
 
@@ -250,9 +248,7 @@ namespace ZalviTor.CustomControls
         public int GetRespValueAnswer(string letter)
         {
 
-            int val = getValueFromLetter(letter);
-
-            return val;
+            return getValueFromLetter(letter);
 
 
 

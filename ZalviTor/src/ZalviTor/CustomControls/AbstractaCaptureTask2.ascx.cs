@@ -200,8 +200,7 @@ namespace ZalviTor.CustomControls
 
         public string[] GetValueAnswerB(string questionPos)
         {
-            string[] retVal = new string[2];
-            return retVal;
+            return new string[2];
         }
 
 

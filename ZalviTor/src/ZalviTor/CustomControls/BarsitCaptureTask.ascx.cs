@@ -352,9 +352,7 @@ namespace ZalviTor.CustomControls
         /// </summary>
         public string[] GetValueAnswerB(string questionPos)
         {
-            string[] result = new string[2];
-
-            return result;
+            return new string[2];
         }
         /// <summary>
         /// Method GetRespValueAnswer

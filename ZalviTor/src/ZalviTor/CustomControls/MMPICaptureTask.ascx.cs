@@ -241,16 +241,14 @@ namespace ZalviTor.CustomControls
 
         public string[] GetValueAnswerB(string questionPos)
         {
-            string[] result = new string[2];
-            return result;
+            return new string[2];
         }
 
         public int GetRespValueAnswer(string letter)
         {
             // Gives 1 for the true letter, 0 for the false letter, and -1 for any other value,
             // including null or an empty string.
-            int ret = getValueFromLetter(letter);
-            return ret;
+            return getValueFromLetter(letter);
         }
 
         /// <summary>

@@ -297,8 +297,7 @@ namespace ZalviTor.CustomControls
     }
     public string[] GetValueAnswerB(string questionPos)
     {
-      string[] respValue = new string[2];
-      return respValue;
+      return new string[2];
     }
     public int GetRespValueAnswer(string letter)
     {

@@ -302,8 +302,7 @@ namespace ZalviTor.CustomControls
         public string[] GetValueAnswerB(string questionPos)
         {
             // Nothing is read from the request, so both entries are null.
-            string[] answers = new string[2];
-            return answers;
+            return new string[2];
         }
 
         /// <summary>
@@ -311,8 +310,7 @@ namespace ZalviTor.CustomControls
         /// </summary>
         public int GetRespValueAnswer(string letter)
         {
-            int value = getValueFromLetter(letter);
-            return value;
+            return getValueFromLetter(letter);
         }
 
         #region Generate translate scripts

@@ -223,14 +223,12 @@ namespace ZalviTor.CustomControls
 
         public string[] GetValueAnswerB(string questionPos)
         {
-            string[] tmpAnswerB = new string[2];
-            return tmpAnswerB;
+            return new string[2];
         }
 
         public int GetRespValueAnswer(string letter)
         {
-            int respValue = -1;
-            return respValue;
+            return -1;
         }
     }
 }
