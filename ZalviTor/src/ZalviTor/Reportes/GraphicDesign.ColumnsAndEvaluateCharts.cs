@@ -199,8 +199,7 @@ namespace ZalviTor.Reportes
                 // into the stream.
                 BasicLinearChart.RenderType = RenderType.BinaryStreaming;
                 BasicLinearChart.SaveImage(stream, ChartImageFormat.Png);
-                byte[] img = stream.ToArray();
-                return img;
+                return stream.ToArray();
             }
         }
         /// <summary>
@@ -353,8 +352,7 @@ namespace ZalviTor.Reportes
                 {
                     newChart.RenderType = RenderType.BinaryStreaming;
                     newChart.SaveImage(stream, ChartImageFormat.Png);
-                    byte[] img = stream.ToArray();
-                    return img;
+                    return stream.ToArray();
                 }
             }
             else
