@@ -12,8 +12,7 @@ namespace ZalviTor
         protected override System.Web.IHttpHandler GetHttpHandler(System.Web.Routing.RequestContext requestContext)
         {
             // A fresh handler is built per request from that request's route data.
-            var webApiController = new WebAPIHttpControllerHandler(requestContext.RouteData);
-            return webApiController;
+            return new WebAPIHttpControllerHandler(requestContext.RouteData);
         }
     }
 }

@@ -31,8 +31,7 @@ namespace ZalviTor.EnterpriseDesign.General
                 // The textbox holds a bare @liga placeholder, which becomes a link again here.
                 // Example: "Hola @liga" becomes "Hola <a href="@liga">@liga</a>". The setter below
                 // reverses this.
-                var finalText = System.Web.HttpUtility.HtmlDecode(this.txbCandidatosNuevos.Text.Replace("@liga", "<a href=\"@liga\">@liga</a>"));
-                return finalText;
+                return System.Web.HttpUtility.HtmlDecode(this.txbCandidatosNuevos.Text.Replace("@liga", "<a href=\"@liga\">@liga</a>"));
             }
 
             set

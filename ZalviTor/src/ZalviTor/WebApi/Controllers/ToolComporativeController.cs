@@ -23,15 +23,13 @@ namespace ZalviTor.WebApi.Controllers
 
             var companyId = (CompanyConfiguration.CurrentCompanyConfiguration.IsCorporative ? 0 : CompanyConfiguration.CurrentCompanyConfiguration.CompanyID);
             var pendingJPsLst = ModelJobPositions.JPsPendingGet(companyId);
-            var jsonString = JsonConvert.SerializeObject(pendingJPsLst);
-            return jsonString;
+            return JsonConvert.SerializeObject(pendingJPsLst);
 
         }
 
         public static bool ExistsPendingJPs(int companyId = 0)
         {
-            var result = ModelJobPositions.JPsPendingExists(companyId);
-            return result;
+            return ModelJobPositions.JPsPendingExists(companyId);
 
         }
 

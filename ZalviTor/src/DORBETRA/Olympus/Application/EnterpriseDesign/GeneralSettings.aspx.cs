@@ -513,8 +513,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
         {
             get
             {
-                bool valor = this.CurrentCompanyConfiguration.IsCorporative && !this.EsUsuarioEmpresaSeleccionada ? false : true;
-                return valor;
+                return this.CurrentCompanyConfiguration.IsCorporative && !this.EsUsuarioEmpresaSeleccionada ? false : true;
             }
         }
 
