@@ -84,7 +84,7 @@ namespace ZalviTor.Common
                     HttpContext.Current.Response.End();
                 }
 
-                return (IDorbetraIdentity)identity;
+                return identity;
             }
             set { AddSessionValue(CurrentUserKey, value); }
         }
@@ -101,7 +101,7 @@ namespace ZalviTor.Common
                     HttpContext.Current.Response.End();
                 }
 
-                return (ICompanyConfiguration)currentIdentity;
+                return currentIdentity;
             }
             set { AddApplicationValue(CurrentCompanySessionKey, value); }
         }

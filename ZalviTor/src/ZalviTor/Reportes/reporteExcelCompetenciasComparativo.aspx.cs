@@ -116,7 +116,7 @@ namespace ZalviTor.Reportes
                 GridView gvResultados = (GridView)e.Row.FindControl("gvResultados");
 
                 DataTable dtPerfiles = objPresenter.GetPuestoNivelFromPerfil(id_perfil);
-                dtCompetencias = (DataTable)(objPresenter.GetExcelProfile(CurrentIdentity.UserID, companyID, id_perfil, Culture));                
+                dtCompetencias = objPresenter.GetExcelProfile(CurrentIdentity.UserID, companyID, id_perfil, Culture);                
                 dtResults = objPresenter.GetCompareExcelResults(CurrentIdentity.UserID,id_perfil, companyID);
                                 
                 if (dtPerfiles.Rows.Count > 0)

@@ -470,7 +470,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
 
         public void bindCompanies(DataTable data)
         {
-            this.gdvCompanies.DataSource = (DataTable)data;
+            this.gdvCompanies.DataSource = data;
             this.gdvCompanies.DataBind();
 
             if (data != null)

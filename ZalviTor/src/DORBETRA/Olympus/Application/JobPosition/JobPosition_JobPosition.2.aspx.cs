@@ -366,7 +366,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
                         // valor
                         strSeriePsi += drFind["valor"].ToString() + ",";
                         // clave
-                        string[] sVal = ((string)drFind["valor"].ToString()).Split('.');
+                        string[] sVal = drFind["valor"].ToString().Split('.');
                         txt.Text = sVal[0].ToString();
                         // A key variable is shown with a tinted box and the flag "T". Every other
                         // variable gets "F".

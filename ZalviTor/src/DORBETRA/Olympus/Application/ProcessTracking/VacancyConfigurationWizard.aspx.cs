@@ -943,7 +943,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     recruiterID = e.CommandArgument.ToString();
                     foreach (DataRow row in dtbTable.Rows)
                     {
-                        rowCasted = (DataRow)row;
+                        rowCasted = row;
                         if (rowCasted[0].ToString() == recruiterID)
                         {
                             // Column 2 holds the opening count as text.
@@ -970,7 +970,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     dtbTable = this.InterviewersDataSource.Copy();
                     foreach (DataRow row in dtbTable.Rows)
                     {
-                        rowCasted = (DataRow)row;
+                        rowCasted = row;
                         if (rowCasted[0].ToString() == e.CommandArgument.ToString())
                         {
                             dtbTable.Rows.Remove(rowCasted);

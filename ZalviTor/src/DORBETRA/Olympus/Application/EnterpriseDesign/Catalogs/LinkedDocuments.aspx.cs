@@ -309,7 +309,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Catalogs
                     }
 
                     Response.ContentType = contenttype;
-                    Response.BinaryWrite((byte[])(docs));
+                    Response.BinaryWrite(docs);
                     Response.Expires = -1;
                     // Flushed before the buffer is cleared. Clearing first would discard the file
                     // bytes.

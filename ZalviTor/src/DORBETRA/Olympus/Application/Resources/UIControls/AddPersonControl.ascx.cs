@@ -845,7 +845,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                             this.ProgCtrl.OrganizationalLevelID = this.OrgLevel;
 
                             if (this.ddlProcessResource.SelectedValue != null)
-                                this.ProgCtrl.JobPositionID = (int)((int?)this.JobPositionID);
+                                this.ProgCtrl.JobPositionID = (int)this.JobPositionID;
 
                             this.ProgCtrl.CurrentCompany = this.CurrentCompany;
                             this.ProgCtrl.UseCleaverOp = this.UseCleaverOperario;
@@ -855,7 +855,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                         }
 
                         if (this.ShowInterview)
-                            this.InterviewControl.JobPositionID = (int)((int?)this.JobPositionID);
+                            this.InterviewControl.JobPositionID = (int)this.JobPositionID;
 
                         this.ProgCtrl.DisplayHideLanguageControl();
 
