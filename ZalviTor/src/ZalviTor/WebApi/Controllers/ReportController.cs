@@ -205,7 +205,7 @@ namespace ZalviTor.WebApi.Controllers
                 ModelReportsMasive.MasiveReportUpdLog(req.processId, ProcessReportStatus.Ejecutando, String.Format(logFrmt, ppCount, ppTotal) + "_GetReportsInfo", string.Empty);
                 List<CompanyMasiveReportInfo> lstCompanyMasiveReportInfo = new List<CompanyMasiveReportInfo>();
                 List<EvaluateMasiveReportInfo> lstEvaluateMasiveReportInfo = new List<EvaluateMasiveReportInfo>();
-                object l = new object();
+                object reportInfoLock = new object();
 
                 if (req.isCompany)
                 {
@@ -222,7 +222,7 @@ namespace ZalviTor.WebApi.Controllers
                         reportInfo.AdmTalRecInfo = ModelReportsMasive.GetRecomendationCompByPP(lPP.ElementAt(j), true, culture);
                         reportInfo.AdmTalCurInfo = ModelReportsMasive.GetCoursesByPP(lPP.ElementAt(j), false);
                         reportInfo.AdmTalTecInfo = ModelReportsMasive.GetTechnicalCoursesByPP(lPP.ElementAt(j));
-                        lock (l)
+                        lock (reportInfoLock)
                             lstCompanyMasiveReportInfo.Add(reportInfo);
                     });
                 }
@@ -241,7 +241,7 @@ namespace ZalviTor.WebApi.Controllers
                         reportInfo.AdmTalRecInfo = ModelReportsMasive.GetRecomendationCompByPP(lPP.ElementAt(j), false, culture);
                         reportInfo.AdmTalCurInfo = ModelReportsMasive.GetCoursesByPP(lPP.ElementAt(j), false);
                         reportInfo.AdmTalTecInfo = ModelReportsMasive.GetTechnicalCoursesByPP(lPP.ElementAt(j));
-                        lock (l)
+                        lock (reportInfoLock)
                             lstEvaluateMasiveReportInfo.Add(reportInfo);
                     });
                 }
@@ -292,7 +292,7 @@ namespace ZalviTor.WebApi.Controllers
                             errorFile += Environment.NewLine + "Trace = " + ex.StackTrace;
                             reportName = reportName.Replace(".pdf", "_Error.txt");
                         }
-                        lock (l)
+                        lock (reportInfoLock)
 	                    {
                             ppCount++;
                             if (errorFile.Length > 0)
@@ -1281,7 +1281,7 @@ namespace ZalviTor.WebApi.Controllers
                 ParallelOptions options = new ParallelOptions() { MaxDegreeOfParallelism = Convert.ToInt32(1) };
                 using (ZipFile zip = new ZipFile())
                 {
-                    object l = new object();
+                    object reportInfoLock = new object();
                     Parallel.For(0, ppTotal, options, delegate (int j)
                     {
                         GetJsonReportPsiInfoResult jsonReportPsi = reports.ElementAt(j);
@@ -1306,7 +1306,7 @@ namespace ZalviTor.WebApi.Controllers
                             rName = rName.Replace(".pdf", "_Error.txt");
                         }
 
-                        lock (l)
+                        lock (reportInfoLock)
                         {
                             if (errorFile.Length > 0)
                                 zip.AddEntry(rName, errorFile);
