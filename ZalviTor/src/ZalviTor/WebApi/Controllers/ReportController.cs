@@ -176,7 +176,7 @@ namespace ZalviTor.WebApi.Controllers
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(lc.Equals("I") ? "en-US" : "es-MX", true);
             string culture = Thread.CurrentThread.CurrentUICulture.Name;
             DateTime now = DateTime.Now;
-            String language = now.ToString(lc.Equals("I") ? "MM/dd/yyyy" : "dd/MM/yyyy",CultureInfo.CurrentUICulture);
+            String dateText = now.ToString(lc.Equals("I") ? "MM/dd/yyyy" : "dd/MM/yyyy",CultureInfo.CurrentUICulture);
             List<int> lPP = existPerson ? ModelReportsMasive.GetPersonProcessByEvent(req.eventId) : GetPersonProcess(req.personProcessIds);
             int ppTotal = lPP.Count;
             try
@@ -564,11 +564,11 @@ namespace ZalviTor.WebApi.Controllers
         private dsPortada GetEvaluateFront(ReportCompFrontEvaluateInfo reportCompFrontEvaluateInfo, ReportCompany companyInfo, ReportPersonInfo reportPersonInfo, String sections)
         {
             DateTime now = DateTime.Now;
-            String language = now.ToString(Thread.CurrentThread.CurrentUICulture.Name == "en-US" ? "MM/dd/yyyy" : "dd/MM/yyyy",  CultureInfo.CurrentUICulture);
+            String dateText = now.ToString(Thread.CurrentThread.CurrentUICulture.Name == "en-US" ? "MM/dd/yyyy" : "dd/MM/yyyy",  CultureInfo.CurrentUICulture);
             using (dsPortada dspCompF = new dsPortada())
             {
                 dsPortada.dtPortadaEvaluateRow drpf = dspCompF.dtPortadaEvaluate.NewdtPortadaEvaluateRow();
-                drpf.IsEng = language;
+                drpf.IsEng = dateText;
                 drpf.Of = CrystalReports.Of;
                 drpf.persona_nombre = reportPersonInfo.pfn;
                 drpf.persona_profesion = reportCompFrontEvaluateInfo.Car;
@@ -1059,9 +1059,9 @@ namespace ZalviTor.WebApi.Controllers
                 //Promedio persona contratada[USR_CFG_EMP_CONFIG_146] y puesto a candidato (vacante) [USR_CFG_EMP_CONFIG_147]
                 
                 DateTime now = DateTime.Now;
-                String language = now.ToString(Thread.CurrentThread.CurrentUICulture.Name == "en-US" ? "MM/dd/yyyy" : "dd/MM/yyyy", CultureInfo.CurrentUICulture);
+                String dateText = now.ToString(Thread.CurrentThread.CurrentUICulture.Name == "en-US" ? "MM/dd/yyyy" : "dd/MM/yyyy", CultureInfo.CurrentUICulture);
 
-                drpc.IsEng = language;
+                drpc.IsEng = dateText;
                 drpc.nombre_persona = personInfo.pfn;
                 drpc.sexo = (personInfo.gen.Length > 0 ? (personInfo.gen.Equals("F") ? MultiLanguageControls.CrystalReports.Female : MultiLanguageControls.CrystalReports.Male) : string.Empty);
                 drpc.edad = frontInfo.Ano;
@@ -1345,7 +1345,7 @@ namespace ZalviTor.WebApi.Controllers
 
 
             GraphicDesign gd = new GraphicDesign();
-            int r2 = 1;
+            int subreportNumber = 1;
             dsPortada dspGrapaCompleto = GetPortadaInt(frontInfo, companyInfo, personInfo, graphIntInfo.Count());
             using (ReportDocument rd = new ReportDocument())
             {
@@ -1357,11 +1357,11 @@ namespace ZalviTor.WebApi.Controllers
                     byte[][] arrImagenes = gd.GetChart(personInfo.ppi, dtIndicadoresGraficaIntegral.iep, dtIndicadoresGraficaIntegral.abv, graphInfo, lPsi, ranges);
                     dsGraficas dsG = GetGraficasInt(dtIndicadoresGraficaIntegral, arrImagenes, dtIndicadoresGraficaIntegral.abv);
                     dsInterpretaciones dsI = GetInterpretationsInt(dtInterpretaciones, dtIndicadoresGraficaIntegral.abv);
-                    rd.Subreports["crGraficaIntegral" + r2.ToString()].SetDataSource(dsG);
-                    rd.Subreports["crInterpretacionesIntegral" + r2.ToString()].SetDataSource(dsI);
-                    r2++;
+                    rd.Subreports["crGraficaIntegral" + subreportNumber.ToString()].SetDataSource(dsG);
+                    rd.Subreports["crInterpretacionesIntegral" + subreportNumber.ToString()].SetDataSource(dsI);
+                    subreportNumber++;
                 }
-                for (int i = r2; i <= 14; i++)
+                for (int i = subreportNumber; i <= 14; i++)
                 {
                     rd.Subreports["crGraficaIntegral" + i.ToString()].SetDataSource(new dsGraficas());
                     rd.Subreports["crInterpretacionesIntegral" + i.ToString()].SetDataSource(new dsInterpretaciones());
@@ -1648,7 +1648,7 @@ namespace ZalviTor.WebApi.Controllers
             using (dsPortada dspGrapaCompletoI = new dsPortada())
             {
                 DateTime now = DateTime.Now;
-                String language = now.ToString(Thread.CurrentThread.CurrentUICulture.Name.Equals("en-US") ? "MM/dd/yyyy" : "dd/MM/yyyy", CultureInfo.CurrentUICulture);
+                String dateText = now.ToString(Thread.CurrentThread.CurrentUICulture.Name.Equals("en-US") ? "MM/dd/yyyy" : "dd/MM/yyyy", CultureInfo.CurrentUICulture);
                 dsPortada.dtPortadaIntegralRow drpI = dspGrapaCompletoI.dtPortadaIntegral.NewdtPortadaIntegralRow();
 
                 string lenguajes = frontInfo.Lan;
@@ -1661,7 +1661,7 @@ namespace ZalviTor.WebApi.Controllers
                 if (prueb.Length > 0)
                     prueb = prueb.Substring(0, prueb.Length - 2);
 
-                drpI.IsEng = language;
+                drpI.IsEng = dateText;
                 drpI.nombre_persona = personInfo.pfn;
                 drpI.sexo = (personInfo.gen.Length > 0 ? (personInfo.gen.Equals("F") ? MultiLanguageControls.CrystalReports.Female : MultiLanguageControls.CrystalReports.Male) : string.Empty);
                 drpI.edad = frontInfo.Ano + MultiLanguageControls.CrystalReports.Years;
