@@ -789,12 +789,12 @@ namespace ZalviTor.Resources.UIControls
             set { hdn_persona_proceso.Value = value.ToString(); }
 
         }
-        private int rp;
+        private int idModel;
 
         public int IdModel
         {
-            get { return rp; }
-            set { rp = value; }
+            get { return idModel; }
+            set { idModel = value; }
         }
 
         public int IdHistoryGroup
