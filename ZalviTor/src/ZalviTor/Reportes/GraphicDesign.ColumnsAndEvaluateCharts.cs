@@ -242,9 +242,9 @@ namespace ZalviTor.Reportes
             // line with circle markers. "Evaluate" holds the person's results as columns.
             Series valuesSeries = new Series("Perfil");
             Series evaluateSeries = new Series("Evaluate");
-            Font tahoma = new Font("Arial", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+            Font labelFont = new Font("Arial", 14, FontStyle.Bold, GraphicsUnit.Pixel);
             LabelStyle labelsStyle = new LabelStyle();
-            labelsStyle.Font = tahoma;
+            labelsStyle.Font = labelFont;
             labelsStyle.ForeColor = Color.Black;
 
             newChart.Width = 1000;

@@ -109,10 +109,10 @@ namespace ZalviTor.Reportes
                     // Range ids are expected to run from 1 to the range count with no gaps or
                     // duplicates. A missing id makes SingleOrDefault return null and .Value
                     // throws; a duplicate id makes SingleOrDefault throw.
-                    string x = dtRanges.SingleOrDefault(r => r.Id == i).Value;
+                    string rangeLabel = dtRanges.SingleOrDefault(r => r.Id == i).Value;
                     // Each range label is centred on its row. For range 1 the label spans 0.5 to
                     // 1.5, so it sits on Y = 1.
-                    BasicLinearChart.ChartAreas["ChartArea1"].AxisY.CustomLabels.Add(i - 1 + 0.5, i - 1 + 1.5, x);
+                    BasicLinearChart.ChartAreas["ChartArea1"].AxisY.CustomLabels.Add(i - 1 + 0.5, i - 1 + 1.5, rangeLabel);
                 }
 
                 //Asingar X "Capacidad Intelectual" 
