@@ -27,7 +27,7 @@ namespace ZalviTor.Reportes
         /// <param name="culture"> The culture used</param>
         public void GenerateBarChart(string culture)
         {
-            DataTable chartVariabels = new DataTable();//DataTable containing the chart coordinations.
+            DataTable chartVariables = new DataTable();//DataTable containing the chart coordinations.
             DataTable chartRanges = new DataTable(); //DataTable containing the chart ranges
             // ENTC reads interview competence data, and every other code reads exam scores by
             // language, exam and culture.
@@ -38,7 +38,7 @@ namespace ZalviTor.Reportes
             // and are never read.
             if (Code == ReportsType.P9.ToString() || Code == ReportsType.P15.ToString()) 
             {
-                chartVariabels = objBC.GetChartVariables(LanguageID, ExamID, culture);
+                chartVariables = objBC.GetChartVariables(LanguageID, ExamID, culture);
                 chartRanges = objBC.GetChartRanges(LanguageID, ExamID, culture);
             }
 
