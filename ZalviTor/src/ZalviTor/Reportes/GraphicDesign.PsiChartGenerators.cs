@@ -363,16 +363,16 @@ namespace ZalviTor.Reportes
         private Chart LinearGetChart(ReportPsiGraphInfo[] GraphValues, VarPsiDecript[] lPsi, List<RangesPsiList> dtRanges)
         {
             BasicLinearChart = new Chart();
-            ReportPsiGraphInfo[] tmp;
+            ReportPsiGraphInfo[] reportRows;
 
             Dictionary<string, string> _Variables = new Dictionary<string, string>();
 
             // For P4 the filter uses the literal "P4"; all other report types filter on Code
             // itself.
             if (Code == ReportsType.P4.ToString())
-                tmp = GraphValues.Where(p => p.abv == "P4").Select(p => p).ToArray();
+                reportRows = GraphValues.Where(p => p.abv == "P4").Select(p => p).ToArray();
             else
-                tmp = GraphValues.Where(p => p.abv == Code).Select(p => p).ToArray();
+                reportRows = GraphValues.Where(p => p.abv == Code).Select(p => p).ToArray();
 
             //Obtenemos Numero de variables brutas
             if (Code == ReportsType.P8.ToString())
@@ -392,17 +392,17 @@ namespace ZalviTor.Reportes
             if (Code == ReportsType.P4.ToString())
             {
                 // P4 gets its own points and fixed X labels instead of the range labels.
-                SetValoresGraphPoints(tmp);
+                SetValoresGraphPoints(reportRows);
                 SetValoresXLabels();
             }
             else if (Code == ReportsType.P14.ToString())
             {
-                SetLinearGraphPointsCPMasive(tmp);
+                SetLinearGraphPointsCPMasive(reportRows);
                 SetXLabels(dtRanges);
             }
             else
             {
-                SetLinearGraphPoints(tmp);
+                SetLinearGraphPoints(reportRows);
                 SetXLabels(dtRanges);
             }
 
