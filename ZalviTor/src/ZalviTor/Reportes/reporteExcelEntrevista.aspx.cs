@@ -66,8 +66,8 @@ namespace ZalviTor.Reportes
             int? genderEnd = (Request.Form["genderEnd"] != null) ? int.Parse(Request.Form["genderEnd"].ToString()) : (int?)null;
 
             dtCompetenciasOrdenado = dtCompetencias.Clone();
-            DataRow[] dr = dtCompetencias.Select("bit_central = 1", "nombre");
-            foreach (DataRow dr1 in dr)
+            DataRow[] drCentrales = dtCompetencias.Select("bit_central = 1", "nombre");
+            foreach (DataRow dr1 in drCentrales)
             {
                 DataRow dr2 = dtCompetencias.Rows[dtCompetencias.Rows.IndexOf(dr1)];
                 DataRow o = dtCompetenciasOrdenado.NewRow();
@@ -77,8 +77,8 @@ namespace ZalviTor.Reportes
                 dtCompetenciasOrdenado.Rows.Add(o);
             }
 
-            DataRow[] dr_2 = dtCompetencias.Select("bit_central = 0", "nombre");
-            foreach (DataRow dr3 in dr_2)
+            DataRow[] drNoCentrales = dtCompetencias.Select("bit_central = 0", "nombre");
+            foreach (DataRow dr3 in drNoCentrales)
             {
                 DataRow dr2 = dtCompetencias.Rows[dtCompetencias.Rows.IndexOf(dr3)];
                 DataRow o = dtCompetenciasOrdenado.NewRow();
