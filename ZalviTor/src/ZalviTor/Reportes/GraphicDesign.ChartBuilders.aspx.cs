@@ -165,8 +165,8 @@ namespace ZalviTor.Reportes
                 BasicLinearChart.ChartAreas["ChartArea1"].AxisY.Title = "T";
                 BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TextOrientation = TextOrientation.Horizontal;
                 BasicLinearChart.ChartAreas["ChartArea1"].AxisY.LabelAutoFitMaxFontSize = 14;
-                var ford = new Font(System.Drawing.FontFamily.GenericSerif, 18);
-                BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = ford;
+                var titleFont = new Font(System.Drawing.FontFamily.GenericSerif, 18);
+                BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = titleFont;
             }
             else
             {
@@ -214,8 +214,8 @@ namespace ZalviTor.Reportes
                 BasicLinearChart.ChartAreas["ChartArea1"].AxisY.Title = "T";
                 BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TextOrientation = TextOrientation.Horizontal;
                 BasicLinearChart.ChartAreas["ChartArea1"].AxisY.LabelAutoFitMaxFontSize = 14;
-                var ford = new Font(System.Drawing.FontFamily.GenericSerif, 18);
-                BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = ford;
+                var titleFont = new Font(System.Drawing.FontFamily.GenericSerif, 18);
+                BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = titleFont;
                 BasicLinearChart = null;
                 BasicLinearChart = new Chart();
                 this.SetInitialGraphDesign(120, dts[2].Rows.Count + 1);
@@ -229,7 +229,7 @@ namespace ZalviTor.Reportes
                 BasicLinearChart.ChartAreas["ChartArea1"].AxisY.Title = "T";
                 BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TextOrientation = TextOrientation.Horizontal;
                 BasicLinearChart.ChartAreas["ChartArea1"].AxisY.LabelAutoFitMaxFontSize = 14;
-                BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = ford;
+                BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = titleFont;
                 charts[2] = BasicLinearChart;
             }
             return charts;

@@ -161,11 +161,11 @@ namespace ZalviTor.Reportes
 
                     // Yield is the average as a percentage of the profile value. For example, an
                     // average of 3 against a profile of 4 gives 75.00.
-                    double divition = promedio / perfil * 100;
+                    double yieldPercent = promedio / perfil * 100;
                     string CustomLabel = string.Empty;
                     // A yield of zero or less leaves the top-axis label empty rather than printing
                     // 0.00.
-                    if (divition > 0) CustomLabel = string.Format("{0:0.00}", divition);
+                    if (yieldPercent > 0) CustomLabel = string.Format("{0:0.00}", yieldPercent);
                     // This label spans j+0.8 to j+1.1, so it sits at x = j+1. It only lines up
                     // with its column when "orden" equals the row's position plus one.
                     BasicLinearChart.ChartAreas["ChartArea1"].AxisX2.CustomLabels.Add(j + 0.8, j + 1.1, CustomLabel);
