@@ -548,10 +548,10 @@ namespace ZalviTor.Resources.UIControls
         {
             objPresenter = new Information_Interview_Presenter(this, IsPostBack);
 
-            var bwser = HttpContext.Current.Request.Browser;
+            var browser = HttpContext.Current.Request.Browser;
             // In Firefox only, the add-interviewer button does a full postback instead of an async
             // one.
-            if (bwser.Browser == "Firefox")
+            if (browser.Browser == "Firefox")
             {
                 PostBackTrigger trigger = new PostBackTrigger();
                 trigger.ControlID = btnAddInterviewer.ID;
@@ -586,7 +586,7 @@ namespace ZalviTor.Resources.UIControls
         /// </summary>
         protected void imgNotas_click(object sender, EventArgs e)
         {
-            var bwser = HttpContext.Current.Request.Browser;
+            var browser = HttpContext.Current.Request.Browser;
             ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "JScript", "OpenReport('../../Reportes/ghApuntes.ashx?ppId=" + PersonProcessID + "')", true);
             LoadInterviewControl(false);
         }
@@ -733,7 +733,7 @@ namespace ZalviTor.Resources.UIControls
         protected void Report_RowCommand(object sender, CommandEventArgs e)
         {
             string format = string.Empty;
-            var bwser = HttpContext.Current.Request.Browser;
+            var browser = HttpContext.Current.Request.Browser;
             if (e.CommandName.Equals("ENTPROF"))
             {
                 // The argument is URI-escaped and then JavaScript-escaped, so it stays inside the
