@@ -328,7 +328,7 @@ namespace ZalviTor.Reportes
 
             var pointFirst = new Point(FactorEditBegin, FactorEditBegin);
             var pointPsiDescList = new PointKostick[config.StringsVarPsiFamily.Length];
-            var lenghtVar = 0;
+            var lengthVar = 0;
             int positionVar = 0;
             var position = 0;
             // Takes the last spoke of each family, with families laid out consecutively by
@@ -336,12 +336,12 @@ namespace ZalviTor.Reportes
             // trailing entries in pointPsiDescList stay null.
             foreach (var item in points)
             {
-                if (lenghtVar == 0)
-                    lenghtVar = config.LengthsVarPsiFamily[positionVar];
-                if (++position == lenghtVar)
+                if (lengthVar == 0)
+                    lengthVar = config.LengthsVarPsiFamily[positionVar];
+                if (++position == lengthVar)
                 {
                     pointPsiDescList[positionVar++] = item;
-                    lenghtVar = 0;
+                    lengthVar = 0;
                     position = 0;
                 }
             }
