@@ -514,7 +514,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                         AutoAdvance = positionsOffAutoadvance.Contains(sc.posicionamiento % 10) ? false : true,
                         Recapture = false,
                         Regress = false,
-                        SectionId = (int)sc.id_seccion_cuestionario,
+                        SectionId = sc.id_seccion_cuestionario,
                         ShowExample = false,
                         GroupSize = sc.columnas_por_renglon ?? 0,
                         LimitTime = sc.tiempo_minutos ?? 0,
@@ -629,7 +629,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                         {
                             // Each cell gets Id = x * 3 + y, so rows are taken as three cells
                             // wide: x 1 and y 2 give 5. The values are sorted by that Id.
-                            Id = (int)(pcv.posicionx * 3 + pcv.posiciony),
+                            Id = pcv.posicionx * 3 + pcv.posiciony,
                             Name = pcv.valor.ToString(),
                         }
                      ).ToArray().OrderBy(f => f.Id).ToArray();
