@@ -235,7 +235,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
 
                             // Respuesta alfanumérica; si no existe, respuesta cuadro o posición
                             Alpha = rv.resp_alpha != null ? rv.resp_alpha :
-                                (int)q.TypeQuestion == 5 ? (rv.resp_numero == null ? string.Empty : ((int)rv.resp_numero).ToString()) : rp.posicionamiento.ToString(),
+                                q.TypeQuestion == TypeQuestionEnum.Sets ? (rv.resp_numero == null ? string.Empty : ((int)rv.resp_numero).ToString()) : rp.posicionamiento.ToString(),
                        }
                     ).ToArray();
             }
