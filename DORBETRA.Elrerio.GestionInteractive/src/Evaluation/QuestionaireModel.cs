@@ -312,7 +312,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
             // Returns -1 to end the exam, otherwise the position to show; starts at 1 when no
             // section has been recorded.
             var maxPosition = -1;
-            var mw = (from esc in context.Examen_Seccion_Contestada
+            var lastSection = (from esc in context.Examen_Seccion_Contestada
                       join sc in context.Seccion_Cuestionario
                         on esc.id_seccion_cuestionario equals sc.id_seccion_cuestionario
                       where esc.id_examen_persona == tq.ExamId
@@ -323,13 +323,13 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                       }
                      ).OrderByDescending(f => f.pos).FirstOrDefault();
 
-            if (mw == null) maxPosition = 1; // De inicio
+            if (lastSection == null) maxPosition = 1; // De inicio
             else
             {
-                maxPosition = mw.pos;
+                maxPosition = lastSection.pos;
 
                 // Si ya fue lanzada pasa a la siguiente
-                if (mw.time > 0)
+                if (lastSection.time > 0)
                 {
                     maxPosition++;
                 }
