@@ -350,15 +350,15 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                 // otherwise position 1 is shown again.
                 if (maxPosition > 1)
                 {
-                    // idsAnsweredQuestions
-                    var idsAnsweredQuestion = (from f in context.Respuestas_examen_persona
+                    // answeredQuestionCount
+                    var answeredQuestionCount = (from f in context.Respuestas_examen_persona
                                                where f.id_examen_persona == tq.ExamId
                                                select f.id_preguntas_prueba
                                               ).Distinct().Count();
 
 
-                    // idsDemoQuestions
-                    var idsDemoQuestions =
+                    // nonDemoQuestionCount
+                    var nonDemoQuestionCount =
                         (from sc in context.Seccion_Cuestionario
                          from pp in context.Preguntas_prueba
                              .Where(pp =>
@@ -370,7 +370,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                         ).Count();
 
 
-                    if (idsAnsweredQuestion == idsDemoQuestions)
+                    if (answeredQuestionCount == nonDemoQuestionCount)
                         maxPosition = -1;
                     else
                         maxPosition = 1;
@@ -418,8 +418,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
             #region Determinar si es versión demo
 
 
-            //idsAnsweredQuestions
-            var idsAnsweredQuestion = (from f in context.Respuestas_examen_persona
+            //answeredQuestionCount
+            var answeredQuestionCount = (from f in context.Respuestas_examen_persona
                                        from pp in context.Preguntas_prueba
                                            .Where(pp => pp.id_preguntas_prueba == f.id_preguntas_prueba)
                                        from sc in context.Seccion_Cuestionario
@@ -433,8 +433,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
 
 
 
-            // idsDemoQuestions
-            var idsDemoQuestions =
+            // nonDemoQuestionCount
+            var nonDemoQuestionCount =
                 (from sc in context.Seccion_Cuestionario
                  from pp in context.Preguntas_prueba
                      .Where(pp =>
@@ -449,7 +449,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
             // The section at this position counts as finished when the number of its distinct answered
             // non-demo questions equals its number of non-demo questions, and the next
             // position is returned then.
-            if (idsAnsweredQuestion == idsDemoQuestions) position = position + 1;
+            if (answeredQuestionCount == nonDemoQuestionCount) position = position + 1;
 
             return position;
             #endregion
