@@ -164,11 +164,11 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
 
                 // Only the first loaded nationality is put on the form, even when the person has
                 // several.
-                Persona xx = context.Persona.Single(f => f.id_persona == inf.id_persona);
-                context.Entry(xx).Collection(f => f.Nacionalidad).Load();
-                if (xx.Nacionalidad.Count > 0)
+                Persona person = context.Persona.Single(f => f.id_persona == inf.id_persona);
+                context.Entry(person).Collection(f => f.Nacionalidad).Load();
+                if (person.Nacionalidad.Count > 0)
                 {
-                    inf.numeroNacionalidad = xx.Nacionalidad.FirstOrDefault().Id_Nacionalidad;
+                    inf.numeroNacionalidad = person.Nacionalidad.FirstOrDefault().Id_Nacionalidad;
                 }
 
                 // The address is stored as "street|number|district|postal code", the same order
