@@ -447,9 +447,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
 
                 var linq = context.Idioma_Catalogo.SelectMany(e => context.Texto_idioma.Where(f => f.id_texto == e.id_texto && f.id_idioma == languageId), (e, ti) => new SelectListItem { Value = e.id_idioma.ToString(), Text = ti.texto ?? e.nombre }).OrderBy(m => m.Text);
 
-                List<SelectListItem> result = linq.ToList();
-
-                return result;
+                return linq.ToList();
             }
         }
 
@@ -611,14 +609,12 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
         {
             using (Entities context = new Entities())
             {
-                var query = context.Persona.Join(context.Usuario
+                return context.Persona.Join(context.Usuario
                     , p => p.id_persona
                     , u => u.id_persona
                     , (p, u) => new { p, u })
                     .Where(h => h.u.id_usuario == idusuario)
                     .Select(h => h.p).FirstOrDefault();
-
-                return query;
             }
         }
         //Borra todas las nacionalidades de la persona
