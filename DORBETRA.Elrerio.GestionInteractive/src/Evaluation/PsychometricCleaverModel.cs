@@ -42,7 +42,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation {
 
                     // Only rows of calculation type 3 fill z, which holds four slots; a fifth such
                     // row would overflow the array and end in the catch block.
-                    if (typeOperacion == 3) {
+                    if (typeOperacion == (int)CleaverValues.TypeOperation.Total) {
                         z[i] = x;
                         i++;
                     }
@@ -201,7 +201,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation {
 
                     // Status 1 is written only after the answers are wiped; a missing process row
                     // throws here.
-                    Persona_Proceso.id_estatus_proceso = 1;
+                    Persona_Proceso.id_estatus_proceso = (int)Classes.Enums.ProcessStatusEnum.Started;
                     context.SaveChanges();
                 }
             }
