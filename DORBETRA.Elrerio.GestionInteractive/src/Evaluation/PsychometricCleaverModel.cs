@@ -217,10 +217,10 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation {
                 .ToList();
         }
 
-        private List<IntDouble> GetCleaverNormalizationPairValuesByKey(Entities context, int clevaerCalcType, int psychoVar) {
+        private List<IntDouble> GetCleaverNormalizationPairValuesByKey(Entities context, int cleaverCalcType, int psychoVar) {
             // The same null-to-0 mapping is used here so the values query matches the keys built
             // above.
-            var tPairs = context.Cleaver_Tablas_Normalizacion.Where(ctn => ctn.id_tipo_calculo_cleaver == clevaerCalcType &&
+            var tPairs = context.Cleaver_Tablas_Normalizacion.Where(ctn => ctn.id_tipo_calculo_cleaver == cleaverCalcType &&
                     (ctn.id_var_psicometrica == null ? 0 : ctn.id_var_psicometrica) == psychoVar).OrderBy(ctn => ctn.id_tipo_calculo_cleaver)
                 .ThenBy(ctn => ctn.id_var_psicometrica).ThenBy(ctn => ctn.variable_valor);
 
