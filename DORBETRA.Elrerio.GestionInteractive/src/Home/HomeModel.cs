@@ -822,7 +822,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
                     // Single requires exactly one process in status 1 for the person, or it
                     // throws. When it throws, the person and the history have already been saved
                     // by the history step.
-                    Persona_Proceso pp = context.Persona_Proceso.Single(f => f.id_persona == p.id_persona && f.id_estatus_proceso == 1);
+                    Persona_Proceso pp = context.Persona_Proceso.Single(f => f.id_persona == p.id_persona && f.id_estatus_proceso == (int)Classes.Enums.ProcessStatusEnum.Started);
                     pp.fecha_registro = DateTime.Now;
                     context.SaveChanges();
 
