@@ -212,8 +212,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                         {
                             // Fields are joined with '|' and not escaped, so a '|' inside a name
                             // shifts the columns.
-                            string row = (string.Format("{0}|{1}|{2}|{3}", comp.Identificator, comp.Date, comp.Name, comp.Value));
-                            writer.WriteLine(row);
+                            writer.WriteLine(string.Format("{0}|{1}|{2}|{3}", comp.Identificator, comp.Date, comp.Name, comp.Value));
                         }
                     }
                 }
