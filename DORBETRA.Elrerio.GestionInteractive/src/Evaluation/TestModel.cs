@@ -88,14 +88,12 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
 
             // True only when the company has this parameter with the encrypted value "1"; a
             // missing row or any other value means the report cannot be downloaded.
-            var response = context.Empresa_Parametros_Empresa.Join(context.Parametros_Empresa,
+            return context.Empresa_Parametros_Empresa.Join(context.Parametros_Empresa,
 
                  epar => epar.id_parametro,
                  par => par.id_parametro,
                  (epar, par) => new { epar, par })
                  .Where(h => h.epar.id_empresa == CompanyId && h.par.nombre_parametro == param && h.epar.valor == value).Select(h => h).Any();
-
-            return response;
         }
 
         /// <summary>
