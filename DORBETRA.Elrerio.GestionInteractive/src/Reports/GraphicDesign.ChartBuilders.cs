@@ -35,8 +35,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.Title = "T";
                 this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TextOrientation = TextOrientation.Horizontal;
                 this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.LabelAutoFitMaxFontSize = 14;
-                Font fontayk = new Font(FontFamily.GenericSerif, 18);
-                this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont= fontayk;
+                this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont= new Font(FontFamily.GenericSerif, 18);
             }
             else
             {
