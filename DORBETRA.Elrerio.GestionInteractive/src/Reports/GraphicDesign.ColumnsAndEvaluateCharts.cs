@@ -224,8 +224,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 // instead of an image tag.
                 BasicLinearChart.RenderType = System.Web.UI.DataVisualization.Charting.RenderType.BinaryStreaming;
                 BasicLinearChart.SaveImage(ms, ChartImageFormat.Png);
-                byte[] MachineDesignGraphic = ms.ToArray();
-                return MachineDesignGraphic;
+                return ms.ToArray();
             }
             finally { ms.Dispose(); }
         }
@@ -380,8 +379,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     // into the stream.
                     piechart.RenderType = System.Web.UI.DataVisualization.Charting.RenderType.BinaryStreaming;
                     piechart.SaveImage(img, System.Web.UI.DataVisualization.Charting.ChartImageFormat.Png);
-                    byte[] RadarPolarGraphic = img.ToArray();
-                    return RadarPolarGraphic;
+                    return img.ToArray();
                 }
             }
             else

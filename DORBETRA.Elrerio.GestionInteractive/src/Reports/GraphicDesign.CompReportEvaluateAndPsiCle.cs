@@ -139,9 +139,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     // SaveImage writes the PNG bytes into the stream instead of an image tag.
                     BasicLinearChart.RenderType = RenderType.BinaryStreaming;
                     BasicLinearChart.SaveImage(mem, ChartImageFormat.Png);
-                    byte[] data = mem.ToArray();
-
-                    return data;
+                    return mem.ToArray();
                 }
                 //======== fim: render do chart
             }            

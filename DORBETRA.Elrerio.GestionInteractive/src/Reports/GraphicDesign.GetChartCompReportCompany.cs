@@ -228,8 +228,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     graficaNueva.RenderType = RenderType.BinaryStreaming;
   
                     graficaNueva.SaveImage(stream, ChartImageFormat.Png);
-                    byte[] FileArray = stream.ToArray();
-                    return FileArray;
+                    return stream.ToArray();
                 }
             }
             else
