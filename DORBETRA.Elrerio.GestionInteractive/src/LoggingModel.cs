@@ -17,8 +17,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models
         {
             using (var entity = new Entities())
             {
-                var result = entity.TipoLog.Select(tl => new CatalogItem { Id = tl.id_tipo_log, Name = tl.nombre }).ToList();
-                return result;
+                return entity.TipoLog.Select(tl => new CatalogItem { Id = tl.id_tipo_log, Name = tl.nombre }).ToList();
             }
         }
 

@@ -988,8 +988,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
         {
             using (Entities context = new Entities())
             {
-                Documento_Vinculado docSend = context.Documento_Vinculado.Where(d => d.id_documento_vinculado == idDoc).FirstOrDefault();
-                return docSend;
+                return context.Documento_Vinculado.Where(d => d.id_documento_vinculado == idDoc).FirstOrDefault();
             }
         }
     }
