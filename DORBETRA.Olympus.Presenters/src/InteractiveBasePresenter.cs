@@ -23,8 +23,7 @@ namespace DORBETRA.Olympus.Presenters
         public bool validateConnection()
         {
             ModelPsychometric objModelPsychometric = new ModelPsychometric();
-            bool response = objModelPsychometric.validateConn();
-            return response;
+            return objModelPsychometric.validateConn();
         }
 
         /// <summary>

@@ -43,13 +43,11 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         private DataTable GetTypeCompetence_Active()
         {
             // The value 1 is passed as the competence type filter.
-            DataTable dt = objCompetenceComponent.GetActiveCompetencesbyType(objView.SelectedCompanies, 1);
-            return dt;
+            return objCompetenceComponent.GetActiveCompetencesbyType(objView.SelectedCompanies, 1);
         }
         private DataTable GetDescriptorsCompetence(int idNivelOrg)
         {
-            DataTable dt = objCompetenceComponent.GetDescriptorsType(objView.CompanyID, idNivelOrg);
-            return dt;
+            return objCompetenceComponent.GetDescriptorsType(objView.CompanyID, idNivelOrg);
         }
         private DataTable GetTypeCompetence()
         {
@@ -57,8 +55,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         }
         private DataTable GetVariables(int idNivelOrg)
         {
-            DataTable dt = objCompetenceComponent.VariablesGetComp(objView.SelectedCompanies, idNivelOrg, 1, true);
-            return dt;
+            return objCompetenceComponent.VariablesGetComp(objView.SelectedCompanies, idNivelOrg, 1, true);
         }
         private void GetOrganizationalLevel()
         {
@@ -71,8 +68,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         }
         public DataTable CurrentModel()
         {
-            DataTable dt = objCompetenceComponent.GetCurrentModel(objView.SelectedCompanies);
-            return dt;
+            return objCompetenceComponent.GetCurrentModel(objView.SelectedCompanies);
         }
         /// <summary>
         /// Replaces the central list and each level's list; returns false on any error, including

@@ -313,14 +313,12 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         /// Forwards to the model's VerifyRolesToRH check for the selected company.
         /// </summary>
         public bool VerifyFAandSP() { 
-            bool result = objModel.VerifyRolesToRH(objView.SelectedCompanies);
-            return result;
+            return objModel.VerifyRolesToRH(objView.SelectedCompanies);
         }
 
         public string VerifyRol(int id_rol)
         {
-            string result = objModel.VerifyRol(id_rol, objView.SelectedCompanies);
-            return result;
+            return objModel.VerifyRol(id_rol, objView.SelectedCompanies);
         }
 
         public bool EmailUnificado()

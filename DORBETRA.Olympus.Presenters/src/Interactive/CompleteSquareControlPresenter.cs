@@ -41,8 +41,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         public DataTable SetItems(int questionID)
         {
             //obtener los valores de las figuras dependiendo del id de la pregunta
-            DataTable dtblData = objModel.GetSquareValues(questionID);
-            return dtblData;
+            return objModel.GetSquareValues(questionID);
 
         }
 

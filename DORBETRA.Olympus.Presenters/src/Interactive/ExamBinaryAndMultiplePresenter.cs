@@ -38,8 +38,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         //Validates the database connection
         public bool validateConnection()
         {
-            bool validate = objModel.validateConn();
-            return validate;
+            return objModel.validateConn();
         }
 
         public void InitializeView()

@@ -33,8 +33,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         #region Conexion BD
         public bool validateConnection()
         {
-            bool resp = objModel.validateConn();
-            return resp;
+            return objModel.validateConn();
         }
         #endregion
 

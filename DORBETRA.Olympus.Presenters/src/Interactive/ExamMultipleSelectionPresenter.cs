@@ -41,8 +41,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
         public bool validateConnection()
         {
-            bool bOk = objModel.validateConn();
-            return bOk;
+            return objModel.validateConn();
         }
 
         public void InitializeView()

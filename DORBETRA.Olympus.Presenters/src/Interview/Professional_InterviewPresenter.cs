@@ -264,8 +264,7 @@ namespace DORBETRA.Olympus.Presenters.Interview
         /// </summary>
         public System.Data.DataTable RangeDomainObj()
         {
-            System.Data.DataTable objTableData = objBusinessComponent.GetDomain_RangeList(objView.IdModel);
-            return objTableData;
+            return objBusinessComponent.GetDomain_RangeList(objView.IdModel);
         }
         /// <summary>
         /// Loads all nineteen ranking lists, one model call for each.

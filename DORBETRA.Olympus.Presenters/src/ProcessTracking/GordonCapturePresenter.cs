@@ -279,8 +279,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public int GetGordon_FirstQuestionSection2(long examID)
         {
             ModelPsychometric objModel = new ModelPsychometric();
-            int resp = objModel.GetGordon_FirstQuestionSection2(examID);
-            return resp;
+            return objModel.GetGordon_FirstQuestionSection2(examID);
         }
 
         /// <summary>
