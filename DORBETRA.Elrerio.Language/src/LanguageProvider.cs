@@ -16,8 +16,7 @@ namespace DORBETRA.Elrerio.Language
         public static string GetValue(string key, ResourceManager resourceManager, CultureInfo culture)
         {
             // Returns null when the key exists in no resource along the culture's fallback chain.
-            var text = resourceManager.GetString(key, culture);
-            return text;
+            return resourceManager.GetString(key, culture);
         }
 
         /// <summary>
