@@ -232,7 +232,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public void UnlockSection()
         {
             ModelPsychometric objModel = new ModelPsychometric();
-            objModel.UnlockSectionExam((long)objBarsitCaptureView.ExamID, objBarsitCaptureView.SectionID);
+            objModel.UnlockSectionExam(objBarsitCaptureView.ExamID, objBarsitCaptureView.SectionID);
         }
     }
 }

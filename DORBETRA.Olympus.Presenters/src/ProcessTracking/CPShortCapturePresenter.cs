@@ -92,7 +92,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             // The test row is read without a count check, so a missing test throws.
             objCPCaptureView.AutoSaveMiutes = (int)tblTest.Rows[0]["tiempo_autoguardado"];
 
-            DataTable tblQuestionarieSection = objModel.GetQuestionarieSection(LanguageID, (int)objCPCaptureView.SectionID, false);
+            DataTable tblQuestionarieSection = objModel.GetQuestionarieSection(LanguageID, objCPCaptureView.SectionID, false);
             if (tblQuestionarieSection.Rows.Count > 0)
             {
                 objCPCaptureView.SectionShortInstructions = tblQuestionarieSection.Rows[0]["instrucciones_captura_texto"].ToString();
@@ -150,7 +150,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             if (tblExam.Rows.Count > 0)
                 objCPCaptureView.QuestionarieID = (int)tblExam.Rows[0]["id_cuestionario"];
             DataTable tblQuestions = objModel.GetQuestionsByQuestionarieID(objCPCaptureView.LanguageID, objCPCaptureView.QuestionarieID);
-            DataTable tblQuestionsAnswers = objModel.GetExamAnswerCapturedMMPI(objCPCaptureView.ExamID, (int)objCPCaptureView.SectionID, objCPCaptureView.LanguageID);
+            DataTable tblQuestionsAnswers = objModel.GetExamAnswerCapturedMMPI(objCPCaptureView.ExamID, objCPCaptureView.SectionID, objCPCaptureView.LanguageID);
             objCPCaptureView.NumberOfQuestions = tblQuestionsAnswers.Rows.Count;
 
             // Questions are bound only when the questionnaire has some.
@@ -172,7 +172,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             string[] values;
             int answerID;
 
-            DataTable tblQuestions = objModel.GetQuestionsListBySectionID(objCPCaptureView.LanguageID, (int)objCPCaptureView.SectionID, false);
+            DataTable tblQuestions = objModel.GetQuestionsListBySectionID(objCPCaptureView.LanguageID, objCPCaptureView.SectionID, false);
 
             DataRow rowAnswer;
 
@@ -242,7 +242,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             string[] values;
             int answerID;
 
-            DataTable tblQuestions = objModel.GetQuestionsListBySectionID(objCPCaptureView.LanguageID, (int)objCPCaptureView.SectionID, false);
+            DataTable tblQuestions = objModel.GetQuestionsListBySectionID(objCPCaptureView.LanguageID, objCPCaptureView.SectionID, false);
 
             DataRow rowAnswer;
 

@@ -273,7 +273,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public void UnlockSection()
         {
             // Raised by the view's UnlockSection event, which is wired in the constructor.
-            this.objModel.UnlockSectionExam((long)this.objWonderlicCaptureView.ExamID, this.objWonderlicCaptureView.SectionID);
+            this.objModel.UnlockSectionExam(this.objWonderlicCaptureView.ExamID, this.objWonderlicCaptureView.SectionID);
         }
     }
 }
