@@ -49,55 +49,55 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 objCPCaptureView.CandidateSex = dt_data.Rows[0]["sexo"].ToString();
             }
 
-            DataTable dt_data_1 = objModel.GetTestQuestionarieSectionByExamID(objCPCaptureView.ExamID);
+            DataTable dtExamSection = objModel.GetTestQuestionarieSectionByExamID(objCPCaptureView.ExamID);
             // Assumes the exam has at least one questionnaire section row; an empty table throws
             // here.
-            this.objCPCaptureView.TestID = (int)dt_data_1.Rows[0]["id_prueba"];
-            this.objCPCaptureView.QuestionarieID = (int)dt_data_1.Rows[0]["id_cuestionario"];
-            this.objCPCaptureView.SectionID = (int)dt_data_1.Rows[0]["id_seccion_cuestionario"];
+            this.objCPCaptureView.TestID = (int)dtExamSection.Rows[0]["id_prueba"];
+            this.objCPCaptureView.QuestionarieID = (int)dtExamSection.Rows[0]["id_cuestionario"];
+            this.objCPCaptureView.SectionID = (int)dtExamSection.Rows[0]["id_seccion_cuestionario"];
 
-            DataTable dt_data_0 = objModel.GetTest(LanguageID, this.objCPCaptureView.TestID, false);
-            objCPCaptureView.AutoSaveMiutes = (int)dt_data_0.Rows[0]["tiempo_autoguardado"];
+            DataTable dtTest = objModel.GetTest(LanguageID, this.objCPCaptureView.TestID, false);
+            objCPCaptureView.AutoSaveMiutes = (int)dtTest.Rows[0]["tiempo_autoguardado"];
 
-            DataTable dt_data_2 = objModel.GetQuestionarieSection(LanguageID, objCPCaptureView.SectionID, false);
+            DataTable dtSection = objModel.GetQuestionarieSection(LanguageID, objCPCaptureView.SectionID, false);
 
-            if (dt_data_2.Rows.Count > 0)
+            if (dtSection.Rows.Count > 0)
             {
-                objCPCaptureView.SectionShortInstructions = dt_data_2.Rows[0]["instrucciones_captura_texto"].ToString();
-                objCPCaptureView.RowsPerColumn = (int)dt_data_2.Rows[0]["columnas_por_renglon"];
+                objCPCaptureView.SectionShortInstructions = dtSection.Rows[0]["instrucciones_captura_texto"].ToString();
+                objCPCaptureView.RowsPerColumn = (int)dtSection.Rows[0]["columnas_por_renglon"];
             }
 
-            DataTable dt_data_3 = objModel.GetExam(objCPCaptureView.ExamID, objCPCaptureView.PersonProcessID);
-            if (dt_data_3.Rows.Count > 0)
+            DataTable dtExam = objModel.GetExam(objCPCaptureView.ExamID, objCPCaptureView.PersonProcessID);
+            if (dtExam.Rows.Count > 0)
             {
-                objCPCaptureView.Calculated_Times = Int32.Parse(dt_data_3.Rows[0]["contador_ediciones"].ToString());
+                objCPCaptureView.Calculated_Times = Int32.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());
 
                 // Capture is locked when the exam was retaken, the vacancy status is not 1, or the
                 // process is inactive; the vacancy and person rows are checked only when found.
-                bool blnLocked = dt_data_3.Rows[0]["retomado"].ToString().Equals("1") || (dtb_Vacante.Rows.Count > 0 && Int32.Parse(dtb_Vacante.Rows[0]["id_estatus"].ToString()) != 1) || (dt_data.Rows.Count > 0 && !Convert.ToBoolean(dt_data.Rows[0]["proceso_activo"].ToString()));
+                bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || (dtb_Vacante.Rows.Count > 0 && Int32.Parse(dtb_Vacante.Rows[0]["id_estatus"].ToString()) != 1) || (dt_data.Rows.Count > 0 && !Convert.ToBoolean(dt_data.Rows[0]["proceso_activo"].ToString()));
                 if (blnLocked)
                 {
                     objCPCaptureView.SetDisable();
                     objCPCaptureView.ShowUnlockButton = false;
                 }
 
-                if (!DBNull.Value.Equals(dt_data_3.Rows[0]["invalido"]))
+                if (!DBNull.Value.Equals(dtExam.Rows[0]["invalido"]))
                 {
                     // An exam marked invalid disables every control, on top of any earlier
                     // SetDisable.
-                    if ((bool)dt_data_3.Rows[0]["invalido"])
+                    if ((bool)dtExam.Rows[0]["invalido"])
                         objCPCaptureView.DisableAll();   
                 }
                 
-                if (!DBNull.Value.Equals(dt_data_3.Rows[0]["interactive"]))
+                if (!DBNull.Value.Equals(dtExam.Rows[0]["interactive"]))
                 {
                     // For interactive exams the capture is disabled and the unlock button shows
                     // only while the exam is not completed; a non-interactive exam is re-enabled
                     // unless it was locked just above; a null interactive flag hides the button and
                     // leaves the enabled state as it was.
-                    if ((bool)dt_data_3.Rows[0]["interactive"])
+                    if ((bool)dtExam.Rows[0]["interactive"])
                     {
-                        if ((bool)dt_data_3.Rows[0]["completada"])
+                        if ((bool)dtExam.Rows[0]["completada"])
                             objCPCaptureView.ShowUnlockButton = false;
                         else if (!blnLocked)
                             objCPCaptureView.ShowUnlockButton = true;
@@ -116,17 +116,17 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
             // When an exam row is found, its questionnaire id overrides the one taken from the
             // section table.
-            if (dt_data_3.Rows.Count > 0)
-                this.objCPCaptureView.QuestionarieID = (int)dt_data_3.Rows[0]["id_cuestionario"];
-            DataTable dt_data_4 = objModel.GetQuestionsByQuestionarieID(objCPCaptureView.LanguageID, objCPCaptureView.QuestionarieID);
+            if (dtExam.Rows.Count > 0)
+                this.objCPCaptureView.QuestionarieID = (int)dtExam.Rows[0]["id_cuestionario"];
+            DataTable dtQuestions = objModel.GetQuestionsByQuestionarieID(objCPCaptureView.LanguageID, objCPCaptureView.QuestionarieID);
 
-            DataTable dt_data_6 = objModel.GetExamAnswerCapturedMMPI(objCPCaptureView.ExamID, objCPCaptureView.SectionID, objCPCaptureView.LanguageID);
+            DataTable dtAnswers = objModel.GetExamAnswerCapturedMMPI(objCPCaptureView.ExamID, objCPCaptureView.SectionID, objCPCaptureView.LanguageID);
 
             // The count comes from the answers already captured, not from the question list.
-            objCPCaptureView.NumberOfQuestions = dt_data_6.Rows.Count;
+            objCPCaptureView.NumberOfQuestions = dtAnswers.Rows.Count;
             
-            if (dt_data_4.Rows.Count > 0)
-                objCPCaptureView.QuestionsAnswersCP(dt_data_4, dt_data_6);
+            if (dtQuestions.Rows.Count > 0)
+                objCPCaptureView.QuestionsAnswersCP(dtQuestions, dtAnswers);
         }
 
         public void Clean_Test()
@@ -244,9 +244,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 objModel.SaveAnswers3(dtExamAnswers);
             }
 
-            DataTable dtb_data_1 = objModel.GetExamSectionAnswered(-1);
+            DataTable dtbSectionsAnswered = objModel.GetExamSectionAnswered(-1);
 
-            dtb_data_1.Columns.Add("isInteractive", typeof(Boolean));
+            dtbSectionsAnswered.Columns.Add("isInteractive", typeof(Boolean));
 
             objModel.SaveExamSection((long)objCPCaptureView.ExamID, objCPCaptureView.SectionID, false, 0);
         }
