@@ -69,14 +69,14 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     }
                 }
 
-                DataTable dt2 = objModel.GetQuestionary(QuestionaryID);
-                if (dt2.Rows.Count > 0)
+                DataTable dtQuestionary = objModel.GetQuestionary(QuestionaryID);
+                if (dtQuestionary.Rows.Count > 0)
                 {
-                    TestID = (int)dt2.Rows[0]["id_prueba"];
+                    TestID = (int)dtQuestionary.Rows[0]["id_prueba"];
 
-                    DataTable dt3 = objModel.GetTest(LanguageID, TestID, false);
-                    if (dt3.Rows.Count > 0)
-                        _objInstMultSelView.SectionName = dt3.Rows[0]["descripcion"].ToString();
+                    DataTable dtTest = objModel.GetTest(LanguageID, TestID, false);
+                    if (dtTest.Rows.Count > 0)
+                        _objInstMultSelView.SectionName = dtTest.Rows[0]["descripcion"].ToString();
                 }
             }
 

@@ -82,16 +82,16 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
                 objWonderlicCaptureView.QuestionsAnswersWonderlic(dtQuestions,dtSections);
 
-                DataTable dt2 = objModel.GetQuestionary(objWonderlicCaptureView.QuestionarieID);
-                if (dt2.Rows.Count > 0)
+                DataTable dtQuestionary = objModel.GetQuestionary(objWonderlicCaptureView.QuestionarieID);
+                if (dtQuestionary.Rows.Count > 0)
                 {
-                    objWonderlicCaptureView.TestID = (int)dt2.Rows[0]["id_prueba"];
+                    objWonderlicCaptureView.TestID = (int)dtQuestionary.Rows[0]["id_prueba"];
 
-                    DataTable dt3 = objModel.GetTest(objWonderlicCaptureView.LanguageID, objWonderlicCaptureView.TestID, false);
-                    if (dt3.Rows.Count > 0)
+                    DataTable dtTest = objModel.GetTest(objWonderlicCaptureView.LanguageID, objWonderlicCaptureView.TestID, false);
+                    if (dtTest.Rows.Count > 0)
                     {
-                        objWonderlicCaptureView.TestTitle = dt3.Rows[0]["nombre_estudio"].ToString();
-                        objWonderlicCaptureView.AutoSaveMiutes = (int)dt3.Rows[0]["tiempo_autoguardado"];
+                        objWonderlicCaptureView.TestTitle = dtTest.Rows[0]["nombre_estudio"].ToString();
+                        objWonderlicCaptureView.AutoSaveMiutes = (int)dtTest.Rows[0]["tiempo_autoguardado"];
                     }
                 }
             }
