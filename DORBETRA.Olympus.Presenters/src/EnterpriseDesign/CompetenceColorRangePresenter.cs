@@ -183,33 +183,33 @@ using DORBETRA.Olympus.Model.BusinessLogic;
 
         private void GetRanges()
         {
-            List<Lista_Parametros> dtRanges = this.objBusinessComponent.GetLanguagesIU(this.LanguageID);
-            DataTable dtRanges2 = new DataTable();
-            dtRanges2.Columns.Add("id_rango", System.Type.GetType("System.Int32"));
-            dtRanges2.Columns.Add("rango", Type.GetType("System.String"));
-            dtRanges2.Columns.Add("descripcion", Type.GetType("System.String"));
-            dtRanges2.Columns.Add("bit_activo", Type.GetType("System.Boolean"));
+            List<Lista_Parametros> languages = this.objBusinessComponent.GetLanguagesIU(this.LanguageID);
+            DataTable dtRangeOptions = new DataTable();
+            dtRangeOptions.Columns.Add("id_rango", System.Type.GetType("System.Int32"));
+            dtRangeOptions.Columns.Add("rango", Type.GetType("System.String"));
+            dtRangeOptions.Columns.Add("descripcion", Type.GetType("System.String"));
+            dtRangeOptions.Columns.Add("bit_activo", Type.GetType("System.Boolean"));
 
             // Only 3, 4 and 5 ranges are offered. Row indexes 0 to 2 correspond to these counts in
             // order, which is why the switch below uses those indexes.
-            DataRow dr = dtRanges2.NewRow();
+            DataRow dr = dtRangeOptions.NewRow();
             dr[0] = 3;
             dr[1] = "3 Rangos";
             dr[2] = "3 Rangos";
             dr[3] = false;
-            dtRanges2.Rows.Add(dr);
-            dr = dtRanges2.NewRow();
+            dtRangeOptions.Rows.Add(dr);
+            dr = dtRangeOptions.NewRow();
             dr[0] = 4;
             dr[1] = "4 Rangos";
             dr[2] = "4 Rangos";
             dr[3] = false;
-            dtRanges2.Rows.Add(dr);
-            dr = dtRanges2.NewRow();
+            dtRangeOptions.Rows.Add(dr);
+            dr = dtRangeOptions.NewRow();
             dr[0] = 5;
             dr[1] = "5 Rangos";
             dr[2] = "5 Rangos";
             dr[3] = false;
-            dtRanges2.Rows.Add(dr);
+            dtRangeOptions.Rows.Add(dr);
 
             // The parameters here are read for the corporate company, while Save reads them for
             // the physical company.
@@ -225,13 +225,13 @@ using DORBETRA.Olympus.Model.BusinessLogic;
                             switch (rngp)
                             {
                                 case 3:
-                                    dtRanges2.Rows[0]["bit_activo"] = true;
+                                    dtRangeOptions.Rows[0]["bit_activo"] = true;
                                     break;
                                 case 4:
-                                    dtRanges2.Rows[1]["bit_activo"] = true;
+                                    dtRangeOptions.Rows[1]["bit_activo"] = true;
                                     break;
                                 case 5:
-                                    dtRanges2.Rows[2]["bit_activo"] = true;
+                                    dtRangeOptions.Rows[2]["bit_activo"] = true;
                                     break;
                             }
                         
@@ -241,20 +241,20 @@ using DORBETRA.Olympus.Model.BusinessLogic;
                                 switch (rngc)
                                 {
                                     case 3:
-                                        dtRanges2.Rows[0]["bit_activo"] = true;
+                                        dtRangeOptions.Rows[0]["bit_activo"] = true;
                                         break;
                                     case 4:
-                                        dtRanges2.Rows[1]["bit_activo"] = true;
+                                        dtRangeOptions.Rows[1]["bit_activo"] = true;
                                         break;
                                     case 5:
-                                        dtRanges2.Rows[2]["bit_activo"] = true;
+                                        dtRangeOptions.Rows[2]["bit_activo"] = true;
                                         break;
                                 }
                         
                 }
             }
             
-            this.objView.GetRanges(dtRanges2, dtRanges);
+            this.objView.GetRanges(dtRangeOptions, languages);
         }
 
         private void UpdateColorRanges()
