@@ -92,22 +92,22 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     }
                 }
 
-                DataTable dataTable3 = objModel.GetQuestionary(this.QuestionaryID);
+                DataTable questionaryTable = objModel.GetQuestionary(this.QuestionaryID);
 
-                if (dataTable3.Rows.Count > 0)
+                if (questionaryTable.Rows.Count > 0)
                 {
-                    this.TestID = (int)dataTable3.Rows[0]["id_prueba"];
+                    this.TestID = (int)questionaryTable.Rows[0]["id_prueba"];
 
-                    DataTable dataTable2;
+                    DataTable testTable;
 
                     if (QuestionaryID == 10)
-                        dataTable2 = objModel.GetTest(this.LanguageID, this.TestID, true);
+                        testTable = objModel.GetTest(this.LanguageID, this.TestID, true);
                     else
-                        dataTable2 = objModel.GetTest(this.LanguageID, this.TestID, false);
+                        testTable = objModel.GetTest(this.LanguageID, this.TestID, false);
 
-                    if (dataTable2.Rows.Count > 0)
+                    if (testTable.Rows.Count > 0)
                     {
-                        this._objInstDoubleSelectView.SectionName = dataTable2.Rows[0]["descripcion"].ToString();
+                        this._objInstDoubleSelectView.SectionName = testTable.Rows[0]["descripcion"].ToString();
                     }
                 }
             }
