@@ -77,15 +77,15 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     DataTable dtAns = new DataTable();
                     // Only rows with no "mas" answer are kept, which are the items still
                     // unanswered in section 58.
-                    DataTable dtAns2 = objModel.GetQuestionsAnswersValBySectionID(LanguageID, ExamID, 58);
-                    DataTable dtAns3 = dtAns2.Clone();
-                    foreach (DataRow dr in dtAns2.Select("id_respuesta_mas is null"))
-                        dtAns3.ImportRow(dr);
+                    DataTable dtSectionAnswers = objModel.GetQuestionsAnswersValBySectionID(LanguageID, ExamID, 58);
+                    DataTable dtUnanswered = dtSectionAnswers.Clone();
+                    foreach (DataRow dr in dtSectionAnswers.Select("id_respuesta_mas is null"))
+                        dtUnanswered.ImportRow(dr);
 
                     // Each question is bound with exactly 4 options.
                     _objExamFixAnswerView.MaxAnswers = 4;
                     _objExamFixAnswerView.NumberOfQuestions = dtQuestions.Rows.Count;
-                    _objExamFixAnswerView.QuestionsAnswersBind(dtQuestions, dtAnsQue, dtAns3);
+                    _objExamFixAnswerView.QuestionsAnswersBind(dtQuestions, dtAnsQue, dtUnanswered);
                     _objExamFixAnswerView.PageTitle = dtTest.Rows[0]["descripcion"].ToString();
 
                     // An empty question list means the exam is already complete. The status is set
