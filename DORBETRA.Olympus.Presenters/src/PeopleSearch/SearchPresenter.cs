@@ -460,14 +460,14 @@ namespace DORBETRA.Olympus.Presenters.PeopleSearch
         public void SendMailsFaltantes()
         {
             ModelEnterpriseDesign ObjmodelEnterprise = new ModelEnterpriseDesign();
-            List<int> lsttppo = ObjmodelEnterprise.GetPersonProcess(this.objView.CurrentCompanyConfiguration.CompanyID);
-            foreach (int obtemp in lsttppo)
+            List<int> personProcessIDs = ObjmodelEnterprise.GetPersonProcess(this.objView.CurrentCompanyConfiguration.CompanyID);
+            foreach (int personProcessID in personProcessIDs)
             {
 
 
 
 
-                DataTable dtb = ObjmodelEnterprise.GetAccesByPersonProcess(obtemp, this.objView.CurrentCompanyConfiguration.CompanyID,false);
+                DataTable dtb = ObjmodelEnterprise.GetAccesByPersonProcess(personProcessID, this.objView.CurrentCompanyConfiguration.CompanyID,false);
                 if (dtb.Rows.Count > 0)
                 {
                     foreach (DataRow rows in dtb.Rows)
@@ -498,7 +498,7 @@ namespace DORBETRA.Olympus.Presenters.PeopleSearch
                 }
                 else // no exite login y aun se puede hacer
                 {
-                    DataTable dt = ObjmodelEnterprise.GenerateLogin(obtemp, null, string.Empty, string.Empty);
+                    DataTable dt = ObjmodelEnterprise.GenerateLogin(personProcessID, null, string.Empty, string.Empty);
 
                     if (dt.Rows.Count > 0)
                     {
