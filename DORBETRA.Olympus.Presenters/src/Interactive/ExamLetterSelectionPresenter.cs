@@ -100,12 +100,12 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                         _objMultSelView.MaxAnswers = dr.Length;
                     }
 
-                    DataTable missing_dtQuestions_1;
+                    DataTable dtMissingQuestions;
 
-                    missing_dtQuestions_1 = objModel.GetPPVMissingAnswers(LanguageID, this.ExamID, true);
+                    dtMissingQuestions = objModel.GetPPVMissingAnswers(LanguageID, this.ExamID, true);
                     // The count of questions comes from the missing-answers query called with
                     // true, not from the bound list.
-                    _objMultSelView.NumberOfQuestions = missing_dtQuestions_1.Rows.Count;
+                    _objMultSelView.NumberOfQuestions = dtMissingQuestions.Rows.Count;
 
                     _objMultSelView.QuestionsAnswersBind(missing_dtQuestions, missing_dtQuestionsAnswers);
 
@@ -164,13 +164,13 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
             if (dtTempAnswer.Rows.Count > 0)
             {
-                DataTable dtTempAnswer_2;
+                DataTable dtScoredAnswers;
 
                 // If every answered letter maps to 0, nothing is saved and the section is not
                 // recorded.
                 if (dtTempAnswer.Select("resp_mas > 0").Count() > 0) {
-                    dtTempAnswer_2 = dtTempAnswer.Select("resp_mas > 0").CopyToDataTable();
-                    objModel.SaveAnswers3(dtTempAnswer_2);
+                    dtScoredAnswers = dtTempAnswer.Select("resp_mas > 0").CopyToDataTable();
+                    objModel.SaveAnswers3(dtScoredAnswers);
                     // The section is recorded with the fixed value 3.
                     int pSect = 3;
                     objModel.SaveExamSection((long)dtTempAnswer.Rows[0]["id_examen_persona"], this.QuestionarieSectionID, true, pSect);
