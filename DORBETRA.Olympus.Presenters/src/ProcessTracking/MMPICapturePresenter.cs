@@ -245,9 +245,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             // SaveTime must be a TimeSpan string; "00:01:05" gives 65 seconds. Fractional seconds
             // would make the int parse fail.
             TimeSpan tmpTime = TimeSpan.Parse(objMMPICaptureView.SaveTime);
-            double tmd = tmpTime.TotalSeconds;
-            int tsp = int.Parse(tmd.ToString());
-            objModel.SaveExamSection(objMMPICaptureView.ExamID, objMMPICaptureView.SectionID, false, tsp);
+            double totalSeconds = tmpTime.TotalSeconds;
+            int sectionSeconds = int.Parse(totalSeconds.ToString());
+            objModel.SaveExamSection(objMMPICaptureView.ExamID, objMMPICaptureView.SectionID, false, sectionSeconds);
 
             InteractiveBusinessComponent objInteractiveBC = new InteractiveBusinessComponent();
             // Results are recalculated after the answers and time are saved so they reflect the
@@ -317,9 +317,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             }
 
             TimeSpan tmpTime = TimeSpan.Parse(objMMPICaptureView.SaveTime);
-            double tmd = tmpTime.TotalSeconds;
-            int tsp = int.Parse(tmd.ToString());
-            objModel.SaveExamSection(objMMPICaptureView.ExamID, objMMPICaptureView.SectionID, false, tsp);
+            double totalSeconds = tmpTime.TotalSeconds;
+            int sectionSeconds = int.Parse(totalSeconds.ToString());
+            objModel.SaveExamSection(objMMPICaptureView.ExamID, objMMPICaptureView.SectionID, false, sectionSeconds);
 
             
 
