@@ -122,18 +122,18 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             {
                 if (dtbExamAnswers.Select("resp_numero > 0").Count() > 0)
                 {
-                    DataTable dtbPoner = dtbExamAnswers.Select("resp_numero > 0").CopyToDataTable();
-                    dtbPoner.Rows.Clear();
+                    DataTable dtbAnswersToSave = dtbExamAnswers.Select("resp_numero > 0").CopyToDataTable();
+                    dtbAnswersToSave.Rows.Clear();
                     foreach (DataRow r in dtbExamAnswers.Rows)
                     {
                         if (!r["resp_numero"].ToString().Equals("0"))
                         {
-                            DataRow dr = dtbPoner.NewRow();
+                            DataRow dr = dtbAnswersToSave.NewRow();
                             dr.ItemArray = r.ItemArray;
-                            dtbPoner.Rows.Add(dr);
+                            dtbAnswersToSave.Rows.Add(dr);
                         }
                     }
-                    objModel.SaveAnswers3(dtbPoner);
+                    objModel.SaveAnswers3(dtbAnswersToSave);
                     objModel.SaveExamSection((long)dtbExamAnswers.Rows[0]["id_examen_persona"], QuestionarieSectionID, true, 3);
                     if (!autoSave)
                         objModel.UpdateExamStatus(ExamID, TestID, this.QuestionarieSectionID,  objView.PersonProcessID, true, objView.Has_Comp);
