@@ -43,7 +43,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         private DataTable GetTypeCompetence_Active()
         {
             // The value 1 is passed as the competence type filter.
-            return objCompetenceComponent.GetActiveCompetencesbyType(objView.SelectedCompanies, 1);
+            return objCompetenceComponent.GetActiveCompetencesbyType(objView.SelectedCompanies, (int)CompetenceTypeEnum.CompetenceModel);
         }
         private DataTable GetDescriptorsCompetence(int idNivelOrg)
         {
@@ -55,7 +55,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         }
         private DataTable GetVariables(int idNivelOrg)
         {
-            return objCompetenceComponent.VariablesGetComp(objView.SelectedCompanies, idNivelOrg, 1, true);
+            return objCompetenceComponent.VariablesGetComp(objView.SelectedCompanies, idNivelOrg, (int)CompetenceTypeEnum.CompetenceModel, true);
         }
         private void GetOrganizationalLevel()
         {
