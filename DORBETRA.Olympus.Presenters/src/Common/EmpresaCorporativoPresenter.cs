@@ -63,8 +63,7 @@ namespace DORBETRA.Olympus.Presenters.Common
                 listaActiva = objCorporativoView.EstructuraActiva.Split(new char[] { ';' }).Select(n => int.Parse(n)).ToList();
             else
                 listaActiva = new List<int>();
-            List<int> lstIdElementLevel = listaActiva;
-            DataTable tblCompanies = objModelEnterprise.GetEmpresaByStructure(lstIdElementLevel,idCorporativo,idEmpresa);
+            DataTable tblCompanies = objModelEnterprise.GetEmpresaByStructure(listaActiva,idCorporativo,idEmpresa);
             objCorporativoView.ListCompanies = tblCompanies;
         }
     }
