@@ -56,8 +56,8 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
                 this.objView.CompetenceName, this.objView.CompetenceDescription);
             if (this.objView.CurrentCompanyConfiguration.IsCorporative)
             {
-                List<int> blises = this.objModel.GetCompanyByCorporative(this.objView.CurrentCompanyConfiguration.CompanyID);
-                foreach (int comp in blises)
+                List<int> companyIDs = this.objModel.GetCompanyByCorporative(this.objView.CurrentCompanyConfiguration.CompanyID);
+                foreach (int comp in companyIDs)
                 {
                      this.objModel.CompetenceSave(this.objView.CompetenceID, comp, (int)CompetenceTypeEnum.CompetenceModel, 
                         this.objView.CompetenceName, this.objView.CompetenceDescription);
