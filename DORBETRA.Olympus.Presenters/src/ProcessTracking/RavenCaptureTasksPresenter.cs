@@ -152,11 +152,11 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 {
                     // SaveTime must parse as a TimeSpan, for example "00:02:05" gives 125 seconds.
                     TimeSpan ts = TimeSpan.Parse(objRavenCaptureView.SaveTime);
-                    double numdouble = ts.TotalSeconds;
+                    double totalSeconds = ts.TotalSeconds;
                     // int.Parse on the text of TotalSeconds throws if the time has fractional
                     // seconds, such as "125.5".
-                    int numtime = int.Parse(numdouble.ToString());
-                    objModel.SaveExamSection(objRavenCaptureView.ExamID, objRavenCaptureView.SectionID, false, numtime);
+                    int sectionSeconds = int.Parse(totalSeconds.ToString());
+                    objModel.SaveExamSection(objRavenCaptureView.ExamID, objRavenCaptureView.SectionID, false, sectionSeconds);
                 }
 
                 if (bFinish) 
