@@ -30,14 +30,14 @@ namespace DORBETRA.Elrerio.Utility
             // es escalada y retiene la parte que cabe dentro de los limites
             // de la dimension deseada
 
-            double aspectRatio = width / (double)toWidht;
-            double bspectRatio = height / (double)toHeight;
-            int newWidth = (int)(width / aspectRatio);
-            int newHeight = (int)(height / aspectRatio);
-            if (aspectRatio < bspectRatio)
+            double widthRatio = width / (double)toWidht;
+            double heightRatio = height / (double)toHeight;
+            int newWidth = (int)(width / widthRatio);
+            int newHeight = (int)(height / widthRatio);
+            if (widthRatio < heightRatio)
             {
-                newWidth = (int)(width / bspectRatio);
-                newHeight = (int)(height / bspectRatio);
+                newWidth = (int)(width / heightRatio);
+                newHeight = (int)(height / heightRatio);
             }
 
             Bitmap bmPhoto = new Bitmap(newWidth, newHeight,
@@ -110,14 +110,14 @@ namespace DORBETRA.Elrerio.Utility
             // es escalada y retiene la parte que cabe dentro de los limites
             // de la dimension deseada
 
-            double aspectRatio = width / (double)toWidht;
-            double bspectRatio = height / (double)toHeight;
-            int newWidth = (int)(width / aspectRatio);
-            int newHeight = (int)(height / aspectRatio);
-            if (aspectRatio < bspectRatio)
+            double widthRatio = width / (double)toWidht;
+            double heightRatio = height / (double)toHeight;
+            int newWidth = (int)(width / widthRatio);
+            int newHeight = (int)(height / widthRatio);
+            if (widthRatio < heightRatio)
             {
-                newWidth = (int)(width / bspectRatio);
-                newHeight = (int)(height / bspectRatio);
+                newWidth = (int)(width / heightRatio);
+                newHeight = (int)(height / heightRatio);
             }
 
             Bitmap bmPhoto = new Bitmap(toWidht, toHeight,
