@@ -69,17 +69,13 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
         /// <returns></returns>
         public PagedResultModel<TParameter> GetResult<TParameter>(IQueryable<TParameter> queryable, bool sort = true) where TParameter : class
         {
-            var result = new PagedResultModel<TParameter>(this, queryable, sort: sort);
-
-            return result;
+            return new PagedResultModel<TParameter>(this, queryable, sort: sort);
         }
 
 
         public PagedResultModel<TParameter> GetResult<TParameter>(List<TParameter> rows, int totalRows) where TParameter : class
         {
-            var result = new PagedResultModel<TParameter>(this, rows, totalRows: totalRows);
-
-            return result;
+            return new PagedResultModel<TParameter>(this, rows, totalRows: totalRows);
         }
 
         /// <summary>
@@ -137,9 +133,7 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
 
             var expression = (Expression<Func<TParameter, bool>>)this.GetFilterExpression(queryable);
 
-            var result = queryable.Where(expression);
-
-            return result;
+            return queryable.Where(expression);
         }
 
         /// <summary>
@@ -157,9 +151,7 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
 
             var orderExpression = this.GetSortExpression<TParameter>();
 
-            var result = this.ApplyOrderBy(queryable, orderExpression);
-
-            return result;
+            return this.ApplyOrderBy(queryable, orderExpression);
         }
 
         /// <summary>
@@ -198,9 +190,7 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
         {
             var methodInfo = typeof(GridFilterModel).GetMethod("OrderBy", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(typeof(TParameter), orderExpression.ReturnType);
 
-            var result = (IOrderedQueryable<TParameter>)methodInfo.Invoke(this, new object[] { queryable, orderExpression });
-
-            return result;
+            return (IOrderedQueryable<TParameter>)methodInfo.Invoke(this, new object[] { queryable, orderExpression });
         }
 
         /// <summary>
@@ -224,9 +214,7 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
             if (!Search)
                 throw new InvalidOperationException("No hay parámetros de filtro para crear una expresión.");
 
-            var expression = this.CreateFilterExpression<TParameter>();
-
-            return expression;
+            return this.CreateFilterExpression<TParameter>();
         }
 
         private LambdaExpression GetSortExpression<TParameter>()
@@ -234,9 +222,7 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
             var parameter = Expression.Parameter(typeof(TParameter), "p");
 
             var propertyAccess = Expression.Property(parameter, SortColumn);
-            var orderExpression = Expression.Lambda(propertyAccess, parameter);
-
-            return orderExpression;
+            return Expression.Lambda(propertyAccess, parameter);
         }
 
         private LambdaExpression CreateFilterExpression<TParameter>() where TParameter : class
@@ -257,9 +243,7 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
                 body = Expression.And(body, comparisonExpression);
             }
 
-            var lambda = Expression.Lambda(body, parameter);
-
-            return lambda;
+            return Expression.Lambda(body, parameter);
         }
 
         private static Expression GetComparisonExpression(Type propertyType, Expression left, Expression right)
