@@ -109,8 +109,7 @@ namespace JaltaNor
                 // only sent once the request stream is complete.
                 using (StreamWriter streamWriterNotify = new StreamWriter(httpWebRequest.GetRequestStream()))
                 {
-                    string jsonRequestString = jsonRequest;
-                    streamWriterNotify.Write(jsonRequestString);
+                    streamWriterNotify.Write(jsonRequest);
                     streamWriterNotify.Flush();
                     streamWriterNotify.Close();
                 }
