@@ -76,47 +76,47 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         /// </summary>
         public bool DistributionSave()
         {
-            bool blnbandera=false;
+            bool blnSaved=false;
             // strCentrales is a comma list, e.g. "4,7" stores 4 at order 1 and 7 at order 2.
             string[] arrCentrales = objView.strCentrales.Split(',');
             // strDistribucion is level blocks split by '#', each "level|id,id", e.g. "2|4,,9#3|5".
             string[] arrDistribucion = objView.strDistribucion.Split('#');
             try
             {
-                int ncate = 0;
+                int competenceID = 0;
                 // Centrals are deleted before reinsertion; an error later leaves the model partly
                 // saved, since no transaction is used here.
                 objCompetenceComponent.DeleteCentralCompetences(objView.idModelo);
                 for (int i = 0; i < arrCentrales.Length; i++)
                 {
-                    ncate = int.Parse(arrCentrales[i].ToString());
-                    objCompetenceComponent.SetCentralCompetences(objView.idModelo, ncate,i+1);
+                    competenceID = int.Parse(arrCentrales[i].ToString());
+                    objCompetenceComponent.SetCentralCompetences(objView.idModelo, competenceID,i+1);
                 }
                 for (int i = 0; i < arrDistribucion.Length; i++)
                 {
-                    string[] arrvalor1 = arrDistribucion[i].Split('|');
-                    int ncatecomp = int.Parse(arrvalor1[0].ToString());
+                    string[] levelBlock = arrDistribucion[i].Split('|');
+                    int levelID = int.Parse(levelBlock[0].ToString());
                     // A block with no '|' throws when index 1 is read, which returns false.
-                    string[] arrvalor2 = arrvalor1[1].Split(',');
-                    objCompetenceComponent.DeleteModelCompetenceLevel(objView.idModelo,ncatecomp);
-                    for (int j = 0; j < arrvalor2.Length; j++)
+                    string[] levelCompetenceIDs = levelBlock[1].Split(',');
+                    objCompetenceComponent.DeleteModelCompetenceLevel(objView.idModelo,levelID);
+                    for (int j = 0; j < levelCompetenceIDs.Length; j++)
                     {
                         // Empty entries are skipped, but the order still uses j+1, so "4,,9" saves
                         // 9 at order 3.
-                        if (!arrvalor2[j].ToString().Equals(""))
+                        if (!levelCompetenceIDs[j].ToString().Equals(""))
                         { 
-                            ncate = int.Parse(arrvalor2[j].ToString());
-                            objCompetenceComponent.SetLevelCompetence(objView.idModelo, ncatecomp, ncate,j+1);
+                            competenceID = int.Parse(levelCompetenceIDs[j].ToString());
+                            objCompetenceComponent.SetLevelCompetence(objView.idModelo, levelID, competenceID,j+1);
                         }
                     }
                 }
-                blnbandera = true;
+                blnSaved = true;
             }
             catch (Exception)
             {
-                blnbandera = false;
+                blnSaved = false;
             }
-            return blnbandera;
+            return blnSaved;
         }
     }
 }
