@@ -132,13 +132,13 @@ using DORBETRA.Olympus.Model.BusinessLogic;
             }
 
             // Fixed system type id that is passed to the save call.
-            int sistemTypeId = 2;
+            int systemTypeId = 2;
             this.objBusinessComponent.SaveCompetenceColorRange(lst, ColorDeleteList, this.objView.CurrentCompanyConfiguration.CompanyID,
                                                       this.objView.Organizational_LevelID, this.objView.ColorConfigurationID,
                                                       this.objView.CurrentIdentity.UserID, this.objView.Bit_Default,
                                                       this.objView.Range_Number,
                                                       this.objView.Bit_Tope, blnIsDefault, this.objView.Bit_Psi,
-                                                     objView.ShowPsychometrics, objView.ShowCompetences, objView.ShowInterview, sistemTypeId, this.objView.CurrentCompanyConfiguration.SchemaCentralCorp, objView.languageId);
+                                                     objView.ShowPsychometrics, objView.ShowCompetences, objView.ShowInterview, systemTypeId, this.objView.CurrentCompanyConfiguration.SchemaCentralCorp, objView.languageId);
 
             // Only in psychometric mode are the saved colour ranges applied again to the
             // candidates' stored results. In competence mode nothing is recalculated.

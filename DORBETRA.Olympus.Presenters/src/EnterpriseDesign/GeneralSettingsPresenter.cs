@@ -59,10 +59,10 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
 
         public void GetCompanyInformation(int languageId)
         {
-            List<Lista_Parametros> listLaguages = objBusinessComponent.GetLanguagesIU(languageId);
+            List<Lista_Parametros> listLanguages = objBusinessComponent.GetLanguagesIU(languageId);
             // Company info and shared documents are read for the view's selected companies, while
             // saves use the current company.
-            objView.SetInformation(objBusinessComponent.GetCompanyGeneralInformation(objView.SelectedCompanies, languageId), objBusinessComponent.GetSharedDocumentosInformation(objView.SelectedCompanies), listLaguages);
+            objView.SetInformation(objBusinessComponent.GetCompanyGeneralInformation(objView.SelectedCompanies, languageId), objBusinessComponent.GetSharedDocumentosInformation(objView.SelectedCompanies), listLanguages);
         }
 
         public void SetMessages(int languageId)

@@ -16,7 +16,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         private bool blnIsPostBack;
         private ModelPsychometric objModel;
         private IAssignedTests objTestListView;
-        private InteractiveBusinessComponent objIntearctiveBSS = new InteractiveBusinessComponent();
+        private InteractiveBusinessComponent objInteractiveBSS = new InteractiveBusinessComponent();
 
         /// <summary>
         /// Initializes a new instance of the <see cref="AssignedTestsPresenter" /> class.
@@ -28,7 +28,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         {
             blnIsPostBack = isPostBack;
             objTestListView = (IAssignedTests)view;
-            objIntearctiveBSS = new InteractiveBusinessComponent();
+            objInteractiveBSS = new InteractiveBusinessComponent();
             objModel = new ModelPsychometric();
         }
 
@@ -143,7 +143,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         /// </summary>
         private void CalculateTerminatedTest()
         {
-            objIntearctiveBSS.UpdateExamWhenSecFinish(objTestListView.PersonProcessID);
+            objInteractiveBSS.UpdateExamWhenSecFinish(objTestListView.PersonProcessID);
         }
 
     }

@@ -453,7 +453,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             List<Reclutador> lstRecruiters = new List<Reclutador>();
             List<Entrevistador> lstInterviewers = new List<Entrevistador>();
             Reclutador recruiter;
-            Entrevistador intervierwer;
+            Entrevistador newInterviewer;
 
             // The interviewer list is pipe-separated person IDs, for example "12|40" gives two
             // interviewers. An empty string gives an empty list; a non-numeric item throws in
@@ -464,9 +464,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
                 foreach (string interviewer in arrInterviewers)
                 {
-                    intervierwer = new Entrevistador();
-                    intervierwer.id_persona = int.Parse(interviewer);
-                    lstInterviewers.Add(intervierwer);
+                    newInterviewer = new Entrevistador();
+                    newInterviewer.id_persona = int.Parse(interviewer);
+                    lstInterviewers.Add(newInterviewer);
                 }
             }
 

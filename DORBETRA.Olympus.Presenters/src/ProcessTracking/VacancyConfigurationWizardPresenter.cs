@@ -71,7 +71,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
             String[] arrRecruiters;
             String[] arrInterviewers;
-            String[] arrRecuiter;
+            String[] arrRecruiter;
             
             
             objVacancy.bit_evento = false;
@@ -107,13 +107,13 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 arrRecruiters = objView.WorkplacesRecruitersForSave.Split('|');
                 foreach (String strRecruiter in arrRecruiters)
                 {
-                    arrRecuiter = strRecruiter.Split(',');
+                    arrRecruiter = strRecruiter.Split(',');
 
                     objRecruiters = new Reclutador();
-                    objRecruiters.fecha_inicio = DateTime.Parse(arrRecuiter[2]);
-                    objRecruiters.fecha_meta = DateTime.Parse(arrRecuiter[3]);
-                    objRecruiters.id_persona = int.Parse(arrRecuiter[0]);
-                    objRecruiters.recursos_asignados = int.Parse(arrRecuiter[1]);
+                    objRecruiters.fecha_inicio = DateTime.Parse(arrRecruiter[2]);
+                    objRecruiters.fecha_meta = DateTime.Parse(arrRecruiter[3]);
+                    objRecruiters.id_persona = int.Parse(arrRecruiter[0]);
+                    objRecruiters.recursos_asignados = int.Parse(arrRecruiter[1]);
                     objRecruiters.recursos_contratados = 0;
 
                     lstRecruiters.Add(objRecruiters);
