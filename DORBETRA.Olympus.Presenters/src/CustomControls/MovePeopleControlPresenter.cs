@@ -66,7 +66,7 @@ namespace DORBETRA.Olympus.Presenters.CustomControls
         private void MovePeople()
         {
             string strTmpValue = string.Empty;
-            string[] TmpVoid;
+            string[] recordFields;
             List<string[]> lstTmpProcesses = new List<string[]>();
             // DataForMove is a comma-separated list of pipe-separated records; each record needs
             // at least four fields or indexing below throws.
@@ -75,10 +75,10 @@ namespace DORBETRA.Olympus.Presenters.CustomControls
             foreach (string strTemp in tmpMove)
             {
                 strTmpValue = string.Empty;
-                TmpVoid = strTemp.Split('|');
+                recordFields = strTemp.Split('|');
                 // Reorders fields to [2],[0],[3]; for "a|b|c|d" this yields {"c","a","d"}. A comma
                 // inside any field would split it into extra elements.
-                strTmpValue = TmpVoid[2].ToString() + "," + TmpVoid[0] + "," + TmpVoid[3];
+                strTmpValue = recordFields[2].ToString() + "," + recordFields[0] + "," + recordFields[3];
                 lstTmpProcesses.Add(strTmpValue.Split(','));
             }
 

@@ -127,7 +127,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
       dt = objModel.GetExamAnswer(-1);
 
-      int intityBucleCounter;
+      int intAnswerIndex;
       int intAnswerNumber;
       int intSelection = 1;
       string[][] squareValues;
@@ -184,12 +184,12 @@ namespace DORBETRA.Olympus.Presenters.Interactive
           {
             dr = dt.NewRow();
 
-            for (intityBucleCounter = 0; intityBucleCounter < intAnswerNumber; intityBucleCounter++)
+            for (intAnswerIndex = 0; intAnswerIndex < intAnswerNumber; intAnswerIndex++)
             {
               dr = dt.NewRow();
               dr["id_examen_persona"] = ExamID;
               dr["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
-              strAnswer = _objExamNumericAndSquareView.GetValueAnswer(drQuestions["posicionamiento"].ToString(), (intityBucleCounter + 1).ToString(), intAnswerNumber);
+              strAnswer = _objExamNumericAndSquareView.GetValueAnswer(drQuestions["posicionamiento"].ToString(), (intAnswerIndex + 1).ToString(), intAnswerNumber);
               intAnswer = ModelUtils.ParseInt(strAnswer[0], 0);
 
               // Slots whose answer ID is not a positive integer are skipped, so no row is saved
@@ -198,7 +198,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
               {
                 dr["id_respuestas_prueba"] = intAnswer;
                 dr["resp_alpha"] = strAnswer[1];
-                dr["resp_seleccion"] = intityBucleCounter + 1;
+                dr["resp_seleccion"] = intAnswerIndex + 1;
 
                 try
                 {
