@@ -171,10 +171,9 @@ namespace Presenter.EnterpriseDesign.Catalogs
             {
                 Languages = new List<Idioma_Persona>();
                 string[] rows = objView.LanguagesForSave.Split('|');
-                foreach (string recortLang in rows)
+                foreach (string languageRow in rows)
                 {
-                    string cad = recortLang;
-                    string[] columns = cad.Split(',');
+                    string[] columns = languageRow.Split(',');
                     Idioma_Persona language = new Idioma_Persona();
                     language.id_persona = objView.PersonID;
                     language.id_idioma = int.Parse(columns[0]);
