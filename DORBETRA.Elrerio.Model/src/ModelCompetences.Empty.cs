@@ -1,8 +1,0 @@
-using System.Data.Linq;
-
-namespace DORBETRA.Elrerio.Model
-{
-    public partial class ModelCompetences : ModelBase
-    {
-    }
-}
