@@ -16,13 +16,13 @@ namespace DORBETRA.Elrerio.Model
         {
             bool resultado;
 
-            using (var pkn = new ElrerioDataContext())
+            using (var context = new ElrerioDataContext())
             {
 
                 // The join drops rows whose status is missing, so such a process counts as not
                 // open.
-                var query = from pp in pkn.Persona_Proceso
-                            join ep in pkn.Estatus_Proceso on pp.id_estatus_proceso equals ep.id_estatus_proceso
+                var query = from pp in context.Persona_Proceso
+                            join ep in context.Estatus_Proceso on pp.id_estatus_proceso equals ep.id_estatus_proceso
                             where
                             pp.id_persona_proceso == idPersonaProceso
                             && ep.codigo == "ABT"
@@ -47,10 +47,10 @@ namespace DORBETRA.Elrerio.Model
         public DataTable GetInterviewsByPersonProcess(int personProcessID)
         {
             DataTable table;
-            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                var interviewers = from rpsc in pkn.Resumen_Profesional_Seccion_Caracteristica
-                         join per in pkn.Persona on rpsc.id_persona equals per.id_persona
+                var interviewers = from rpsc in context.Resumen_Profesional_Seccion_Caracteristica
+                         join per in context.Persona on rpsc.id_persona equals per.id_persona
                          where rpsc.id_persona_proceso == personProcessID
                          select new
                          {
@@ -79,9 +79,9 @@ namespace DORBETRA.Elrerio.Model
         public int ValidateInterview(int personProcessID)
         {
             int count;
-            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                IQueryable<Persona_Proceso_Entrevista> interviews = from q21 in pkn.Persona_Proceso_Entrevista
+                IQueryable<Persona_Proceso_Entrevista> interviews = from q21 in context.Persona_Proceso_Entrevista
                                                             where q21.id_persona_proceso == personProcessID
                                                             select q21;
 
@@ -100,13 +100,13 @@ namespace DORBETRA.Elrerio.Model
         /// </summary>
         public void Update_Apuntes(int idApuntesEntrevista, String Apuntes)
         {
-            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 // Single throws if no note has this id, or if more than one does, and then nothing
                 // is saved.
-                Apuntes_Entrevista aee = pkn.Apuntes_Entrevista.Where( ae => ae.Id_Apuntes_Entrevista == idApuntesEntrevista).Single();
+                Apuntes_Entrevista aee = context.Apuntes_Entrevista.Where( ae => ae.Id_Apuntes_Entrevista == idApuntesEntrevista).Single();
                 aee.Apuntes = Apuntes;
-                pkn.SubmitChanges();
+                context.SubmitChanges();
             }
         }
 
@@ -120,11 +120,11 @@ namespace DORBETRA.Elrerio.Model
             DateTime actualizate_date, int id_caract, string teme, string institution, string domain_grade,
             bool active_bit_sub, bool newregister)
         {
-            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 if (newregister)
                 {
-                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    var sections = context.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
                     // Takes the first section matching the code; an unknown code leaves the list
                     // empty and indexing it throws ArgumentOutOfRangeException before anything is
                     // inserted.
@@ -136,22 +136,22 @@ namespace DORBETRA.Elrerio.Model
                     rp.texto = text;
                     rp.bit_activo = active_bit;
                     rp.Fecha_actualizacion = actualizate_date;
-                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    context.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
                     // The generated key is not assigned until SubmitChanges runs, so this value is
                     // the default; the sub-record below reads rp.id_caracteristica again after
                     // submitting.
                     int caract = rp.id_caracteristica;
                     // Two separate submits without a transaction: if the second fails, the section
                     // entry stays saved without its knowledge detail.
-                    pkn.SubmitChanges();
+                    context.SubmitChanges();
                     Resumen_Profesional_Sub_Conocimientos rps = new Resumen_Profesional_Sub_Conocimientos();
                     rps.id_caracteristica = rp.id_caracteristica;
                     rps.tema = teme;
                     rps.institucion = institution;
                     rps.grado_dominio = domain_grade;
                     rps.bit_activo = active_bit_sub;
-                    pkn.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(rps);
-                    pkn.SubmitChanges();
+                    context.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(rps);
+                    context.SubmitChanges();
                 }
                 else
                 {
@@ -161,8 +161,8 @@ namespace DORBETRA.Elrerio.Model
                     rps.institucion = institution;
                     rps.grado_dominio = domain_grade;
                     rps.bit_activo = active_bit_sub;
-                    pkn.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(rps);
-                    pkn.SubmitChanges();
+                    context.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(rps);
+                    context.SubmitChanges();
                 }
             }
         }
@@ -176,12 +176,12 @@ namespace DORBETRA.Elrerio.Model
         DateTime actualizate_date, int id_caract, string area, string position, string years,
         string responsabilites, bool active_bit_sub, bool newregister)
         {
-            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 int Id_Car = id_caract;
                 if (newregister)
                 {
-                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    var sections = context.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
                     int Id_Seccion = sections.Select(RPSA => RPSA.id_seccion).ToList()[0];
                     Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
                     rp.id_seccion = Id_Seccion;
@@ -190,11 +190,11 @@ namespace DORBETRA.Elrerio.Model
                     rp.texto = text;
                     rp.bit_activo = active_bit;
                     rp.Fecha_actualizacion = actualizate_date;
-                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    context.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
                     // Submitting here makes the database generate id_caracteristica, which the
                     // sub-record needs as its foreign key; inserting both in one submit would
                     // leave the child pointing at the default value.
-                    pkn.SubmitChanges();
+                    context.SubmitChanges();
                     Id_Car = rp.id_caracteristica;
                 }
                 Resumen_Profesional_Sub_Experiencia rps = new Resumen_Profesional_Sub_Experiencia();
@@ -204,8 +204,8 @@ namespace DORBETRA.Elrerio.Model
                 rps.años = years;
                 rps.responsabilidades = responsabilites;
                 rps.bit_activo = active_bit_sub;
-                pkn.Resumen_Profesional_Sub_Experiencia.InsertOnSubmit(rps);
-                pkn.SubmitChanges();
+                context.Resumen_Profesional_Sub_Experiencia.InsertOnSubmit(rps);
+                context.SubmitChanges();
             }
         }
         #endregion
@@ -218,12 +218,12 @@ namespace DORBETRA.Elrerio.Model
             DateTime actualizate_date, int id_caract, string especiality, string intitution, string periode, string title,
             bool active_bit_sub, bool newregister)
         {
-            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 int Id_Car = id_caract;
                 if (newregister)
                 {
-                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    var sections = context.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
                     int Id_Seccion = sections.Select(RPSA => RPSA.id_seccion).ToList()[0];
                     Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
                     rp.id_seccion = Id_Seccion;
@@ -232,8 +232,8 @@ namespace DORBETRA.Elrerio.Model
                     rp.texto = text;
                     rp.bit_activo = active_bit;
                     rp.Fecha_actualizacion = actualizate_date;
-                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
-                    pkn.SubmitChanges();
+                    context.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    context.SubmitChanges();
                     Id_Car = rp.id_caracteristica;
                 }
                 Resumen_Profesional_Sub_Formacion rps = new Resumen_Profesional_Sub_Formacion();
@@ -243,8 +243,8 @@ namespace DORBETRA.Elrerio.Model
                 rps.periodo = periode;
                 rps.titulo = title;
                 rps.bit_activo = active_bit_sub;
-                pkn.Resumen_Profesional_Sub_Formacion.InsertOnSubmit(rps);
-                pkn.SubmitChanges();
+                context.Resumen_Profesional_Sub_Formacion.InsertOnSubmit(rps);
+                context.SubmitChanges();
             }
         }
         #endregion
@@ -257,12 +257,12 @@ namespace DORBETRA.Elrerio.Model
             DateTime actualizate_date, int id_caract, string description_logre, string indicator, string periode,
             string place, bool active_bit_sub, bool newregister)
         {
-            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 int Id_Car = id_caract;
                 if (newregister)
                 {
-                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    var sections = context.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
                     int Id_Seccion = sections.Select(RPSA => RPSA.id_seccion).ToList()[0];
                     Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
                     rp.id_seccion = Id_Seccion;
@@ -271,8 +271,8 @@ namespace DORBETRA.Elrerio.Model
                     rp.texto = text;
                     rp.bit_activo = active_bit;
                     rp.Fecha_actualizacion = actualizate_date;
-                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
-                    pkn.SubmitChanges();
+                    context.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    context.SubmitChanges();
                     Id_Car = rp.id_caracteristica;
                 }
                 Resumen_Profesional_Sub_Logros rps = new Resumen_Profesional_Sub_Logros();
@@ -282,8 +282,8 @@ namespace DORBETRA.Elrerio.Model
                 rps.periodo = periode;
                 rps.lugar = place;
                 rps.bit_activo = active_bit_sub;
-                pkn.Resumen_Profesional_Sub_Logros.InsertOnSubmit(rps);
-                pkn.SubmitChanges();
+                context.Resumen_Profesional_Sub_Logros.InsertOnSubmit(rps);
+                context.SubmitChanges();
             }
         }
         #endregion
@@ -295,12 +295,12 @@ namespace DORBETRA.Elrerio.Model
         public void SaveSeccionCaract(string code, int id_persona_proceso, int interviewer, string text, bool active_bit,
             DateTime actualizate_date, int id_domain, int id_caract, bool complete)
         {
-            using (ElrerioDataContext pkn = new ElrerioDataContext())
+            using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 int Id_Car = id_caract;
                 if (complete)
                 {
-                    var sections = pkn.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
+                    var sections = context.Resumen_Profesional_Secciones_Areas.Where(RPSA => RPSA.codigo == code);
                     int Id_Seccion = sections.Select(RPSA => RPSA.id_seccion).ToList()[0];
                     Resumen_Profesional_Seccion_Caracteristica rp = new Resumen_Profesional_Seccion_Caracteristica();
                     rp.id_seccion = Id_Seccion;
@@ -309,15 +309,15 @@ namespace DORBETRA.Elrerio.Model
                     rp.texto = text;
                     rp.bit_activo = active_bit;
                     rp.Fecha_actualizacion = actualizate_date;
-                    pkn.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
-                    pkn.SubmitChanges();
+                    context.Resumen_Profesional_Seccion_Caracteristica.InsertOnSubmit(rp);
+                    context.SubmitChanges();
                     Id_Car = rp.id_caracteristica;
                 }
                 Resumen_Profesional_Resultado_Candidato rpr = new Resumen_Profesional_Resultado_Candidato();
                 rpr.id_caracteristica = Id_Car;
                 rpr.id_dominio = id_domain;
-                pkn.Resumen_Profesional_Resultado_Candidato.InsertOnSubmit(rpr);
-                pkn.SubmitChanges();
+                context.Resumen_Profesional_Resultado_Candidato.InsertOnSubmit(rpr);
+                context.SubmitChanges();
             }
         }
         #endregion
