@@ -144,24 +144,24 @@ namespace DORBETRA.Elrerio.Model
                     // Two separate submits without a transaction: if the second fails, the section
                     // entry stays saved without its knowledge detail.
                     context.SubmitChanges();
-                    Resumen_Profesional_Sub_Conocimientos rps = new Resumen_Profesional_Sub_Conocimientos();
-                    rps.id_caracteristica = rp.id_caracteristica;
-                    rps.tema = teme;
-                    rps.institucion = institution;
-                    rps.grado_dominio = domain_grade;
-                    rps.bit_activo = active_bit_sub;
-                    context.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(rps);
+                    Resumen_Profesional_Sub_Conocimientos knowledge = new Resumen_Profesional_Sub_Conocimientos();
+                    knowledge.id_caracteristica = rp.id_caracteristica;
+                    knowledge.tema = teme;
+                    knowledge.institucion = institution;
+                    knowledge.grado_dominio = domain_grade;
+                    knowledge.bit_activo = active_bit_sub;
+                    context.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(knowledge);
                     context.SubmitChanges();
                 }
                 else
                 {
-                    Resumen_Profesional_Sub_Conocimientos rps = new Resumen_Profesional_Sub_Conocimientos();
-                    rps.id_caracteristica = id_caract;
-                    rps.tema = teme;
-                    rps.institucion = institution;
-                    rps.grado_dominio = domain_grade;
-                    rps.bit_activo = active_bit_sub;
-                    context.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(rps);
+                    Resumen_Profesional_Sub_Conocimientos knowledge = new Resumen_Profesional_Sub_Conocimientos();
+                    knowledge.id_caracteristica = id_caract;
+                    knowledge.tema = teme;
+                    knowledge.institucion = institution;
+                    knowledge.grado_dominio = domain_grade;
+                    knowledge.bit_activo = active_bit_sub;
+                    context.Resumen_Profesional_Sub_Conocimientos.InsertOnSubmit(knowledge);
                     context.SubmitChanges();
                 }
             }
@@ -197,14 +197,14 @@ namespace DORBETRA.Elrerio.Model
                     context.SubmitChanges();
                     Id_Car = rp.id_caracteristica;
                 }
-                Resumen_Profesional_Sub_Experiencia rps = new Resumen_Profesional_Sub_Experiencia();
-                rps.id_caracteristica = Id_Car;
-                rps.area = area;
-                rps.posicion = position;
-                rps.años = years;
-                rps.responsabilidades = responsabilites;
-                rps.bit_activo = active_bit_sub;
-                context.Resumen_Profesional_Sub_Experiencia.InsertOnSubmit(rps);
+                Resumen_Profesional_Sub_Experiencia experience = new Resumen_Profesional_Sub_Experiencia();
+                experience.id_caracteristica = Id_Car;
+                experience.area = area;
+                experience.posicion = position;
+                experience.años = years;
+                experience.responsabilidades = responsabilites;
+                experience.bit_activo = active_bit_sub;
+                context.Resumen_Profesional_Sub_Experiencia.InsertOnSubmit(experience);
                 context.SubmitChanges();
             }
         }
@@ -236,14 +236,14 @@ namespace DORBETRA.Elrerio.Model
                     context.SubmitChanges();
                     Id_Car = rp.id_caracteristica;
                 }
-                Resumen_Profesional_Sub_Formacion rps = new Resumen_Profesional_Sub_Formacion();
-                rps.id_caracteristica = Id_Car;
-                rps.especialidad = especiality;
-                rps.institucion = intitution;
-                rps.periodo = periode;
-                rps.titulo = title;
-                rps.bit_activo = active_bit_sub;
-                context.Resumen_Profesional_Sub_Formacion.InsertOnSubmit(rps);
+                Resumen_Profesional_Sub_Formacion training = new Resumen_Profesional_Sub_Formacion();
+                training.id_caracteristica = Id_Car;
+                training.especialidad = especiality;
+                training.institucion = intitution;
+                training.periodo = periode;
+                training.titulo = title;
+                training.bit_activo = active_bit_sub;
+                context.Resumen_Profesional_Sub_Formacion.InsertOnSubmit(training);
                 context.SubmitChanges();
             }
         }
@@ -275,14 +275,14 @@ namespace DORBETRA.Elrerio.Model
                     context.SubmitChanges();
                     Id_Car = rp.id_caracteristica;
                 }
-                Resumen_Profesional_Sub_Logros rps = new Resumen_Profesional_Sub_Logros();
-                rps.id_caracteristica = Id_Car;
-                rps.descripcion_logro = description_logre;
-                rps.indicador = indicator;
-                rps.periodo = periode;
-                rps.lugar = place;
-                rps.bit_activo = active_bit_sub;
-                context.Resumen_Profesional_Sub_Logros.InsertOnSubmit(rps);
+                Resumen_Profesional_Sub_Logros achievement = new Resumen_Profesional_Sub_Logros();
+                achievement.id_caracteristica = Id_Car;
+                achievement.descripcion_logro = description_logre;
+                achievement.indicador = indicator;
+                achievement.periodo = periode;
+                achievement.lugar = place;
+                achievement.bit_activo = active_bit_sub;
+                context.Resumen_Profesional_Sub_Logros.InsertOnSubmit(achievement);
                 context.SubmitChanges();
             }
         }
