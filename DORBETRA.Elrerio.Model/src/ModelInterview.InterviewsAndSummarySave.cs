@@ -81,11 +81,11 @@ namespace DORBETRA.Elrerio.Model
             int count;
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                IQueryable<Persona_Proceso_Entrevista> interviews = from q21 in context.Persona_Proceso_Entrevista
-                                                            where q21.id_persona_proceso == personProcessID
-                                                            select q21;
+                IQueryable<Persona_Proceso_Entrevista> interviews = from interview in context.Persona_Proceso_Entrevista
+                                                            where interview.id_persona_proceso == personProcessID
+                                                            select interview;
 
-                var personProcessIDs = interviews.Select(r21 => r21.id_persona_proceso);
+                var personProcessIDs = interviews.Select(interview => interview.id_persona_proceso);
 
                 count = personProcessIDs.Count();
                 
@@ -104,8 +104,8 @@ namespace DORBETRA.Elrerio.Model
             {
                 // Single throws if no note has this id, or if more than one does, and then nothing
                 // is saved.
-                Apuntes_Entrevista aee = context.Apuntes_Entrevista.Where( ae => ae.Id_Apuntes_Entrevista == idApuntesEntrevista).Single();
-                aee.Apuntes = Apuntes;
+                Apuntes_Entrevista note = context.Apuntes_Entrevista.Where( ae => ae.Id_Apuntes_Entrevista == idApuntesEntrevista).Single();
+                note.Apuntes = Apuntes;
                 context.SubmitChanges();
             }
         }
