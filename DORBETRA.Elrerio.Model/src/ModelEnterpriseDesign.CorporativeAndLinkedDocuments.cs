@@ -88,15 +88,15 @@ namespace DORBETRA.Elrerio.Model
                 }
                 else
                 {
-                    // td is null when no row has this id, and the next assignment then throws.
-                    Documento_Vinculado td = dcElrerio.Documento_Vinculado.SingleOrDefault(c => c.id_documento_vinculado == documento_vinculado.id_documento_vinculado);
-                    td.bit_interactive = documento_vinculado.bit_interactive;
-                    td.nombre_documento = Encrypt(documento_vinculado.nombre_documento);
-                    td.id_tipo_documento = documento_vinculado.id_tipo_documento;
-                    td.codigo = documento_vinculado.codigo;
-                    td.bit_vigencia = documento_vinculado.bit_vigencia;
-                    td.plantilla = documento_vinculado.plantilla;
-                    td.nombre_plantilla = documento_vinculado.nombre_plantilla;
+                    // storedDocument is null when no row has this id, and the next assignment then throws.
+                    Documento_Vinculado storedDocument = dcElrerio.Documento_Vinculado.SingleOrDefault(c => c.id_documento_vinculado == documento_vinculado.id_documento_vinculado);
+                    storedDocument.bit_interactive = documento_vinculado.bit_interactive;
+                    storedDocument.nombre_documento = Encrypt(documento_vinculado.nombre_documento);
+                    storedDocument.id_tipo_documento = documento_vinculado.id_tipo_documento;
+                    storedDocument.codigo = documento_vinculado.codigo;
+                    storedDocument.bit_vigencia = documento_vinculado.bit_vigencia;
+                    storedDocument.plantilla = documento_vinculado.plantilla;
+                    storedDocument.nombre_plantilla = documento_vinculado.nombre_plantilla;
                     dcElrerio.SubmitChanges();
                 }
             }
@@ -106,9 +106,9 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext dcElrerio = new ElrerioDataContext())
             {
-                Documento_Vinculado td = dcElrerio.Documento_Vinculado.SingleOrDefault(c => c.id_documento_vinculado == LinkedDocumentID);
-                if (td != null)
-                    dcElrerio.Documento_Vinculado.DeleteOnSubmit(td);
+                Documento_Vinculado linkedDocument = dcElrerio.Documento_Vinculado.SingleOrDefault(c => c.id_documento_vinculado == LinkedDocumentID);
+                if (linkedDocument != null)
+                    dcElrerio.Documento_Vinculado.DeleteOnSubmit(linkedDocument);
                 // SubmitChanges runs even when nothing was found, so deleting an unknown id does
                 // nothing.
                 dcElrerio.SubmitChanges();
