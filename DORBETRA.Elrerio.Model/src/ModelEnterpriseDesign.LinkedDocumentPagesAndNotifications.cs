@@ -141,25 +141,25 @@ namespace DORBETRA.Elrerio.Model
                 // Parameter names are stored encrypted, so the lookup compares against the
                 // encrypted name. A match only happens if Encrypt gives the same text for the same
                 // input every time.
-                var par = Encrypt("bit_generacion_estandar");
-                Empresa_Parametros_Empresa pam = (from P in Context.Parametros_Empresa
+                var standardParamName = Encrypt("bit_generacion_estandar");
+                Empresa_Parametros_Empresa standardParam = (from P in Context.Parametros_Empresa
                                                   join EPM in Context.Empresa_Parametros_Empresa on P.id_parametro equals EPM.id_parametro
-                                                  where EPM.id_empresa == companyID && P.nombre_parametro == par
+                                                  where EPM.id_empresa == companyID && P.nombre_parametro == standardParamName
                                                   select EPM).SingleOrDefault();
 
-                // If the company has no row for this parameter, pam is null and this line throws
+                // If the company has no row for this parameter, standardParam is null and this line throws
                 // before anything is saved. The value is stored as the encrypted text "True" or
                 // "False".
-                pam.valor = Encrypt(generateStandar.ToString());
+                standardParam.valor = Encrypt(generateStandar.ToString());
 
-                var par2 = Encrypt("bit_enviar_notificacion");
-                Empresa_Parametros_Empresa pam2 = (from P in Context.Parametros_Empresa
+                var notificationParamName = Encrypt("bit_enviar_notificacion");
+                Empresa_Parametros_Empresa notificationParam = (from P in Context.Parametros_Empresa
                                                    join EPM in Context.Empresa_Parametros_Empresa on P.id_parametro equals EPM.id_parametro
-                                                   where EPM.id_empresa == companyID && P.nombre_parametro == par2
+                                                   where EPM.id_empresa == companyID && P.nombre_parametro == notificationParamName
                                                    select EPM).SingleOrDefault();
-                // The same null rule applies here. If pam2 is missing, the earlier change to pam
+                // The same null rule applies here. If notificationParam is missing, the earlier change to standardParam
                 // is also discarded, because nothing has been submitted yet.
-                pam2.valor = Encrypt(sendNotifications.ToString());
+                notificationParam.valor = Encrypt(sendNotifications.ToString());
 
                 // Both parameter changes are written in a single SubmitChanges, so either both are
                 // saved or neither is.

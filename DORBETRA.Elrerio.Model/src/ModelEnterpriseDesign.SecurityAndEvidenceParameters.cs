@@ -63,21 +63,21 @@ namespace DORBETRA.Elrerio.Model
 
                 // Parameter names are stored encrypted, so they are matched in their encrypted
                 // form.
-                var par = Encrypt("bit_evidencia_requerida");
-                var par2 = Encrypt("bit_evidencia_obligatoria");
+                var requiredEvidenceName = Encrypt("bit_evidencia_requerida");
+                var mandatoryEvidenceName = Encrypt("bit_evidencia_obligatoria");
 
-                var epm = (from P in db.Parametros_Empresa
+                var requiredEvidence = (from P in db.Parametros_Empresa
                             join EPM in db.Empresa_Parametros_Empresa on P.id_parametro equals EPM.id_parametro
-                            where EPM.id_empresa == companyID && P.nombre_parametro == par 
+                            where EPM.id_empresa == companyID && P.nombre_parametro == requiredEvidenceName 
                             select EPM).SingleOrDefault();
-                epm.valor = Encrypt(generateEvidence.ToString());
+                requiredEvidence.valor = Encrypt(generateEvidence.ToString());
 
 
-                var epm2 = (from P in db.Parametros_Empresa
+                var mandatoryEvidence = (from P in db.Parametros_Empresa
                             join EPM in db.Empresa_Parametros_Empresa on P.id_parametro equals EPM.id_parametro
-                            where EPM.id_empresa == companyID && P.nombre_parametro == par2 
+                            where EPM.id_empresa == companyID && P.nombre_parametro == mandatoryEvidenceName 
                             select EPM).SingleOrDefault();
-                epm2.valor = Encrypt(evidenceRequired.ToString());
+                mandatoryEvidence.valor = Encrypt(evidenceRequired.ToString());
 
 
 
