@@ -175,13 +175,13 @@ namespace DORBETRA.Elrerio.Model
             try
             {
                 var password = Encrypt(pass);
-                string parVigency = Encrypt("historico_cantidad_permitida");
+                string parHistory = Encrypt("historico_cantidad_permitida");
 
                 int dias;
 
                 var par = (from P in DB.Parametros_Empresa
                            join EPM in DB.Empresa_Parametros_Empresa on P.id_parametro equals EPM.id_parametro
-                           where EPM.id_empresa == companyId && P.nombre_parametro == parVigency
+                           where EPM.id_empresa == companyId && P.nombre_parametro == parHistory
                            select EPM).SingleOrDefault();
 
                 dias = int.Parse(Decrypt(par.valor));
@@ -218,12 +218,12 @@ namespace DORBETRA.Elrerio.Model
 
             try
             {
-                string parVigency = Encrypt("cuenta_correo_unificado");
+                string parUnifiedEmail = Encrypt("cuenta_correo_unificado");
 
                 bool unificar;
 
                 var par = (from P in DB.Parametros_Empresa join EPM in DB.Empresa_Parametros_Empresa on P.id_parametro equals EPM.id_parametro
-                           where EPM.id_empresa == companyId && P.nombre_parametro == parVigency select EPM).SingleOrDefault();
+                           where EPM.id_empresa == companyId && P.nombre_parametro == parUnifiedEmail select EPM).SingleOrDefault();
 
                 unificar = bool.Parse(Decrypt(par.valor));
 
