@@ -96,11 +96,11 @@ namespace DORBETRA.Elrerio.Model
         {
             using (var db = new ElrerioDataContext())
             {
-                // Takes the first mail configuration row for the company; with none, email is null
+                // Takes the first mail configuration row for the company; with none, ubicacionInt is null
                 // and is passed to Decrypt as is.
-                String email = db.Configuracion_Correo.Where(CC => CC.id_empresa == companyID).Select(CC=>CC.ubicacion_int).FirstOrDefault();
+                String ubicacionInt = db.Configuracion_Correo.Where(CC => CC.id_empresa == companyID).Select(CC=>CC.ubicacion_int).FirstOrDefault();
 
-                return Decrypt(email);
+                return Decrypt(ubicacionInt);
             }
         }
 
