@@ -27,54 +27,14 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 List<Color_Detalle> details = new List<Color_Detalle>();
-                // Despite the names, range1, range2 and range3 have bit_psicometria = true, and
-                // the Psy-suffixed ranges have it false. Go by the flag, not the variable name.
-                Rango_Color range1 = new Rango_Color();
-                range1.id_nivel_organizacional = levelID;
-                range1.num_rangos = 3;
-                range1.bit_tope = true;
-                range1.bit_activo = false;
-                range1.bit_psicometria = true;
-                range1.bit_default = false;
-                range1.id_empresa = companyID;
-                range1.id_persona_crea = personID;
-                range1.fecha_creacion = DateTime.Now;
-                context.Rango_Color.InsertOnSubmit(range1);
-
-                Rango_Color range2 = new Rango_Color();
-                range2.id_nivel_organizacional = levelID;
-                range2.num_rangos = 4;
-                range2.bit_tope = true;
-                range2.bit_activo = false;
-                range2.bit_psicometria = true;
-                range2.bit_default = false;
-                range2.id_empresa = companyID;
-                range2.id_persona_crea = personID;
-                range2.fecha_creacion = DateTime.Now;
-                context.Rango_Color.InsertOnSubmit(range2);
-
-                Rango_Color range3 = new Rango_Color();
-                range3.id_nivel_organizacional = levelID;
-                range3.num_rangos = 5;
-                range3.bit_tope = true;
-                // Within each bit_psicometria group only the five-band range is active. The three-
-                // and four-band ranges are seeded inactive, which leaves exactly one active range
-                // per group.
-                range3.bit_activo = true;
-                range3.bit_psicometria = true;
-                range3.bit_default = false;
-                range3.id_empresa = companyID;
-                range3.id_persona_crea = personID;
-                range3.fecha_creacion = DateTime.Now;
-                context.Rango_Color.InsertOnSubmit(range3);
-
-
+                // range1Psy, range2Psy and range3Psy have bit_psicometria = true, and range1,
+                // range2 and range3 have it false.
                 Rango_Color range1Psy = new Rango_Color();
                 range1Psy.id_nivel_organizacional = levelID;
                 range1Psy.num_rangos = 3;
                 range1Psy.bit_tope = true;
                 range1Psy.bit_activo = false;
-                range1Psy.bit_psicometria = false;
+                range1Psy.bit_psicometria = true;
                 range1Psy.bit_default = false;
                 range1Psy.id_empresa = companyID;
                 range1Psy.id_persona_crea = personID;
@@ -86,7 +46,7 @@ namespace DORBETRA.Elrerio.Model
                 range2Psy.num_rangos = 4;
                 range2Psy.bit_tope = true;
                 range2Psy.bit_activo = false;
-                range2Psy.bit_psicometria = false;
+                range2Psy.bit_psicometria = true;
                 range2Psy.bit_default = false;
                 range2Psy.id_empresa = companyID;
                 range2Psy.id_persona_crea = personID;
@@ -97,13 +57,53 @@ namespace DORBETRA.Elrerio.Model
                 range3Psy.id_nivel_organizacional = levelID;
                 range3Psy.num_rangos = 5;
                 range3Psy.bit_tope = true;
+                // Within each bit_psicometria group only the five-band range is active. The three-
+                // and four-band ranges are seeded inactive, which leaves exactly one active range
+                // per group.
                 range3Psy.bit_activo = true;
-                range3Psy.bit_psicometria = false;
+                range3Psy.bit_psicometria = true;
                 range3Psy.bit_default = false;
                 range3Psy.id_empresa = companyID;
                 range3Psy.id_persona_crea = personID;
                 range3Psy.fecha_creacion = DateTime.Now;
                 context.Rango_Color.InsertOnSubmit(range3Psy);
+
+
+                Rango_Color range1 = new Rango_Color();
+                range1.id_nivel_organizacional = levelID;
+                range1.num_rangos = 3;
+                range1.bit_tope = true;
+                range1.bit_activo = false;
+                range1.bit_psicometria = false;
+                range1.bit_default = false;
+                range1.id_empresa = companyID;
+                range1.id_persona_crea = personID;
+                range1.fecha_creacion = DateTime.Now;
+                context.Rango_Color.InsertOnSubmit(range1);
+
+                Rango_Color range2 = new Rango_Color();
+                range2.id_nivel_organizacional = levelID;
+                range2.num_rangos = 4;
+                range2.bit_tope = true;
+                range2.bit_activo = false;
+                range2.bit_psicometria = false;
+                range2.bit_default = false;
+                range2.id_empresa = companyID;
+                range2.id_persona_crea = personID;
+                range2.fecha_creacion = DateTime.Now;
+                context.Rango_Color.InsertOnSubmit(range2);
+
+                Rango_Color range3 = new Rango_Color();
+                range3.id_nivel_organizacional = levelID;
+                range3.num_rangos = 5;
+                range3.bit_tope = true;
+                range3.bit_activo = true;
+                range3.bit_psicometria = false;
+                range3.bit_default = false;
+                range3.id_empresa = companyID;
+                range3.id_persona_crea = personID;
+                range3.fecha_creacion = DateTime.Now;
+                context.Rango_Color.InsertOnSubmit(range3);
 
                 // The detail rows copy id_rango_color from the six ranges, so the ranges must be
                 // written here first and the details only built afterwards. Moving this call below
@@ -115,7 +115,7 @@ namespace DORBETRA.Elrerio.Model
                 // Together the limits cover 0..100 with no gap or overlap: INF 0-69, TM 70-80, SUP
                 // 81-100. A score of 80 is TM and 81 is SUP.
                 Color_Detalle detail = new Color_Detalle();
-                detail.id_rango_color = range1.id_rango_color;
+                detail.id_rango_color = range1Psy.id_rango_color;
                 detail.rango = 1;
                 detail.nombre = "SUP";
                 detail.descripcion = "Sobresaliente";
@@ -128,7 +128,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range1.id_rango_color;
+                detail.id_rango_color = range1Psy.id_rango_color;
                 detail.rango = 2;
                 detail.nombre = "TM";
                 detail.descripcion = "Adecuado";
@@ -141,7 +141,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range1.id_rango_color;
+                detail.id_rango_color = range1Psy.id_rango_color;
                 detail.rango = 3;
                 detail.nombre = "INF";
                 detail.descripcion = "Baja Adecuación";
@@ -154,10 +154,10 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
 
-                // This repeats the three-band limits of range1 exactly, so a change to one set has
+                // This repeats the three-band limits of range1Psy exactly, so a change to one set has
                 // to be made in both.
                 detail = new Color_Detalle();
-                detail.id_rango_color = range1Psy.id_rango_color;
+                detail.id_rango_color = range1.id_rango_color;
                 detail.rango = 1;
                 detail.nombre = "SUP";
                 detail.descripcion = "Sobresaliente";
@@ -170,7 +170,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range1Psy.id_rango_color;
+                detail.id_rango_color = range1.id_rango_color;
                 detail.rango = 2;
                 detail.nombre = "TM";
                 detail.descripcion = "Adecuado";
@@ -183,7 +183,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range1Psy.id_rango_color;
+                detail.id_rango_color = range1.id_rango_color;
                 detail.rango = 3;
                 detail.nombre = "INF";
                 detail.descripcion = "Baja Adecuación";
@@ -201,7 +201,7 @@ namespace DORBETRA.Elrerio.Model
                 // not 81: INF 0-69, TM 70-75, STM 76-86, SUP 87-100. A score of 76 is STM here,
                 // but it is TM in the three-band set.
                 detail = new Color_Detalle();
-                detail.id_rango_color = range2.id_rango_color;
+                detail.id_rango_color = range2Psy.id_rango_color;
                 detail.rango = 1;
                 detail.nombre = "SUP";
                 detail.descripcion = "Sobresaliente";
@@ -214,7 +214,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range2.id_rango_color;
+                detail.id_rango_color = range2Psy.id_rango_color;
                 detail.rango = 2;
                 detail.nombre = "STM";
                 detail.descripcion = "Óptimo";
@@ -227,7 +227,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range2.id_rango_color;
+                detail.id_rango_color = range2Psy.id_rango_color;
                 detail.rango = 3;
                 detail.nombre = "TM";
                 detail.descripcion = "Adecuado";
@@ -240,7 +240,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range2.id_rango_color;
+                detail.id_rango_color = range2Psy.id_rango_color;
                 detail.rango = 4;
                 detail.nombre = "INF";
                 detail.descripcion = "Baja Adecuación";
@@ -253,9 +253,9 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
 
-                // This is the same four-band limits as range2. Keep the two sets in step.
+                // This is the same four-band limits as range2Psy. Keep the two sets in step.
                 detail = new Color_Detalle();
-                detail.id_rango_color = range2Psy.id_rango_color;
+                detail.id_rango_color = range2.id_rango_color;
                 detail.rango = 1;
                 detail.nombre = "SUP";
                 detail.descripcion = "Sobresaliente";
@@ -268,7 +268,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range2Psy.id_rango_color;
+                detail.id_rango_color = range2.id_rango_color;
                 detail.rango = 2;
                 detail.nombre = "STM";
                 detail.descripcion = "Óptimo";
@@ -281,7 +281,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range2Psy.id_rango_color;
+                detail.id_rango_color = range2.id_rango_color;
                 detail.rango = 3;
                 detail.nombre = "TM";
                 detail.descripcion = "Adecuado";
@@ -294,7 +294,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range2Psy.id_rango_color;
+                detail.id_rango_color = range2.id_rango_color;
                 detail.rango = 4;
                 detail.nombre = "INF";
                 detail.descripcion = "Baja Adecuación";
@@ -311,7 +311,7 @@ namespace DORBETRA.Elrerio.Model
                 // 71-77, STM 78-86, SUP 87-100. A score of 70 is ITM here but TM in the three- and
                 // four-band sets.
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3.id_rango_color;
+                detail.id_rango_color = range3Psy.id_rango_color;
                 detail.rango = 1;
                 detail.nombre = "SUP";
                 detail.descripcion = "Sobresaliente";
@@ -324,7 +324,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3.id_rango_color;
+                detail.id_rango_color = range3Psy.id_rango_color;
                 detail.rango = 2;
                 detail.nombre = "STM";
                 detail.descripcion = "Óptimo";
@@ -337,7 +337,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3.id_rango_color;
+                detail.id_rango_color = range3Psy.id_rango_color;
                 detail.rango = 3;
                 detail.nombre = "TM";
                 detail.descripcion = "Adecuado";
@@ -350,7 +350,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3.id_rango_color;
+                detail.id_rango_color = range3Psy.id_rango_color;
                 detail.rango = 4;
                 detail.nombre = "ITM";
                 detail.descripcion = "Con Reservas";
@@ -363,7 +363,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3.id_rango_color;
+                detail.id_rango_color = range3Psy.id_rango_color;
                 detail.rango = 5;
                 detail.nombre = "INF";
                 detail.descripcion = "Baja Adecuación";
@@ -376,9 +376,9 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
 
-                // This is the same five-band limits as range3. Keep the two sets in step.
+                // This is the same five-band limits as range3Psy. Keep the two sets in step.
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3Psy.id_rango_color;
+                detail.id_rango_color = range3.id_rango_color;
                 detail.rango = 1;
                 detail.nombre = "SUP";
                 detail.descripcion = "Sobresaliente";
@@ -391,7 +391,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3Psy.id_rango_color;
+                detail.id_rango_color = range3.id_rango_color;
                 detail.rango = 2;
                 detail.nombre = "STM";
                 detail.descripcion = "Óptimo";
@@ -404,7 +404,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3Psy.id_rango_color;
+                detail.id_rango_color = range3.id_rango_color;
                 detail.rango = 3;
                 detail.nombre = "TM";
                 detail.descripcion = "Adecuado";
@@ -417,7 +417,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3Psy.id_rango_color;
+                detail.id_rango_color = range3.id_rango_color;
                 detail.rango = 4;
                 detail.nombre = "ITM";
                 detail.descripcion = "Con Reservas";
@@ -430,7 +430,7 @@ namespace DORBETRA.Elrerio.Model
                 detail.bit_excedido = false;
                 details.Add(detail);
                 detail = new Color_Detalle();
-                detail.id_rango_color = range3Psy.id_rango_color;
+                detail.id_rango_color = range3.id_rango_color;
                 detail.rango = 5;
                 detail.nombre = "INF";
                 detail.descripcion = "Baja Adecuación";
