@@ -36,20 +36,20 @@ namespace DORBETRA.Elrerio.Model
                 switch (testID)
                 {
                     case 3:
-                        InteractiveBusinessComponent bcInter6F = new InteractiveBusinessComponent();
-                        bcInter6F.CalculateP3Results(personTestID, personProcessID);
+                        InteractiveBusinessComponent bcInterP3 = new InteractiveBusinessComponent();
+                        bcInterP3.CalculateP3Results(personTestID, personProcessID);
                         break;
                     case 6:
-                        InteractiveBusinessComponent bcInter16PF = new InteractiveBusinessComponent();
-                        bcInter16PF.CalculateP6Results(personTestID, personProcessID);
+                        InteractiveBusinessComponent bcInterP6 = new InteractiveBusinessComponent();
+                        bcInterP6.CalculateP6Results(personTestID, personProcessID);
                         break;
                     case 14:
-                        InteractiveBusinessComponent bcInterBigFive = new InteractiveBusinessComponent();
-                        bcInterBigFive.CalculateP12Results(personTestID, personProcessID);
+                        InteractiveBusinessComponent bcInterP12 = new InteractiveBusinessComponent();
+                        bcInterP12.CalculateP12Results(personTestID, personProcessID);
                         break;
                     case 15:
-                        InteractiveBusinessComponent bcInterFC = new InteractiveBusinessComponent();
-                        bcInterFC.CalculateP13Results(personTestID, personProcessID);
+                        InteractiveBusinessComponent bcInterP13 = new InteractiveBusinessComponent();
+                        bcInterP13.CalculateP13Results(personTestID, personProcessID);
                         break;
                 }
 
