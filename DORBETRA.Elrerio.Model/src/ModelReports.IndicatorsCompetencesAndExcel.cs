@@ -62,16 +62,16 @@ namespace DORBETRA.Elrerio.Model {
         {
             // Each group has its own normal band, and the first group that flags returns 1. An id
             // in several groups is only tested further while the earlier groups pass it.
-            int[] arrMakeOffense = { 62,63,65 };
-            int [] arrMakeOffense2 = { 64, 66, 61 };
-            int[] arrMakeOffense3 = { 70, 67, 68 };
-            int[] arrMakeOffense6 = { 69 };
-            int[] arrMakeOffense7 = { 73, 76, 77, 79, 80 };
-            int[] arrMakeOffense8 = { 71, 72, 78, 83,84,85 };
-            int[] arrMakeOffense9 = { 74, 75 };
+            int[] arrCautelarDesconfiado = { 62,63,65 };
+            int [] arrCautelarAsertivo = { 64, 66, 61 };
+            int[] arrCautelarExtremo = { 70, 67, 68 };
+            int[] arrAmbicioso = { 69 };
+            int[] arrDominante = { 73, 76, 77, 79, 80 };
+            int[] arrIndiferente = { 71, 72, 78, 83,84,85 };
+            int[] arrInsensible = { 74, 75 };
 
             /// CAUTELAR DESCONFIADO PARANOIDE
-            if (arrMakeOffense.Contains(idVar))
+            if (arrCautelarDesconfiado.Contains(idVar))
             {
                 // A null rangoPerson also returns 1 here, because lifted comparisons on a null
                 // int? are false and the negation makes the test true. Otherwise values 41 to 65
@@ -84,7 +84,7 @@ namespace DORBETRA.Elrerio.Model {
 
             /// CAUTELAR ASERTIVO PARANOIDE
 
-            if (arrMakeOffense2.Contains(idVar))
+            if (arrCautelarAsertivo.Contains(idVar))
             {
                 // Values 49 to 65 pass, so 48 is flagged here but would pass in the first group.
                 if (rangoPerson > 65 || rangoPerson < 49)
@@ -94,7 +94,7 @@ namespace DORBETRA.Elrerio.Model {
             }
 
             /// CAUTELAR EXTREMO PARANOIDE
-            if (arrMakeOffense3.Contains(idVar))
+            if (arrCautelarExtremo.Contains(idVar))
             {
                 if (rangoPerson > 65)
                 {
@@ -103,7 +103,7 @@ namespace DORBETRA.Elrerio.Model {
             }
             
             /// AMBICIOSO
-            if (arrMakeOffense6.Contains(idVar))
+            if (arrAmbicioso.Contains(idVar))
             {
                 if (rangoPerson > 65) 
                 {
@@ -112,7 +112,7 @@ namespace DORBETRA.Elrerio.Model {
             }
 
             /// DOMINANTE
-            if (arrMakeOffense7.Contains(idVar))
+            if (arrDominante.Contains(idVar))
             {
                 // This group flags only low values (39 or less). High values can still be flagged
                 // later by the "O " check.
@@ -123,7 +123,7 @@ namespace DORBETRA.Elrerio.Model {
             }
 
             /// INDIFERENTE
-            if (arrMakeOffense8.Contains(idVar))
+            if (arrIndiferente.Contains(idVar))
             {
                 if (rangoPerson > 65)
                 {
@@ -132,7 +132,7 @@ namespace DORBETRA.Elrerio.Model {
             }
 
             /// INSENSIBLE
-            if (arrMakeOffense9.Contains(idVar))
+            if (arrInsensible.Contains(idVar))
             {
                 // Values 40 to 65 pass, one point wider at the bottom than the first group.
                 if (!(rangoPerson >= 40 && rangoPerson <= 65))
