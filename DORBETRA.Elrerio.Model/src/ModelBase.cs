@@ -1070,18 +1070,18 @@ namespace DORBETRA.Elrerio.Model
             if (elementID != 0)
             {
                 Elemento_Unidad_Administrativa dato;
-                int? aux_hijo = elementID;
-                while (aux_hijo != null)
+                int? currentElementID = elementID;
+                while (currentElementID != null)
                 {
-                    dato = dc.Elemento_Unidad_Administrativa.Where(EUA => EUA.id_elemento_ua == aux_hijo).SingleOrDefault();
+                    dato = dc.Elemento_Unidad_Administrativa.Where(EUA => EUA.id_elemento_ua == currentElementID).SingleOrDefault();
                     if (dato != null)
                     {
                         lstAdmin.Add(dato);
-                        aux_hijo = dato.id_elemento_ua_padre;
+                        currentElementID = dato.id_elemento_ua_padre;
                     }
                     else
                     {
-                        aux_hijo = null;
+                        currentElementID = null;
                     }
                 }
             }

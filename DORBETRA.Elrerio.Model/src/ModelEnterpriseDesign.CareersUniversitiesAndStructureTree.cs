@@ -429,19 +429,19 @@ namespace DORBETRA.Elrerio.Model {
             {
                 // A zero AUEID creates a new node; any other value loads the existing row, and an
                 // unknown ID yields null, so the assignments below would throw.
-                Estructura_Negocio auex = AUEID == 0 ? new Estructura_Negocio() : DB.Estructura_Negocio.Where(r => r.id_estructura_negocio == AUEID).SingleOrDefault();
-                auex.nombre_estructura = Name;
-                auex.id_empresa = CompanyID;
+                Estructura_Negocio structure = AUEID == 0 ? new Estructura_Negocio() : DB.Estructura_Negocio.Where(r => r.id_estructura_negocio == AUEID).SingleOrDefault();
+                structure.nombre_estructura = Name;
+                structure.id_empresa = CompanyID;
                 // When a node names itself as parent, the stored parent is kept, so a node never
                 // becomes its own parent. On insert, with both IDs zero, the new node keeps its
                 // default parent.
-                auex.id_estructura_negocio_padre = AUEID == AUE_ParentID ? auex.id_estructura_negocio_padre : AUE_ParentID;
-                auex.id_persona_modifica = UserID;
-                auex.fecha_modificacion = date;
-                auex.bit_Default = false;
+                structure.id_estructura_negocio_padre = AUEID == AUE_ParentID ? structure.id_estructura_negocio_padre : AUE_ParentID;
+                structure.id_persona_modifica = UserID;
+                structure.fecha_modificacion = date;
+                structure.bit_Default = false;
                 // The ID is still zero only for a new entity before submit, so this inserts new
                 // nodes and lets tracked existing ones be updated by the same SubmitChanges.
-                if (auex.id_estructura_negocio == 0) DB.Estructura_Negocio.InsertOnSubmit(auex);
+                if (structure.id_estructura_negocio == 0) DB.Estructura_Negocio.InsertOnSubmit(structure);
                 DB.SubmitChanges();
 
 
