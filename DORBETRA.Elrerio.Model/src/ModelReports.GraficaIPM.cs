@@ -67,16 +67,16 @@ namespace DORBETRA.Elrerio.Model
 
                 // id_var1 must be one of the row's three ids; id_var2 and id_var3 are matched
                 // against them only when this row has a value there.
-                var iv_t = from iv in data.Interpretaciones_Valores
+                var valueTexts = from iv in data.Interpretaciones_Valores
                            join ti in data.Texto_idioma
                             on iv.id_texto equals ti.id_texto
                            where (iVars.Contains(iv.id_var1) && (iVar2 == null || iVars.Contains((iv.id_var2))) && (iVar3 == null || iVars.Contains(iv.id_var3)))
                            select ti.texto;
 
                 // When several texts match, the last one returned is kept; null when none match.
-                List<string> iv_tList = iv_t.ToList();
-                if (iv_tList.Count > 0)
-                    result = iv_tList[iv_tList.Count - 1];
+                List<string> valueTextList = valueTexts.ToList();
+                if (valueTextList.Count > 0)
+                    result = valueTextList[valueTextList.Count - 1];
             }
             return result;
         }
