@@ -369,16 +369,16 @@ namespace DORBETRA.Elrerio.Model
 
                 if (tasks > 0)
                 {
-                    int id1 = this.GetCountForTask(personTestID, new int[] { 1, 11, 21 }, true);
-                    int id2 = this.GetCountForTask(personTestID, new int[] { 2, 12, 22 }, true);
-                    int id3 = this.GetCountForTask(personTestID, new int[] { 3, 13, 23 }, true);
-                    int id4 = this.GetCountForTask(personTestID, new int[] { 4, 14, 24 }, true);
-                    int id5 = this.GetCountForTask(personTestID, new int[] { 5, 15, 25 }, true);
-                    int id6 = this.GetCountForTask(personTestID, new int[] { 6, 16, 26 }, true);
-                    int id7 = this.GetCountForTask(personTestID, new int[] { 7, 17, 27 }, true);
-                    int id8 = this.GetCountForTask(personTestID, new int[] { 8, 18, 28 }, true);
-                    int id9 = this.GetCountForTask(personTestID, new int[] { 9, 19, 29 }, true);
-                    int id10 = this.GetCountForTask(personTestID, new int[] { 10, 20, 30 }, true);
+                    int task1Count = this.GetCountForTask(personTestID, new int[] { 1, 11, 21 }, true);
+                    int task2Count = this.GetCountForTask(personTestID, new int[] { 2, 12, 22 }, true);
+                    int task3Count = this.GetCountForTask(personTestID, new int[] { 3, 13, 23 }, true);
+                    int task4Count = this.GetCountForTask(personTestID, new int[] { 4, 14, 24 }, true);
+                    int task5Count = this.GetCountForTask(personTestID, new int[] { 5, 15, 25 }, true);
+                    int task6Count = this.GetCountForTask(personTestID, new int[] { 6, 16, 26 }, true);
+                    int task7Count = this.GetCountForTask(personTestID, new int[] { 7, 17, 27 }, true);
+                    int task8Count = this.GetCountForTask(personTestID, new int[] { 8, 18, 28 }, true);
+                    int task9Count = this.GetCountForTask(personTestID, new int[] { 9, 19, 29 }, true);
+                    int task10Count = this.GetCountForTask(personTestID, new int[] { 10, 20, 30 }, true);
 
                     if (testId == 3)
                     {
@@ -389,10 +389,10 @@ namespace DORBETRA.Elrerio.Model
                                           && (correct.id_persona_proceso == personProcessID))
                                       select correct.aciertos).ToList().Sum();
 
-                        // For test 3: summed hits divided by the total of the ten id groups, as a
+                        // For test 3: summed hits divided by the total of the ten task counts, as a
                         // percentage. For example, 45 hits over 60 gives 75.0. A zero total leaves
                         // the efficiency at 0.
-                        int total_truefalse = id1 + id2 + id3 + id4 + id5 + id6 + id7 + id8 + id9 + id10;
+                        int total_truefalse = task1Count + task2Count + task3Count + task4Count + task5Count + task6Count + task7Count + task8Count + task9Count + task10Count;
                         if (total_truefalse > 0)
                             efficiency = Convert.ToDouble(corrects != null ? corrects.Value : 0) / Convert.ToDouble(total_truefalse) * 100.0;
                     }
