@@ -40,14 +40,14 @@ namespace DORBETRA.Elrerio.Model
                     if (item.usado == 0)
                     {
                         // Pairing assumes "Row" numbers run 1..cantrow with no gaps. Row k pairs
-                        // with row k+1, and l1[0] throws if no row k+1 exists.
+                        // with row k+1, and nextRows[0] throws if no row k+1 exists.
                         if (item.Row < cantrow)
                         {
-                            var l1 = var.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row + 1).Select(tmp => new { idvp2 = tmp.Field<Int32>("id_var_psicometrica"), rango2 = tmp.Field<Int32?>("rango_persona"),
+                            var nextRows = var.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row + 1).Select(tmp => new { idvp2 = tmp.Field<Int32>("id_var_psicometrica"), rango2 = tmp.Field<Int32?>("rango_persona"),
                                 usado2 = tmp.Field<Int32>("usado"), Row2 = tmp.Field<Int32>("Row") }).ToList();
-                            idvaridpsc = l1[0].idvp2;
-                            rango = l1[0].rango2;
-                            usado = l1[0].usado2;
+                            idvaridpsc = nextRows[0].idvp2;
+                            rango = nextRows[0].rango2;
+                            usado = nextRows[0].usado2;
                             if (usado == 0)
                             {
                                 t1 = FuncGet_Interpretacion_MMPI(item.idvp, item.rango, idvaridpsc, rango, personprocessID, "Alto", "Alto");
@@ -108,11 +108,11 @@ namespace DORBETRA.Elrerio.Model
                         // of a pair.
                         if (item.Row < cantrow)
                         {
-                            var l1 = var.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row + 1).Select(tmp => new { idvp2 = tmp.Field<Int32>("id_var_psicometrica"),
+                            var nextRows = var.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row + 1).Select(tmp => new { idvp2 = tmp.Field<Int32>("id_var_psicometrica"),
                                 rango2 = tmp.Field<Int32?>("rango_persona"), usado2 = tmp.Field<Int32>("usado"), Row2 = tmp.Field<Int32>("Row") }).ToList();
-                            idvaridpsc = l1[0].idvp2;
-                            rango = l1[0].rango2;
-                            usado = l1[0].usado2;
+                            idvaridpsc = nextRows[0].idvp2;
+                            rango = nextRows[0].rango2;
+                            usado = nextRows[0].usado2;
                             if (usado == 0)
                             {
                                 t1 = FuncGet_Interpretacion_MMPI(item.idvp, item.rango, idvaridpsc, rango, personprocessID, "Bajo", "Bajo");
@@ -215,19 +215,19 @@ namespace DORBETRA.Elrerio.Model
 
         /// <summary>
         /// Pairs adjacent unused scale rows in "Row" order and collects the interpretation rows for
-        /// each pair. A final unpaired row is interpreted alone. The rows of Temp1 are flagged
+        /// each pair. A final unpaired row is interpreted alone. The rows of healthRows are flagged
         /// "usado" as they are consumed.
         /// </summary>
         public DataTable Combinaciones_MMPI_Get(long examID, int personprocessID, string filtro, string filtro2)
         {
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
-                System.Data.DataTable Temp1 = GetTempInterpretSalud(examID, filtro, filtro2);
+                System.Data.DataTable healthRows = GetTempInterpretSalud(examID, filtro, filtro2);
                 System.Data.DataTable TempInt = new DataTable();
                 System.Data.DataTable t1 = new DataTable();
-                int cantrow = Temp1.Rows.Count;
+                int cantrow = healthRows.Rows.Count;
                 var listvar1 =
-                    Temp1.AsEnumerable().Where(Temp => Temp.Field<Int32>("usado") == 0)
+                    healthRows.AsEnumerable().Where(Temp => Temp.Field<Int32>("usado") == 0)
                     .OrderBy(Temp => Temp.Field<Int32>("Row"))
                     .Select(Temp => new { id_var_psicometrica = Temp.Field<int?>("id_var_psicometrica"), rango_persona = Temp.Field<Int32?>("rango_persona"),
                         usado = Temp.Field<Int32>("usado"), Row = Temp.Field<Int32>("Row"), texto = Temp.Field<string>("texto") });
@@ -239,13 +239,13 @@ namespace DORBETRA.Elrerio.Model
                     {
                         if (item.Row < cantrow)
                         {
-                            var l1 = Temp1.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row + 1)
+                            var nextRows = healthRows.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row + 1)
                                .OrderBy(tmp => tmp.Field<Int32>("Row")).Select(tmp => new { id_var_psicometrica = tmp.Field<int?>("id_var_psicometrica"), rango2 = tmp.Field<Int32?>("rango_persona"),
                                   usado2 = tmp.Field<Int32>("usado"), TRango2 = tmp.Field<String>("texto") }).ToList();
-                            var idvaridpsc = l1[0].id_var_psicometrica;
-                            var rango = l1[0].rango2;
-                            var usado = l1[0].usado2;
-                            texto = l1[0].TRango2;
+                            var idvaridpsc = nextRows[0].id_var_psicometrica;
+                            var rango = nextRows[0].rango2;
+                            var usado = nextRows[0].usado2;
+                            texto = nextRows[0].TRango2;
 
                             if (usado == 0)
                             {
@@ -273,14 +273,14 @@ namespace DORBETRA.Elrerio.Model
 
                                 TempInt.AcceptChanges();
 
-                                foreach (DataRow rw1 in Temp1.AsEnumerable())
+                                foreach (DataRow rw1 in healthRows.AsEnumerable())
                                 {
                                     if (rw1.Field<Int32>("Row") == item.Row || rw1.Field<Int32>("Row") == item.Row + 1)
                                     {
                                         rw1.SetField<Int32>("usado", 1);
                                     }
                                 }
-                                Temp1.AcceptChanges();
+                                healthRows.AcceptChanges();
                             }
                         }
 
@@ -289,9 +289,9 @@ namespace DORBETRA.Elrerio.Model
                         // projected.
                         if (item.Row == cantrow)
                         {
-                            var l1 = Temp1.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row)
+                            var currentFlags = healthRows.AsEnumerable().Where(tmp => tmp.Field<Int32>("Row") == item.Row)
                                 .OrderBy(tmp => tmp.Field<Int32>("Row")).Select(tmp => tmp.Field<Int32>("usado")).ToList();
-                            int usado = l1[0];
+                            int usado = currentFlags[0];
 
                             if (usado == 0)
                             {
