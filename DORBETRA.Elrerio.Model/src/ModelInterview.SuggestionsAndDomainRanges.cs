@@ -199,9 +199,9 @@ namespace DORBETRA.Elrerio.Model
             {
 
                 // Same as the advice delete: an unknown id fails at DeleteOnSubmit.
-                Resumen_Profesional_Rangos_Dominio resutl_DomainRangeD = ctx.Resumen_Profesional_Rangos_Dominio.SingleOrDefault(e => e.id_rango_dominio == domainRangeID);
+                Resumen_Profesional_Rangos_Dominio domainRange = ctx.Resumen_Profesional_Rangos_Dominio.SingleOrDefault(e => e.id_rango_dominio == domainRangeID);
 
-                ctx.Resumen_Profesional_Rangos_Dominio.DeleteOnSubmit(resutl_DomainRangeD);
+                ctx.Resumen_Profesional_Rangos_Dominio.DeleteOnSubmit(domainRange);
 
                 ctx.SubmitChanges();
             }

@@ -626,11 +626,11 @@ namespace DORBETRA.Elrerio.Model
 
                 // Only positions below 11 are charted. Keys follow rank, not position: positions
                 // 2, 5 and 9 become Y1, Y2 and Y3.
-                List<VarPsiDecript> varpVarPsiDecripts = varpsi.Where(vp => vp.posicion < 11).OrderBy(vp => vp.posicion).ToList();
-                for (int i = 0; i < varpVarPsiDecripts.Count(); i++)
+                List<VarPsiDecript> sortedVars = varpsi.Where(vp => vp.posicion < 11).OrderBy(vp => vp.posicion).ToList();
+                for (int i = 0; i < sortedVars.Count(); i++)
                 {
                     // A variable without a name is labelled with its position number.
-                    chartDictionary.Add("Y" + (i + 1), varpVarPsiDecripts[i].Name == null ? varpVarPsiDecripts[i].posicion.ToString() : varpVarPsiDecripts[i].Name);
+                    chartDictionary.Add("Y" + (i + 1), sortedVars[i].Name == null ? sortedVars[i].posicion.ToString() : sortedVars[i].Name);
                 }
                 return chartDictionary;
             }
@@ -647,10 +647,10 @@ namespace DORBETRA.Elrerio.Model
             {
 
                 // Same as GetChartDataVariables but with no position limit.
-                List<VarPsiDecript> varpVarPsiDecripts = varpsi.OrderBy(vp => vp.posicion).ToList();
-                for (int i = 0; i < varpVarPsiDecripts.Count(); i++)
+                List<VarPsiDecript> sortedVars = varpsi.OrderBy(vp => vp.posicion).ToList();
+                for (int i = 0; i < sortedVars.Count(); i++)
                 {
-                    chartDictionary.Add("Y" + (i + 1), varpVarPsiDecripts[i].Name == null ? varpVarPsiDecripts[i].posicion.ToString() : varpVarPsiDecripts[i].Name);
+                    chartDictionary.Add("Y" + (i + 1), sortedVars[i].Name == null ? sortedVars[i].posicion.ToString() : sortedVars[i].Name);
                 }
                 return chartDictionary;
             }
@@ -665,7 +665,7 @@ namespace DORBETRA.Elrerio.Model
             int cont = 1;
             // Builds one row per test that has a position 1 variable, taking the names at
             // positions 1 to 6 of that test.
-            var varpVarPsiDecripts = from varp1 in varpsi.Where(vp => vp.posicion == 1).Select(vp => new { Y1 = vp.Name, vp.IdPrueba })
+            var namesByTest = from varp1 in varpsi.Where(vp => vp.posicion == 1).Select(vp => new { Y1 = vp.Name, vp.IdPrueba })
                                          from varp2 in varpsi.Where(f => f.posicion == 2 && f.IdPrueba == varp1.IdPrueba).Select(vp => new { Y2 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
                                      from varp3 in varpsi.Where(f => f.posicion == 3 && f.IdPrueba == varp1.IdPrueba).Select(vp => new { Y3 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
                                      from varp4 in varpsi.Where(f=>f.posicion == 4 && f.IdPrueba == varp1.IdPrueba).Select(vp => new { Y4 = vp.Name, vp.IdPrueba }).DefaultIfEmpty()
@@ -677,17 +677,17 @@ namespace DORBETRA.Elrerio.Model
 
 
             // Keys Y1 to Y6 are always added, all from the first row.
-            chartDictionary.Add("Y" + cont, varpVarPsiDecripts.ToList()[0].Y1);
+            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y1);
                 cont++;
-            chartDictionary.Add("Y" + cont, varpVarPsiDecripts.ToList()[0].Y2);
+            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y2);
                 cont++;
-            chartDictionary.Add("Y" + cont, varpVarPsiDecripts.ToList()[0].Y3);
+            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y3);
                 cont++;
-            chartDictionary.Add("Y" + cont, varpVarPsiDecripts.ToList()[0].Y4);
+            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y4);
                 cont++;
-            chartDictionary.Add("Y" + cont, varpVarPsiDecripts.ToList()[0].Y5);
+            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y5);
                 cont++;
-            chartDictionary.Add("Y" + cont, varpVarPsiDecripts.ToList()[0].Y6);
+            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y6);
 
 
 

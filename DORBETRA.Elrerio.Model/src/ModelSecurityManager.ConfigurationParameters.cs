@@ -22,7 +22,7 @@ namespace DORBETRA.Elrerio.Model
 
                 // Contains becomes a SQL LIKE match, so any test whose abreviatura includes "MMPI"
                 // anywhere counts.
-                var redmmpi = from EP in DORBETRAPyxoomsync.Empresa_Prueba
+                var mmpiTests = from EP in DORBETRAPyxoomsync.Empresa_Prueba
                               join P in DORBETRAPyxoomsync.Prueba
                               on EP.id_prueba equals P.id_prueba
                               where P.abreviatura.Contains("MMPI") && EP.id_empresa == CompanyID
@@ -30,7 +30,7 @@ namespace DORBETRA.Elrerio.Model
             
             // Count() sends a separate COUNT query before the parameters are read; the flag it
             // sets is not used in what this method returns.
-            if(redmmpi.Count()>0)
+            if(mmpiTests.Count()>0)
             {
                 MMPIpruebaperteneceempresa=true;
             }
