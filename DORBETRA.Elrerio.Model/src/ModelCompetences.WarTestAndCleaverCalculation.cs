@@ -287,28 +287,28 @@ namespace DORBETRA.Elrerio.Model
                                          id_rango_prueba = CCZ.id_rango_prueba.Value
                                      });
                 // PORCENTAJE INTERMEDIO DE REQUERIMIENTO
-                var AMT = (from q in configuration select q.id_var_psicometrica1).Distinct().ToList();
+                var psychometricVarIDs = (from q in configuration select q.id_var_psicometrica1).Distinct().ToList();
 
                 int valorPsicometrica = 0;
                 int idCompetencias = 0;
                 int idValorRango = 0;
 
-                // Each id comes from configuration, so Q12 has at least one row and Min does not
+                // Each id comes from configuration, so variableRows has at least one row and Min does not
                 // throw on an empty sequence.
-                foreach (int stAMT in AMT)
+                foreach (int psychometricVarID in psychometricVarIDs)
                 {
                     //INVOCA AL PENTAGONO
-                    var Q12 = from q in configuration where q.id_var_psicometrica1 == stAMT select q;
+                    var variableRows = from q in configuration where q.id_var_psicometrica1 == psychometricVarID select q;
 
                     // A null percentile counts as 0, so one null row pulls the group's minimum
                     // down to 0.
-                    valorPsicometrica = Q12.Min(p => p.valor1 == null ? 0 : (int)p.valor1);
+                    valorPsicometrica = variableRows.Min(p => p.valor1 == null ? 0 : (int)p.valor1);
                     // All rows were filtered to idCompetencia, so this minimum always equals that
                     // id.
-                    idCompetencias = Q12.Min(p => p.id_var_competencia == null ? 0 : p.id_var_competencia);
+                    idCompetencias = variableRows.Min(p => p.id_var_competencia == null ? 0 : p.id_var_competencia);
 
                     // Capturar el rango
-                    idValorRango = Q12.Min(p => p.id_rango_prueba == 0 ? 0 : p.id_rango_prueba);
+                    idValorRango = variableRows.Min(p => p.id_rango_prueba == 0 ? 0 : p.id_rango_prueba);
 
                     // Equivalence rows for the smallest range id in the group, kept only if they
                     // also have a Rangos_Prueba row.
@@ -397,29 +397,29 @@ namespace DORBETRA.Elrerio.Model
                                      });
 
                 // PORCENTAJE INTERMEDIO DE REQUERIMIENTO
-                var AMT = (from q in configuration select q.id_var_psicometrica1).Distinct().ToList();
+                var psychometricVarIDs = (from q in configuration select q.id_var_psicometrica1).Distinct().ToList();
 
                 int valorPsicometrica = 0;
                 int idCompetencias = 0;
                 int idValorRango = 0;
 
 
-                // Each id comes from configuration, so Q12 has at least one row and Min does not
+                // Each id comes from configuration, so variableRows has at least one row and Min does not
                 // throw on an empty sequence.
-                foreach (int stAMT in AMT)
+                foreach (int psychometricVarID in psychometricVarIDs)
                 {
                     //INVOCA AL PENTAGONO
-                    var Q12 = from q in configuration where q.id_var_psicometrica1 == stAMT select q;
+                    var variableRows = from q in configuration where q.id_var_psicometrica1 == psychometricVarID select q;
 
                     // A null percentile counts as 0, so one null row pulls the group's minimum
                     // down to 0.
-                    valorPsicometrica = Q12.Min(p => p.valor1 == null ? 0 : (int)p.valor1);
+                    valorPsicometrica = variableRows.Min(p => p.valor1 == null ? 0 : (int)p.valor1);
                     // All rows were filtered to idCompetencia, so this minimum always equals that
                     // id.
-                    idCompetencias = Q12.Min(p => p.id_var_competencia == null ? 0 : p.id_var_competencia);
+                    idCompetencias = variableRows.Min(p => p.id_var_competencia == null ? 0 : p.id_var_competencia);
 
                     // Capturar el rango
-                    idValorRango = Q12.Min(p => p.id_rango_prueba == 0 ? 0 : p.id_rango_prueba);
+                    idValorRango = variableRows.Min(p => p.id_rango_prueba == 0 ? 0 : p.id_rango_prueba);
 
                     // Equivalence rows for the smallest range id in the group, kept only if they
                     // also have a Rangos_Prueba row.
@@ -515,28 +515,28 @@ namespace DORBETRA.Elrerio.Model
                                      });
 
                 // PORCENTAJE INTERMEDIO DE REQUERIMIENTO
-                var AMT = (from q in CONFIGURATION select q.id_var_psicometrica1).Distinct().ToList();
+                var psychometricVarIDs = (from q in CONFIGURATION select q.id_var_psicometrica1).Distinct().ToList();
 
                 int V_psicometrica = 0;
                 int ID_competencias = 0;
                 int ID_valor_Rango = 0;
 
-                // Each id comes from CONFIGURATION, so Q12 has at least one row and Min does not
+                // Each id comes from CONFIGURATION, so variableRows has at least one row and Min does not
                 // throw on an empty sequence.
-                foreach (int STAMT in AMT)
+                foreach (int psychometricVarID in psychometricVarIDs)
                 {
                     //INVOCA AL PENTAGONO
-                    var Q12 = from q in CONFIGURATION where q.id_var_psicometrica1 == STAMT select q;
+                    var variableRows = from q in CONFIGURATION where q.id_var_psicometrica1 == psychometricVarID select q;
 
                     // A null percentile counts as 0, so one null row pulls the group's minimum
                     // down to 0.
-                    V_psicometrica = Q12.Min(p => p.valor1 == null ? 0 : (int)p.valor1);
+                    V_psicometrica = variableRows.Min(p => p.valor1 == null ? 0 : (int)p.valor1);
                     // All rows were filtered to idCompetencia, so this minimum always equals that
                     // id.
-                    ID_competencias = Q12.Min(p => p.id_var_competencia == null ? 0 : p.id_var_competencia);
+                    ID_competencias = variableRows.Min(p => p.id_var_competencia == null ? 0 : p.id_var_competencia);
 
                     // Capturar el rango
-                    ID_valor_Rango = Q12.Min(p => p.id_rango_prueba == null ? 0 : (int)p.id_rango_prueba);
+                    ID_valor_Rango = variableRows.Min(p => p.id_rango_prueba == null ? 0 : (int)p.id_rango_prueba);
 
                     // Equivalence rows for the smallest range id in the group, kept only if they
                     // also have a Rangos_Prueba row.
