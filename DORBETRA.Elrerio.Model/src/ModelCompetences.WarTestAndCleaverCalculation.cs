@@ -65,19 +65,19 @@ namespace DORBETRA.Elrerio.Model
                                    };
 
             // Declaracion de variable para ids de competencias
-            var TMPIDS = (from q in QuestionCalcRule select q.id_var_competencia).Distinct().ToArray();
+            var competenceIDs = (from q in QuestionCalcRule select q.id_var_competencia).Distinct().ToArray();
 
             // Lista final de competencias
             CompetenceWorTestOrMTOI = new List<Model.Detalle_Competencias>();
 
             // Inicia calculo de competencias
-            foreach (var VPS in TMPIDS)
+            foreach (var competenceID in competenceIDs)
             {
                 // QuestionCalcRule is a deferred query, so this runs a new database query for each
                 // competence. Each id comes from that same query, so the list has at least one
                 // row, which RULE[0] depends on.
                 List<Model.ConfiguracionCompetencias> RULE = (from DATA in QuestionCalcRule
-                                                              where DATA.id_var_competencia == VPS
+                                                              where DATA.id_var_competencia == competenceID
                                                               select new Model.ConfiguracionCompetencias
                                                               {
                                                                   // A null rango_comp becomes 0 for both zone bounds.
