@@ -26,7 +26,7 @@ namespace DORBETRA.Elrerio.Model
                       select EPE.valor).ToList()[0];
         // Throws FormatException unless the decrypted value is an integer.
         int idTimerService = int.Parse(Decrypt(key));
-        var TU = from pp in
+        var positionCourses = from pp in
                    (from pp in oDataContext.Persona_Proceso
                     join ct in oDataContext.Curso_Tecnico on pp.id_puesto equals ct.id_puesto
                     where pp.id_persona_proceso == personProcessID && ct.id_empresa == companyID
@@ -41,24 +41,24 @@ namespace DORBETRA.Elrerio.Model
                    descripcion = pp.ct.descripcion
                  };
 
-        List<Resultado_Curso_Tecnico_Proceso> UREB = new List<Resultado_Curso_Tecnico_Proceso>();
+        List<Resultado_Curso_Tecnico_Proceso> courseResults = new List<Resultado_Curso_Tecnico_Proceso>();
         Resultado_Curso_Tecnico_Proceso RCTP;
-        foreach (var TUR in TU)
+        foreach (var course in positionCourses)
         {
           RCTP = new Resultado_Curso_Tecnico_Proceso();
           RCTP.id_persona_proceso = personProcessID;
-          RCTP.id_curso_tecnico = TUR.id_curso_tecnico;
+          RCTP.id_curso_tecnico = course.id_curso_tecnico;
           // A null position cannot match the join in SQL, so Value holds here.
-          RCTP.id_puesto = TUR.id_puesto.Value;
+          RCTP.id_puesto = course.id_puesto.Value;
           RCTP.id_empresa = companyID;
-          RCTP.nombre_curso = TUR.nombre_curso;
-          RCTP.descripcion = TUR.descripcion;
+          RCTP.nombre_curso = course.nombre_curso;
+          RCTP.descripcion = course.descripcion;
           RCTP.fecha_registro = DateTime.Now;
-          UREB.Add(RCTP);
+          courseResults.Add(RCTP);
         }
-        if (UREB.Count > 0)
+        if (courseResults.Count > 0)
         {
-          oDataContext.Resultado_Curso_Tecnico_Proceso.InsertAllOnSubmit(UREB);
+          oDataContext.Resultado_Curso_Tecnico_Proceso.InsertAllOnSubmit(courseResults);
           // One SubmitChanges inserts every row in a single transaction.
           oDataContext.SubmitChanges();
         }
