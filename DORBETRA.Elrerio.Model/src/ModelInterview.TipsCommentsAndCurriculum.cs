@@ -24,8 +24,8 @@ namespace DORBETRA.Elrerio.Model
             {
                 // SingleOrDefault throws if more than one row has this id_subseccion, so the id
                 // must be unique in this table.
-                var StrFldConoc = context.Resumen_Profesional_Sub_Conocimientos.SingleOrDefault(CO => CO.id_subseccion == id_subseccion);
-                context.Resumen_Profesional_Sub_Conocimientos.DeleteOnSubmit(StrFldConoc);
+                var knowledge = context.Resumen_Profesional_Sub_Conocimientos.SingleOrDefault(CO => CO.id_subseccion == id_subseccion);
+                context.Resumen_Profesional_Sub_Conocimientos.DeleteOnSubmit(knowledge);
                 context.SubmitChanges();
             }
         }
@@ -38,8 +38,8 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 // Same rule as the knowledge sub-section: at most one row per id_subseccion.
-                var StrFldExp = context.Resumen_Profesional_Sub_Experiencia.SingleOrDefault(ET => ET.id_subseccion == id_subseccion);
-                context.Resumen_Profesional_Sub_Experiencia.DeleteOnSubmit(StrFldExp);
+                var experience = context.Resumen_Profesional_Sub_Experiencia.SingleOrDefault(ET => ET.id_subseccion == id_subseccion);
+                context.Resumen_Profesional_Sub_Experiencia.DeleteOnSubmit(experience);
                 context.SubmitChanges();
             }
         }
@@ -52,8 +52,8 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 // Same rule: at most one row per id_subseccion.
-                var StrFldLog = context.Resumen_Profesional_Sub_Logros.SingleOrDefault(LO => LO.id_subseccion == id_subseccion);
-                context.Resumen_Profesional_Sub_Logros.DeleteOnSubmit(StrFldLog);
+                var achievement = context.Resumen_Profesional_Sub_Logros.SingleOrDefault(LO => LO.id_subseccion == id_subseccion);
+                context.Resumen_Profesional_Sub_Logros.DeleteOnSubmit(achievement);
                 context.SubmitChanges();
             }
         }
@@ -66,8 +66,8 @@ namespace DORBETRA.Elrerio.Model
             using (ElrerioDataContext context = new ElrerioDataContext())
             {
                 // Same rule: at most one row per id_subseccion.
-                var StrFldFor = context.Resumen_Profesional_Sub_Formacion.SingleOrDefault(FRM => FRM.id_subseccion == id_subseccion);
-                context.Resumen_Profesional_Sub_Formacion.DeleteOnSubmit(StrFldFor);
+                var training = context.Resumen_Profesional_Sub_Formacion.SingleOrDefault(FRM => FRM.id_subseccion == id_subseccion);
+                context.Resumen_Profesional_Sub_Formacion.DeleteOnSubmit(training);
                 context.SubmitChanges();
             }
         }
