@@ -410,16 +410,16 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
             diaA = DateTime.Now.Day;
             mesA = DateTime.Now.Month;
             añoA = DateTime.Now.Year;
-            int temp = añoA - añoN;
-            edad = temp;
+            int yearDifference = añoA - añoN;
+            edad = yearDifference;
             if (mesN == mesA && diaN == diaA)
-                edad = temp; // Es tú cumple!! así que la edad queda como estaba!!
+                edad = yearDifference; // Es tú cumple!! así que la edad queda como estaba!!
             else if (mesN > mesA)
                 edad--; // Aún no es tu cumple entonces tienes un año menos!!
             else if (añoN < añoA && mesN == mesA && diaA < diaN)
                 edad--; // Todavía no es tu cumple entonces tienes un año menos!!
             else
-                edad = temp; // No te hemos felicitado así que la edad queda como estaba!
+                edad = yearDifference; // No te hemos felicitado así que la edad queda como estaba!
             return edad;
         }
 
