@@ -126,11 +126,11 @@ namespace DORBETRA.Elrerio.Model
                 // An id of 0 or less does nothing.
                 if (configPsiID > 0)
                 {
-                    Configuracion_Psi playDown = (from r in context.Configuracion_Psi
+                    Configuracion_Psi configPsi = (from r in context.Configuracion_Psi
                                                   where r.id_configuracion_psi == configPsiID
                                                   select r).SingleOrDefault();
-                    playDown.fecha_desactivacion = fecha;
-                    playDown.id_persona_desactiva = personaID;
+                    configPsi.fecha_desactivacion = fecha;
+                    configPsi.id_persona_desactiva = personaID;
                     context.SubmitChanges();
                 }
             }

@@ -384,11 +384,11 @@ namespace DORBETRA.Elrerio.Model
                       };
 
             // Yields 0 when the person process has no vacancy.
-            var condit = PPv.FirstOrDefault();
+            var processVacancy = PPv.FirstOrDefault();
             int vacancyID = 0;
 
-            if (condit != null)
-                vacancyID = condit.id_vacante;
+            if (processVacancy != null)
+                vacancyID = processVacancy.id_vacante;
 
             return vacancyID;
         }
@@ -536,14 +536,14 @@ namespace DORBETRA.Elrerio.Model
                           pue.bit_publico
                       };
 
-            var condit = PPv.FirstOrDefault();
+            var processPosition = PPv.FirstOrDefault();
 
 
-            if (condit != null)
+            if (processPosition != null)
             {
                 // Public positions belong to the corporate company. Corporativo must hold at most
                 // one row for SingleOrDefault.
-                if (condit.bit_publico == 1)
+                if (processPosition.bit_publico == 1)
                 {
                     companyID = context.Corporativo.SingleOrDefault().id_empresa;
                 }
