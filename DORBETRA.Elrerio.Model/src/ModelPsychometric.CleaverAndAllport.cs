@@ -191,13 +191,13 @@ namespace DORBETRA.Elrerio.Model
                 // still yields a key pair. 0 is also what GetCleaverNormalizationPairValuesByKey
                 // matches against null. Distinct folds repeats: three rows of type 2 with a null
                 // variable give one pair (2, 0).
-                IQueryable<Cleaver_Tablas_Normalizacion> cleanTestNormBD;
+                IQueryable<Cleaver_Tablas_Normalizacion> normalizationRows;
               
                 //Get List of Normalization values based on cleavType
-                cleanTestNormBD = context.Cleaver_Tablas_Normalizacion.OrderBy(CTN => CTN.id_tipo_calculo_cleaver).
+                normalizationRows = context.Cleaver_Tablas_Normalizacion.OrderBy(CTN => CTN.id_tipo_calculo_cleaver).
                                             ThenBy(CTN => CTN.id_var_psicometrica);
                 //Prepare Normalization values with fields id_tipo_calculo_cleaver and id_var_psicometrica
-                var tmpQuery = cleanTestNormBD.Select(CTN => new
+                var tmpQuery = normalizationRows.Select(CTN => new
                 {
                     CTN.id_tipo_calculo_cleaver,
                     id_var_psicometrica = CTN.id_var_psicometrica == null ? 0 : CTN.id_var_psicometrica
@@ -227,13 +227,13 @@ namespace DORBETRA.Elrerio.Model
             {
 
                 //Get List of Normalization values based on cleavType
-                var cleanTestNormBD = context.Cleaver_Tablas_Normalizacion.Where(
+                var normalizationRows = context.Cleaver_Tablas_Normalizacion.Where(
                                             CTN => CTN.id_tipo_calculo_cleaver == clevaerCalcType
                                                && (CTN.id_var_psicometrica == null ? 0 : CTN.id_var_psicometrica) ==  psychoVar
                                               ).OrderBy(CTN => CTN.id_tipo_calculo_cleaver).ThenBy(CTN => CTN.id_var_psicometrica)
                                             .ThenBy(CTN => CTN.variable_valor);
                 //Prepare Normalization values
-                var dt = cleanTestNormBD.Select(CTN => new
+                var dt = normalizationRows.Select(CTN => new
                 {
                     CTN.id_cleaver_normalizacion_tablas,
                     CTN.tamano,
