@@ -65,7 +65,7 @@ namespace DORBETRA.Elrerio.Model
                                       };
 
                 //Todos los descriptores que tienen el nivel organizacional y están en la competencia del modelo
-                var subcontain = from MCN in db.Modelo_Competencias_Nivel
+                var modelCompetenceIDs = from MCN in db.Modelo_Competencias_Nivel
                                  join MC in db.Modelo_Competencias
                                  on new { MCN.id_var_competencia, MCN.id_modelo } equals new { MC.id_var_competencia, MC.id_modelo }
                                  where MC.id_modelo == modelID && MCN.id_nivel_organizacional == NivelOrgId
@@ -77,7 +77,7 @@ namespace DORBETRA.Elrerio.Model
                         from DC in db.Descriptor_Competencia
                         where DC.id_nivel_organizacional == NivelOrgId
                         && DC.id_empresa == CompanyId
-                        && subcontain.Contains(DC.id_var_competencia)
+                        && modelCompetenceIDs.Contains(DC.id_var_competencia)
 
                         select new
                         {
