@@ -92,13 +92,13 @@ namespace DORBETRA.Elrerio.Model
                                     select EUA.id_estructura_negocio).Count();
 
                 // Counts assignments from every company, not only CompanyID.
-                int CountBrand = (from EMP in context.Empresa
+                int CountCompanies = (from EMP in context.Empresa
                                   where EMP.id_estructura_negocio == AUEID
                                   select EMP.id_estructura_negocio).Count();
 
                 // Any single blocker is enough to refuse, so the order of these two checks does
                 // not change the result.
-                if (CountBrand > 0)
+                if (CountCompanies > 0)
                 {
                     return false;
                 }

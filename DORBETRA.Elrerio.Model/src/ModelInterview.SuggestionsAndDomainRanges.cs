@@ -119,9 +119,9 @@ namespace DORBETRA.Elrerio.Model
             {
 
                 // An id with no matching row passes null to DeleteOnSubmit, which throws.
-                Consejos_Entrevista evi_Grade = ctx.Consejos_Entrevista.SingleOrDefault(e => e.id_consejo_entrevista == interviewSuggestionID);
+                Consejos_Entrevista suggestion = ctx.Consejos_Entrevista.SingleOrDefault(e => e.id_consejo_entrevista == interviewSuggestionID);
 
-                ctx.Consejos_Entrevista.DeleteOnSubmit(evi_Grade);
+                ctx.Consejos_Entrevista.DeleteOnSubmit(suggestion);
 
                 ctx.SubmitChanges();
             }

@@ -59,14 +59,14 @@ namespace DORBETRA.Elrerio.Model
         {
             using (ElrerioDataContext DORBETRAPyxoomsync = new ElrerioDataContext())
             {
-                var Accions = from AC in DORBETRAPyxoomsync.Accion_Empresa
+                var CompanyActions = from AC in DORBETRAPyxoomsync.Accion_Empresa
                                 join EA in DORBETRAPyxoomsync.Empresa_Accion_Empresa
                                 on AC.id_accion_empresa equals EA.id_accion_empresa
                                 where EA.id_empresa == CompanyID
                                 select new { AC.id_accion_empresa, nombre_accion = Decrypt(AC.nombre_accion), EA.bit_activo };
             // bit_activo is turned into text with ToString, so callers compare against its string
             // form; duplicate decrypted action names throw here.
-            return Accions.ToDictionary(a => a.nombre_accion, v => v.bit_activo.ToString());
+            return CompanyActions.ToDictionary(a => a.nombre_accion, v => v.bit_activo.ToString());
             }
         }
     }
