@@ -45,14 +45,14 @@ namespace DORBETRA.Elrerio.Model
                 // Builds the full name from decrypted parts. The middle name and the second
                 // surname are left out, together with their space, when null or empty. For
                 // example, "Ana", "", "Ruiz", null gives "Ana Ruiz".
-                var asociatedPeople = from rp in (from rec in context.Reclutador
+                var associatedPeople = from rp in (from rec in context.Reclutador
                                       join per in context.Persona on rec.id_persona equals per.id_persona
                                       where (rec.id_vacante == eventID)
                                       select new { rec, per }).AsEnumerable()
                                       let rec = rp.rec
                                       let per = rp.per
                                       select new { rec.id_vacante, rec.id_reclutador, rec.id_persona, nombreComp = Decrypt(per.primer_nombre) + (per.segundo_nombre == null || per.segundo_nombre.Length == 0 ? string.Empty : " " + Decrypt(per.segundo_nombre)) + " " + Decrypt(per.apellido_paterno) + (per.apellido_materno == null || per.apellido_materno.Length == 0 ? string.Empty : " " + Decrypt(per.apellido_materno)) };
-                assocPeople = asociatedPeople.AsDataTable();           
+                assocPeople = associatedPeople.AsDataTable();           
             }
             return assocPeople;
         }
