@@ -25,19 +25,19 @@ namespace DORBETRA.Elrerio.Model
 
                 // If the view has no row for this process, FirstOrDefault yields null and reading
                 // Reportes throws. Distinct reduces duplicate view rows to one flag string.
-                string enteReportes2 = enteReportes.Distinct().FirstOrDefault().Reportes;
+                string reportFlags = enteReportes.Distinct().FirstOrDefault().Reportes;
 
                 DataTable dt = new DataTable();
                 dt.Columns.Add("codigoPrueba");
                 dt.Columns.Add("estaDisponible");
 
-                if (!enteReportes2.Equals(string.Empty))
+                if (!reportFlags.Equals(string.Empty))
                 {
                     // Splitting on '|' leaves a trailing empty piece, which is skipped. Each piece
                     // then splits into code and flag, e.g. "EC,True" becomes ("EC", "True").
-                    foreach (string dtI in enteReportes2.Split('|'))
-                        if (!dtI.Equals(string.Empty))
-                            dt.Rows.Add(dtI.Split(',')[0], dtI.Split(',')[1]);
+                    foreach (string reportFlag in reportFlags.Split('|'))
+                        if (!reportFlag.Equals(string.Empty))
+                            dt.Rows.Add(reportFlag.Split(',')[0], reportFlag.Split(',')[1]);
                 }
                 #region Unimos por apartes para evitar conflictos con linq to entities
 
@@ -88,16 +88,16 @@ namespace DORBETRA.Elrerio.Model
                 #endregion
 
                 var r = R8.Distinct();
-                string lblDocumentos = string.Empty;
+                string documentNames = string.Empty;
 
                 foreach (var reportes in r)
                 {
                     // Names are appended as they are, with no HTML encoding, and each is followed
                     // by a line break, including the last.
-                    lblDocumentos += String.Concat(reportes.nombre_documento, "<br />");
+                    documentNames += String.Concat(reportes.nombre_documento, "<br />");
                 }
 
-                return lblDocumentos;
+                return documentNames;
             };
         }
 
@@ -115,17 +115,17 @@ namespace DORBETRA.Elrerio.Model
                                    where ppv.id_persona_proceso == personProcess
                                    select new { Reportes = (ppv.COMP_reporte == true ? "RE," + ppv.COMP_reporte + "|" : string.Empty) };
 
-                string enteReportes2 = enteReportes.Distinct().FirstOrDefault().Reportes;
+                string reportFlags = enteReportes.Distinct().FirstOrDefault().Reportes;
 
                 DataTable dt = new DataTable();
                 dt.Columns.Add("codigoPrueba");
                 dt.Columns.Add("estaDisponible");
 
-                if (!enteReportes2.Equals(string.Empty))
+                if (!reportFlags.Equals(string.Empty))
                 {
-                    foreach (string dtI in enteReportes2.Split('|'))
-                        if (!dtI.Equals(string.Empty))
-                            dt.Rows.Add(dtI.Split(',')[0], dtI.Split(',')[1]);
+                    foreach (string reportFlag in reportFlags.Split('|'))
+                        if (!reportFlag.Equals(string.Empty))
+                            dt.Rows.Add(reportFlag.Split(',')[0], reportFlag.Split(',')[1]);
                 }
                 #region Unimos por apartes para evitar conflictos con linq to entities
 
@@ -165,14 +165,14 @@ namespace DORBETRA.Elrerio.Model
                 #endregion
 
                 var r = R8.Distinct();
-                string lblDocumentos = string.Empty;
+                string documentNames = string.Empty;
 
                 foreach (var reportes in r)
                 {
-                    lblDocumentos += String.Concat(reportes.nombre_documento, "<br />");
+                    documentNames += String.Concat(reportes.nombre_documento, "<br />");
                 }
 
-                return lblDocumentos;
+                return documentNames;
             };
         }
 
