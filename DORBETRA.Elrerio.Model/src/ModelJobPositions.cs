@@ -58,21 +58,21 @@ namespace DORBETRA.Elrerio.Model
                     // Keeps the part after the first space of configuracionComp, or the whole
                     // value if it has no space. For example "A B" gives "B", "A" gives "A", and "A
                     // B C" gives only "B".
-                    string[] cCuestion = o["configuracionComp"].ToString().Split(' ');
-                    string cCuestionComp = "";
-                    if (cCuestion.Length > 1)
+                    string[] configParts = o["configuracionComp"].ToString().Split(' ');
+                    string configSuffix = "";
+                    if (configParts.Length > 1)
                     {
-                        cCuestionComp = cCuestion[1];
+                        configSuffix = configParts[1];
                     }
                     else
                     {
-                        cCuestionComp = cCuestion[0];
+                        configSuffix = configParts[0];
                     }
 
                     // The suffix is added only when configuracionComp is non-empty; a DBNull value
                     // converts to an empty string and adds nothing. For example nombre "Ventas"
                     // with "X Y" becomes "Ventas - (Y)".
-                    o["nombreConConfig"] = o["nombre"].ToString() + (o["configuracionComp"].ToString().Equals(string.Empty) ? string.Empty : " - (" + cCuestionComp + ")");
+                    o["nombreConConfig"] = o["nombre"].ToString() + (o["configuracionComp"].ToString().Equals(string.Empty) ? string.Empty : " - (" + configSuffix + ")");
                 }
                 return tbl;
             }

@@ -204,10 +204,10 @@ namespace Model.WebServices
                 }
             }
             //Validar las pruebas adicionales
-            List<IdCodeName> itemsT = TestList(isCloud, pc.CompanyId);
+            List<IdCodeName> companyTests = TestList(isCloud, pc.CompanyId);
             foreach (int id in pc.TestIdsEx)
             {
-                if (itemsT.Any(f => f.Id == id) == false)
+                if (companyTests.Any(f => f.Id == id) == false)
                 {
                     IdText ci = GenerateCodeMsgResult(IdCodMsgResult.TestId, id.ToString());
                     throw new ProcessWSException() { Response = new ProcessWSResult() { Error = true, Return = ci.Id, Description = ci.Text } };
