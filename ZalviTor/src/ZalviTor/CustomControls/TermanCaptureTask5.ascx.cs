@@ -124,35 +124,35 @@ namespace ZalviTor.CustomControls
         {
             get
             {
-                int tmp = 1;
+                int maxAnswer = 1;
 
                 switch (SectionPosition)
                 {
                     case 1:
-                        tmp = 4;
+                        maxAnswer = 4;
                         break;
 
                     case 2:
-                        tmp = 3;
+                        maxAnswer = 3;
                         break;
 
                     case 4:
-                        tmp = 5;
+                        maxAnswer = 5;
                         break;
 
                     case 7:
-                        tmp = 4;
+                        maxAnswer = 4;
                         break;
 
                     case 9:
-                        tmp = 5;
+                        maxAnswer = 5;
                         break;
 
                     default:
-                        tmp = 2;
+                        maxAnswer = 2;
                         break;
                 }
-                return tmp;
+                return maxAnswer;
             }
         }
 
