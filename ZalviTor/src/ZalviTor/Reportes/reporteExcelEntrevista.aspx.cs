@@ -67,25 +67,25 @@ namespace ZalviTor.Reportes
 
             dtCompetenciasOrdenado = dtCompetencias.Clone();
             DataRow[] drCentrales = dtCompetencias.Select("bit_central = 1", "nombre");
-            foreach (DataRow dr1 in drCentrales)
+            foreach (DataRow centralCompetence in drCentrales)
             {
-                DataRow dr2 = dtCompetencias.Rows[dtCompetencias.Rows.IndexOf(dr1)];
-                DataRow o = dtCompetenciasOrdenado.NewRow();
-                o["code"] = dr2["code"].ToString();
-                o["nombre"] = dr2["nombre"].ToString();
-                o["bit_central"] = dr2["bit_central"].ToString();
-                dtCompetenciasOrdenado.Rows.Add(o);
+                DataRow competence = dtCompetencias.Rows[dtCompetencias.Rows.IndexOf(centralCompetence)];
+                DataRow orderedCompetence = dtCompetenciasOrdenado.NewRow();
+                orderedCompetence["code"] = competence["code"].ToString();
+                orderedCompetence["nombre"] = competence["nombre"].ToString();
+                orderedCompetence["bit_central"] = competence["bit_central"].ToString();
+                dtCompetenciasOrdenado.Rows.Add(orderedCompetence);
             }
 
             DataRow[] drNoCentrales = dtCompetencias.Select("bit_central = 0", "nombre");
-            foreach (DataRow dr3 in drNoCentrales)
+            foreach (DataRow nonCentralCompetence in drNoCentrales)
             {
-                DataRow dr2 = dtCompetencias.Rows[dtCompetencias.Rows.IndexOf(dr3)];
-                DataRow o = dtCompetenciasOrdenado.NewRow();
-                o["code"] = dr2["code"].ToString();
-                o["nombre"] = dr2["nombre"].ToString();
-                o["bit_central"] = dr2["bit_central"].ToString();
-                dtCompetenciasOrdenado.Rows.Add(o);
+                DataRow competence = dtCompetencias.Rows[dtCompetencias.Rows.IndexOf(nonCentralCompetence)];
+                DataRow orderedCompetence = dtCompetenciasOrdenado.NewRow();
+                orderedCompetence["code"] = competence["code"].ToString();
+                orderedCompetence["nombre"] = competence["nombre"].ToString();
+                orderedCompetence["bit_central"] = competence["bit_central"].ToString();
+                dtCompetenciasOrdenado.Rows.Add(orderedCompetence);
             }
 
             dtResultsOrdenado = new DataTable();
@@ -109,30 +109,30 @@ namespace ZalviTor.Reportes
             dtResultsOrdenado.Columns.Add("clasificacion");
             dtResultsOrdenado.Columns.Add("diferencia_rendimiento");
 
-            foreach (DataRow dr1 in dtResults.Rows)
+            foreach (DataRow resultRow in dtResults.Rows)
             {
-                DataRow dr2 = dtResultsOrdenado.NewRow();
-                dr2["consecutivo"] = dr1["id_temporal"].ToString();
-                dr2["identificador"] = dr1["identificador"].ToString();
-                dr2["nombre_persona"] = objUtilPresenter.GetDecryptFullName(dr1["nombre_persona"].ToString());
-                dr2["puesto_actual"] = dr1["puesto_actual"].ToString();
-                dr2["fecha_aplicacion"] = dr1["fecha_evaluacion"].ToString();
-                dr2["estatus"] = dr1["estatus"].ToString();
+                DataRow orderedRow = dtResultsOrdenado.NewRow();
+                orderedRow["consecutivo"] = resultRow["id_temporal"].ToString();
+                orderedRow["identificador"] = resultRow["identificador"].ToString();
+                orderedRow["nombre_persona"] = objUtilPresenter.GetDecryptFullName(resultRow["nombre_persona"].ToString());
+                orderedRow["puesto_actual"] = resultRow["puesto_actual"].ToString();
+                orderedRow["fecha_aplicacion"] = resultRow["fecha_evaluacion"].ToString();
+                orderedRow["estatus"] = resultRow["estatus"].ToString();
 
                 int x = 0;
                 foreach (DataRow drCompetencia in dtCompetenciasOrdenado.Rows)
                 {
                     x++;
-                    dr2["c" + x.ToString()] = dr1["c" + drCompetencia["code"].ToString()].ToString();
-                    dr2["r" + x.ToString()] = dr1["rn" + drCompetencia["code"].ToString()].ToString();
+                    orderedRow["c" + x.ToString()] = resultRow["c" + drCompetencia["code"].ToString()].ToString();
+                    orderedRow["r" + x.ToString()] = resultRow["rn" + drCompetencia["code"].ToString()].ToString();
                 }
 
-                dr2["rendimiento"] = dr1["rendimiento"].ToString();
-                dr2["excedente"] = dr1["excedente"].ToString();
-                dr2["color"] = dr1["color"].ToString() + "|" + dr1["RGB"].ToString();
-                dr2["clasificacion"] = dr1["clasificacion"].ToString();
-                dr2["diferencia_rendimiento"] = dr1["diferencia_rendimiento"].ToString();
-                dtResultsOrdenado.Rows.Add(dr2);
+                orderedRow["rendimiento"] = resultRow["rendimiento"].ToString();
+                orderedRow["excedente"] = resultRow["excedente"].ToString();
+                orderedRow["color"] = resultRow["color"].ToString() + "|" + resultRow["RGB"].ToString();
+                orderedRow["clasificacion"] = resultRow["clasificacion"].ToString();
+                orderedRow["diferencia_rendimiento"] = resultRow["diferencia_rendimiento"].ToString();
+                dtResultsOrdenado.Rows.Add(orderedRow);
             }
             
             if (bMuestraTodoMenosUV)
@@ -152,37 +152,37 @@ namespace ZalviTor.Reportes
             double totRend = 0.0, totRendContratados = 0.0, totRendSC = 0.0, totExcedente = 0.0, totExcedenteContratados = 0.0, totExcedenteSC = 0.0;
             int cantEvalContratados = 0, cantEvalDiagnostico = 0, cantEvalSC = 0;
 
-            foreach (DataRow dr1 in dtResultsOrdenado.Rows)
+            foreach (DataRow orderedRow in dtResultsOrdenado.Rows)
             {
-                if (dr1["color"].ToString().StartsWith("Verde"))
+                if (orderedRow["color"].ToString().StartsWith("Verde"))
                     countVerde++;
-                if (dr1["color"].ToString().StartsWith("Azul"))
+                if (orderedRow["color"].ToString().StartsWith("Azul"))
                     countAzul++;
-                if (dr1["color"].ToString().StartsWith("Amarillo"))
+                if (orderedRow["color"].ToString().StartsWith("Amarillo"))
                     countAmarillo++;
-                if (dr1["color"].ToString().StartsWith("Naranja"))
+                if (orderedRow["color"].ToString().StartsWith("Naranja"))
                     countNaranja++;
-                if (dr1["color"].ToString().StartsWith("Rojo"))
+                if (orderedRow["color"].ToString().StartsWith("Rojo"))
                     countRojo++;
-                if (!dr1["rendimiento"].ToString().Equals(""))
+                if (!orderedRow["rendimiento"].ToString().Equals(""))
                 {
-                    if (dr1["estatus"].ToString().StartsWith("En"))
+                    if (orderedRow["estatus"].ToString().StartsWith("En"))
                     {
                         cantEvalDiagnostico++;
-                        totRend += double.Parse(dr1["rendimiento"].ToString());
-                        totExcedente += double.Parse(dr1["excedente"].ToString());
+                        totRend += double.Parse(orderedRow["rendimiento"].ToString());
+                        totExcedente += double.Parse(orderedRow["excedente"].ToString());
                     }
-                    else if (dr1["estatus"].ToString().StartsWith("Contra"))
+                    else if (orderedRow["estatus"].ToString().StartsWith("Contra"))
                     {
                         cantEvalContratados++;
-                        totRendContratados += double.Parse(dr1["rendimiento"].ToString());
-                        totExcedenteContratados += double.Parse(dr1["excedente"].ToString());
+                        totRendContratados += double.Parse(orderedRow["rendimiento"].ToString());
+                        totExcedenteContratados += double.Parse(orderedRow["excedente"].ToString());
                     }
-                    else if (dr1["estatus"].ToString().StartsWith("Descar"))
+                    else if (orderedRow["estatus"].ToString().StartsWith("Descar"))
                     {
                         cantEvalSC++;
-                        totRendSC += double.Parse(dr1["rendimiento"].ToString());
-                        totExcedenteSC += double.Parse(dr1["excedente"].ToString());
+                        totRendSC += double.Parse(orderedRow["rendimiento"].ToString());
+                        totExcedenteSC += double.Parse(orderedRow["excedente"].ToString());
                     }
                 }
             }
