@@ -144,32 +144,32 @@ namespace ZalviTor.Reportes
                     foreach (string pRegistro in pArrReclutadores)
                     {
                         pReclutadores = pRegistro.Split(',');
-                        dsIndicadoresCorporativo.dtDatosReporteRow dr1 = ds.dtDatosReporte.NewdtDatosReporteRow();
-                        dr1.Puesto = "";
-                        dr1.ResponsableGral = "  + " + pReclutadores[0];
-                        dr1.Vacantes_SC = pReclutadores[5];
-                        dr1.Vacantes_VC = pReclutadores[4];
-                        dr1.PeriodoProceso_Inicio = pReclutadores[1];
-                        dr1.PeriodoProceso_Meta = pReclutadores[2];
-                        dr1.Personas_EP ="";
-                        dr1.Personas_SC = "";
-                        dr1.Personas_BO = "";
-                        dr1.Estatus = "";
-                        dr1.TiempoTranscurrido = pReclutadores[6] + "/" + pReclutadores[8];
+                        dsIndicadoresCorporativo.dtDatosReporteRow recruiterRow = ds.dtDatosReporte.NewdtDatosReporteRow();
+                        recruiterRow.Puesto = "";
+                        recruiterRow.ResponsableGral = "  + " + pReclutadores[0];
+                        recruiterRow.Vacantes_SC = pReclutadores[5];
+                        recruiterRow.Vacantes_VC = pReclutadores[4];
+                        recruiterRow.PeriodoProceso_Inicio = pReclutadores[1];
+                        recruiterRow.PeriodoProceso_Meta = pReclutadores[2];
+                        recruiterRow.Personas_EP ="";
+                        recruiterRow.Personas_SC = "";
+                        recruiterRow.Personas_BO = "";
+                        recruiterRow.Estatus = "";
+                        recruiterRow.TiempoTranscurrido = pReclutadores[6] + "/" + pReclutadores[8];
 
-                        ds.dtDatosReporte.AdddtDatosReporteRow(dr1);
+                        ds.dtDatosReporte.AdddtDatosReporteRow(recruiterRow);
                     }                
                 }
             }
 
-            dsIndicadoresCorporativo.dtIndicadoresResumenRow dr2 = ds.dtIndicadoresResumen.NewdtIndicadoresResumenRow();           
-            dr2.Cobertura = cobPromedio;
-            dr2.Contrataciones = contrataciones.ToString().Split('.')[0] + " candidato(s)";
-            dr2.Proceso = Proceso.ToString().Split('.')[0] + " candidato(s)  [" + PorProceso + "%]";
-            dr2.TotalCandidatos = TotalCand.ToString().Split('.')[0] + " candidato(s)";
-            dr2.Descartados = Descartados.ToString().Split('.')[0] + " candidato(s)  [" + PorDesc + "%]";
-            dr2.Plazas = Plazas.ToString().Split('.')[0];
-            ds.dtIndicadoresResumen.AdddtIndicadoresResumenRow(dr2);
+            dsIndicadoresCorporativo.dtIndicadoresResumenRow summaryRow = ds.dtIndicadoresResumen.NewdtIndicadoresResumenRow();           
+            summaryRow.Cobertura = cobPromedio;
+            summaryRow.Contrataciones = contrataciones.ToString().Split('.')[0] + " candidato(s)";
+            summaryRow.Proceso = Proceso.ToString().Split('.')[0] + " candidato(s)  [" + PorProceso + "%]";
+            summaryRow.TotalCandidatos = TotalCand.ToString().Split('.')[0] + " candidato(s)";
+            summaryRow.Descartados = Descartados.ToString().Split('.')[0] + " candidato(s)  [" + PorDesc + "%]";
+            summaryRow.Plazas = Plazas.ToString().Split('.')[0];
+            ds.dtIndicadoresResumen.AdddtIndicadoresResumenRow(summaryRow);
 
 
 
