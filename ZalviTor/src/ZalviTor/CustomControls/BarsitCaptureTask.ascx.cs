@@ -415,7 +415,7 @@ namespace ZalviTor.CustomControls
                 {
 
                     StringBuilder str = new StringBuilder(1024);
-                    StringBuilder str2 = new StringBuilder(1024);
+                    StringBuilder letterFromValScript = new StringBuilder(1024);
 
                     // generate function for letter
                     str.AppendLine("function getValueFromLetter(val) ");
@@ -437,21 +437,21 @@ namespace ZalviTor.CustomControls
                         Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getValueFromLetter", str.ToString(), true);
 
                     // generate function for value
-                    str2.AppendLine("function getLetterFromVal(val) ");
-                    str2.AppendLine("{");
-                    str2.AppendLine("\tvar letter = '';");
-                    str2.AppendLine("\tswitch (val) {");
-                    str2.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + idQuestionType));
-                    str2.AppendLine();
-                    str2.AppendFormat("\t\tcase 2: letter = '{0}'; break;", MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + idQuestionType));
-                    str2.AppendLine();
-                    str2.AppendLine("\t\tdefault: letter = ''; break;");
-                    str2.AppendLine("\t}");
-                    str2.AppendLine("\treturn letter;");
-                    str2.AppendLine("}");
+                    letterFromValScript.AppendLine("function getLetterFromVal(val) ");
+                    letterFromValScript.AppendLine("{");
+                    letterFromValScript.AppendLine("\tvar letter = '';");
+                    letterFromValScript.AppendLine("\tswitch (val) {");
+                    letterFromValScript.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + idQuestionType));
+                    letterFromValScript.AppendLine();
+                    letterFromValScript.AppendFormat("\t\tcase 2: letter = '{0}'; break;", MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + idQuestionType));
+                    letterFromValScript.AppendLine();
+                    letterFromValScript.AppendLine("\t\tdefault: letter = ''; break;");
+                    letterFromValScript.AppendLine("\t}");
+                    letterFromValScript.AppendLine("\treturn letter;");
+                    letterFromValScript.AppendLine("}");
 
                     if (!Page.ClientScript.IsClientScriptBlockRegistered("getLetterFromVal"))
-                        Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getLetterFromVal", str2.ToString(), true);
+                        Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getLetterFromVal", letterFromValScript.ToString(), true);
                 }
             }
 

@@ -382,7 +382,7 @@ namespace ZalviTor.CustomControls
         public void GenerateScriptForQuestionType(string questionType)
         {
             StringBuilder str = new StringBuilder(1024);
-            StringBuilder str2 = new StringBuilder(1024);
+            StringBuilder letterFromValScript = new StringBuilder(1024);
 
             // generate function for letter
             str.AppendLine("function getValueFromLetter" + questionType + "(val) ");
@@ -406,21 +406,21 @@ namespace ZalviTor.CustomControls
                 Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getValueFromLetter" + questionType, str.ToString(), true);
 
             // generate function for value
-            str2.AppendLine("function getLetterFromVal" + questionType + "(val) ");
-            str2.AppendLine("{");
-            str2.AppendLine("\tvar letter = '';");
-            str2.AppendLine("\tswitch (val) {");
-            str2.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + questionType));
-            str2.AppendLine();
-            str2.AppendFormat("\t\tcase 0: letter = '{0}'; break;", MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + questionType));
-            str2.AppendLine();
-            str2.AppendLine("\t\tdefault: letter = ''; break;");
-            str2.AppendLine("\t}");
-            str2.AppendLine("\treturn letter;");
-            str2.AppendLine("}");
+            letterFromValScript.AppendLine("function getLetterFromVal" + questionType + "(val) ");
+            letterFromValScript.AppendLine("{");
+            letterFromValScript.AppendLine("\tvar letter = '';");
+            letterFromValScript.AppendLine("\tswitch (val) {");
+            letterFromValScript.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + questionType));
+            letterFromValScript.AppendLine();
+            letterFromValScript.AppendFormat("\t\tcase 0: letter = '{0}'; break;", MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + questionType));
+            letterFromValScript.AppendLine();
+            letterFromValScript.AppendLine("\t\tdefault: letter = ''; break;");
+            letterFromValScript.AppendLine("\t}");
+            letterFromValScript.AppendLine("\treturn letter;");
+            letterFromValScript.AppendLine("}");
 
             if (!Page.ClientScript.IsClientScriptBlockRegistered("getLetterFromVal" + questionType))
-                Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getLetterFromVal" + questionType, str2.ToString(), true);
+                Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getLetterFromVal" + questionType, letterFromValScript.ToString(), true);
         }
         #endregion
 

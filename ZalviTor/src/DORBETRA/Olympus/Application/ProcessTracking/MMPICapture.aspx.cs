@@ -411,7 +411,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         public void GenerateScriptForQuestionType(string questionType)
         {
             StringBuilder sb = new StringBuilder(1024);
-            StringBuilder sb2 = new StringBuilder(1024);
+            StringBuilder letterFromValScript = new StringBuilder(1024);
             sb.AppendLine("function getValueFromLetter" + questionType + "(val) ");
             sb.AppendLine("{");
             sb.AppendLine("\tvar numVal = 0;");
@@ -428,21 +428,21 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
             sb.AppendLine("}");
             ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "getValueFromLetter" + questionType, sb.ToString(), true);
 
-            sb2.AppendLine("function getLetterFromVal" + questionType + "(val) ");
-            sb2.AppendLine("{");
-            sb2.AppendLine("\tvar letter = '';");
-            sb2.AppendLine("\tswitch (val) {");
-            sb2.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLangUtils.GetString("Label" +
+            letterFromValScript.AppendLine("function getLetterFromVal" + questionType + "(val) ");
+            letterFromValScript.AppendLine("{");
+            letterFromValScript.AppendLine("\tvar letter = '';");
+            letterFromValScript.AppendLine("\tswitch (val) {");
+            letterFromValScript.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLangUtils.GetString("Label" +
                         ".BinaryQuestLetr.True." + questionType));
-            sb2.AppendLine();
-            sb2.AppendFormat("\t\tcase 0: letter = '{0}'; break;", MultiLangUtils.GetString("Label" +
+            letterFromValScript.AppendLine();
+            letterFromValScript.AppendFormat("\t\tcase 0: letter = '{0}'; break;", MultiLangUtils.GetString("Label" +
                         ".BinaryQuestLetr.False." + questionType));
-            sb2.AppendLine();
-            sb2.AppendLine("\t\tdefault: letter = ''; break;");
-            sb2.AppendLine("\t}");
-            sb2.AppendLine("\treturn letter;");
-            sb2.AppendLine("}");
-            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "getLetterFromVal" + questionType, sb2.ToString(), true);
+            letterFromValScript.AppendLine();
+            letterFromValScript.AppendLine("\t\tdefault: letter = ''; break;");
+            letterFromValScript.AppendLine("\t}");
+            letterFromValScript.AppendLine("\treturn letter;");
+            letterFromValScript.AppendLine("}");
+            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "getLetterFromVal" + questionType, letterFromValScript.ToString(), true);
         }
 
         public void RegisterLetterToValScripts(DataTable questiosData)
