@@ -306,19 +306,19 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
       // 0 means no default level. Otherwise the dropdown is locked to the default.
       if (this.DefaultOrganizationalLevelID != 0)
       {
-        bool flag = false;
+        bool defaultLevelFound = false;
         foreach (ListItem listItem in this.ddlOrganizationalLevel.Items)
         {
           if (listItem.Value == this.DefaultOrganizationalLevelID.ToString())
           {
             this.ddlOrganizationalLevel.SelectedValue = this.DefaultOrganizationalLevelID.ToString();
-            flag = true;
+            defaultLevelFound = true;
             break;
           }
         }
         // If the default level is not in the current list, all levels are switched on and the list
         // is reloaded so that the default can be selected.
-        if (!flag)
+        if (!defaultLevelFound)
         {
           this.chkAllLevels.Checked = true;
           if (this.SearchOrganizationalLevels != null)
@@ -453,26 +453,26 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
     {
       if (e.Row.RowType != DataControlRowType.DataRow)
         return;
-      string str1 = DataBinder.Eval(e.Row.DataItem, "id_perfil").ToString();
-      string str2 = DataBinder.Eval(e.Row.DataItem, "id_nivel_organizacional").ToString();
-      HiddenField control1 = (HiddenField) e.Row.FindControl("hdnParameters");
+      string profileID = DataBinder.Eval(e.Row.DataItem, "id_perfil").ToString();
+      string organizationalLevelID = DataBinder.Eval(e.Row.DataItem, "id_nivel_organizacional").ToString();
+      HiddenField parametersField = (HiddenField) e.Row.FindControl("hdnParameters");
       // Packs "id_perfil,id_nivel_organizacional", e.g. "12,3". SelectedParameters later reads it
       // back from the selected row.
-      if (control1 != null)
-        control1.Value = str1 + "," + str2;
-      HyperLink control2 = (HyperLink) e.Row.FindControl("colJobPositionName");
-      if (control2 != null && this.EnableEditionLink)
+      if (parametersField != null)
+        parametersField.Value = profileID + "," + organizationalLevelID;
+      HyperLink jobPositionNameLink = (HyperLink) e.Row.FindControl("colJobPositionName");
+      if (jobPositionNameLink != null && this.EnableEditionLink)
       {
-        control2.Enabled = true;
+        jobPositionNameLink.Enabled = true;
       }
       else
       {
-        control2.Attributes.Add("style", "display: none;");
-        control2.Enabled = false;
-        Label control3 = (Label) e.Row.FindControl("lblJobPositionName");
-        if (control3 == null)
+        jobPositionNameLink.Attributes.Add("style", "display: none;");
+        jobPositionNameLink.Enabled = false;
+        Label jobPositionNameLabel = (Label) e.Row.FindControl("lblJobPositionName");
+        if (jobPositionNameLabel == null)
           return;
-        control3.Attributes.Add("style", "display: block;");
+        jobPositionNameLabel.Attributes.Add("style", "display: block;");
       }
     }
 
@@ -594,8 +594,8 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
               psychometricDetail.Valor = int.Parse(sJobItems[i]);
               // The flag columns after a value are still visited by the loop. They only add an
               // entry if their own header contains 'V' or 'c'.
-              int num = sJobItems[i + 1].Length > 0 ? 1 : 0;
-              psychometricDetail.IsKey = num != 0;
+              int keyMark = sJobItems[i + 1].Length > 0 ? 1 : 0;
+              psychometricDetail.IsKey = keyMark != 0;
               psychometricDetailList.Add(psychometricDetail);
             }
             // A header containing lowercase 'c' (case-sensitive) makes a competence value. The
@@ -607,10 +607,10 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
               VarCompetenceDetail competenceDetail = new VarCompetenceDetail();
               competenceDetail.Code = headers.Find(p => p.position == i).header;
               competenceDetail.Valor = decimal.Parse(sJobItems[i]);
-              int num1 = sJobItems[i + 1].Length > 0 ? 1 : 0;
-              competenceDetail.IsKey = num1 != 0;
-              int num2 = sJobItems[i + 2].Length > 0 ? 1 : 0;
-              competenceDetail.IsBasic = num2 != 0;
+              int keyMark = sJobItems[i + 1].Length > 0 ? 1 : 0;
+              competenceDetail.IsKey = keyMark != 0;
+              int basicMark = sJobItems[i + 2].Length > 0 ? 1 : 0;
+              competenceDetail.IsBasic = basicMark != 0;
               competenceDetailList.Add(competenceDetail);
               break;
             }
