@@ -117,10 +117,10 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
         // employees.
         if (this.hdfSelectedJobPositionName.Value.Equals(string.Empty))
         {
-          string empty = string.Empty;
+          string noSelectionText = string.Empty;
           if (!this.UseForEmployees)
-            empty = "-- Sin puesto superior --";
-          return empty;
+            noSelectionText = "-- Sin puesto superior --";
+          return noSelectionText;
         }
         return this.hdfSelectedJobPositionName.Value;
       }
@@ -480,7 +480,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
     {
       try
       {
-        Stack<JobPositionRegister> s = new Stack<JobPositionRegister>();
+        Stack<JobPositionRegister> fileOrderJobs = new Stack<JobPositionRegister>();
         try
         {
           Stack<JobPositionRegister> jobPositionRegisterStack = new Stack<JobPositionRegister>();
@@ -491,31 +491,31 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
           List<JobPositionHeader> jobPositionHeaderList = new List<JobPositionHeader>();
           while (!streamReader.EndOfStream)
           {
-            string str = streamReader.ReadLine();
-            string[] strArray = str.Split('\t');
-            int num = str.IndexOf("\t");
-            string a = num < 0 ? string.Empty : str.Substring(0, num);
+            string line = streamReader.ReadLine();
+            string[] fields = line.Split('\t');
+            int firstTabIndex = line.IndexOf("\t");
+            string firstField = firstTabIndex < 0 ? string.Empty : line.Substring(0, firstTabIndex);
             // A row whose first tab-separated field is "GIRO" is the header row. It replaces the
             // header list for every row after it. Lines with no tab, or with an empty first field,
             // are skipped.
-            if (a == "GIRO")
-              jobPositionHeaderList = this.GenerateJobHeaders(strArray);
-            else if (a != "")
+            if (firstField == "GIRO")
+              jobPositionHeaderList = this.GenerateJobHeaders(fields);
+            else if (firstField != "")
             {
-              JobPositionRegister jobDetails = this.GenerateJobRegister(strArray, jobPositionHeaderList);
+              JobPositionRegister jobDetails = this.GenerateJobRegister(fields, jobPositionHeaderList);
               jobPositionRegisterStack.Push(jobDetails);
             }
           }
           streamReader.Close();
           fileContent.Close();
           // Pouring one stack into the other reverses it, so the first data row ends up on top.
-          // For rows A, B, C the first stack has C on top and s has A on top, and
+          // For rows A, B, C the first stack has C on top and fileOrderJobs has A on top, and
           // ProccesRegisterJobs saves them in file order.
           while (jobPositionRegisterStack.Count > 0)
-            s.Push(jobPositionRegisterStack.Pop());
+            fileOrderJobs.Push(jobPositionRegisterStack.Pop());
           // Assigned only after the whole file parses. If any line throws, the previously cached
           // upload is kept.
-          this.AttachedDocument = s;
+          this.AttachedDocument = fileOrderJobs;
         }
         catch (Exception)
         {
