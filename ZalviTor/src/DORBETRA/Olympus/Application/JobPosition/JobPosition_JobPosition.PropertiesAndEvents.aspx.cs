@@ -383,48 +383,48 @@ namespace DORBETRA.Olympus.Application.JobPosition
             // hf_Chart holds the test abbreviation, then one "#"-separated entry per parameter as
             // "label,value,flag"; the abbreviation picks the chart control and its update panel.
             string hf = hf_Chart.Value;
-            string[] params1 = hf.Split('#');
+            string[] chartEntries = hf.Split('#');
 
-            string hfs = hf_PercentilesCleaver.Value;
+            string percentilesCleaver = hf_PercentilesCleaver.Value;
 
-            Chart grafica = (Chart)this.tablePsycometricProfile.FindControl("chart_" + params1[0].ToString());
+            Chart grafica = (Chart)this.tablePsycometricProfile.FindControl("chart_" + chartEntries[0].ToString());
             grafica.Series[0].Points.Clear();
 
-            if (params1[0].Equals(AbreviaturaPrueba.P12.ToString()))
+            if (chartEntries[0].Equals(AbreviaturaPrueba.P12.ToString()))
             {
                 List<double?> data = new List<double?>();
-                List<double?> l_ii = new List<double?>();
-                List<string> dakons = new List<string>() { "", "", "", "", "", "", "", "" };
+                List<double?> realValues = new List<double?>();
+                List<string> axisLabels = new List<string>() { "", "", "", "", "", "", "", "" };
                 bool[] puntosMallados = new bool[8];
 
 
-                dakons[0] = "";
-                dakons[1] = params1[2].Split(',')[0];
-                dakons[2] = "";
-                dakons[3] = params1[3].Split(',')[0];
-                dakons[4] = "";
-                dakons[5] = params1[4].Split(',')[0];
-                dakons[6] = "";
-                dakons[7] = params1[1].Split(',')[0];
+                axisLabels[0] = "";
+                axisLabels[1] = chartEntries[2].Split(',')[0];
+                axisLabels[2] = "";
+                axisLabels[3] = chartEntries[3].Split(',')[0];
+                axisLabels[4] = "";
+                axisLabels[5] = chartEntries[4].Split(',')[0];
+                axisLabels[6] = "";
+                axisLabels[7] = chartEntries[1].Split(',')[0];
 
-                puntosMallados[1] = params1[2].Split(',')[2] == "T" ? true : false;
-                puntosMallados[3] = params1[3].Split(',')[2] == "T" ? true : false;
-                puntosMallados[5] = params1[4].Split(',')[2] == "T" ? true : false;
-                puntosMallados[7] = params1[1].Split(',')[2] == "T" ? true : false;
+                puntosMallados[1] = chartEntries[2].Split(',')[2] == "T" ? true : false;
+                puntosMallados[3] = chartEntries[3].Split(',')[2] == "T" ? true : false;
+                puntosMallados[5] = chartEntries[4].Split(',')[2] == "T" ? true : false;
+                puntosMallados[7] = chartEntries[1].Split(',')[2] == "T" ? true : false;
 
                 // Slot 0 is left empty and a null is added after every value but the last, so four
                 // parameters give eight slots with values only at odd positions, matching the
                 // eight labels and marker flags.
                 data.Add(null);
-                for (int i = 1; i < params1.Length; i++)
+                for (int i = 1; i < chartEntries.Length; i++)
                 {
-                    string[] params2 = params1[i].Split(',');
-                    if (params2[1].Equals(string.Empty))
+                    string[] entryFields = chartEntries[i].Split(',');
+                    if (entryFields[1].Equals(string.Empty))
                         data.Add(null);
                     else
-                        data.Add(double.Parse(params2[1]));
+                        data.Add(double.Parse(entryFields[1]));
 
-                    if (i != params1.Length - 1 && i < params1.Length)
+                    if (i != chartEntries.Length - 1 && i < chartEntries.Length)
                         data.Add(null);
                 }
 
@@ -438,10 +438,10 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 data[5] = data[7];
                 data[7] = a;
 
-                // l_ii is copied before the gaps are filled, so series 2 keeps the real values
+                // realValues is copied before the gaps are filled, so series 2 keeps the real values
                 // with empty points while series 0 gets the interpolated line.
                 foreach (double? item in data)
-                    l_ii.Add(item);
+                    realValues.Add(item);
 
                 for (int i = 0; i < data.Count; i++)
                 {
@@ -452,15 +452,15 @@ namespace DORBETRA.Olympus.Application.JobPosition
                         // slot looks forward to slot 0, closing the ring of the chart. A filled
                         // value becomes the neighbour for the next slot, since data is changed in
                         // place.
-                        int temp1 = ((i - 1) < 0) ? (data.Count - 1) : (i - 1);
-                        int temp2 = ((i + 1) > (data.Count - 1)) ? 0 : (i + 1);
-                        data[i] = UIUtils.GetLifoChartMissingValue(data[temp1], data[temp2]);
+                        int previousSlot = ((i - 1) < 0) ? (data.Count - 1) : (i - 1);
+                        int nextSlot = ((i + 1) > (data.Count - 1)) ? 0 : (i + 1);
+                        data[i] = UIUtils.GetLifoChartMissingValue(data[previousSlot], data[nextSlot]);
                     }
                 }
 
-                grafica.Series[0].Points.DataBindXY(dakons, data);
+                grafica.Series[0].Points.DataBindXY(axisLabels, data);
                 grafica.Series[1].Points.DataBindXY(new List<string>() { "", "", "", "" }, new List<double>() { 0, 0, 0, 0 });
-                grafica.Series[2].Points.DataBindXY(new List<string>() { "", "", "", "", "", "", "", "" }, l_ii);
+                grafica.Series[2].Points.DataBindXY(new List<string>() { "", "", "", "", "", "", "", "" }, realValues);
                 grafica.ChartAreas[1].AxisY.LineWidth = 3;
 
                 for (int i = 0; i < grafica.Series[2].Points.Count; i++)
@@ -481,21 +481,21 @@ namespace DORBETRA.Olympus.Application.JobPosition
             }
             else
             {
-                for (int i = 1; i < params1.Length; i++)
+                for (int i = 1; i < chartEntries.Length; i++)
                 {
-                    string[] params2 = params1[i].Split(',');
+                    string[] entryFields = chartEntries[i].Split(',');
                     int puntosAntes = grafica.Series[0].Points.Count;
-                    if (params1[0].ToString().Equals(AbreviaturaPrueba.P1.ToString()))
+                    if (chartEntries[0].ToString().Equals(AbreviaturaPrueba.P1.ToString()))
                     {
-                        string[] puntosControl = hfs.Split('|');
+                        string[] puntosControl = percentilesCleaver.Split('|');
                         double x1 = 0;
                         double y2 = 0;
                         for (int a = 0; a < puntosControl.Length; a++)
                         {
                             string[] puntosControls = puntosControl[a].ToString().Split(',');
-                            if (!params2[1].ToString().Equals(""))
+                            if (!entryFields[1].ToString().Equals(""))
                             {
-                                y2 = double.Parse(params2[1].ToString());
+                                y2 = double.Parse(entryFields[1].ToString());
                                 double x2 = double.Parse(puntosControls[1].ToString());
                                 double y1 = double.Parse(puntosControls[0].ToString());
                                 // Scans the percentile table for the first control point whose
@@ -514,7 +514,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
                                     double M = (y1 - y0) / (x2 - x0);
                                     double O = y1 - M * x2;
                                     x1 = (y2 - O) / M;
-                                    grafica.Series[0].Points.AddXY(params2[0], x1);
+                                    grafica.Series[0].Points.AddXY(entryFields[0], x1);
 
                                     break;
                                 }
@@ -522,19 +522,19 @@ namespace DORBETRA.Olympus.Application.JobPosition
                             else
                             {
                                 // An empty score adds one zero point and leaves the inner loop.
-                                grafica.Series[0].Points.AddXY(params2[0], 0);
+                                grafica.Series[0].Points.AddXY(entryFields[0], 0);
                                 break;
                             }
                         }
                     }
                     else
                     {
-                        grafica.Series[0].Points.AddXY(params2[0], params2[1]);
+                        grafica.Series[0].Points.AddXY(entryFields[0], entryFields[1]);
                     }
 
                     // The third field of each parameter is "T" for a key variable, which gets a
                     // blue diamond marker on the point it added, if it added one.
-                    if (params2[2].ToString().Equals("T") && grafica.Series[0].Points.Count > puntosAntes)
+                    if (entryFields[2].ToString().Equals("T") && grafica.Series[0].Points.Count > puntosAntes)
                     {
                         grafica.Series[0].Points[puntosAntes].MarkerStyle = MarkerStyle.Diamond;
                         grafica.Series[0].Points[puntosAntes].MarkerSize = 10;
@@ -543,7 +543,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 }
             }
 
-            UpdatePanel up = (UpdatePanel)this.tablePsycometricProfile.FindControl("up_chart_" + params1[0].ToString());
+            UpdatePanel up = (UpdatePanel)this.tablePsycometricProfile.FindControl("up_chart_" + chartEntries[0].ToString());
 
             PrintKeyVariables();
 
