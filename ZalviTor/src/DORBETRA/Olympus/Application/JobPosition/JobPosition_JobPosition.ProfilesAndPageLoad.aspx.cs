@@ -225,37 +225,37 @@ namespace DORBETRA.Olympus.Application.JobPosition
         private void RefreshAllCharts()
         {
             string AllCharts = hf_AllCharts.Value;
-            string[] archartspunto;
-            archartspunto = AllCharts.Split('|');
+            string[] chartList;
+            chartList = AllCharts.Split('|');
 
-            string dtPercentilesCleaver = hf_PercentilesCleaver.Value;
+            string percentilesCleaverValue = hf_PercentilesCleaver.Value;
 
-            for (int i = 0; i < archartspunto.Length; i++)
+            for (int i = 0; i < chartList.Length; i++)
             {
-                string str = archartspunto[i];
-                string[] point;
+                string chartData = chartList[i];
+                string[] chartParts;
                 // Each chart entry reads "abbreviation#label,value,flag#label,value,flag…".
                 // Element 0 picks the chart and the update panel, and the rest become points. A
                 // flag of "T" marks the point with a blue diamond.
-                point = str.Split('#');
-                Chart chart = (Chart)tablePsycometricProfile.FindControl("chart_" + point[0].ToString());
+                chartParts = chartData.Split('#');
+                Chart chart = (Chart)tablePsycometricProfile.FindControl("chart_" + chartParts[0].ToString());
 
                 chart.RenderType = RenderType.ImageTag;
                 chart.Series[0].Points.Clear();
-                for (int j = 1; j < point.Length; j++)
+                for (int j = 1; j < chartParts.Length; j++)
                 {
-                    string str2 = point[j];
+                    string pointData = chartParts[j];
                     int puntosAntes = chart.Series[0].Points.Count;
                     string[] pondValor;
-                    pondValor = str2.Split(',');
+                    pondValor = pointData.Split(',');
 
                     //25/11/2010 si es lahey entonces agregamos el percentil arrojado en cleaver como punto que se pone como nuevo punto
                     // caso contrario simplemen agregamos el punto.
-                    if (point[0].ToString().Equals(AbreviaturaPrueba.P1.ToString()))
+                    if (chartParts[0].ToString().Equals(AbreviaturaPrueba.P1.ToString()))
                     {
                         // hf_PercentilesCleaver holds "x,y|x,y…" rows in ascending X, which the
                         // segment search below depends on.
-                        string[] PercentilesCleaver = dtPercentilesCleaver.Split('|');
+                        string[] PercentilesCleaver = percentilesCleaverValue.Split('|');
 
                         double Y1, Y2, X1, X2;
                         double m, b, xFin, valorCleaver;
@@ -310,7 +310,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
                         }
                     }
                 }
-                UpdatePanel updpanel = (UpdatePanel)tablePsycometricProfile.FindControl("up_chart_" + point[0].ToString());
+                UpdatePanel updpanel = (UpdatePanel)tablePsycometricProfile.FindControl("up_chart_" + chartParts[0].ToString());
                 // PrintKeyVariables is called once per chart, inside the loop, before that chart's
                 // panel is refreshed.
                 PrintKeyVariables();
