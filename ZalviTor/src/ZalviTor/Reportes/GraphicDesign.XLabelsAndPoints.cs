@@ -349,11 +349,11 @@ namespace ZalviTor.Reportes
         /// <summary>
         /// Builds an eight-slot radar-style series from strVariables entries 1..4, each
         /// "key,value". Slot order is entry 2, 3, 4, then 1 at odd indexes, with empty slots
-        /// between them. Entry 0 is never read, and any entry with no comma throws on temp[1].
+        /// between them. Entry 0 is never read, and any entry with no comma throws on variableFields[1].
         /// </summary>
         private void SetLifoGraphPoints(string[] strVariables)
         {
-            string[] temp;
+            string[] variableFields;
             List<double?> valuesList = new List<double?>();
             List<double?> RealValuesList = new List<double?>();
             List<string> strKeys = new List<string>() { "", "", "", "", "", "", "", "" };
@@ -369,13 +369,13 @@ namespace ZalviTor.Reportes
             valuesList.Add(null);
             for (int i = 1; i < strVariables.Length; i++)
             {
-                temp = strVariables[i].Split(',');
+                variableFields = strVariables[i].Split(',');
 
 
-                if (temp[1].Equals(string.Empty))
+                if (variableFields[1].Equals(string.Empty))
                     valuesList.Add(null);
                 else
-                    valuesList.Add(double.Parse(temp[1]));
+                    valuesList.Add(double.Parse(variableFields[1]));
 
                 // Adds a gap slot after every value except the last. With five entries (indexes
                 // 0..4) the list is null, v1, null, v2, null, v3, null, v4, which gives the eight

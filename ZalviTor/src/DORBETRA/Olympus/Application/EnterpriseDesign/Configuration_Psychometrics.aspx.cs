@@ -483,14 +483,14 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
             // GroupName starts with the test id before the first '|', and the radio Text is the
             // norm code. Exactly one norm per test ends active: the chosen one gets 1 and the
             // test's other norms get 0.
-            String[] aux = rbt_sender.GroupName.Split(new Char[] { '|' });
+            String[] groupNameParts = rbt_sender.GroupName.Split(new Char[] { '|' });
             for (Int32 i = 0; i < Baremos.Rows.Count; i++)
             {
-                if (Baremos.Rows[i]["id_prueba"].ToString() == aux[0].ToString() && Baremos.Rows[i]["codigo"].ToString() == rbt_sender.Text)
+                if (Baremos.Rows[i]["id_prueba"].ToString() == groupNameParts[0].ToString() && Baremos.Rows[i]["codigo"].ToString() == rbt_sender.Text)
                 {
                     Baremos.Rows[i]["activo"] = 1;
                 }
-                else if (Baremos.Rows[i]["id_prueba"].ToString() == aux[0].ToString())
+                else if (Baremos.Rows[i]["id_prueba"].ToString() == groupNameParts[0].ToString())
                     Baremos.Rows[i]["activo"] = 0;
             }
 
@@ -790,14 +790,14 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
             //Validación de que se tengan al menos 3 pruebas activas.
             if (Baremos.Select("activo=1").Length < 3)
             {
-                int temp = 0;
+                int previousTestID = 0;
                 for (int i = 0; i < Baremos.Rows.Count; i++)
                 {
-                    if (temp != UIUtils.ParseInt(Baremos.Rows[i]["id_prueba"].ToString(), 0))
+                    if (previousTestID != UIUtils.ParseInt(Baremos.Rows[i]["id_prueba"].ToString(), 0))
                         if (UIUtils.ParseInt(Baremos.Rows[i]["id_baremo_equivalente"].ToString(), 0) > 0)
                             if (Baremos.Select("activo=1 and id_prueba=" + Baremos.Rows[i]["id_prueba"].ToString()).Length == 0)
                                 Baremos.Rows[i]["activo"] = 1;
-                    temp = UIUtils.ParseInt(Baremos.Rows[i]["id_prueba"].ToString(), 0);
+                    previousTestID = UIUtils.ParseInt(Baremos.Rows[i]["id_prueba"].ToString(), 0);
                 }
             }
 
@@ -812,10 +812,10 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
             // repeater shows them once per test. Rows with an empty name are later skipped
             // wherever ChkPrueba.Text is checked. This depends on the rows being grouped by test
             // name.
-            string tmp = string.Empty;
+            string previousTestName = string.Empty;
             for (int i = 0; i < Baremos.Rows.Count; i++)
-                if (tmp != Baremos.Rows[i]["prueba"].ToString())
-                    tmp = Baremos.Rows[i]["prueba"].ToString();
+                if (previousTestName != Baremos.Rows[i]["prueba"].ToString())
+                    previousTestName = Baremos.Rows[i]["prueba"].ToString();
                 else
                 {
                     Baremos.Rows[i]["peso"] = DBNull.Value;

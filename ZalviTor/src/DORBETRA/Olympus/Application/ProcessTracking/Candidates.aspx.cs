@@ -624,11 +624,11 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         public DateTime? BirthdayDate {
             get {
                 
-                DateTime temp;
+                DateTime birthday;
                 if (this.txtAdvancedSearch_BirthdayDate.Text.Equals(string.Empty)) return null;
                 try { 
-                    temp = DateTime.ParseExact(txtAdvancedSearch_BirthdayDate.Text, "dd/MM/yyyy", null);
-                    return temp;
+                    birthday = DateTime.ParseExact(txtAdvancedSearch_BirthdayDate.Text, "dd/MM/yyyy", null);
+                    return birthday;
                 }catch {
                     txtAdvancedSearch_BirthdayDate.Text = "";
                     return null;
@@ -828,8 +828,8 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         protected void ValidateBirthDate(object source, ServerValidateEventArgs args) {
             if (this.txtAdvancedSearch_BirthdayDate.Text.Equals(string.Empty)) args.IsValid = false;
             try {
-                DateTime temp = DateTime.ParseExact(txtAdvancedSearch_BirthdayDate.Text, "dd/MM/yyyy", null);
-                if (temp < System.DateTime.Now && temp >= System.DateTime.Parse("01/01/1900")) args.IsValid = true;
+                DateTime birthday = DateTime.ParseExact(txtAdvancedSearch_BirthdayDate.Text, "dd/MM/yyyy", null);
+                if (birthday < System.DateTime.Now && birthday >= System.DateTime.Parse("01/01/1900")) args.IsValid = true;
                 else {
                     txtAdvancedSearch_BirthdayDate.Text = "";
                     args.IsValid = false;

@@ -1460,15 +1460,15 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         {
             if (node.Title != "Tracking")
             {
-                string[] temp = node.Key.Split('/');
+                string[] keyParts = node.Key.Split('/');
                 string objectKey;
-                if (temp[temp.Length - 1].Contains("#"))
+                if (keyParts[keyParts.Length - 1].Contains("#"))
                 {
-                    objectKey = temp[temp.Length - 1].Split('#')[0];
+                    objectKey = keyParts[keyParts.Length - 1].Split('#')[0];
                 }
                 else
                 {
-                    objectKey = temp[temp.Length - 1];
+                    objectKey = keyParts[keyParts.Length - 1];
                 }
                 SecurityWebControl securityControl = new SecurityManager.Security.SecurityWebControl();
                 return securityControl.ValidateSecurityActions(objectKey, this.Page);
