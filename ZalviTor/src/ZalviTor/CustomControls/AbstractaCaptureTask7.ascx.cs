@@ -379,9 +379,9 @@ namespace ZalviTor.CustomControls
                 // from the previous row, so a section mixing types gets one pair per binary type.
                 // A type that reappears later is tried again, but the registration check keeps it
                 // to one block.
-                foreach (DataRow aux in questiosData.Rows)
+                foreach (DataRow questionRow in questiosData.Rows)
                 {
-                    string strIdQuestionType = aux["id_tipo_pregunta"].ToString();
+                    string strIdQuestionType = questionRow["id_tipo_pregunta"].ToString();
                     if (strIdQuestionType != strActualQuestionType)
                     {
                         // Question types with binary answers
@@ -391,7 +391,7 @@ namespace ZalviTor.CustomControls
                         }
                         // This is updated on every change of type, binary or not, so only
                         // consecutive rows of one type are skipped.
-                        strActualQuestionType = aux["id_tipo_pregunta"].ToString();
+                        strActualQuestionType = questionRow["id_tipo_pregunta"].ToString();
 
                     }
                 }
