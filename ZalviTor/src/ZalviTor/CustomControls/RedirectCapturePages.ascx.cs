@@ -11,7 +11,7 @@ namespace ZalviTor.CustomControls
         private DORBETRA.Olympus.Presenters.ProcessTracking.RedirectCapturePagesPresenter _controlObjPresenter;
         private int companyid;
         private int vacantid;
-        private int laguageId;
+        private int languageId;
         private int _processid;
         private int? recruiterid;
         private int _candidateid;
@@ -110,10 +110,10 @@ namespace ZalviTor.CustomControls
 
         public int LanguageID
         {
-            get { return laguageId; }
+            get { return languageId; }
             set
             {
-                laguageId = value;
+                languageId = value;
             }
         }
 

@@ -198,8 +198,8 @@ namespace ZalviTor.Reportes
                 var capitalizar = compByLevel.Select("nivelDesarrollo = 'Capitalizar'");
                 var reforzar = compByLevel.Select("nivelDesarrollo = 'Reforzar'");
                 var desarrollar = compByLevel.Select("nivelDesarrollo = 'Desarrollar'");
-                int[] lenghts = new int[]{capitalizar.Length, reforzar.Length, desarrollar.Length};
-                int maxElems = lenghts.Max();
+                int[] lengths = new int[]{capitalizar.Length, reforzar.Length, desarrollar.Length};
+                int maxElems = lengths.Max();
                 
                 for (int x = 0; x < maxElems; x++)
                 {

@@ -248,7 +248,7 @@ namespace DORBETRA.Elrerio.WebServices
             string result = string.Empty;
             string mailBody = new ModelMibelix().CandidateMailTemplateGet(companyId);
             string templateRoute = Server.MapPath("~/Resources/MailTemplates/CandidateAccountMailTemplate.htm");
-            string logoRute = Server.MapPath("~/Resources/Images/logo-company.png");
+            string logoRoute = Server.MapPath("~/Resources/Images/logo-company.png");
 
             string ligaAcceso = new Model.ModelEnterpriseDesign().GetUbicacionInt(companyId);
             string adminMail = string.Empty;
@@ -263,7 +263,7 @@ namespace DORBETRA.Elrerio.WebServices
 
             Dictionary<string, string> replaceAdditional = new Dictionary<string, string>();
             replaceAdditional.Add("mainMessage", mailBody);
-            MailUtils mailUtils = new MailUtils(templateRoute, email, string.Empty, "Cuenta de Acceso a Elrerio", replaceAdditional, logoRute, companyId, result);
+            MailUtils mailUtils = new MailUtils(templateRoute, email, string.Empty, "Cuenta de Acceso a Elrerio", replaceAdditional, logoRoute, companyId, result);
 
             result = mailUtils.SendMail();
         }

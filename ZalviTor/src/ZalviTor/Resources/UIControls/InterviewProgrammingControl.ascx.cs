@@ -398,7 +398,7 @@ namespace ZalviTor.Resources.UIControls
 
         public void SaveInterview()
         {
-            List<int> companciasSeleccionadas = new List<int>();
+            List<int> selectedCompetences = new List<int>();
             // && binds tighter than ||, so this needs a job position, or a non-zero person
             // process.
             if (JobPositionID != 0 || PersonProcessID != null && PersonProcessID != 0)
@@ -481,14 +481,14 @@ namespace ZalviTor.Resources.UIControls
                         interviewerID = ((ObjInterviewSave)ValuesToSave[i]).Interviewer;
                         competenceID = ((ObjInterviewSave)ValuesToSave[i]).Competences;
                         SetScheduleInterview.Invoke();
-                        string[] competencas = competenceID.Split(',');
-                        foreach (string competencia in competencas)
+                        string[] competenceIds = competenceID.Split(',');
+                        foreach (string competencia in competenceIds)
                         {
                             // Every competence list ends with a comma, so Split leaves a trailing
                             // empty string, and it is skipped here.
                             if (competencia != "")
                             {
-                                companciasSeleccionadas.Add(Int32.Parse(competencia));
+                                selectedCompetences.Add(Int32.Parse(competencia));
                             }
                         }
                     }
@@ -501,7 +501,7 @@ namespace ZalviTor.Resources.UIControls
             // This is set before BorrarCompetenciasDeEntrevistas fires, so its handler sees the
             // saved competence IDs. The list is empty when nothing was parsed. That event runs
             // even when nothing was saved, and it needs a subscriber.
-            competenciasSeleccionadas = companciasSeleccionadas;
+            competenciasSeleccionadas = selectedCompetences;
             BorrarCompetenciasDeEntrevistas.Invoke();
             LoadInterviewControl(false);
         }

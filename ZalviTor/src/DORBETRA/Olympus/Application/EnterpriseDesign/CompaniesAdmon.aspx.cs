@@ -379,16 +379,16 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
             }
         }
 
-        private DataTable dataataUsers;
+        private DataTable dataUsers;
         public System.Data.DataTable dataTableUsers
         {
             get
             {
-                return dataataUsers;
+                return dataUsers;
             }
             set
             {
-                dataataUsers = value;
+                dataUsers = value;
             }
         }
 

@@ -30,7 +30,7 @@ namespace DORBETRA.Olympus.Application.JobPosition {
         private DataTable dtCuestionario;
         private DataTable dtJobAnalisis;
         private DataTable dtPerfilesClasicos;
-        private DataTable dtCleaverPercentilies;
+        private DataTable dtCleaverPercentiles;
         #endregion Psicometria
 
         #region Delegates
@@ -449,11 +449,11 @@ namespace DORBETRA.Olympus.Application.JobPosition {
         /// </summary>
         private void GetCleaverPercentiles() {
             if(SearchCleaverPercentiles != null)
-                dtCleaverPercentilies = SearchCleaverPercentiles();
+                dtCleaverPercentiles = SearchCleaverPercentiles();
 
             String values = "";
 
-            foreach (DataRow row in dtCleaverPercentilies.Rows) {
+            foreach (DataRow row in dtCleaverPercentiles.Rows) {
                 //variable_valor + "," + porcentaje_tamano + "|"
                 values += row["variable_valor"].ToString() + "," + row["porcentaje_tamano"].ToString() + "|";
             }

@@ -1847,7 +1847,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     string name = ddlRecruiters.SelectedItem.Text;
                     string begin = txtStep1_BeginDate.Text.Trim();
                     string end = txtStep1_EndDate.Text.Trim();
-                    string duraction = limit.ToString();
+                    string durationDays = limit.ToString();
 
 
                     if (!VerifyExistingElements(recruiterID, VacancyElements.Recruiters))
@@ -1855,7 +1855,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                         dt = RecruitersDataSource.Copy();
                         workplace = ddlRecruiterWorkplaces.SelectedItem.Text;
                         UpdateRecruiterWorkplaces();
-                        dt.Rows.Add(recruiterID, name, workplace, begin, end, duraction);
+                        dt.Rows.Add(recruiterID, name, workplace, begin, end, durationDays);
                         RecruitersDataSource = dt.Copy();
                         RecruitersDetailBind(RecruitersDataSource);
                         CleanRecruitersControls();
