@@ -275,7 +275,7 @@ namespace ZalviTor.Reportes
 
             if (dtYLabels.Count() > 0)
             {
-                string nropreg = "";
+                string yLabel = "";
                 for (int r = 0; r < dtYLabels.Count(); r++)
                 {
 
@@ -283,10 +283,10 @@ namespace ZalviTor.Reportes
                     // a non-numeric one throws FormatException.
                     if (dtYLabels[r].ivp != "" && int.Parse(dtYLabels[r].ivp) == 0)
                     {
-                        nropreg = dtYLabels[r].pvl;
+                        yLabel = dtYLabels[r].pvl;
                         // Each label spans from 0.6 below to 0.7 above its percentile, so a perc
                         // of 50 labels the range 49.4 to 50.7.
-                        BasicLinearChart.ChartAreas["ChartArea1"].AxisY.CustomLabels.Add(double.Parse(dtYLabels[r].perc) - 0.6, double.Parse(dtYLabels[r].perc.ToString()) + .7, nropreg);
+                        BasicLinearChart.ChartAreas["ChartArea1"].AxisY.CustomLabels.Add(double.Parse(dtYLabels[r].perc) - 0.6, double.Parse(dtYLabels[r].perc.ToString()) + .7, yLabel);
                     }
                 }
             }

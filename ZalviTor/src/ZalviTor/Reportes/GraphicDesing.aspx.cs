@@ -174,7 +174,7 @@ namespace ZalviTor.Reportes
             var graphBasic = hdMaxRow.Where(p => p.cla > 0).OrderByDescending(f => f.nom).Select(p => p).ToArray();//BASIC
             var arrBasic = hdMaxRow.Where(p => p.bas > 0).OrderByDescending(f => f.nom).Select(p => p.vci).ToArray();//BASIC
 
-            var idrw = 0;
+            var keyPointCount = 0;
 
             for (int y = 0; y < maxRow; y++)
             {
@@ -212,7 +212,7 @@ namespace ZalviTor.Reportes
 
                     #endregion
 
-                    idrw++;
+                    keyPointCount++;
                 }
             }
 
@@ -220,7 +220,7 @@ namespace ZalviTor.Reportes
             // This uses the same filter and order as graphValorPerfil1, so label fVal belongs to
             // point fVal of the person series.
             var orderValor = hdMaxRow.Where(q => q.vpr > 0).OrderByDescending(f => f.nom).Select(p => p).ToArray();
-            foreach (DataPoint pvped in Chart1.Series[0].Points)
+            foreach (DataPoint point in Chart1.Series[0].Points)
             {
                 // A null level yields an empty label, even though its point was plotted at 0.
                 Chart1.Series[0].Points[fVal].Label = orderValor[fVal].ran.ToString();

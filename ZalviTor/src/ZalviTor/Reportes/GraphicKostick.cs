@@ -117,10 +117,10 @@ namespace ZalviTor.Reportes
             // CountPsi 20 gives add 18 and init -(1+5)·18 = -108. The loop then runs to 360-108-18
             // = 234, which is exactly CountPsi spokes.
             double init = -1 * (1 + Math.Truncate(config.CountPsi / 4.0)) * add;
-            var epoche = 360 + (init - add);
+            var lastDegree = 360 + (init - add);
             var degree = (int)init;
             var result = new List<PointKostick>();
-            while (degree <= epoche)
+            while (degree <= lastDegree)
             {
                 // Position is 1-based, and GetPoint reads every per-factor config array at
                 // position-1. All of those arrays therefore need at least as many entries as

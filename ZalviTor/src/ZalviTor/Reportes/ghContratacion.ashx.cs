@@ -39,8 +39,8 @@ namespace ZalviTor.Reportes
         /// </summary>
         public void ProcessRequest(HttpContext context)
         {
-            ExportFormatType eft;
-            string eot;
+            ExportFormatType exportFormat;
+            string contentType;
 
             if (context.Request.Form["type"] != null)
             {
@@ -48,12 +48,12 @@ namespace ZalviTor.Reportes
                 switch (pdfType)
                 {
                     case "pdf":
-                        eft = ExportFormatType.PortableDocFormat;
-                        eot = "application/pdf";
+                        exportFormat = ExportFormatType.PortableDocFormat;
+                        contentType = "application/pdf";
                         break;
                     case "word":
-                        eft = ExportFormatType.WordForWindows;
-                        eot = "application/doc";
+                        exportFormat = ExportFormatType.WordForWindows;
+                        contentType = "application/doc";
                         break;
                     default:
                         return;
@@ -304,7 +304,7 @@ namespace ZalviTor.Reportes
 
                 // The export is done before disposing the document, so the stream remains usable
                 // once cryRpt has been released.
-                Stream stream = cryRpt.ExportToStream(eft);
+                Stream stream = cryRpt.ExportToStream(exportFormat);
                 try
                 {
                     cryRpt.Dispose();
@@ -318,7 +318,7 @@ namespace ZalviTor.Reportes
                     System.Web.HttpBrowserCapabilities oBrowser = HttpContext.Current.Request.Browser;
                     context.Response.Clear();
                     context.Response.ClearHeaders();
-                    if (eot == "application/pdf")
+                    if (contentType == "application/pdf")
                     {
                         // Chrome is sent an attachment disposition, so the PDF downloads instead
                         // of opening inline; other browsers view it inline.
@@ -330,7 +330,7 @@ namespace ZalviTor.Reportes
                     else
                         context.Response.AddHeader("Content-Disposition", "attachment;filename=Reporte.doc");
 
-                    context.Response.ContentType = eot;
+                    context.Response.ContentType = contentType;
                     context.Response.BinaryWrite(bytes);
                     context.Response.Flush();
                     // CompleteRequest skips the remaining pipeline events, so nothing more is

@@ -34,7 +34,7 @@ namespace ZalviTor.Reportes
             GridView gridView = new GridView();
             StringBuilder sb = new StringBuilder();
             StringWriter stw = new StringWriter(sb);
-            HtmlTextWriter htextw = new HtmlTextWriter(stw);
+            HtmlTextWriter htmlWriter = new HtmlTextWriter(stw);
             Page page = new Page();
             HtmlForm form = new HtmlForm();
             dtProcesos.DefaultView.Sort = "Fecha_Registro ASC";
@@ -46,7 +46,7 @@ namespace ZalviTor.Reportes
             page.EnableEventValidation = false;
             // Realiza la configuración necesaria para permitir la representación del control.
             page.DesignerInitialize();
-            page.RenderControl(htextw);
+            page.RenderControl(htmlWriter);
             
             context.Response.Clear();
             context.Response.Buffer = true;

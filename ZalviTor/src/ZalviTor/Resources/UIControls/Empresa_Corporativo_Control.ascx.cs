@@ -251,8 +251,8 @@ namespace ZalviTor.Resources.UIControls
                     DataColumn columnNombre;
                     if (!ListCompanies.Columns.Contains("nombre")) { columnNombre = new DataColumn("nombre"); ListCompanies.Columns.Add(columnNombre); }
 
-                    DataColumn defa;
-                    if (!ListCompanies.Columns.Contains("empresaDefault")) { defa = new DataColumn("empresaDefault"); ListCompanies.Columns.Add(defa); }
+                    DataColumn defaultColumn;
+                    if (!ListCompanies.Columns.Contains("empresaDefault")) { defaultColumn = new DataColumn("empresaDefault"); ListCompanies.Columns.Add(defaultColumn); }
 
                     DataRow row = ListCompanies.NewRow();
                     row["id_empresa"] = -1;

@@ -21,8 +21,8 @@ namespace DORBETRA.Olympus.Application.Common
             if (!IsPostBack)
                 ConfigureControls();
 
-            LinkButton lkn = (LinkButton)Master.FindControl("lknCloseSession");
-            lkn.Visible = false;
+            LinkButton closeSessionLink = (LinkButton)Master.FindControl("lknCloseSession");
+            closeSessionLink.Visible = false;
         }
 
         protected void ConfigureControls()

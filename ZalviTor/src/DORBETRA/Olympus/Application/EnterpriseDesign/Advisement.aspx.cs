@@ -31,8 +31,8 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
 
             //*** Update current advisements ***//
             this.getAdvisementsTexts();
-            Empresa_Corporativo_Control corbusqueda = (Empresa_Corporativo_Control)Master.Controls[0].FindControl("empCor");
-            corbusqueda.EjecutaBuscar += new ExecuteSearchButtonHandler(EjecutaSearchCorporativo);
+            Empresa_Corporativo_Control corporateSearch = (Empresa_Corporativo_Control)Master.Controls[0].FindControl("empCor");
+            corporateSearch.EjecutaBuscar += new ExecuteSearchButtonHandler(EjecutaSearchCorporativo);
             // The button's Enabled, Visible and ToolTip values persist across postbacks in view
             // state, so they are set only on the first load.
             if (!IsPostBack) PermisosCorporativo();

@@ -42,10 +42,10 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
 		{
 			objPresenter = new OrganizationalLevelPresenter(this, IsPostBack);
 			objPresenter.Initialize();
-			Empresa_Corporativo_Control fel = (Empresa_Corporativo_Control)Master.Controls[0].FindControl("empCor");
+			Empresa_Corporativo_Control corporateSearch = (Empresa_Corporativo_Control)Master.Controls[0].FindControl("empCor");
 			// Handlers are not kept between requests, so this subscription is made on every load.
 			// Otherwise the corporate search would not reach this page.
-			fel.EjecutaBuscar+=new ExecuteSearchButtonHandler(EjecutaSearchCorporativo);
+			corporateSearch.EjecutaBuscar+=new ExecuteSearchButtonHandler(EjecutaSearchCorporativo);
 			// Permissions are set on first load and again after each corporate search. The Enabled
 			// and Visible values persist in view state in between.
 			if (!IsPostBack)

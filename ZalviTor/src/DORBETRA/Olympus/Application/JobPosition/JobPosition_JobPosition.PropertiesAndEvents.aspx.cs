@@ -854,9 +854,9 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 {
                     // A non-empty value in the first row holds every answer's value separated by
                     // ";", spread one per row; more parts than rows would throw.
-                    string[] splitNgEmKuLiEgSi = distinctValues.Rows[0]["valorchar_lifo"].ToString().Split(';');
-                    for (int i = 0; i < splitNgEmKuLiEgSi.Length; i++)
-                        distinctValues.Rows[i]["valorchar_lifo"] = splitNgEmKuLiEgSi[i];
+                    string[] lifoAnswerValues = distinctValues.Rows[0]["valorchar_lifo"].ToString().Split(';');
+                    for (int i = 0; i < lifoAnswerValues.Length; i++)
+                        distinctValues.Rows[i]["valorchar_lifo"] = lifoAnswerValues[i];
                 }
                 else
                 {

@@ -555,7 +555,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
             string[] ids = new string[2];
             ids[0] = Request[hdnresp + questionID];
             ids[1] = Request[hdnnum + questionID];
-            string lol = Request[checkValue + questionID];
+            string checkedAnswer = Request[checkValue + questionID];
 
             // An empty posted answer is normalised to null. The count in ids[1] is returned as
             // posted and may be null or empty.
