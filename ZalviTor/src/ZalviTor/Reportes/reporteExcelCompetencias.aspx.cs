@@ -95,22 +95,22 @@ namespace ZalviTor.Reportes
             //SECCIÓN PARA GENERAR DINAMICAMENTE EL DATATABLE DE COMPETENCIAS
             dtCompetenciasOrdenado = dtCompetencias.Clone();
 
-            DataRow drty;
+            DataRow orderedCompetence;
             foreach (DataRow dr in dtCompetencias.Select("bit_central = 1", "nombre"))
             {
-                drty = dtCompetenciasOrdenado.NewRow();
-                drty["code"] = dr["code"].ToString();
-                drty["nombre"] = dr["nombre"].ToString();
-                drty["bit_central"] = dr["bit_central"].ToString();
-                dtCompetenciasOrdenado.Rows.Add(drty);
+                orderedCompetence = dtCompetenciasOrdenado.NewRow();
+                orderedCompetence["code"] = dr["code"].ToString();
+                orderedCompetence["nombre"] = dr["nombre"].ToString();
+                orderedCompetence["bit_central"] = dr["bit_central"].ToString();
+                dtCompetenciasOrdenado.Rows.Add(orderedCompetence);
             }
             foreach (DataRow dr in dtCompetencias.Select("bit_central = 0", "nombre"))
             {
-                drty = dtCompetenciasOrdenado.NewRow();
-                drty["code"] = dr["code"].ToString();
-                drty["nombre"] = dr["nombre"].ToString();
-                drty["bit_central"] = dr["bit_central"].ToString();
-                dtCompetenciasOrdenado.Rows.Add(drty);
+                orderedCompetence = dtCompetenciasOrdenado.NewRow();
+                orderedCompetence["code"] = dr["code"].ToString();
+                orderedCompetence["nombre"] = dr["nombre"].ToString();
+                orderedCompetence["bit_central"] = dr["bit_central"].ToString();
+                dtCompetenciasOrdenado.Rows.Add(orderedCompetence);
             }
 
             //SECCIÓN PARA GENERAR DINAMICAMENTE EL DATATABLE DE RESULTADOS
@@ -139,33 +139,33 @@ namespace ZalviTor.Reportes
             dtResultsOrdenado.Columns.Add("clasificacion");
             dtResultsOrdenado.Columns.Add("diferencia_rendimiento");
 
-            DataRow drsy;
+            DataRow orderedRow;
             foreach (DataRow drResults in dtResults.Rows)
             {
-                drsy = dtResultsOrdenado.NewRow();
-                drsy["consecutivo"] = drResults["id_temporal"].ToString();
-                drsy["identificador"] = drResults["identificador"].ToString();
-                drsy["nombre_persona"] = AES.DecryptFullName(drResults["nombre_persona"].ToString());
-                drsy["puesto_actual"] = drResults["puesto_actual"].ToString();
-                drsy["fecha_aplicacion"] = drResults["fecha_evaluacion"].ToString();
+                orderedRow = dtResultsOrdenado.NewRow();
+                orderedRow["consecutivo"] = drResults["id_temporal"].ToString();
+                orderedRow["identificador"] = drResults["identificador"].ToString();
+                orderedRow["nombre_persona"] = AES.DecryptFullName(drResults["nombre_persona"].ToString());
+                orderedRow["puesto_actual"] = drResults["puesto_actual"].ToString();
+                orderedRow["fecha_aplicacion"] = drResults["fecha_evaluacion"].ToString();
 
                 // Statuses are matched by Spanish prefix. Any other status leaves estatus empty,
                 // so that row is later left out of every per-status average.
                 if (drResults["estatus"].ToString().StartsWith("En"))
                 {
-                    drsy["estatus"] = CrystalReports.EvaluateInDiagnostic;
+                    orderedRow["estatus"] = CrystalReports.EvaluateInDiagnostic;
                 }
                 else if (drResults["estatus"].ToString().StartsWith("Contra"))
                 {
-                    drsy["estatus"] = CrystalReports.EvaluateHired;
+                    orderedRow["estatus"] = CrystalReports.EvaluateHired;
                 }
                 else if (drResults["estatus"].ToString().StartsWith("Descar"))
                 {
-                    drsy["estatus"] = CrystalReports.EvaluateNotConsidered;
+                    orderedRow["estatus"] = CrystalReports.EvaluateNotConsidered;
                 }
                 else if (drResults["estatus"].ToString().StartsWith("Migra"))
                 {
-                    drsy["estatus"] = CrystalReports.Migrate;
+                    orderedRow["estatus"] = CrystalReports.Migrate;
                 }
 
                 int count = 0;
@@ -174,22 +174,22 @@ namespace ZalviTor.Reportes
                     count++;
                     // The source table keeps the full code: "c" + code holds the result and "rn" +
                     // code holds the yield.
-                    drsy["c" + dr["code"].ToString().Replace("comp", "")] = drResults["c" + dr["code"].ToString()].ToString();
-                    drsy["r" + dr["code"].ToString().Replace("comp", "")] = drResults["rn" + dr["code"].ToString()].ToString();
+                    orderedRow["c" + dr["code"].ToString().Replace("comp", "")] = drResults["c" + dr["code"].ToString()].ToString();
+                    orderedRow["r" + dr["code"].ToString().Replace("comp", "")] = drResults["rn" + dr["code"].ToString()].ToString();
                 }
-                drsy["rendimiento"] = drResults["rendimiento"].ToString();
-                drsy["excedente"] = drResults["excedente"].ToString();
+                orderedRow["rendimiento"] = drResults["rendimiento"].ToString();
+                orderedRow["excedente"] = drResults["excedente"].ToString();
                 if (bMuestraTodoMenosUV)
-                    drsy["solidez"] = drResults["solidez_resultados"].ToString() == "SI"
+                    orderedRow["solidez"] = drResults["solidez_resultados"].ToString() == "SI"
                                            ? CrystalReports.Yes
                                            : drResults["solidez_resultados"].ToString();
 
-                drsy["color"] = drResults["color"].ToString();
+                orderedRow["color"] = drResults["color"].ToString();
                 // Classification names are mapped to the localized value. If nothing matches, the
                 // cell is null, and SingleOrDefault throws if the name appears twice.
-                drsy["clasificacion"] = listClasificacion.Where(p => p.nombre == drResults["clasificacion"].ToString()).Select(p => p.valor).SingleOrDefault();
-                drsy["diferencia_rendimiento"] = drResults["diferencia_rendimiento"].ToString();
-                dtResultsOrdenado.Rows.Add(drsy);
+                orderedRow["clasificacion"] = listClasificacion.Where(p => p.nombre == drResults["clasificacion"].ToString()).Select(p => p.valor).SingleOrDefault();
+                orderedRow["diferencia_rendimiento"] = drResults["diferencia_rendimiento"].ToString();
+                dtResultsOrdenado.Rows.Add(orderedRow);
             }
 
             //Si el sistema muestra resultados de inventario, se agrega columna, en caso contrario se remueve de los DT
@@ -416,23 +416,23 @@ namespace ZalviTor.Reportes
                     int resultCount = 0;
                     double avg = 0, avgY = 0, dev = 0;
                     string code = dr["code"].ToString().Replace("comp", "");
-                    foreach (DataRow drx in dtResultsOrdenado.Rows)
+                    foreach (DataRow orderedRow in dtResultsOrdenado.Rows)
                     {
-                        if (!drx["c" + code].ToString().Equals(""))
+                        if (!orderedRow["c" + code].ToString().Equals(""))
                         {
                             resultCount++;
-                            avg += float.Parse(drx["c" + code].ToString());
-                            avgY += float.Parse(drx["r" + code].ToString());
+                            avg += float.Parse(orderedRow["c" + code].ToString());
+                            avgY += float.Parse(orderedRow["r" + code].ToString());
                         }
                     }
                     // When no candidate has a value for this competency, resultCount is 0 and the
                     // double division gives NaN rather than an exception.
                     avg = avg / resultCount;
                     avgY = avgY / resultCount;
-                    foreach (DataRow drx in dtResultsOrdenado.Rows)
+                    foreach (DataRow orderedRow in dtResultsOrdenado.Rows)
                     {
-                        if (!drx["c" + code].ToString().Equals(""))
-                            dev += Math.Pow(double.Parse(drx["c" + code].ToString()) - avg, 2);
+                        if (!orderedRow["c" + code].ToString().Equals(""))
+                            dev += Math.Pow(double.Parse(orderedRow["c" + code].ToString()) - avg, 2);
                     }
 
                     t = new Table();
@@ -474,13 +474,13 @@ namespace ZalviTor.Reportes
 
                 double sum = 0, sum1 = 0;
                 int count1 = 0;
-                foreach (DataRow drx in dtResultsOrdenado.Rows)
+                foreach (DataRow orderedRow in dtResultsOrdenado.Rows)
                 {
-                    if (!drx["rendimiento"].ToString().Equals(""))
+                    if (!orderedRow["rendimiento"].ToString().Equals(""))
                     {
                         count1++;
-                        sum += double.Parse(drx["rendimiento"].ToString());
-                        sum1 += double.Parse(drx["excedente"].ToString());
+                        sum += double.Parse(orderedRow["rendimiento"].ToString());
+                        sum1 += double.Parse(orderedRow["excedente"].ToString());
                     }
                 }
 
