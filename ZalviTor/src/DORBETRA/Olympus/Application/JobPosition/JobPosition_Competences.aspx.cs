@@ -33,7 +33,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
             double iTotal, iContador, iPromedio;
             int index;
             float fPromOp;
-            int iCounter2pro;
+            int keyItemCount;
             int iIndex;
             string hf_abreviatura;
             int idex;
@@ -179,7 +179,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
             for (idex = 0; idex < pruebasCalculadas.Length; idex++)
             {
                 fPromOp = 0;
-                iCounter2pro = 0;
+                keyItemCount = 0;
                 string[] pruebasCal = pruebasCalculadas[idex].Split('|');
                 iNumReactivos = Int32.Parse(pruebasCal[3].ToString());
                 hf_abreviatura = pruebasCal[2].ToString();
@@ -201,15 +201,15 @@ namespace DORBETRA.Olympus.Application.JobPosition
                             // For example, key answers 4, blank and 5 give (4 + 0 + 5) / 3 = 3.
                             Int32.TryParse(tb_resp.Text, out respuesta);
                             fPromOp += respuesta;
-                            iCounter2pro++;
+                            keyItemCount++;
                         }
                     }
                     // With no key items the average box is left unchanged, which also avoids
                     // dividing by zero.
-                    if (iCounter2pro > 0)
+                    if (keyItemCount > 0)
                     {
                         tb_prom = (TextBox)tabla.FindControl("tb_prom_" + hf_abreviatura);
-                        float value = fPromOp / iCounter2pro;
+                        float value = fPromOp / keyItemCount;
                         tb_prom.Text = Math.Round(value, 2).ToString();
                     }
                 }
@@ -778,7 +778,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
             int r;
             String[] varComp;
             Chart newChart;
-            int idxigriega;
+            int pointIndex;
             int p;
             UpdatePanel up;
             char[] delimiter;
@@ -798,9 +798,9 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 newChart.RenderType = RenderType.ImageTag;//2.2
                 newChart.ImageStorageMode = ImageStorageMode.UseHttpHandler;//2.2
 
-                idxigriega = 0;
+                pointIndex = 0;
                 // Points are added from the last entry to the first, and index 0 (the
-                // abbreviation) is skipped. idxigriega therefore always points at the point just
+                // abbreviation) is skipped. pointIndex therefore always points at the point just
                 // added.
                 for (p = (strFinalTipo.Length - 1); p > 0; p--) //2.3
                 {
@@ -812,17 +812,17 @@ namespace DORBETRA.Olympus.Application.JobPosition
                     // (blue). Otherwise base items get a crimson marker.
                     if (varComp[2].ToString().Equals("T") || (varComp[2].ToString().Equals("B") && !ShowBasicCompetence))
                     {
-                        newChart.Series[0].Points[idxigriega].MarkerStyle = MarkerStyle.Diamond;
-                        newChart.Series[0].Points[idxigriega].MarkerSize = 10;
-                        newChart.Series[0].Points[idxigriega].MarkerColor = Color.Blue;
+                        newChart.Series[0].Points[pointIndex].MarkerStyle = MarkerStyle.Diamond;
+                        newChart.Series[0].Points[pointIndex].MarkerSize = 10;
+                        newChart.Series[0].Points[pointIndex].MarkerColor = Color.Blue;
                     }
                     else if (varComp[2].ToString().Equals("B"))
                     {
-                        newChart.Series[0].Points[idxigriega].MarkerStyle = MarkerStyle.Diamond;
-                        newChart.Series[0].Points[idxigriega].MarkerSize = 10;
-                        newChart.Series[0].Points[idxigriega].MarkerColor = Color.Crimson;
+                        newChart.Series[0].Points[pointIndex].MarkerStyle = MarkerStyle.Diamond;
+                        newChart.Series[0].Points[pointIndex].MarkerSize = 10;
+                        newChart.Series[0].Points[pointIndex].MarkerColor = Color.Crimson;
                     }
-                    idxigriega++;
+                    pointIndex++;
                 }
 
                 up = (UpdatePanel)tableCompetenceProfile.FindControl("up_chart_" + strFinalTipo[0].ToString());
