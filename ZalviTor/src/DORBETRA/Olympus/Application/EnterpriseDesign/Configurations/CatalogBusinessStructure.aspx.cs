@@ -185,16 +185,16 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Configurations
         /// <param name="nodeFather">father node</param>
         private void CreateNodes(int node, DataTable objCH, TreeNode nodeFather)
         {
-            int iAUE = 0;
+            int idParent = 0;
             int idNode = 0;
             string sText;
             for (int i = 0; i < objCH.Rows.Count; i++)
             {
                 if (objCH.Rows[i]["idpadre"] != DBNull.Value)
                 {
-                    iAUE = int.Parse(objCH.Rows[i]["idpadre"].ToString());
+                    idParent = int.Parse(objCH.Rows[i]["idpadre"].ToString());
                     sText = objCH.Rows[i]["nombre_estructura"].ToString();
-                    if (node == iAUE)
+                    if (node == idParent)
                     {
                         idNode = int.Parse(objCH.Rows[i]["id_estructura_negocio"].ToString());
                         TreeNode tn = new TreeNode();
