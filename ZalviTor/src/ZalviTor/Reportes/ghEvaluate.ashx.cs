@@ -50,8 +50,8 @@ namespace ZalviTor.Reportes
             ReportDocument myReport = new ReportDocument();
             int personProcess = 0;
 
-            string proyectType = "E";
-            int userIdProyect = 0;
+            string projectType = "E";
+            int companyId = 0;
             string lng = string.Empty;
             int[] personsProcessId = new int[0];
             string section = string.Empty;
@@ -68,7 +68,7 @@ namespace ZalviTor.Reportes
                 personProcess = personsProcessId[0];
             }
             if (context.Request.QueryString["TR"] != null)
-                proyectType = context.Request.QueryString["TR"].ToString();
+                projectType = context.Request.QueryString["TR"].ToString();
             if (context.Request.QueryString["section"] != null)
                 section = context.Request.QueryString["section"].ToString();
             if (context.Request.QueryString["lng"] != null)
@@ -86,8 +86,8 @@ namespace ZalviTor.Reportes
             CrystalReports.DataSets.dsCourses dsPrograms = new CrystalReports.DataSets.dsCourses();
             CrystalReports.DataSets.dsCourses dsCoursesTechnical = new CrystalReports.DataSets.dsCourses();
 
-            userIdProyect = presenter.GetCompanyIdFromPersonProcess(personProcess);
-            userIdProyect = ZalviTor.Common.CompanyConfiguration.CurrentCompanyConfiguration.GetCompanyCalculate(userIdProyect);
+            companyId = presenter.GetCompanyIdFromPersonProcess(personProcess);
+            companyId = ZalviTor.Common.CompanyConfiguration.CurrentCompanyConfiguration.GetCompanyCalculate(companyId);
 
             int organizationLevelId = 0;
             string personName = string.Empty;
@@ -164,7 +164,7 @@ namespace ZalviTor.Reportes
             rowSecInt.acciones = !split.Contains("ACC");
             dsEvaluateInter.dtSections.AdddtSectionsRow(rowSecInt);
 
-            if (proyectType.Equals("E"))
+            if (projectType.Equals("E"))
             {
                 GraphicDesign graphic = new GraphicDesign();
                 byte[] imageBytes = graphic.GetChartEvaluate(personProcess, cultureName);
@@ -194,7 +194,7 @@ namespace ZalviTor.Reportes
                 drGeneralInfo.MustHaveQualities = MultiLanguageControls.CrystalReports.MustHaveQualities;
                 dsEvaluateRequeriments.dtGeneralInfo.AdddtGeneralInfoRow(drGeneralInfo);
 
-                DataTable compByLevel = presenter.GetEvaluateCompetencesByLevelDes(personProcess, userIdProyect,cultureName);
+                DataTable compByLevel = presenter.GetEvaluateCompetencesByLevelDes(personProcess, companyId,cultureName);
                 var capitalizar = compByLevel.Select("nivelDesarrollo = 'Capitalizar'");
                 var reforzar = compByLevel.Select("nivelDesarrollo = 'Reforzar'");
                 var desarrollar = compByLevel.Select("nivelDesarrollo = 'Desarrollar'");
@@ -258,7 +258,7 @@ namespace ZalviTor.Reportes
 
                     dsEvaluateInter.dtCompetenceByLevel.AdddtCompetenceByLevelRow(drResult);
                 }
-                DataTable inters = presenter.GetEvaluateInterpretations(personProcess, organizationLevelId, false, userIdProyect, cultureName);
+                DataTable inters = presenter.GetEvaluateInterpretations(personProcess, organizationLevelId, false, companyId, cultureName);
                 foreach (DataRow item in inters.Rows)
                 {
                     CrystalReports.DataSets.dsEvaluateInterpretations.dtInterpretationCompetenceRow drInter = dsEvaluateInter.dtInterpretationCompetence.NewdtInterpretationCompetenceRow();
@@ -279,10 +279,10 @@ namespace ZalviTor.Reportes
                 }
             }
 
-            if (proyectType.Equals("C") || proyectType.Equals("E"))
+            if (projectType.Equals("C") || projectType.Equals("E"))
             {
                 // CURSOS
-                DataTable courses = presenter.GetEvaluateCourses(personsProcessId, userIdProyect);
+                DataTable courses = presenter.GetEvaluateCourses(personsProcessId, companyId);
                 string compCurso = string.Empty;
                 bool conCurso = true;
                 bool existenCursos = false;
@@ -327,26 +327,26 @@ namespace ZalviTor.Reportes
                 CrystalReports.DataSets.dsCourses.dtValidateRow drValidate = dsCourses.dtValidate.NewdtValidateRow();
                 drValidate.esCurso = true;
                 drValidate.esEmpresa = false;
-                drValidate.esMultiple = proyectType.Equals("C");
+                drValidate.esMultiple = projectType.Equals("C");
                 drValidate.cantidadPersonas = personsProcessId.Length;
                 drValidate.nombrePersona = personName;
                 drValidate.puestoPersona = profilePosition;
                 dsCourses.dtValidate.AdddtValidateRow(drValidate);
 
                 // PROGRAMAS
-                DataTable programs = presenter.GetEvaluatePrograms(personsProcessId, userIdProyect);
+                DataTable programs = presenter.GetEvaluatePrograms(personsProcessId, companyId);
 
                 CrystalReports.DataSets.dsCourses.dtValidateRow drValidateProgram = dsPrograms.dtValidate.NewdtValidateRow();
                 drValidateProgram.esCurso = false;
                 drValidateProgram.esEmpresa = false;
-                drValidateProgram.esMultiple = proyectType.Equals("C");
+                drValidateProgram.esMultiple = projectType.Equals("C");
                 drValidateProgram.cantidadPersonas = personsProcessId.Length;
                 drValidateProgram.nombrePersona = personName;
                 drValidateProgram.puestoPersona = profilePosition;
                 dsPrograms.dtValidate.AdddtValidateRow(drValidateProgram);
             }
 
-            if (proyectType.Equals("E"))
+            if (projectType.Equals("E"))
             {
                 // CURSOS TÉCNICOS
                 DataTable coursesTechnical = presenter.GetEvaluateTechnicalCourses(personProcess);
@@ -373,7 +373,7 @@ namespace ZalviTor.Reportes
                 myReport.Subreports["crEvaluatePrograms"].SetDataSource(dsPrograms);
                 myReport.Subreports["crEvaluateCoursesTechnical"].SetDataSource(dsCoursesTechnical);
             }
-            else if (proyectType.Equals("C"))
+            else if (projectType.Equals("C"))
             {
                 myReport.Load(context.Server.MapPath("~\\bin\\Reportes\\crSuggestionsCourses.rpt"));
                 myReport.Subreports["crEvaluateCourses"].SetDataSource(dsCourses);

@@ -254,7 +254,7 @@ namespace ZalviTor.WebApi.Controllers
                         string reportName = string.Empty;
                         int ppId = 0, perId = 0;
                         int vId = 0;
-                        String jpn = string.Empty;
+                        String personName = string.Empty;
                         string reportNameFrmt = "{0}.{1}_{2}_" + (req.isCompany ? "Empresa" : "Evaluado") + "_" + fileName.Substring(fileName.LastIndexOf("_")).Replace(".zip", ".pdf");
                         string errorFile = string.Empty;
                         byte[] reporte = null;
@@ -265,7 +265,7 @@ namespace ZalviTor.WebApi.Controllers
                             {
                                 CompanyMasiveReportInfo currPP = lstCompanyMasiveReportInfo.ElementAt(j);
                                 reportName = string.Format(reportNameFrmt, currPP.PersonInfo.pnf, currPP.PersonInfo.pnl, currPP.PersonInfo.ppi);
-                                jpn = currPP.PersonInfo.pfn;
+                                personName = currPP.PersonInfo.pfn;
                                 ppId = currPP.PersonInfo.pid;
                                 perId = currPP.PersonInfo.ppi;
                                 vId = currPP.PersonInfo.vid;
@@ -275,7 +275,7 @@ namespace ZalviTor.WebApi.Controllers
                             {
                                 EvaluateMasiveReportInfo currPP = lstEvaluateMasiveReportInfo.ElementAt(j);
                                 reportName = string.Format(reportNameFrmt, currPP.PersonInfo.pnf, currPP.PersonInfo.pnl, currPP.PersonInfo.ppi);
-                                jpn = currPP.PersonInfo.pfn;
+                                personName = currPP.PersonInfo.pfn;
                                 ppId = currPP.PersonInfo.pid;
                                 perId = currPP.PersonInfo.ppi;
                                 vId = currPP.PersonInfo.vid;
@@ -285,7 +285,7 @@ namespace ZalviTor.WebApi.Controllers
                         }
                         catch (Exception ex)
                         {
-                            errorFile = string.Format("Ocurrio un error al generar el reporte de {0}", jpn);
+                            errorFile = string.Format("Ocurrio un error al generar el reporte de {0}", personName);
                             errorFile += Environment.NewLine + "id_persona = " + ppId.ToString();
                             errorFile += Environment.NewLine + "id_persona_proceso = " + perId.ToString();
                             errorFile += Environment.NewLine + "Error = " + ex.Message;
