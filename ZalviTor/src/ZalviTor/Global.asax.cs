@@ -42,9 +42,9 @@ namespace ZalviTor
             // string.
             if (HttpContext.Current.Session["UserID"] != null)
             {
-                string strTemp = (string)HttpContext.Current.Session["UserID"];
-                if (HttpContext.Current.Session["WebSiteMap_" + strTemp] != null)
-                    HttpContext.Current.Session["WebSiteMap_" + strTemp] = null;
+                string userID = (string)HttpContext.Current.Session["UserID"];
+                if (HttpContext.Current.Session["WebSiteMap_" + userID] != null)
+                    HttpContext.Current.Session["WebSiteMap_" + userID] = null;
             }
 
             // Defaults every session starts with. Session_End writes the same set again before

@@ -662,7 +662,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
             string abrev = "";
             HtmlTable tabla;
             TextBox tbclave;
-            TextBox textbo;
+            TextBox textBox;
             HtmlInputButton btn;
 
             for (int j = 0; j < strPruebas.Length; j++)
@@ -682,12 +682,12 @@ namespace DORBETRA.Olympus.Application.JobPosition
                     {
                         if (claves[i].ToString().Equals(tbclave.Text))
                         {
-                            textbo = (TextBox)tabla.FindControl("tb_" + abrev + "_" + v.ToString());
-                            textbo.BackColor = System.Drawing.Color.FromName("#D2E2E8");
+                            textBox = (TextBox)tabla.FindControl("tb_" + abrev + "_" + v.ToString());
+                            textBox.BackColor = System.Drawing.Color.FromName("#D2E2E8");
                             btn = (HtmlInputButton)tabla.FindControl("btn_SetKeyVariable_" + abrev + "_" + v.ToString());
                             btn.Attributes.Add("style", "width:20px;height:20px;font-size:x-small; background:url(../../Resources/Images/star-active.png) no-repeat left; border-style:none");
-                            textbo = (TextBox)tabla.FindControl("tb_toggle_" + abrev + "_" + v.ToString());
-                            textbo.Text = "C";
+                            textBox = (TextBox)tabla.FindControl("tb_toggle_" + abrev + "_" + v.ToString());
+                            textBox.Text = "C";
                             // An id is marked once, even if it is listed more than once.
                             break;
                         }
@@ -718,12 +718,12 @@ namespace DORBETRA.Olympus.Application.JobPosition
                         {
                             if (claveComp[x].ToString().Equals(tbclave.Text))
                             {
-                                textbo = (TextBox)tabla.FindControl("tb_" + tipo + "_" + v.ToString());
-                                textbo.BackColor = System.Drawing.Color.FromName("#D2E2E8");
+                                textBox = (TextBox)tabla.FindControl("tb_" + tipo + "_" + v.ToString());
+                                textBox.BackColor = System.Drawing.Color.FromName("#D2E2E8");
                                 btn = (HtmlInputButton)tabla.FindControl("btn_SetKeyVariable_" + tipo + "_" + v.ToString());
                                 btn.Attributes.Add("style", "width:20px;height:20px;font-size:x-small; background:url(../../Resources/Images/star-active.png) no-repeat left; border-style:none");
-                                textbo = (TextBox)tabla.FindControl("tb_toggle_" + tipo + "_" + v.ToString());
-                                textbo.Text = "C";
+                                textBox = (TextBox)tabla.FindControl("tb_toggle_" + tipo + "_" + v.ToString());
+                                textBox.Text = "C";
                                 break;
                             }
                         }
