@@ -354,7 +354,7 @@ namespace ZalviTor.CustomControls
         public void GenerateScriptForQuestionType(string questionType)
         {
             StringBuilder scriptTag = new StringBuilder(1024);
-            StringBuilder scriptTag2 = new StringBuilder(1024);
+            StringBuilder letterFromValScript = new StringBuilder(1024);
             //Create script which replace val with its letter
             scriptTag.AppendLine("function getValueFromLetter" + questionType + "(val) ");
             scriptTag.AppendLine("{");
@@ -379,22 +379,22 @@ namespace ZalviTor.CustomControls
             }
 
             //create script which replaces letter with its val
-            scriptTag2.AppendLine("function getLetterFromVal" + questionType + "(val) ");
-            scriptTag2.AppendLine("{");
-            scriptTag2.AppendLine("\tvar letter = '';");
-            scriptTag2.AppendLine("\tswitch (val) {");
-            scriptTag2.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + questionType));
-            scriptTag2.AppendLine();
-            scriptTag2.AppendFormat("\t\tcase 0: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + questionType));
-            scriptTag2.AppendLine();
-            scriptTag2.AppendLine("\t\tdefault: letter = ''; break;");
-            scriptTag2.AppendLine("\t}");
-            scriptTag2.AppendLine("\treturn letter;");
-            scriptTag2.AppendLine("}");
+            letterFromValScript.AppendLine("function getLetterFromVal" + questionType + "(val) ");
+            letterFromValScript.AppendLine("{");
+            letterFromValScript.AppendLine("\tvar letter = '';");
+            letterFromValScript.AppendLine("\tswitch (val) {");
+            letterFromValScript.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + questionType));
+            letterFromValScript.AppendLine();
+            letterFromValScript.AppendFormat("\t\tcase 0: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + questionType));
+            letterFromValScript.AppendLine();
+            letterFromValScript.AppendLine("\t\tdefault: letter = ''; break;");
+            letterFromValScript.AppendLine("\t}");
+            letterFromValScript.AppendLine("\treturn letter;");
+            letterFromValScript.AppendLine("}");
 
             if (!this.Page.ClientScript.IsClientScriptBlockRegistered("getLetterFromVal" + questionType))
             {
-                this.Page.ClientScript.RegisterClientScriptBlock(this.Page.GetType(), "getLetterFromVal" + questionType, scriptTag2.ToString(), true);
+                this.Page.ClientScript.RegisterClientScriptBlock(this.Page.GetType(), "getLetterFromVal" + questionType, letterFromValScript.ToString(), true);
             }
         }
 

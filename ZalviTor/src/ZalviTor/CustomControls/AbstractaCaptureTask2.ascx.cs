@@ -239,7 +239,7 @@ namespace ZalviTor.CustomControls
             // getValueFromLetter9 and getLetterFromVal9. The letters come from the localized
             // resource strings.
             StringBuilder script = new StringBuilder(1024);
-            StringBuilder script2 = new StringBuilder(1024);
+            StringBuilder letterFromValScript = new StringBuilder(1024);
 
             /// Funcion de conversión de letra a numero (1,0)
             script.AppendLine("function getValueFromLetter" + questionType + "(val) ");
@@ -262,22 +262,22 @@ namespace ZalviTor.CustomControls
                 Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getValueFromLetter" + questionType, script.ToString(), true);
             }
 
-            script2.AppendLine("function getLetterFromVal" + questionType + "(val) ");
-            script2.AppendLine("{");
-            script2.AppendLine("\tvar letter = '';");
-            script2.AppendLine("\tswitch (val) {");
-            script2.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + questionType));
-            script2.AppendLine();
-            script2.AppendFormat("\t\tcase 0: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + questionType));
-            script2.AppendLine();
-            script2.AppendLine("\t\tdefault: letter = ''; break;");
-            script2.AppendLine("\t}");
-            script2.AppendLine("\treturn letter;");
-            script2.AppendLine("}");
+            letterFromValScript.AppendLine("function getLetterFromVal" + questionType + "(val) ");
+            letterFromValScript.AppendLine("{");
+            letterFromValScript.AppendLine("\tvar letter = '';");
+            letterFromValScript.AppendLine("\tswitch (val) {");
+            letterFromValScript.AppendFormat("\t\tcase 1: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + questionType));
+            letterFromValScript.AppendLine();
+            letterFromValScript.AppendFormat("\t\tcase 0: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + questionType));
+            letterFromValScript.AppendLine();
+            letterFromValScript.AppendLine("\t\tdefault: letter = ''; break;");
+            letterFromValScript.AppendLine("\t}");
+            letterFromValScript.AppendLine("\treturn letter;");
+            letterFromValScript.AppendLine("}");
 
             if (!Page.ClientScript.IsClientScriptBlockRegistered("getLetterFromVal" + questionType))
             {
-                Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getLetterFromVal" + questionType, script2.ToString(), true);
+                Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getLetterFromVal" + questionType, letterFromValScript.ToString(), true);
             }
         }
 

@@ -332,8 +332,8 @@ namespace ZalviTor.CustomControls
         {
             StringBuilder strFunction;
             strFunction = new StringBuilder(1024);
-            StringBuilder strFunction2;
-            strFunction2 = new StringBuilder(1024);
+            StringBuilder letterFromValScript;
+            letterFromValScript = new StringBuilder(1024);
 
             // Translate Letter To Value Answer
             strFunction.AppendLine("function getValueFromLetter" + questionType +"(val) ");
@@ -353,19 +353,19 @@ namespace ZalviTor.CustomControls
             }
 
             // Translate Value To Letter Answer
-            strFunction2.AppendLine("function getLetterFromVal" + questionType + "(val) ");
-            strFunction2.AppendLine("{");
-            strFunction2.AppendLine("	var letter = '';");
-            strFunction2.AppendLine("	switch (val) {");
-            strFunction2.AppendFormat("      case 1: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + questionType)); strFunction2.AppendLine();
-            strFunction2.AppendFormat("      case 0: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + questionType)); strFunction2.AppendLine();
-            strFunction2.AppendLine("      default: letter = ''; break;");
-            strFunction2.AppendLine("   }");
-            strFunction2.AppendLine("   return letter;");
-            strFunction2.AppendLine("}");
+            letterFromValScript.AppendLine("function getLetterFromVal" + questionType + "(val) ");
+            letterFromValScript.AppendLine("{");
+            letterFromValScript.AppendLine("	var letter = '';");
+            letterFromValScript.AppendLine("	switch (val) {");
+            letterFromValScript.AppendFormat("      case 1: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + questionType)); letterFromValScript.AppendLine();
+            letterFromValScript.AppendFormat("      case 0: letter = '{0}'; break;", MultiLanguage.Utils.MultiLangUtils.GetString("Label.BinaryQuestLetr.False." + questionType)); letterFromValScript.AppendLine();
+            letterFromValScript.AppendLine("      default: letter = ''; break;");
+            letterFromValScript.AppendLine("   }");
+            letterFromValScript.AppendLine("   return letter;");
+            letterFromValScript.AppendLine("}");
             if (!Page.ClientScript.IsClientScriptBlockRegistered("getLetterFromVal" + questionType))
             {
-                Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getLetterFromVal" + questionType, strFunction2.ToString(), true);
+                Page.ClientScript.RegisterClientScriptBlock(Page.GetType(), "getLetterFromVal" + questionType, letterFromValScript.ToString(), true);
             }
         }
 
