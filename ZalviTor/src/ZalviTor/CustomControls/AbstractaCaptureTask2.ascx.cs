@@ -184,9 +184,9 @@ namespace ZalviTor.CustomControls
             string[] retVal= new string[2];
            // Form field names join the section position and question position, so position 3,
            // question 7 reads "hdnanswer3_7" and "answer3_7".
-           string hdFiled = "hdnanswer" + this.SectionPosition.ToString() + "_";
+           string hdnAnswerField = "hdnanswer" + this.SectionPosition.ToString() + "_";
            string ansField = "answer" + this.SectionPosition.ToString() + "_";
-           retVal[0] = Request[hdFiled + questionPos];
+           retVal[0] = Request[hdnAnswerField + questionPos];
            retVal[1] = Request[ansField + questionPos];
             // When the hidden field is missing or empty, both entries come back as "" even if the
             // visible field has a value, so callers never get null.
