@@ -340,21 +340,21 @@ namespace ZalviTor.Reportes
             if (e.Row.RowType == DataControlRowType.Footer) 
             {
                 Table tblAvgRendExc;
-                TableRow rNewRow;
-                TableRow rNewRow2;
-                TableCell cell1;
+                TableRow averageRow;
+                TableRow deviationRow;
+                TableCell cell;
                                 
                 tblAvgRendExc = new Table();
-                rNewRow = new TableRow();
-                rNewRow2 = new TableRow();
-                cell1 = new TableCell();
-                cell1.Text = CrystalReports.RepExcelCompGVAvg;
-                rNewRow.Cells.Add(cell1);
-                cell1 = new TableCell();                
-                cell1.Text = CrystalReports.RepExcelCompGVStdDeviation;
-                rNewRow2.Cells.Add(cell1);
-                tblAvgRendExc.Rows.Add(rNewRow);
-                tblAvgRendExc.Rows.Add(rNewRow2);
+                averageRow = new TableRow();
+                deviationRow = new TableRow();
+                cell = new TableCell();
+                cell.Text = CrystalReports.RepExcelCompGVAvg;
+                averageRow.Cells.Add(cell);
+                cell = new TableCell();                
+                cell.Text = CrystalReports.RepExcelCompGVStdDeviation;
+                deviationRow.Cells.Add(cell);
+                tblAvgRendExc.Rows.Add(averageRow);
+                tblAvgRendExc.Rows.Add(deviationRow);
                 // The label table goes in the last leading column, just before the first
                 // competency's result cell: index 5, or 4 without "estatus".
                 e.Row.Cells[(bMuestraTodoMenosUV ? 5 : 4)].Controls.Add(tblAvgRendExc);
@@ -362,8 +362,8 @@ namespace ZalviTor.Reportes
                 for (int indice = 1; indice <= nCompetenciasAplicadas; indice++)
                 {
                     int iCont = 0;
-                    double prom1=0;
-                    double prom2=0;
+                    double resultAverage=0;
+                    double yieldAverage=0;
                     double desvEst = 0;
                     foreach (DataRow drResultadoOrdenado in dtResultsOrdenado.Rows)
                     {
@@ -375,48 +375,48 @@ namespace ZalviTor.Reportes
                             iCont++;
                             // Values are parsed with the current thread culture, which was set to
                             // en-US or es-MX in Page_Load. Both use '.' as the decimal separator.
-                            prom1 += float.Parse(drResultadoOrdenado["c" + indice.ToString()].ToString());
-                            prom2 += float.Parse(drResultadoOrdenado["r" + indice.ToString()].ToString());
+                            resultAverage += float.Parse(drResultadoOrdenado["c" + indice.ToString()].ToString());
+                            yieldAverage += float.Parse(drResultadoOrdenado["r" + indice.ToString()].ToString());
                         }
                     }
                     // With no non-empty results, iCont is 0 and the average becomes NaN (0/0)
                     // rather than throwing.
-                    prom1 = prom1 / iCont;
-                    prom2 = prom2 / iCont;
+                    resultAverage = resultAverage / iCont;
+                    yieldAverage = yieldAverage / iCont;
                     foreach (DataRow drResultadoOrdenado in dtResultsOrdenado.Rows)
                     {
                         if (!drResultadoOrdenado["c" + indice.ToString()].ToString().Equals(""))
                         {
-                            desvEst += Math.Pow((double.Parse(drResultadoOrdenado["c" + indice.ToString()].ToString()) - prom1), 2);
+                            desvEst += Math.Pow((double.Parse(drResultadoOrdenado["c" + indice.ToString()].ToString()) - resultAverage), 2);
                         }
                     }
                     tblAvgRendExc = new Table();
-                    rNewRow = new TableRow();
-                    rNewRow2 = new TableRow();
-                    cell1 = new TableCell();
-                    cell1.Text = Math.Round(prom1,2).ToString();
-                    rNewRow.Cells.Add(cell1);
-                    cell1 = new TableCell();
+                    averageRow = new TableRow();
+                    deviationRow = new TableRow();
+                    cell = new TableCell();
+                    cell.Text = Math.Round(resultAverage,2).ToString();
+                    averageRow.Cells.Add(cell);
+                    cell = new TableCell();
                     // Sample standard deviation, which divides by n-1. Example: results 2, 4, 6
                     // give a mean of 4, squared deviations summing to 8, and sqrt(8/2) = 2. With
                     // one result the divisor is 0 and the value shown is NaN.
-                    cell1.Text = Math.Round(Math.Sqrt(desvEst / (iCont - 1)), 2).ToString();
-                    rNewRow2.Cells.Add(cell1);
-                    tblAvgRendExc.Rows.Add(rNewRow);
-                    tblAvgRendExc.Rows.Add(rNewRow2);
+                    cell.Text = Math.Round(Math.Sqrt(desvEst / (iCont - 1)), 2).ToString();
+                    deviationRow.Cells.Add(cell);
+                    tblAvgRendExc.Rows.Add(averageRow);
+                    tblAvgRendExc.Rows.Add(deviationRow);
                     e.Row.Cells[indice * 2 + (bMuestraTodoMenosUV ? 4 : 3)].Controls.Add(tblAvgRendExc);
 
                     tblAvgRendExc = new Table();
-                    rNewRow = new TableRow();
-                    rNewRow2 = new TableRow();
-                    cell1 = new TableCell();
-                    cell1.Text = Math.Round(prom2,2).ToString();
-                    rNewRow.Cells.Add(cell1);
-                    cell1 = new TableCell();
-                    cell1.Text = "";
-                    rNewRow2.Cells.Add(cell1);
-                    tblAvgRendExc.Rows.Add(rNewRow);
-                    tblAvgRendExc.Rows.Add(rNewRow2);
+                    averageRow = new TableRow();
+                    deviationRow = new TableRow();
+                    cell = new TableCell();
+                    cell.Text = Math.Round(yieldAverage,2).ToString();
+                    averageRow.Cells.Add(cell);
+                    cell = new TableCell();
+                    cell.Text = "";
+                    deviationRow.Cells.Add(cell);
+                    tblAvgRendExc.Rows.Add(averageRow);
+                    tblAvgRendExc.Rows.Add(deviationRow);
                     e.Row.Cells[indice * 2 + (bMuestraTodoMenosUV ? 5 : 4)].Controls.Add(tblAvgRendExc);
                 }
                 //Promedio de rendimiento y excedente
@@ -434,31 +434,31 @@ namespace ZalviTor.Reportes
                 }
 
                 tblAvgRendExc = new Table();
-                rNewRow = new TableRow();
-                rNewRow2 = new TableRow();
-                cell1 = new TableCell();
+                averageRow = new TableRow();
+                deviationRow = new TableRow();
+                cell = new TableCell();
                 // The yield and excess averages skip rows with an empty rendimiento. Excedente is
                 // assumed to be present whenever rendimiento is.
-                cell1.Text = Math.Round(totalRend / cont,2).ToString();
-                rNewRow.Cells.Add(cell1);
-                cell1 = new TableCell();
-                cell1.Text = "";
-                rNewRow2.Cells.Add(cell1);
-                tblAvgRendExc.Rows.Add(rNewRow);
-                tblAvgRendExc.Rows.Add(rNewRow2);
+                cell.Text = Math.Round(totalRend / cont,2).ToString();
+                averageRow.Cells.Add(cell);
+                cell = new TableCell();
+                cell.Text = "";
+                deviationRow.Cells.Add(cell);
+                tblAvgRendExc.Rows.Add(averageRow);
+                tblAvgRendExc.Rows.Add(deviationRow);
                 e.Row.Cells[colCompetencias - (bMuestraTodoMenosUV ? 6 : 6)].Controls.Add(tblAvgRendExc);
 
                 tblAvgRendExc = new Table();
-                rNewRow = new TableRow();
-                rNewRow2 = new TableRow();
-                cell1 = new TableCell();
-                cell1.Text = Math.Round(totalExc / cont,2).ToString();
-                rNewRow.Cells.Add(cell1);
-                cell1 = new TableCell();
-                cell1.Text = "";
-                rNewRow2.Cells.Add(cell1);
-                tblAvgRendExc.Rows.Add(rNewRow);
-                tblAvgRendExc.Rows.Add(rNewRow2);
+                averageRow = new TableRow();
+                deviationRow = new TableRow();
+                cell = new TableCell();
+                cell.Text = Math.Round(totalExc / cont,2).ToString();
+                averageRow.Cells.Add(cell);
+                cell = new TableCell();
+                cell.Text = "";
+                deviationRow.Cells.Add(cell);
+                tblAvgRendExc.Rows.Add(averageRow);
+                tblAvgRendExc.Rows.Add(deviationRow);
                 e.Row.Cells[colCompetencias - (bMuestraTodoMenosUV ? 5 : 5)].Controls.Add(tblAvgRendExc);
             }
         }
