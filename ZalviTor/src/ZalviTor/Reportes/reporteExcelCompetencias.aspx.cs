@@ -398,16 +398,16 @@ namespace ZalviTor.Reportes
             else if (e.Row.RowType == DataControlRowType.Footer)
             {
                 Table t = new Table();
-                TableRow tr1 = new TableRow();
-                TableRow tr2 = new TableRow();
+                TableRow averageRow = new TableRow();
+                TableRow deviationRow = new TableRow();
                 TableCell tc = new TableCell();
                 tc.Text = CrystalReports.RepExcelCompGVAvg;
-                tr1.Cells.Add(tc);
+                averageRow.Cells.Add(tc);
                 tc = new TableCell();
                 tc.Text = CrystalReports.RepExcelCompGVStdDeviation;
-                tr2.Cells.Add(tc);
-                t.Rows.Add(tr1);
-                t.Rows.Add(tr2);
+                deviationRow.Cells.Add(tc);
+                t.Rows.Add(averageRow);
+                t.Rows.Add(deviationRow);
                 e.Row.Cells[bMuestraTodoMenosUV ? 5 : 4].Controls.Add(t);
 
                 int i = 1;
@@ -436,11 +436,11 @@ namespace ZalviTor.Reportes
                     }
 
                     t = new Table();
-                    tr1 = new TableRow();
-                    tr2 = new TableRow();
+                    averageRow = new TableRow();
+                    deviationRow = new TableRow();
                     tc = new TableCell();
                     tc.Text = Math.Round(avg, 2).ToString();
-                    tr1.Cells.Add(tc);
+                    averageRow.Cells.Add(tc);
                     tc = new TableCell();
                     // This is the sample standard deviation (divide by n - 1). Example: the values
                     // 2 and 4 have a mean of 3, dev = 2, and sqrt(2 / 1) gives 1.41. With a single
@@ -452,64 +452,64 @@ namespace ZalviTor.Reportes
                     // so it passes through unchanged.
                     if (tc.Text.ToLower() == "infinito")
                         tc.Text = "N.A";
-                    tr2.Cells.Add(tc);
-                    t.Rows.Add(tr1);
-                    t.Rows.Add(tr2);
+                    deviationRow.Cells.Add(tc);
+                    t.Rows.Add(averageRow);
+                    t.Rows.Add(deviationRow);
                     e.Row.Cells[(i * 2) + (bMuestraTodoMenosUV ? 4 : 3)].Controls.Add(t);
 
                     t = new Table();
-                    tr1 = new TableRow();
-                    tr2 = new TableRow();
+                    averageRow = new TableRow();
+                    deviationRow = new TableRow();
                     tc = new TableCell();
                     tc.Text = Math.Round(avgY, 2).ToString();
-                    tr1.Cells.Add(tc);
+                    averageRow.Cells.Add(tc);
                     tc = new TableCell();
                     tc.Text = "";
-                    tr2.Cells.Add(tc);
-                    t.Rows.Add(tr1);
-                    t.Rows.Add(tr2);
+                    deviationRow.Cells.Add(tc);
+                    t.Rows.Add(averageRow);
+                    t.Rows.Add(deviationRow);
                     e.Row.Cells[(i * 2) + (bMuestraTodoMenosUV ? 5 : 4)].Controls.Add(t);
                     i++;
                 }
 
-                double sum = 0, sum1 = 0;
-                int count1 = 0;
+                double sum = 0, excessSum = 0;
+                int yieldCount = 0;
                 foreach (DataRow orderedRow in dtResultsOrdenado.Rows)
                 {
                     if (!orderedRow["rendimiento"].ToString().Equals(""))
                     {
-                        count1++;
+                        yieldCount++;
                         sum += double.Parse(orderedRow["rendimiento"].ToString());
-                        sum1 += double.Parse(orderedRow["excedente"].ToString());
+                        excessSum += double.Parse(orderedRow["excedente"].ToString());
                     }
                 }
 
                 t = new Table();
-                tr1 = new TableRow();
-                tr2 = new TableRow();
+                averageRow = new TableRow();
+                deviationRow = new TableRow();
                 tc = new TableCell();
-                // Only rows with a rendimiento value count here. With none, count1 is 0 and the
+                // Only rows with a rendimiento value count here. With none, yieldCount is 0 and the
                 // result is NaN.
-                tc.Text = Math.Round(sum / count1, 2).ToString();
-                tr1.Cells.Add(tc);
+                tc.Text = Math.Round(sum / yieldCount, 2).ToString();
+                averageRow.Cells.Add(tc);
                 tc = new TableCell();
                 tc.Text = "";
-                tr2.Cells.Add(tc);
-                t.Rows.Add(tr1);
-                t.Rows.Add(tr2);
+                deviationRow.Cells.Add(tc);
+                t.Rows.Add(averageRow);
+                t.Rows.Add(deviationRow);
                 e.Row.Cells[count - (bMuestraTodoMenosUV ? 6 : 6)].Controls.Add(t);
 
                 t = new Table();
-                tr1 = new TableRow();
-                tr2 = new TableRow();
+                averageRow = new TableRow();
+                deviationRow = new TableRow();
                 tc = new TableCell();
-                tc.Text = Math.Round(sum1 / count1, 2).ToString();
-                tr1.Cells.Add(tc);
+                tc.Text = Math.Round(excessSum / yieldCount, 2).ToString();
+                averageRow.Cells.Add(tc);
                 tc = new TableCell();
                 tc.Text = "";
-                tr2.Cells.Add(tc);
-                t.Rows.Add(tr1);
-                t.Rows.Add(tr2);
+                deviationRow.Cells.Add(tc);
+                t.Rows.Add(averageRow);
+                t.Rows.Add(deviationRow);
                 e.Row.Cells[count - (bMuestraTodoMenosUV ? 5 : 5)].Controls.Add(t);
             }
         }
