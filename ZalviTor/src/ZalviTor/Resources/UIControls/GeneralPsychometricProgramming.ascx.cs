@@ -725,16 +725,16 @@ namespace ZalviTor.Resources.UIControls
         {
             // Create data table
             DataRow currentRow;
-            DataTable data1 = ((DataTable)data).Copy();
-            DataTable data2 = ((DataTable)data).Copy();
+            DataTable scheduleTests = ((DataTable)data).Copy();
+            DataTable availableTests = ((DataTable)data).Copy();
 
-            data1.Rows.Clear();
+            scheduleTests.Rows.Clear();
             // No selection is treated as 0.
             int selectedLanguage = rdlLanguage.SelectedValue == "" ? 0 : int.Parse(rdlLanguage.SelectedValue);
 
             string[] notInEnglish = new string[] { "P3", "P6", "P5", "P11" };
 
-            data2.Rows.Clear();
+            availableTests.Rows.Clear();
             if (selectedLanguage == 1)
             {
                 foreach (DataRow row in ((DataTable)data).Rows)
@@ -743,9 +743,9 @@ namespace ZalviTor.Resources.UIControls
                     {
                         if (CurrentModules.ContainsValue(row["abreviatura"].ToString()))
                         {
-                            currentRow = data2.NewRow();
+                            currentRow = availableTests.NewRow();
                             currentRow.ItemArray = row.ItemArray;
-                            data2.Rows.Add(currentRow);
+                            availableTests.Rows.Add(currentRow);
                         }
                     }
                 }
@@ -756,25 +756,25 @@ namespace ZalviTor.Resources.UIControls
                 {
                     if (CurrentModules.ContainsValue(row["abreviatura"].ToString()))
                     {
-                        currentRow = data2.NewRow();
+                        currentRow = availableTests.NewRow();
                         currentRow.ItemArray = row.ItemArray;
-                        data2.Rows.Add(currentRow);
+                        availableTests.Rows.Add(currentRow);
                     }
                 }
             }
 
-            foreach (DataRow row in data2.Rows)
+            foreach (DataRow row in availableTests.Rows)
             {
-                currentRow = data1.NewRow();
+                currentRow = scheduleTests.NewRow();
                 currentRow.ItemArray = row.ItemArray;
                 // For consultancy, a selected test with no capture mode defaults to interactive
                 // (true).
                 if (ForConsultancy && currentRow.Field<bool?>("seleccionado") == true && currentRow.Field<bool?>("modo_captura") == null)
                     currentRow.SetField<bool?>("modo_captura", true);
-                data1.Rows.Add(currentRow);
+                scheduleTests.Rows.Add(currentRow);
             }
 
-            TestScheduleSource = data1.Copy();
+            TestScheduleSource = scheduleTests.Copy();
             CountSelectedTest();
             // With zero rows the grid keeps its previous binding and ItemsNumber is not updated.
             if (TestScheduleSource.Rows.Count > 0)

@@ -563,9 +563,9 @@ namespace DORBETRA.Olympus.Application.JobPosition
                 for (int i = 0; i < strTiposComp.Length; i++)
                 {
                     string str = strTiposComp[i];
-                    string[] word2 = str.Split('|');
-                    Qte = int.Parse(word2[3].ToString());
-                    Abreviatura = word2[2].ToString();
+                    string[] typeFields = str.Split('|');
+                    Qte = int.Parse(typeFields[3].ToString());
+                    Abreviatura = typeFields[2].ToString();
 
                     tabla = (HtmlTable)tableCompetenceProfile.FindControl("tabla_" + Abreviatura);
                     for (j = 1; j <= Qte; j++)
