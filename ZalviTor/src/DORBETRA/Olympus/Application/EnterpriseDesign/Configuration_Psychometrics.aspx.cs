@@ -872,18 +872,18 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                     ddl_CompetencesConfigurations.Enabled = false;
                 }
 
-                DataTable data1 = _GetConfigPsiPuestoByIdPuestoEvent();
+                DataTable psiConfiguration = _GetConfigPsiPuestoByIdPuestoEvent();
 
-                if (data1.Rows.Count > 0)
-                    AddSessionValue("id_config", data1.Rows[0]["id_configuracion_psi"].ToString());
+                if (psiConfiguration.Rows.Count > 0)
+                    AddSessionValue("id_config", psiConfiguration.Rows[0]["id_configuracion_psi"].ToString());
                 else
                     AddSessionValue("id_config", "0");
                 DistributionEquitative = false;
                 // The saved even-distribution flag applies only when the position has a stored
                 // configuration; otherwise it stays false.
-                if (data1.Rows.Count > 0)
+                if (psiConfiguration.Rows.Count > 0)
                 {
-                    DistributionEquitative = (Boolean)data1.Rows[0]["bit_prorrateada"];
+                    DistributionEquitative = (Boolean)psiConfiguration.Rows[0]["bit_prorrateada"];
                     ActualizaBaremo();
                 }
                 cb_Prorrateo.Checked = DistributionEquitative;

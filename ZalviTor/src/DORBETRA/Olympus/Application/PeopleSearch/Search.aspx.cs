@@ -1989,12 +1989,12 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
                     row["seleccionado"] = false;
                 foreach (string data in people_selected)
                 {
-                    string[] arrayStatus2 = data.Split('|');
+                    string[] selectionParts = data.Split('|');
                     
                     // se verifican los que estan seleccionados
                     foreach (DataRow row in people.Rows)
                     {
-                        if (row["id_persona_proceso"].ToString() == arrayStatus2[0])
+                        if (row["id_persona_proceso"].ToString() == selectionParts[0])
                         {
                             row["seleccionado"] = true;
                         }
@@ -3688,12 +3688,12 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
                         row["seleccionado"] = false;
                     foreach (string data in people_selected)
                     {
-                        string[] arrayStatus2 = data.Split('|');
+                        string[] selectionParts = data.Split('|');
                         
                         // se verifican los que estan seleccionados
                         foreach (DataRow row in people.Rows)
                         {
-                            if (row["id_persona_proceso"].ToString() == arrayStatus2[0])
+                            if (row["id_persona_proceso"].ToString() == selectionParts[0])
                             {
                                 row["seleccionado"] = true;
                             }
