@@ -231,40 +231,40 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                 case "OPTION_DESCRIPTOR":
                     // The argument is "id|name": "12|Liderazgo" gives id 12 and name "Liderazgo".
                     // A name containing '|' is cut at the first one.
-                    var params1 = e.CommandArgument.ToString().Split('|');
+                    var descriptorArgs = e.CommandArgument.ToString().Split('|');
 
-                    DescriptorControl.CompetenceId = int.Parse(params1[0]);
-                    DescriptorControl.CompetenceName = params1[1];
+                    DescriptorControl.CompetenceId = int.Parse(descriptorArgs[0]);
+                    DescriptorControl.CompetenceName = descriptorArgs[1];
                     DescriptorControl.LoadDescriptorInformation();
 
                     mpeDescriptor.Show();
                     break;
 
                 case "OPTION_INTERPRETATION":
-                    var params2 = e.CommandArgument.ToString().Split('|');
+                    var interpretationArgs = e.CommandArgument.ToString().Split('|');
 
-                    InterpretationsControl.CompetenceId = int.Parse(params2[0]);
-                    InterpretationsControl.CompetenceName = params2[1];
+                    InterpretationsControl.CompetenceId = int.Parse(interpretationArgs[0]);
+                    InterpretationsControl.CompetenceName = interpretationArgs[1];
                     InterpretationsControl.LoadControl();
 
                     mpeInterpretations.Show();
                     break;
 
                 case "OPTION_ELEMENT":
-                    var params3 = e.CommandArgument.ToString().Split('|');
+                    var keyElementArgs = e.CommandArgument.ToString().Split('|');
 
-                    KeyElementControl.CompetenteID = int.Parse(params3[0].ToString());
-                    KeyElementControl.CompetenceName = params3[1].ToString();
+                    KeyElementControl.CompetenteID = int.Parse(keyElementArgs[0].ToString());
+                    KeyElementControl.CompetenceName = keyElementArgs[1].ToString();
                     KeyElementControl.LoadData();
 
                     modCompetencesKeyElement.Show();
                     break;
 
                 case "OPTION_QUESTION":
-                    var params4 = e.CommandArgument.ToString().Split('|');
+                    var questionArgs = e.CommandArgument.ToString().Split('|');
 
-                    competenceQuestionsControl.CompetenteID = int.Parse(params4[0]);
-                    competenceQuestionsControl.CompetenceName = params4[1];
+                    competenceQuestionsControl.CompetenteID = int.Parse(questionArgs[0]);
+                    competenceQuestionsControl.CompetenceName = questionArgs[1];
                     competenceQuestionsControl.LoadData();
                     competenceQuestionsControl.ClearCentralControls();
 
