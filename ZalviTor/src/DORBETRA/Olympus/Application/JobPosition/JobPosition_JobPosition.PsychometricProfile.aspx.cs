@@ -340,14 +340,14 @@ namespace DORBETRA.Olympus.Application.JobPosition
 
                         for (int l = 0; l < puntajes.Length; l++)
                         {
-                            string[] val_1;
-                            var divper = puntajes[l].ToString().Split(',');
+                            string[] previousRow;
+                            var percentileRow = puntajes[l].ToString().Split(',');
                             var div = seriesData[j].Split(',');
                             if (!div[1].ToString().Equals(""))
                             {
                                 stdrawy = double.Parse(div[1].ToString());
-                                punB = double.Parse(divper[1].ToString());
-                                punA = double.Parse(divper[0].ToString());
+                                punB = double.Parse(percentileRow[1].ToString());
+                                punA = double.Parse(percentileRow[0].ToString());
                                 // A score equal to a row's first value matches that row, except
                                 // when the score is 1, which needs a strictly greater row value.
                                 if (l > 0 && (((punA >= stdrawy) && stdrawy != 1) || punA > stdrawy))
@@ -355,9 +355,9 @@ namespace DORBETRA.Olympus.Application.JobPosition
                                     // Reads the row before the first match. The first percentile
                                     // row is never a match, so a score at or below it falls into
                                     // the segment after it and l - 1 is never -1.
-                                    val_1 = puntajes[l - 1].ToString().Split(',');
-                                    b = double.Parse(val_1[1].ToString());
-                                    a = double.Parse(val_1[0].ToString());
+                                    previousRow = puntajes[l - 1].ToString().Split(',');
+                                    b = double.Parse(previousRow[1].ToString());
+                                    a = double.Parse(previousRow[0].ToString());
                                     // Linear interpolation between the previous and current
                                     // percentile rows, (a,b) and (punA,punB): n is the slope and m
                                     // the intercept, so rawy = (stdrawy - m) / n maps the stored
