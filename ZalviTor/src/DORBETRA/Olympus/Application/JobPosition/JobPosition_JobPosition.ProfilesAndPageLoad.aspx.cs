@@ -741,7 +741,7 @@ namespace DORBETRA.Olympus.Application.JobPosition
         {
             string strTmp = string.Empty, str = string.Empty;
             DataRow dr;
-            string[] var;
+            string[] recordParts;
             if (dtPsycometricProfile != null)
             {
                 if (dtPsycometricProfile.Rows.Count > 0)
@@ -751,8 +751,8 @@ namespace DORBETRA.Olympus.Application.JobPosition
                         dr = Row;
                         // clave is written as "True" or "False", not the "T" flag read from the
                         // client.
-                        var = new string[] { dr["id_var_psicometrica"].ToString(), ",", dr["valor"].ToString(), ",", dr["clave"].ToString(), "|" };
-                        strTmp = string.Concat(var);
+                        recordParts = new string[] { dr["id_var_psicometrica"].ToString(), ",", dr["valor"].ToString(), ",", dr["clave"].ToString(), "|" };
+                        strTmp = string.Concat(recordParts);
                         str += strTmp;
                     }
                     str = str.Substring(0, str.Length - 1);
@@ -769,8 +769,8 @@ namespace DORBETRA.Olympus.Application.JobPosition
                     foreach (DataRow Row in dtCompetenceProfile.Rows)
                     {
                         dr = Row;
-                        var = new string[] { dr["id_var_competencia"].ToString(), ",", dr["valor"].ToString(), ",", dr["clave"].ToString(), ",", dr["basica"].ToString(), "|" };
-                        strTmp = string.Concat(var);
+                        recordParts = new string[] { dr["id_var_competencia"].ToString(), ",", dr["valor"].ToString(), ",", dr["clave"].ToString(), ",", dr["basica"].ToString(), "|" };
+                        strTmp = string.Concat(recordParts);
                         str += strTmp;
                     }
                     str = str.Substring(0, str.Length - 1);
@@ -787,8 +787,8 @@ namespace DORBETRA.Olympus.Application.JobPosition
                     foreach (DataRow Row in dtCleaverQuestionnaire.Rows)
                     {
                         dr = Row;
-                        var = new string[] { dr["id_pregunta"].ToString(), ",", dr["valor"].ToString(), ",", dr["valorchar_lifo"].ToString(), "|" };
-                        strTmp = string.Concat(var);
+                        recordParts = new string[] { dr["id_pregunta"].ToString(), ",", dr["valor"].ToString(), ",", dr["valorchar_lifo"].ToString(), "|" };
+                        strTmp = string.Concat(recordParts);
                         str += strTmp;
                     }
                     str = str.Substring(0, str.Length - 1);

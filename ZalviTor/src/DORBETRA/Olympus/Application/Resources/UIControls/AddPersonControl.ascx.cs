@@ -118,10 +118,10 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
         public static ImageCodecInfo GetJpgCodecInfo()
         {
             ImageCodecInfo infobjImageCodecInfo = null;
-            foreach (ImageCodecInfo o in ImageCodecInfo.GetImageEncoders())
-                if (o.FormatID.ToString().ToUpper() == ImageFormat.Jpeg.Guid.ToString().ToUpper())
+            foreach (ImageCodecInfo codec in ImageCodecInfo.GetImageEncoders())
+                if (codec.FormatID.ToString().ToUpper() == ImageFormat.Jpeg.Guid.ToString().ToUpper())
                 {
-                    infobjImageCodecInfo = o;
+                    infobjImageCodecInfo = codec;
                     break;
                 }
 
