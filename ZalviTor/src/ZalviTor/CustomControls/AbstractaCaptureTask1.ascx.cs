@@ -176,9 +176,9 @@ namespace ZalviTor.CustomControls
         public string[] GetValueAnswer(string questionPos)
         {
             string[] answerValue = new string[2];
-            string controlAnwserId = "hdnanswer" + SectionPosition.ToString() + "_";
+            string controlAnswerId = "hdnanswer" + SectionPosition.ToString() + "_";
             string answerName = "answer" + SectionPosition.ToString() + "_";
-            answerValue[0] = Request[controlAnwserId + questionPos];
+            answerValue[0] = Request[controlAnswerId + questionPos];
             answerValue[1] = Request[answerName + questionPos];
             if (string.IsNullOrEmpty(answerValue[0]))
             {

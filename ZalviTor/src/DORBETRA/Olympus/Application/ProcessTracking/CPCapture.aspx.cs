@@ -264,13 +264,13 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
             // Bind Answers
             repAnswersQuestions.DataSource = answersData;
             repAnswersQuestions.DataBind();
-            DataTable questiosData = (DataTable)questionsData;
+            DataTable questionsTable = (DataTable)questionsData;
             // loadScriptArray below replaces this with the number of distinct question positions
             // it finds.
-            NumberOfQuestions = questiosData.Rows.Count;
+            NumberOfQuestions = questionsTable.Rows.Count;
 
             loadScriptArray((DataTable)questionsData);
-            RegisterLetterToValScripts(questiosData);
+            RegisterLetterToValScripts(questionsTable);
         }
 
         public void SetDisable()

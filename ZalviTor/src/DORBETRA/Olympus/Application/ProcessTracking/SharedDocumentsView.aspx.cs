@@ -25,7 +25,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         private const String COLUMNS_DOCUMENTS = "COLUMNS_DOCUMENTS";
         private SharedDocumentsViewPresenter objPresenter;
         private DataTable _SharedDocumentsListData;
-        private Object _vacanyListData;
+        private Object _vacancyListData;
         private byte[] _Curriculum;
         private String _CurriculumName;
         private int _personId;
@@ -46,8 +46,8 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         }
         public Object VacanyListData
         {
-            get { return _vacanyListData; }
-            set { _vacanyListData = value; }
+            get { return _vacancyListData; }
+            set { _vacancyListData = value; }
         }
         public byte[] Curriculum
         {

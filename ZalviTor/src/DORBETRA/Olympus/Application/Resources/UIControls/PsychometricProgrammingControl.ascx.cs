@@ -1805,10 +1805,10 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
             else
                 dtgTest.Columns[7].Visible = false;
 
-            bool blShowDictinct = false;
+            bool blShowDistinct = false;
             if (rdlLanguage.SelectedValue == "")
             {
-                blShowDictinct = false;
+                blShowDistinct = false;
                 string[] PruebasIdioma = new string[5] { "P3", "P6", "P5", "P9", "P11" };
 
                 foreach (DataRow row in objTestsToView.Rows)
@@ -1817,7 +1817,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                     {
                         if (row["abreviatura"].ToString() == PruebasIdioma[i].ToString())
                         {
-                            blShowDictinct = true;
+                            blShowDistinct = true;
                             break;
                         }
                     }
@@ -1825,7 +1825,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
             }
             else
                 return;
-            if (blShowDictinct)
+            if (blShowDistinct)
             {
                 rdlLanguage.SelectedValue = "0";
             }
