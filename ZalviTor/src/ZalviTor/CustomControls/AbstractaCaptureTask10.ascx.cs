@@ -303,7 +303,7 @@ namespace ZalviTor.CustomControls
         public void GenerateScriptForSquareValues(int Idquestion)
         {
 
-            DataTable questiosData = (DataTable)_controlObjPresenter.GetSquareData(Idquestion);
+            DataTable squareData = (DataTable)_controlObjPresenter.GetSquareData(Idquestion);
 
             int index = 1;
             StringBuilder scriptTag = new StringBuilder(1024);
@@ -314,12 +314,12 @@ namespace ZalviTor.CustomControls
             // The browser array gets one slot per row, but rows are written from index 1 upward,
             // so the last row lands at index Count; for 3 rows, slots 1..3 are filled and slot 0
             // stays empty.
-            scriptTag.AppendFormat("var _Sqv = new Array(" + questiosData.Rows.Count.ToString() + ");");
+            scriptTag.AppendFormat("var _Sqv = new Array(" + squareData.Rows.Count.ToString() + ");");
             scriptTag.AppendLine();
 
             scriptTag.AppendFormat("var _NsResp ;");
             scriptTag.AppendLine();
-            if (questiosData.Rows.Count > 0)
+            if (squareData.Rows.Count > 0)
             {
                 scriptTag.AppendFormat("_NsResp = 1;");
                 scriptTag.AppendLine();
@@ -329,7 +329,7 @@ namespace ZalviTor.CustomControls
 
             // Each row fills indexes 1 to 4 of a five-slot array, leaving index 0 unused, so
             // client code must read from 1.
-            foreach (DataRow row in questiosData.Rows) {
+            foreach (DataRow row in squareData.Rows) {
                 scriptTag.AppendFormat("_Sqv[{0}] = new Array(5);", index);
                 scriptTag.AppendLine();
                 scriptTag.AppendFormat("_Sqv[{0}][1] = '{1}';", index, HttpUtility.JavaScriptStringEncode(row["id_preguntas_prueba"].ToString()));
