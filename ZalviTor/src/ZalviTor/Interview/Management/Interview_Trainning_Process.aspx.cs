@@ -121,14 +121,14 @@ namespace ZalviTor.Interview.Management
             // Each entry has the form "competence-keyElement-grade" and ends with a '|'. Because
             // of the loop bound, the piece after the last '|' is skipped. Example:
             // "12-34-rb5|12-35-rb2|" gives two entries, (12, 34, 5) and (12, 35, 2).
-            string[] com_key_value_colection = com_key_value.Split('|');
+            string[] com_key_value_collection = com_key_value.Split('|');
             // An empty value still splits into one element, and the loop bound skips it, so
             // nothing is saved.
-            if (com_key_value_colection.Length > 0)
+            if (com_key_value_collection.Length > 0)
             {
-                for (int i = 0; i < com_key_value_colection.Length - 1; i++)
+                for (int i = 0; i < com_key_value_collection.Length - 1; i++)
                 {
-                    string ar_com_key_value = com_key_value_colection[i];
+                    string ar_com_key_value = com_key_value_collection[i];
                     string[] res = ar_com_key_value.Split('-');
                     e_id_var_competence = int.Parse(res[0].ToString());
                     e_id_key_element = int.Parse(res[1].ToString());
@@ -192,14 +192,14 @@ namespace ZalviTor.Interview.Management
             int e_id_var_competence = 0;
             int e_id_evidence_grade = 0;
 
-            string[] com_key_value_colection = com_key_value.Split('|');
-            if (com_key_value_colection.Length > 0)
+            string[] com_key_value_collection = com_key_value.Split('|');
+            if (com_key_value_collection.Length > 0)
             {
                 // Same entry format as btn_SaveValues_Click. This handler neither calculates
                 // results nor opens the comments panel.
-                for (int i = 0; i < com_key_value_colection.Length - 1; i++)
+                for (int i = 0; i < com_key_value_collection.Length - 1; i++)
                 {
-                    string ar_com_key_value = com_key_value_colection[i];
+                    string ar_com_key_value = com_key_value_collection[i];
                     string[] res = ar_com_key_value.Split('-');
                     e_id_var_competence = int.Parse(res[0].ToString());
                     e_id_key_element = int.Parse(res[1].ToString());

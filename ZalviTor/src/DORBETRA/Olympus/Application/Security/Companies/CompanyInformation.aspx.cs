@@ -1146,11 +1146,11 @@ namespace DORBETRA.Olympus.Application.Security.Companies
                         string[] JobColumns = sLine.Split(new[] { '\t' });
 
                         int iFirstWordEnd = sLine.IndexOf("\t");
-                        string sAux = iFirstWordEnd < 0 ? string.Empty : sLine.Substring(0, iFirstWordEnd);
+                        string firstField = iFirstWordEnd < 0 ? string.Empty : sLine.Substring(0, iFirstWordEnd);
 
-                        if (sAux == "GIRO")
+                        if (firstField == "GIRO")
                             lstjobsheaders = GenerateJobHeaders(JobColumns);
-                        else if (sAux != "")
+                        else if (firstField != "")
                         {
                             JobPositionRegister jobRegister = GenerateJobRegister(JobColumns, lstjobsheaders);
                             stkJobsAux.Push(jobRegister);
