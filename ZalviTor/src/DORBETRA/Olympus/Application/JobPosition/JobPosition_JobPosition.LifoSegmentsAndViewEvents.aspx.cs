@@ -21,13 +21,13 @@ namespace DORBETRA.Olympus.Application.JobPosition
             dtLifoQuestions = data;
             if (data.Rows.Count > 0)
             {
-                DataTable tmp = new DataTable();
+                DataTable distinctQuestions = new DataTable();
                 DataView dv = new DataView(data);
                 // Passing true makes ToTable return distinct rows over these two columns, so a
                 // question repeated across rows of data is listed once.
-                tmp = dv.ToTable(true, new string[] { "id_pregunta", "pregunta" });
+                distinctQuestions = dv.ToTable(true, new string[] { "id_pregunta", "pregunta" });
 
-                repLifoQuestionnaire.DataSource = tmp;
+                repLifoQuestionnaire.DataSource = distinctQuestions;
                 repLifoQuestionnaire.DataBind();
             }
 
