@@ -83,8 +83,8 @@ namespace ZalviTor.WebApi.Controllers
         {
             ModelTracking modelTracking = new ModelTracking();
             string personProcessID = req.personProcessID;
-            string myString = personProcessID.Replace('|', ' ');
-            List<string> ppIds = myString.Split(',').OrderBy(i=> i).ToList();
+            string ppIdList = personProcessID.Replace('|', ' ');
+            List<string> ppIds = ppIdList.Split(',').OrderBy(i=> i).ToList();
             int companyId = CompanyConfiguration.CurrentCompanyConfiguration.GetCompanyCalculate(req.companySelected);
             for (int i = 0; i < ppIds.Count(); i++)
             {
@@ -1089,13 +1089,13 @@ namespace ZalviTor.WebApi.Controllers
                 drpc.color = frontInfo.Col;
                 drpc.promedioContratado = decAvgHiredGroup == null ? "N.D." : (!decAvgHiredGroup.ContainsKey(personInfo.vid) ? "N.D." : (decAvgHiredGroup[personInfo.vid] == null ? "N.D." : (decAvgHiredGroup[personInfo.vid] == Decimal.MinusOne ? "N.D." : decimal.Round(decimal.Parse(decAvgHiredGroup[personInfo.vid].ToString()), 2).ToString())));
                 drpc.promedioVacante = decAvgVacancyYield == null ? "N.D." : (!decAvgVacancyYield.ContainsKey(personInfo.vid) ? "N.D." : (decAvgVacancyYield[personInfo.vid] == null ? "N.D." : (decAvgVacancyYield[personInfo.vid] == Decimal.MinusOne ? "N.D." : decimal.Round(decimal.Parse(decAvgVacancyYield[personInfo.vid].ToString()), 2).ToString())));
-                string[] pr = frontInfo.Pru.Split(',');
-                string prueb = "";
-                foreach (string pru in pr)
-                    prueb += UIUtils.GetTestNameByCode(pru) + ", ";
-                if (prueb.Length > 0)
-                    prueb = prueb.Substring(0, prueb.Length - 2);
-                drpc.pruebas = prueb;
+                string[] testCodes = frontInfo.Pru.Split(',');
+                string testNames = "";
+                foreach (string testCode in testCodes)
+                    testNames += UIUtils.GetTestNameByCode(testCode) + ", ";
+                if (testNames.Length > 0)
+                    testNames = testNames.Substring(0, testNames.Length - 2);
+                drpc.pruebas = testNames;
 
                 List<TestsForEvaluate> lTfe = ModelReportsMasive.GetCompetencesTestsForEvaluate(personInfo.ppi);
                 string testsFaltantes = string.Empty;
@@ -1446,7 +1446,7 @@ namespace ZalviTor.WebApi.Controllers
                 var interpretacionList = dtInterpretaciones.Where(i => i.abv == tipoReporte).ToArray();
                 var iteratorInterpretacion = interpretacionList.Select(i => i);
 
-                ModelBase _gMd = new ModelBase();
+                ModelBase model = new ModelBase();
 
                 //create row and add values directly at once.
                 if (iteratorInterpretacion != null)
@@ -1464,7 +1464,7 @@ namespace ZalviTor.WebApi.Controllers
                                 var i = item;
                                 if (Convert.ToInt32(i.categoria) == 1)
 
-                                    interpretacion = interpretacion + _gMd.Decrypt(i.texto) + ", ";
+                                    interpretacion = interpretacion + model.Decrypt(i.texto) + ", ";
                             }
 
                             if (interpretacion.Length > 0)
@@ -1653,13 +1653,13 @@ namespace ZalviTor.WebApi.Controllers
 
                 string lenguajes = frontInfo.Lan;
                 string[] Lenguajes = lenguajes.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                string prueb = "";
+                string testNames = "";
                 string testsList = frontInfo.Pru;
                 string[] TestList = testsList.Split(new char[] { ',' });
                 foreach (string tstName in TestList)
-                    prueb += UIUtils.GetTestNameByCode(tstName) + ", ";
-                if (prueb.Length > 0)
-                    prueb = prueb.Substring(0, prueb.Length - 2);
+                    testNames += UIUtils.GetTestNameByCode(tstName) + ", ";
+                if (testNames.Length > 0)
+                    testNames = testNames.Substring(0, testNames.Length - 2);
 
                 drpI.IsEng = dateText;
                 drpI.nombre_persona = personInfo.pfn;
@@ -1678,7 +1678,7 @@ namespace ZalviTor.WebApi.Controllers
                 drpI.idioma1 = Lenguajes.Length > 0 ? Lenguajes[0] : string.Empty;
                 drpI.idioma2 = Lenguajes.Length > 1 ? Lenguajes[1] : string.Empty;
                 drpI.idioma3 = Lenguajes.Length > 2 ? Lenguajes[2] : string.Empty;
-                drpI.pruebas = prueb;
+                drpI.pruebas = testNames;
                 drpI.rendimiento = frontInfo.Ren;
                 drpI.excedente = frontInfo.Exc;
                 drpI.clasificacion = frontInfo.Cla;
