@@ -176,11 +176,11 @@ namespace ZalviTor.Resources.UIControls
 
                 string searchIn = ";" + hdnEmpresasActivas.Value + ";";
 
-                string fid = "";
+                string delimitedCompanyId = "";
                 foreach (DataRow rows in ListCompanies.Rows)
                 {
-                    fid = ";" + rows["id_empresa"].ToString() + ";";
-                    if (searchIn.IndexOf(fid) != -1)
+                    delimitedCompanyId = ";" + rows["id_empresa"].ToString() + ";";
+                    if (searchIn.IndexOf(delimitedCompanyId) != -1)
                         rows["empresaDefault"] = "True";
                     else
                         rows["empresaDefault"] = "False";

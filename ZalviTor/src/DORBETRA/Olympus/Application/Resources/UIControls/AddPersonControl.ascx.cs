@@ -1335,8 +1335,8 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
             {
                 if (!value.Equals(string.Empty))
                 {
-                    string[] strFondAddress = value.Split(new char[] { '|' });
-                    this.txtStreet.Text = strFondAddress[0];
+                    string[] addressParts = value.Split(new char[] { '|' });
+                    this.txtStreet.Text = addressParts[0];
                 }
                 else
                 {

@@ -310,9 +310,9 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                         }
                         
                         Response.AddHeader("content-disposition", "attachment; filename=" + fila[0].ItemArray[2].ToString());
-                        string exten = fila[0].ItemArray[2].ToString().Split('.').Last();
+                        string extension = fila[0].ItemArray[2].ToString().Split('.').Last();
                         string ContentType = string.Empty;
-                        switch (exten)
+                        switch (extension)
                         {
                             case "jpg":
                                 ContentType = "image/jpg";

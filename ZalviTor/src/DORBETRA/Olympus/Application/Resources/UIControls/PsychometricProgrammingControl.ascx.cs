@@ -961,10 +961,10 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                 if (strTestAbbreviation == AbreviaturaPrueba.P16.ToString())
                 {
                     HyperLink lnkTest = (HyperLink)e.Row.FindControl("lnkTest");
-                    Label lblImagenSpall = (Label)e.Row.FindControl("lblTest");
+                    Label testLabel = (Label)e.Row.FindControl("lblTest");
                     lnkTest.Visible = false;
-                    lblImagenSpall.Visible = true;
-                    lblImagenSpall.ToolTip = "Prueba no disponible en captura manual";
+                    testLabel.Visible = true;
+                    testLabel.ToolTip = "Prueba no disponible en captura manual";
                 }
 
 
@@ -1679,20 +1679,20 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                     }
                 }
 
-                ImageButton imgDeactivet = (ImageButton)e.Row.FindControl("imgDeactiveTest");
-                if (imgDeactivet != null)
+                ImageButton activationButton = (ImageButton)e.Row.FindControl("imgDeactiveTest");
+                if (activationButton != null)
                 {
                     if (blnIsActive)
                     {
-                        imgDeactivet.ImageUrl = "~/Resources/Images/element-active.png";
-                        imgDeactivet.ToolTip = "Desactivar prueba";
-                        imgDeactivet.CommandName = DEACTIVE_EXAM;
+                        activationButton.ImageUrl = "~/Resources/Images/element-active.png";
+                        activationButton.ToolTip = "Desactivar prueba";
+                        activationButton.CommandName = DEACTIVE_EXAM;
                     }
                     else
                     {
-                        imgDeactivet.ImageUrl = "~/Resources/Images/element-inactive.png";
-                        imgDeactivet.ToolTip = "Activar prueba";
-                        imgDeactivet.CommandName = ACTIVE_EXAM;
+                        activationButton.ImageUrl = "~/Resources/Images/element-inactive.png";
+                        activationButton.ToolTip = "Activar prueba";
+                        activationButton.CommandName = ACTIVE_EXAM;
                         e.Row.Cells[1].Enabled = false;
                         e.Row.Cells[2].Enabled = false;
                         rblCaptureMode.Enabled = false;
