@@ -562,26 +562,26 @@ namespace DORBETRA.Olympus.Application.Consultancy
         /// </summary>
         protected void btnHideMovePeople_Click(object sender, EventArgs e)
         {
-            string jump = string.Empty;
+            string peopleForMove = string.Empty;
             if (hdnAllPeople.Value.Equals("ALL"))
             {
                 DataTable people = this.CurrentPeople.Copy();
                 foreach (DataRow person in people.Rows)
                 {
                     if (person["id_estatus_persona"].ToString().Equals(1.ToString()) && person["id_estatus_proceso"].ToString().Equals("1"))
-                        jump += person["id_persona_proceso"].ToString() + "|" + person["COMP_reporte"].ToString() + "|" + person["id_persona"].ToString() +
+                        peopleForMove += person["id_persona_proceso"].ToString() + "|" + person["COMP_reporte"].ToString() + "|" + person["id_persona"].ToString() +
                             "|" + person["id_nivel_organizacional"].ToString() + ",";
                 }
 
-                if (!jump.Equals(string.Empty))
-                    jump = jump.Substring(0, jump.Length - 1);
+                if (!peopleForMove.Equals(string.Empty))
+                    peopleForMove = peopleForMove.Substring(0, peopleForMove.Length - 1);
             }
             else
-                jump = this.GetPeopleForMove();
+                peopleForMove = this.GetPeopleForMove();
 
-            if (!jump.Equals(string.Empty))
+            if (!peopleForMove.Equals(string.Empty))
             {
-                movePeopleControl.DataForMove = jump;
+                movePeopleControl.DataForMove = peopleForMove;
                 modMovePeople.Show();
             }
             else
@@ -673,15 +673,15 @@ namespace DORBETRA.Olympus.Application.Consultancy
         /// </summary>
         protected void btnHideAddPerson_Click(object sender, EventArgs e)
         {
-            int jump = 0;
+            int selectedCount = 0;
 
             if (!hdnArrayPersonIDs.Value.Equals(string.Empty))
-                jump = hdnArrayPersonIDs.Value.Split(',').Length;
+                selectedCount = hdnArrayPersonIDs.Value.Split(',').Length;
 
             #region Verify Select
-            if (jump > 0)
+            if (selectedCount > 0)
             {
-                if (jump > 1)
+                if (selectedCount > 1)
                 {
                     ExecuteScriptInUpdatePanel("alert('Si deseas realización de Copiar Persona, debes seleccionar solo 1 persona.')");
                     return;
