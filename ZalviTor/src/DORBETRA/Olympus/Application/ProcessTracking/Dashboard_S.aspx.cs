@@ -1276,8 +1276,8 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     AnularEntrevista(int.Parse(e.CommandArgument.ToString()));
                     break;
                 case "ESCONDER":
-                    Boolean s = objPresenter.SePuedeEsconder(int.Parse(e.CommandArgument.ToString()));
-                    if (s)
+                    Boolean canHide = objPresenter.SePuedeEsconder(int.Parse(e.CommandArgument.ToString()));
+                    if (canHide)
                     {
                         EsconderEntrevista(int.Parse(e.CommandArgument.ToString()));
                     }
