@@ -443,24 +443,24 @@ namespace ZalviTor.CustomControls
         public void RegisterLetterToValScripts(DataTable questiosData)
         {
 
-          string pt = "";
+          string previousType = "";
           _SquarePresenter = new CompleteSquareControlPresenter();
             if (questiosData.Rows.Count > 0)
 	      {
               foreach (DataRow row in questiosData.Rows)
               {
-                   string myval = row["id_tipo_pregunta"].ToString();
-                   // pt holds the previous row's type, so scripts are built once per run of equal
+                   string questionType = row["id_tipo_pregunta"].ToString();
+                   // previousType holds the previous row's type, so scripts are built once per run of equal
                    // types, not once per distinct type; types that are not next to each other are
                    // handled again, and the registration check below keeps them from being added
                    // twice.
-                   if (myval != pt)
+                   if (questionType != previousType)
                    {
-                       if ((myval == "9") || (myval == "10") || (myval == "3"))
+                       if ((questionType == "9") || (questionType == "10") || (questionType == "3"))
                        {
-                           GenerateScriptForQuestionType(myval);
+                           GenerateScriptForQuestionType(questionType);
                        }
-                       else if ((myval == "15"))
+                       else if ((questionType == "15"))
                        {
                            // The question id and the square script both come from the current
                            // row.
@@ -469,7 +469,7 @@ namespace ZalviTor.CustomControls
                            TableBind(_SquarePresenter.SetItems(QuestionID));
 
                        }
-                       pt = row["id_tipo_pregunta"].ToString();
+                       previousType = row["id_tipo_pregunta"].ToString();
                    }
 
                 }
