@@ -177,24 +177,24 @@ namespace ZalviTor.Reportes
             BasicLinearChart.Legends[0].BackColor = Color.White;
             BasicLinearChart.Legends[0].Enabled = true;
 
-            Series serie1 = new Series();
-            serie1.Name = CrystalReports.Person;
-            serie1.Color = Color.LightBlue;
-            serie1.BackImageTransparentColor = Color.Transparent;
-            serie1.MarkerImageTransparentColor = Color.Blue;
+            Series personSeries = new Series();
+            personSeries.Name = CrystalReports.Person;
+            personSeries.Color = Color.LightBlue;
+            personSeries.BackImageTransparentColor = Color.Transparent;
+            personSeries.MarkerImageTransparentColor = Color.Blue;
             // Series 0 exists only after this add. The index-based settings below depend on it.
-            BasicLinearChart.Series.Add(serie1);
+            BasicLinearChart.Series.Add(personSeries);
             BasicLinearChart.Series[0].Font = new Font("Tahoma", 12F);
             BasicLinearChart.Series[0].BorderWidth = 2;
 
-            serie1.ChartType = SeriesChartType.Radar;
-            serie1.MarkerBorderColor = Color.FromArgb(64, 64, 64);
-            serie1.MarkerSize = 9;
+            personSeries.ChartType = SeriesChartType.Radar;
+            personSeries.MarkerBorderColor = Color.FromArgb(64, 64, 64);
+            personSeries.MarkerSize = 9;
             // An alpha of 180 makes the person's outline partly see-through, so overlapping radar
             // lines stay visible.
-            serie1.BorderColor = Color.FromArgb(180, 65, 140, 240);
-            serie1.Color = Color.Transparent;
-            serie1.ShadowOffset = 1;
+            personSeries.BorderColor = Color.FromArgb(180, 65, 140, 240);
+            personSeries.Color = Color.Transparent;
+            personSeries.ShadowOffset = 1;
             BasicLinearChart.Series[0]["AreaDrawingStyle"] = "Circle";
             BasicLinearChart.Series[0]["CircularLabelsStyle"] = "Horizontal";
             // A radial scale of 0 to 36 with a step of 4 gives ten rings labelled 0, 4, …, 36.
@@ -243,19 +243,19 @@ namespace ZalviTor.Reportes
             BasicLinearChart.ChartAreas.Add(ChartAreaLifoAxis);
 
 
-            Series serie2 = new Series();
-            serie2.Name = CrystalReports.Profiler;
-            serie2.Color = Color.Red;
-            serie2.BackImageTransparentColor = Color.Red;
-            serie2.BorderWidth = 3;
-            serie2.ChartType = SeriesChartType.Radar;
-            serie2.MarkerBorderColor = Color.FromArgb(64, 64, 64);
-            serie2.MarkerSize = 9;
-            serie2.BorderColor = Color.FromArgb(180, 249, 15, 21);
-            serie2.Color = Color.Transparent;
-            serie2.ShadowOffset = 1;
-            serie2.BorderDashStyle = ChartDashStyle.Dash;
-            serie2.Font = new Font("Tahoma", 12F);
+            Series profileSeries = new Series();
+            profileSeries.Name = CrystalReports.Profiler;
+            profileSeries.Color = Color.Red;
+            profileSeries.BackImageTransparentColor = Color.Red;
+            profileSeries.BorderWidth = 3;
+            profileSeries.ChartType = SeriesChartType.Radar;
+            profileSeries.MarkerBorderColor = Color.FromArgb(64, 64, 64);
+            profileSeries.MarkerSize = 9;
+            profileSeries.BorderColor = Color.FromArgb(180, 249, 15, 21);
+            profileSeries.Color = Color.Transparent;
+            profileSeries.ShadowOffset = 1;
+            profileSeries.BorderDashStyle = ChartDashStyle.Dash;
+            profileSeries.Font = new Font("Tahoma", 12F);
 
             // This second overlay is 10% by 10% at (20, 34). No series is assigned to it here.
             ChartArea ChartAreaLifoAxis2 = new ChartArea("LifoAxis2");
@@ -286,7 +286,7 @@ namespace ZalviTor.Reportes
             // profile series.
             BasicLinearChart.Series.Add(seriesLifoAxis);
             BasicLinearChart.Series.Add(serieLabels);
-            BasicLinearChart.Series.Add(serie2);
+            BasicLinearChart.Series.Add(profileSeries);
             BasicLinearChart.Series.Add(serieLabels2);
 
             // Person labels go to the top left and profile labels to the bottom right, so the two
