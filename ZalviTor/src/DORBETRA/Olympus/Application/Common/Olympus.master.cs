@@ -159,21 +159,21 @@ namespace DORBETRA.Olympus.Application.Common
             this.Session.Abandon();
 
             string url = "";
-            string g = "";
+            string userGuid = "";
 
             if (guid.Count > 0)
             {
                 foreach (KeyValuePair<string, string> jp in guid)
                 {
                     url = jp.Key;
-                    g = jp.Value;
+                    userGuid = jp.Value;
                 }
             }
 
             // Only the last pair enumerated from the dictionary supplies the URL and the Guid. The
             // Guid is URL-encoded so that it survives as a query value. Passing true ends the
             // response here.
-            Response.Redirect(url + "?EsGuid=" + HttpUtility.UrlEncode(g), true);
+            Response.Redirect(url + "?EsGuid=" + HttpUtility.UrlEncode(userGuid), true);
         }
 
         protected void BtnRsetSession_Click(object sender, EventArgs e)
@@ -217,20 +217,20 @@ namespace DORBETRA.Olympus.Application.Common
             context.Session.Abandon();
 
             string url = "";
-            string g = "";
+            string userGuid = "";
 
             if (guid.Count > 0)
             {
                 foreach (KeyValuePair<string, string> up in guid)
                 {
                     url = up.Key;
-                    g = up.Value;
+                    userGuid = up.Value;
                 }
             }
 
             // Passing false lets the request carry on after the redirect header is set, so the
             // page lifecycle keeps running.
-            context.Response.Redirect(url + "?EsGuid=" + HttpUtility.UrlEncode(g), false);
+            context.Response.Redirect(url + "?EsGuid=" + HttpUtility.UrlEncode(userGuid), false);
 
         }
 

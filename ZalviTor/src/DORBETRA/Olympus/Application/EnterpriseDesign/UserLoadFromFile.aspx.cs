@@ -647,10 +647,10 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
             // the 17 upload fields, then num, then Msg.
             foreach (DataRow datarow in dtContent.Rows)
             {
-                foreach (object dy in datarow.ItemArray)
+                foreach (object field in datarow.ItemArray)
                 {
-                    if (dy != null)
-                        sw.Append(dy.ToString().Replace('\n', ' ').Replace('\r', ' '));
+                    if (field != null)
+                        sw.Append(field.ToString().Replace('\n', ' ').Replace('\r', ' '));
                     sw.Append(delimiter);
                 }
                 sw.Append("\n");

@@ -753,19 +753,19 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         private DataTable getRecruitersTable(string recruitersInformation)
         {
             string[] recruiters;
-            DataTable vCustomer = new DataTable();
+            DataTable recruitersTable = new DataTable();
 
-            vCustomer.Columns.Add("nombre_reclutador");
-            vCustomer.Columns.Add("fecha_inicio");
-            vCustomer.Columns.Add("fecha_meta");
-            vCustomer.Columns.Add("plazas_activas");
-            vCustomer.Columns.Add("plazas_cubiertas");
-            vCustomer.Columns.Add("total_plazas");
-            vCustomer.Columns.Add("dias_transcurridos");
-            vCustomer.Columns.Add("dias_vencidos");
-            vCustomer.Columns.Add("total_dias");
-            vCustomer.Columns.Add("porcentaje_avance");
-            vCustomer.Columns.Add("porcentaje_excedente");
+            recruitersTable.Columns.Add("nombre_reclutador");
+            recruitersTable.Columns.Add("fecha_inicio");
+            recruitersTable.Columns.Add("fecha_meta");
+            recruitersTable.Columns.Add("plazas_activas");
+            recruitersTable.Columns.Add("plazas_cubiertas");
+            recruitersTable.Columns.Add("total_plazas");
+            recruitersTable.Columns.Add("dias_transcurridos");
+            recruitersTable.Columns.Add("dias_vencidos");
+            recruitersTable.Columns.Add("total_dias");
+            recruitersTable.Columns.Add("porcentaje_avance");
+            recruitersTable.Columns.Add("porcentaje_excedente");
 
             // The list uses '|' between recruiters and ',' between fields. Each recruiter needs
             // exactly eleven comma-separated values in the column order above, because ItemArray
@@ -773,17 +773,17 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
             // empty string still yields one recruiter with a single value.
             recruiters = recruitersInformation.Split('|');
 
-            foreach (string s in recruiters) 
+            foreach (string recruiter in recruiters) 
             {
-                DataRow row = vCustomer.NewRow();
+                DataRow row = recruitersTable.NewRow();
                 // Assigning ItemArray throws when a segment has more values than the table has
                 // columns. Segments with fewer values leave the remaining columns empty.
-                row.ItemArray = s.Split(',');
-                vCustomer.Rows.Add(row);
+                row.ItemArray = recruiter.Split(',');
+                recruitersTable.Rows.Add(row);
                 
             }
 
-            return vCustomer;
+            return recruitersTable;
         }
 
         #endregion Private methods
