@@ -201,24 +201,24 @@ namespace ZalviTor.CustomControls
 
         public string[] GetValueAnswer(string questionPos)
         {
-            string[] tmpAnswerB = new string[2] { "", "" };
+            string[] answerValue = new string[2] { "", "" };
             // The hidden-field key uses SectionID and the option key uses SectionPosition. With
             // SectionID 12, position 5 and questionPos "3", they read "hdnanswer12_3" and
             // "answer5_3".
             string hdnAnsName = "hdnanswer" + SectionID.ToString() + "_";
             string optName = "answer" + SectionPosition.ToString() + "_";
 
-            tmpAnswerB[0] = Request[hdnAnsName + questionPos];
-            tmpAnswerB[1] = Request[optName + questionPos];
+            answerValue[0] = Request[hdnAnsName + questionPos];
+            answerValue[1] = Request[optName + questionPos];
 
             // Si no hay respuesta seleccionada, la respuesta del candidato se deja vacía
-            if (string.IsNullOrEmpty(tmpAnswerB[0]))
+            if (string.IsNullOrEmpty(answerValue[0]))
             {
-                tmpAnswerB[0] = "";  //respuesta del candidato
-                tmpAnswerB[1] = "";  //id respuesta
+                answerValue[0] = "";  //respuesta del candidato
+                answerValue[1] = "";  //id respuesta
             }
 
-            return tmpAnswerB;
+            return answerValue;
         }
 
         public string[] GetValueAnswerB(string questionPos)
