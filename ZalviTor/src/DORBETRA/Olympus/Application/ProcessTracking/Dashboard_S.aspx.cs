@@ -270,7 +270,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         /// <returns>True or False.</returns>
         private bool VerifyExistingElements(string elementID, VacancyElements vacancyElement)
         {
-            bool flag = false;
+            bool elementExists = false;
             DataTable dt;
             switch (vacancyElement)
             {
@@ -280,7 +280,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     {
                         if (row[0].ToString() == elementID)
                         {
-                            flag = true;
+                            elementExists = true;
                             break;
                         }
                     }
@@ -291,14 +291,14 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     {
                         if (row[0].ToString() == elementID)
                         {
-                            flag = true;
+                            elementExists = true;
                             break;
                         }
                     }
                     break;
             }
             
-            return flag;
+            return elementExists;
         }        
 
 
