@@ -304,7 +304,7 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
             DataTable bulk = new DataTable();
             DataTable people = PeopleSource.Copy();
             string data = string.Empty;
-            string bandera = string.Empty;
+            string activeFlag = string.Empty;
             string competences = string.Empty;
 
             bulk.Columns.Add("id_persona_proceso");
@@ -336,10 +336,10 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
                 if (valor > 0)
                 {
                     competences = row["COMP_reporte"] != DBNull.Value ? row["COMP_reporte"].ToString() : "False";
-                    bandera = (row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.Active).ToString())) && (row["id_estatus_proceso"].ToString().Equals("1")) ? "1" : "0";
+                    activeFlag = (row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.Active).ToString())) && (row["id_estatus_proceso"].ToString().Equals("1")) ? "1" : "0";
                     data += row["id_persona_proceso"].ToString() + "|" + competences
                         + "|" + row["id_persona"].ToString() + "|" + row["id_nivel_organizacional"].ToString()
-                        + "|" + bandera + "|" + row["id_estatus_persona"].ToString()
+                        + "|" + activeFlag + "|" + row["id_estatus_persona"].ToString()
                         + "|" + row["id_estatus_proceso"].ToString();
 
                     if (VerifyPersonChecked(data))
@@ -567,7 +567,7 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
 
             string data = string.Empty;
             string strPeopleForEdit = string.Empty;
-            string banderas = string.Empty;
+            string activeFlag = string.Empty;
             string competences = string.Empty;
 
 
@@ -581,10 +581,10 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
                     if (row["id_estatus_proceso"].ToString().Equals("1") && (row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.Active).ToString()) || row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.OnDemand).ToString())))
                     {
                         competences = row["COMP_reporte"] != DBNull.Value ? row["COMP_reporte"].ToString() : "False";
-                        banderas = (row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.Active).ToString())) && (row["id_estatus_proceso"].ToString().Equals("1")) ? "1" : "0";
+                        activeFlag = (row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.Active).ToString())) && (row["id_estatus_proceso"].ToString().Equals("1")) ? "1" : "0";
                         data = row["id_persona_proceso"].ToString() + "|" + competences
                             + "|" + row["id_persona"].ToString() + "|" + row["id_nivel_organizacional"].ToString()
-                            + "|" + banderas + "|" + row["id_estatus_persona"].ToString()
+                            + "|" + activeFlag + "|" + row["id_estatus_persona"].ToString()
                             + "|" + row["id_estatus_proceso"].ToString();
 
                         strPeopleForEdit += data + ",";
@@ -620,7 +620,7 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
         // obtiene el string de las personas seleccionadas
         private string GetPeopleAllSelect()
         {
-            string bandera = string.Empty;
+            string activeFlag = string.Empty;
             string competences = string.Empty;
             string data = string.Empty;
 
@@ -631,10 +631,10 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
                 foreach (DataRow row in people.Rows)
                 {
                     competences = row["COMP_reporte"] != DBNull.Value ? row["COMP_reporte"].ToString() : "False";
-                    bandera = (row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.Active).ToString())) && (row["id_estatus_proceso"].ToString().Equals("1")) ? "1" : "0";
+                    activeFlag = (row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.Active).ToString())) && (row["id_estatus_proceso"].ToString().Equals("1")) ? "1" : "0";
                     data += row["id_persona_proceso"].ToString() + "|" + competences
                         + "|" + row["id_persona"].ToString() + "|" + row["id_nivel_organizacional"].ToString()
-                        + "|" + bandera + "|" + row["id_estatus_persona"].ToString()
+                        + "|" + activeFlag + "|" + row["id_estatus_persona"].ToString()
                         + "|" + ((bool.Parse(row["proceso_activo"].ToString())) ? "1" : "0") + ",";
                 }
 
@@ -668,7 +668,7 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
         // obtiene el string de las personas seleccionadas
         private string GetPeopleForReport()
         {
-            string bandera = string.Empty;
+            string activeFlag = string.Empty;
             string competences = string.Empty;
             string data = string.Empty;
 
@@ -679,10 +679,10 @@ namespace DORBETRA.Olympus.Application.PeopleSearch
                 foreach (DataRow row in people.Rows)
                 {
                     competences = row["COMP_reporte"] != DBNull.Value ? row["COMP_reporte"].ToString() : "False";
-                    bandera = (row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.Active).ToString())) && (row["id_estatus_proceso"].ToString().Equals("1")) ? "1" : "0";
+                    activeFlag = (row["id_estatus_persona"].ToString().Equals(((int)PersonStatus.Active).ToString())) && (row["id_estatus_proceso"].ToString().Equals("1")) ? "1" : "0";
                     data += row["id_persona_proceso"].ToString() + "|" + competences
                         + "|" + row["id_persona"].ToString() + "|" + row["id_nivel_organizacional"].ToString()
-                        + "|" + bandera + "|" + row["id_estatus_persona"].ToString()
+                        + "|" + activeFlag + "|" + row["id_estatus_persona"].ToString()
                         + "|" + row["id_estatus_proceso"].ToString() + ",";
                 }
 
