@@ -225,9 +225,9 @@ public partial class RavenCapture : BasePage, IRavenCaptureView
     /// </summary>
     private bool callSaveSections(bool bFinish)
     {
-        int iTemp = bctTaskRav.CountAnswers();
+        int iAnswerCount = bctTaskRav.CountAnswers();
 
-        if (iTemp > 3)
+        if (iAnswerCount > 3)
         {
             bctTaskRav.SaveAnswers(bFinish);
             return true;
