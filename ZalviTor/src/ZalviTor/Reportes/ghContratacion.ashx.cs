@@ -75,8 +75,8 @@ namespace ZalviTor.Reportes
             float? endRange = null;
             string beginEvaluationDate = null;
             string endEvaluationDate = null;
-            DateTime date = DateTime.Now;
-            DateTime date2 = DateTime.Now;
+            DateTime parsedBeginDate = DateTime.Now;
+            DateTime parsedEndDate = DateTime.Now;
             DateTime? bDate = null;
             DateTime? eDate = null;
             string df = "dd/MM/yyyy";
@@ -119,20 +119,20 @@ namespace ZalviTor.Reportes
             if (context.Request.Form["endRange"] != "")
                 endRange = float.Parse(context.Request.Form["endRange"].ToString());
 
-            // If the text is not dd/MM/yyyy, TryParseExact sets date to DateTime.MinValue, and
+            // If the text is not dd/MM/yyyy, TryParseExact sets parsedBeginDate to DateTime.MinValue, and
             // bDate still becomes a value, so the filter is applied from year 1 instead of being
             // dropped.
             if (context.Request.Form["beginEvaluationDate"] != "")
             {
                 beginEvaluationDate = context.Request.Form["beginEvaluationDate"].ToString();
-                DateTime.TryParseExact(beginEvaluationDate, df, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date);
-                bDate = date;
+                DateTime.TryParseExact(beginEvaluationDate, df, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out parsedBeginDate);
+                bDate = parsedBeginDate;
             }
             if (context.Request.Form["endEvaluationDate"] != "")
             {
                 endEvaluationDate = context.Request.Form["endEvaluationDate"].ToString();
-                DateTime.TryParseExact(endEvaluationDate, df, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date2);
-                eDate = date2;
+                DateTime.TryParseExact(endEvaluationDate, df, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out parsedEndDate);
+                eDate = parsedEndDate;
             }
             if (context.Request.Form["jobPositionID"] != "0")
                 jobPosition = int.Parse(context.Request.Form["jobPositionID"].ToString());
