@@ -36,7 +36,7 @@ namespace ZalviTor.Reportes
         private void SetLifoGraphPointsPerfil(string[] strVariables)
         {
             string[] vars;
-            List<double?> ydens = new List<double?>();
+            List<double?> yValues = new List<double?>();
             List<double?> yden2 = new List<double?>();
             // The eight slots alternate unlabeled spacers (even) with the four named scores (odd);
             // the first comma field is the label, and "T" in the third field marks the point for
@@ -55,7 +55,7 @@ namespace ZalviTor.Reportes
             boldLabels[3] = strVariables[3].Split(',')[2] == "T" ? true : false;
             boldLabels[5] = strVariables[4].Split(',')[2] == "T" ? true : false;
             boldLabels[7] = strVariables[1].Split(',')[2] == "T" ? true : false;
-            ydens.Add(new double?());
+            yValues.Add(new double?());
             // Builds an eight-slot list from a four-score input (strVariables.Length of 5, with
             // index 0 skipped): an empty slot at 0, then each score followed by an empty slot,
             // except after the last score. Scores in even-numbered slots rely on slot 0 being
@@ -67,18 +67,18 @@ namespace ZalviTor.Reportes
                 // neighbours like the spacer slots.
                 if (vars[1].Equals(string.Empty))
                 {
-                    ydens.Add(new double?());
+                    yValues.Add(new double?());
                 }
                 else
                 {
-                    ydens.Add(double.Parse(vars[1]));
+                    yValues.Add(double.Parse(vars[1]));
                 }
 
                 // The second condition always holds inside the loop; only the first one keeps an
                 // empty slot from being added after the final score.
                 if (j != strVariables.Length - 1 && j < strVariables.Length)
                 {
-                    ydens.Add(new double?());
+                    yValues.Add(new double?());
                 }
             }
 
@@ -86,39 +86,39 @@ namespace ZalviTor.Reportes
                 // Rotates the four scored slots left by one (1←3, 3←5, 5←7, 7←1), so the score
                 // read from strVariables[1] lands in slot 7, matching the label order set above
                 // where strVariables[1] is the last labelled axis.
-                double? temp = ydens[1];
-                ydens[1] = ydens[3];
-                ydens[3] = ydens[5];
-                ydens[5] = ydens[7];
-                ydens[7] = temp;
+                double? temp = yValues[1];
+                yValues[1] = yValues[3];
+                yValues[3] = yValues[5];
+                yValues[5] = yValues[7];
+                yValues[7] = temp;
             }
 
             // Series 4 gets one empty point per slot, so it has as many points as series 3 but
             // nothing drawn.
-            foreach (double? item in ydens)
+            foreach (double? item in yValues)
             {
                 yden2.Add(new double?());
             }
 
-            for (int i = 0; i < ydens.Count; i++)
+            for (int i = 0; i < yValues.Count; i++)
             {
-                if (!ydens[i].HasValue)
+                if (!yValues[i].HasValue)
                 {
                     // The chart is treated as a closed loop: slot 0 takes its left neighbour from
                     // the last slot, and the last slot takes its right neighbour from slot 0.
-                    var indexFirst = i - 1 < 0 ? ydens.Count - 1 : i - 1;
-                    var indexLast = i + 1 > ydens.Count - 1 ? 0 : i + 1;
+                    var indexFirst = i - 1 < 0 ? yValues.Count - 1 : i - 1;
+                    var indexLast = i + 1 > yValues.Count - 1 ? 0 : i + 1;
 
                     // Gaps are filled left to right, so a slot filled here can serve as the left
                     // neighbour of the next gap; a neighbour that is still empty makes the filled
                     // value 0.
-                    ydens[i] = GetLifoChartMissingValue(ydens[indexFirst], ydens[indexLast]);
+                    yValues[i] = GetLifoChartMissingValue(yValues[indexFirst], yValues[indexLast]);
                 }
             }
 
             // Series 3 and 4 must already exist, which SetLifoGraphSeries is expected to have set
             // up before this runs.
-            BasicLinearChart.Series[3].Points.DataBindXY(new List<string>() { "", "", "", "", "", "", "", "" }, new[] { ydens });
+            BasicLinearChart.Series[3].Points.DataBindXY(new List<string>() { "", "", "", "", "", "", "", "" }, new[] { yValues });
             BasicLinearChart.Series[4].Points.DataBindXY(new List<string>() { "", "", "", "", "", "", "", "" }, new[] { yden2 });
 
             // boldLabels has eight entries, so this loop assumes series 3 holds no more than the
