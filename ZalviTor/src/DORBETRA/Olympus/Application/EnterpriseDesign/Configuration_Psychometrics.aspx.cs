@@ -940,8 +940,8 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                 // the table are not reported.
                 for (int i = 0; i < Pruebas.Rows.Count; i++)
                 {
-                    int a = int.Parse(Pruebas.Rows[i]["id_prueba"].ToString());
-                    DataRow[] drPruebas = dtBaremos.Select("id_prueba =" + a.ToString());
+                    int idPrueba = int.Parse(Pruebas.Rows[i]["id_prueba"].ToString());
+                    DataRow[] drPruebas = dtBaremos.Select("id_prueba =" + idPrueba.ToString());
                     if (drPruebas != null && drPruebas.Count() > 0)
                         if (!bool.Parse(drPruebas[0]["existe"].ToString()))
                         {
