@@ -78,7 +78,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public int CountAnswersTask()
         {
             DataTable dtQuestions = objModel.GetQuestionsAnswersBySectionID(objTermanCaptureView.LanguageID, objTermanCaptureView.SectionID, false);
-            DataRow rnewAnswer;
+            DataRow drAnswer;
             int intAnswerValue = 0;
             string strAlphaValue = "";
             int intOption = -1;
@@ -97,27 +97,27 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 {
                     intQuestionID = ModelUtils.ParseInt(drQuestions["id_preguntas_prueba"].ToString(), -1);
 
-                    rnewAnswer = dtAnswers.NewRow();
-                    rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                    rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                    drAnswer = dtAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
                     // The view returns [option id, typed text] for the control at this question's
                     // position.
-                    string[] gg = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
-                    strAlphaValue = gg[1];
-                    intOption = ModelUtils.ParseInt(gg[0], -1);
+                    string[] answerValues = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
+                    strAlphaValue = answerValues[1];
+                    intOption = ModelUtils.ParseInt(answerValues[0], -1);
 
                     intAnswerValue = objTermanCaptureView.GetRespValueAnswer(strAlphaValue);
                     // Questions whose text gives a negative value from GetRespValueAnswer get no
                     // row, so they are neither counted nor saved.
                     if (intAnswerValue >= 0)
                     {
-                        rnewAnswer["id_respuestas_prueba"] = intOption;
-                        rnewAnswer["resp_alpha"] = strAlphaValue;
-                        rnewAnswer["resp_seleccion"] = intAnswerValue;
+                        drAnswer["id_respuestas_prueba"] = intOption;
+                        drAnswer["resp_alpha"] = strAlphaValue;
+                        drAnswer["resp_seleccion"] = intAnswerValue;
                         // The same value is stored as both the selection and the number.
-                        rnewAnswer["resp_numero"] = intAnswerValue;
+                        drAnswer["resp_numero"] = intAnswerValue;
 
-                        dtAnswers.Rows.Add(rnewAnswer);                        
+                        dtAnswers.Rows.Add(drAnswer);                        
                     }
                 }
             }
@@ -127,7 +127,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public void SaveAnswers()
         {
             DataTable dtQuestions = objModel.GetQuestionsAnswersBySectionID(objTermanCaptureView.LanguageID, objTermanCaptureView.SectionID, false);
-            DataRow rnewAnswer;
+            DataRow drAnswer;
             int intAnswerValue = 0;
             string strAlphaValue="";
             int intOption = -1;
@@ -142,22 +142,22 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 {
                     intQuestionID = ModelUtils.ParseInt(drQuestions["id_preguntas_prueba"].ToString(), -1);
 
-                    rnewAnswer = dtAnswers.NewRow();
-                    rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                    rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
-                    string[] gg = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
-                    strAlphaValue = gg[1];
-                    intOption = ModelUtils.ParseInt(gg[0], -1);
+                    drAnswer = dtAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                    string[] answerValues = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
+                    strAlphaValue = answerValues[1];
+                    intOption = ModelUtils.ParseInt(answerValues[0], -1);
 
                     intAnswerValue = objTermanCaptureView.GetRespValueAnswer(strAlphaValue);
                     if (intAnswerValue >= 0)
                     {
-                        rnewAnswer["id_respuestas_prueba"] = intOption;
-                        rnewAnswer["resp_alpha"] = strAlphaValue;
-                        rnewAnswer["resp_seleccion"] = intAnswerValue;
-                        rnewAnswer["resp_numero"] = intAnswerValue;
+                        drAnswer["id_respuestas_prueba"] = intOption;
+                        drAnswer["resp_alpha"] = strAlphaValue;
+                        drAnswer["resp_seleccion"] = intAnswerValue;
+                        drAnswer["resp_numero"] = intAnswerValue;
 
-                        dtAnswers.Rows.Add(rnewAnswer);
+                        dtAnswers.Rows.Add(drAnswer);
                     }
                 }
             }
@@ -184,7 +184,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public int CountAnswersTask4()
         {
             DataTable dtQuestions = objModel.GetQuestionsAnswersBySectionID(objTermanCaptureView.LanguageID, objTermanCaptureView.SectionID, false);
-            DataRow rnewAnswer;
+            DataRow drAnswer;
             int intAnswerValue = 0;
             string strAlphaValue = "";
             int intOption = -1;
@@ -199,21 +199,21 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 {
                     intQuestionID = ModelUtils.ParseInt(drQuestions["id_preguntas_prueba"].ToString(), -1);
 
-                    rnewAnswer = dtAnswers.NewRow();
-                    rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                    rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
-                    string[] gg = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
-                    strAlphaValue = gg[1];
-                    intOption = ModelUtils.ParseInt(gg[0], -1);
+                    drAnswer = dtAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                    string[] answerValues = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
+                    strAlphaValue = answerValues[1];
+                    intOption = ModelUtils.ParseInt(answerValues[0], -1);
 
                     intAnswerValue = objTermanCaptureView.GetRespValueAnswer(strAlphaValue);
                     if (intAnswerValue >= 0)
                     {
-                        rnewAnswer["id_respuestas_prueba"] = intOption;
-                        rnewAnswer["resp_alpha"] = strAlphaValue;
-                        rnewAnswer["resp_seleccion"] = intAnswerValue;
-                        rnewAnswer["resp_numero"] = intAnswerValue;
-                        dtAnswers.Rows.Add(rnewAnswer);                        
+                        drAnswer["id_respuestas_prueba"] = intOption;
+                        drAnswer["resp_alpha"] = strAlphaValue;
+                        drAnswer["resp_seleccion"] = intAnswerValue;
+                        drAnswer["resp_numero"] = intAnswerValue;
+                        dtAnswers.Rows.Add(drAnswer);                        
                     }
                     // At section position 4 each question takes a second answer from the B
                     // control. That gives up to two rows per question ID, and the count can be as
@@ -221,23 +221,23 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     if (objTermanCaptureView.SectionPosition == 4)
                     {
 
-                        rnewAnswer = dtAnswers.NewRow();
-                        rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                        rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                        drAnswer = dtAnswers.NewRow();
+                        drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                        drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
                         // The B answer reuses the same question ID and goes through the same
                         // negative-value check as the first answer.
-                        gg = objTermanCaptureView.GetValueAnswerB(drQuestions["posicionamiento_pregunta"].ToString());
-                        strAlphaValue = gg[1];
-                        intOption = ModelUtils.ParseInt(gg[0], -1);
+                        answerValues = objTermanCaptureView.GetValueAnswerB(drQuestions["posicionamiento_pregunta"].ToString());
+                        strAlphaValue = answerValues[1];
+                        intOption = ModelUtils.ParseInt(answerValues[0], -1);
 
                         intAnswerValue = objTermanCaptureView.GetRespValueAnswer(strAlphaValue);
                         if (intAnswerValue >= 0)
                         {
-                            rnewAnswer["id_respuestas_prueba"] = intOption;
-                            rnewAnswer["resp_alpha"] = strAlphaValue;
-                            rnewAnswer["resp_seleccion"] = intAnswerValue;
-                            rnewAnswer["resp_numero"] = intAnswerValue;
-                            dtAnswers.Rows.Add(rnewAnswer);
+                            drAnswer["id_respuestas_prueba"] = intOption;
+                            drAnswer["resp_alpha"] = strAlphaValue;
+                            drAnswer["resp_seleccion"] = intAnswerValue;
+                            drAnswer["resp_numero"] = intAnswerValue;
+                            dtAnswers.Rows.Add(drAnswer);
                         }
                     }
                 }
@@ -248,7 +248,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public void SaveAnswers_Task4()
         {
             DataTable dtQuestions = objModel.GetQuestionsAnswersBySectionID(objTermanCaptureView.LanguageID, objTermanCaptureView.SectionID, false);
-            DataRow rnewAnswer;
+            DataRow drAnswer;
             int intAnswerValue = 0;
             string strAlphaValue = "";
             int intOption = -1;
@@ -263,41 +263,41 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 {
                     intQuestionID = ModelUtils.ParseInt(drQuestions["id_preguntas_prueba"].ToString(), -1);
 
-                    rnewAnswer = dtAnswers.NewRow();
-                    rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                    rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
-                    string[] gg = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
-                    strAlphaValue = gg[1];
-                    intOption = ModelUtils.ParseInt(gg[0], -1);
+                    drAnswer = dtAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                    string[] answerValues = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
+                    strAlphaValue = answerValues[1];
+                    intOption = ModelUtils.ParseInt(answerValues[0], -1);
 
                     intAnswerValue = objTermanCaptureView.GetRespValueAnswer(strAlphaValue);
                     if (intAnswerValue >= 0)
                     {
-                        rnewAnswer["id_respuestas_prueba"] = intOption;
-                        rnewAnswer["resp_alpha"] = strAlphaValue;
-                        rnewAnswer["resp_seleccion"] = intAnswerValue;
-                        rnewAnswer["resp_numero"] = intAnswerValue;
+                        drAnswer["id_respuestas_prueba"] = intOption;
+                        drAnswer["resp_alpha"] = strAlphaValue;
+                        drAnswer["resp_seleccion"] = intAnswerValue;
+                        drAnswer["resp_numero"] = intAnswerValue;
 
-                        dtAnswers.Rows.Add(rnewAnswer);
+                        dtAnswers.Rows.Add(drAnswer);
                     }
                     if (objTermanCaptureView.SectionPosition == 4)
                     {
-                        rnewAnswer = dtAnswers.NewRow();
-                        rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                        rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                        drAnswer = dtAnswers.NewRow();
+                        drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                        drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
 
-                        gg = objTermanCaptureView.GetValueAnswerB(drQuestions["posicionamiento_pregunta"].ToString());
-                        strAlphaValue = gg[1];
-                        intOption = ModelUtils.ParseInt(gg[0], -1);
+                        answerValues = objTermanCaptureView.GetValueAnswerB(drQuestions["posicionamiento_pregunta"].ToString());
+                        strAlphaValue = answerValues[1];
+                        intOption = ModelUtils.ParseInt(answerValues[0], -1);
                         intAnswerValue = objTermanCaptureView.GetRespValueAnswer(strAlphaValue);
                         if (intAnswerValue >= 0)
                         {
-                            rnewAnswer["id_respuestas_prueba"] = intOption;
-                            rnewAnswer["resp_alpha"] = strAlphaValue;
-                            rnewAnswer["resp_seleccion"] = intAnswerValue;
-                            rnewAnswer["resp_numero"] = intAnswerValue;
+                            drAnswer["id_respuestas_prueba"] = intOption;
+                            drAnswer["resp_alpha"] = strAlphaValue;
+                            drAnswer["resp_seleccion"] = intAnswerValue;
+                            drAnswer["resp_numero"] = intAnswerValue;
 
-                            dtAnswers.Rows.Add(rnewAnswer);
+                            dtAnswers.Rows.Add(drAnswer);
                         }
                     }
                 }
@@ -336,7 +336,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public int CountAnswersTask5()
         {
             DataTable dtQuestions = objModel.GetQuestionsAnswersBySectionID(objTermanCaptureView.LanguageID, objTermanCaptureView.SectionID, false);
-            DataRow rnewAnswer;
+            DataRow drAnswer;
             decimal strAnswerValue = 0;
             string strAlphaValue = "";
             int intOption = -1;
@@ -350,21 +350,21 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 {
                     intQuestionID = ModelUtils.ParseInt(drQuestions["id_preguntas_prueba"].ToString(), -1);
 
-                    rnewAnswer = dtAnswers.NewRow();
-                    rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                    rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
-                    string[] gg = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
-                    strAlphaValue = gg[1];
-                    intOption = ModelUtils.ParseInt(gg[0], -1);
+                    drAnswer = dtAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                    string[] answerValues = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
+                    strAlphaValue = answerValues[1];
+                    intOption = ModelUtils.ParseInt(answerValues[0], -1);
                     // Text that is not a number is still kept, with -1 stored as its number.
-                    strAnswerValue = ModelUtils.ParseDecimal(gg[1], -1);
+                    strAnswerValue = ModelUtils.ParseDecimal(answerValues[1], -1);
                     // Kept whenever the text is not empty, even when it does not parse.
                     if (strAlphaValue.Length > 0 )
                     {
-                        rnewAnswer["id_respuestas_prueba"] = intOption;
-                        rnewAnswer["resp_alpha"] = strAlphaValue;
-                        rnewAnswer["resp_numero"] = strAnswerValue;
-                        dtAnswers.Rows.Add(rnewAnswer);                        
+                        drAnswer["id_respuestas_prueba"] = intOption;
+                        drAnswer["resp_alpha"] = strAlphaValue;
+                        drAnswer["resp_numero"] = strAnswerValue;
+                        dtAnswers.Rows.Add(drAnswer);                        
                     }
                 }
             }
@@ -374,7 +374,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public void SaveAnswers_Task5()
         {
             DataTable dtQuestions = objModel.GetQuestionsAnswersBySectionID(objTermanCaptureView.LanguageID, objTermanCaptureView.SectionID, false);
-            DataRow rnewAnswer;
+            DataRow drAnswer;
             decimal strAnswerValue = 0;
             string strAlphaValue = "";
             int intOption = -1;
@@ -388,20 +388,20 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 {
                     intQuestionID = ModelUtils.ParseInt(drQuestions["id_preguntas_prueba"].ToString(), -1);
 
-                    rnewAnswer = dtAnswers.NewRow();
-                    rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                    rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
-                    string[] gg = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
-                    strAlphaValue = gg[1];
-                    intOption = ModelUtils.ParseInt(gg[0], -1);
+                    drAnswer = dtAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                    string[] answerValues = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
+                    strAlphaValue = answerValues[1];
+                    intOption = ModelUtils.ParseInt(answerValues[0], -1);
 
-                    strAnswerValue = ModelUtils.ParseDecimal(gg[1], -1);
+                    strAnswerValue = ModelUtils.ParseDecimal(answerValues[1], -1);
                     if (strAlphaValue.Length > 0 )
                     {
-                        rnewAnswer["id_respuestas_prueba"] = intOption;
-                        rnewAnswer["resp_alpha"] = strAlphaValue;
-                        rnewAnswer["resp_numero"] = strAnswerValue;
-                        dtAnswers.Rows.Add(rnewAnswer);
+                        drAnswer["id_respuestas_prueba"] = intOption;
+                        drAnswer["resp_alpha"] = strAlphaValue;
+                        drAnswer["resp_numero"] = strAnswerValue;
+                        dtAnswers.Rows.Add(drAnswer);
                     }
                 }
             }
@@ -430,7 +430,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public int CountAnswersTask10()
         {
             DataTable dtQuestions = objModel.GetQuestionsAnswersBySectionID(objTermanCaptureView.LanguageID, objTermanCaptureView.SectionID, false);
-            DataRow rnewAnswer;
+            DataRow drAnswer;
             decimal decAnswerValue = 0;
             string strAlphaValue = "";
             int intOption = -1;
@@ -449,32 +449,32 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         blnSectionB = intContAns == 2;
                         intQuestionID = ModelUtils.ParseInt(drQuestions["id_preguntas_prueba"].ToString(), -1);
 
-                        rnewAnswer = dtAnswers.NewRow();
-                        rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                        rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
-                        string[] gg;
+                        drAnswer = dtAnswers.NewRow();
+                        drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                        drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                        string[] answerValues;
                         if (blnSectionB)
-                            gg = objTermanCaptureView.GetValueAnswerB(drQuestions["posicionamiento_pregunta"].ToString());
+                            answerValues = objTermanCaptureView.GetValueAnswerB(drQuestions["posicionamiento_pregunta"].ToString());
                         else
-                            gg = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
-                        strAlphaValue = gg[1]; 
-                        intOption = ModelUtils.ParseInt(gg[0], -1);
+                            answerValues = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
+                        strAlphaValue = answerValues[1]; 
+                        intOption = ModelUtils.ParseInt(answerValues[0], -1);
                         // Text that does not parse as a number comes back as -1 and is then tried
                         // as an expression.
-                        decAnswerValue = ModelUtils.ParseDecimal(gg[1], -1);
+                        decAnswerValue = ModelUtils.ParseDecimal(answerValues[1], -1);
                         if (strAlphaValue.Length > 0 )
                         {
                             if (decAnswerValue == -1)
                             {
                                 // Spaces become '+', so "3 4" is evaluated as 3+4 = 7. If
                                 // evaluation throws, the value stored is 0.
-                                try { decAnswerValue = Convert.ToDecimal(ModelUtils.Evaluate(gg[1].Trim().Replace(" ", "+"))); }
+                                try { decAnswerValue = Convert.ToDecimal(ModelUtils.Evaluate(answerValues[1].Trim().Replace(" ", "+"))); }
                                 catch { decAnswerValue = 0; }
                             }
-                            rnewAnswer["id_respuestas_prueba"] = intOption;
-                            rnewAnswer["resp_alpha"] = strAlphaValue;
-                            rnewAnswer["resp_numero"] = decAnswerValue;
-                            dtAnswers.Rows.Add(rnewAnswer);
+                            drAnswer["id_respuestas_prueba"] = intOption;
+                            drAnswer["resp_alpha"] = strAlphaValue;
+                            drAnswer["resp_numero"] = decAnswerValue;
+                            dtAnswers.Rows.Add(drAnswer);
                         }
                     }
                 }
@@ -485,7 +485,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         public void SaveAnswers_Task10()
         {
             DataTable dtQuestions = objModel.GetQuestionsAnswersBySectionID(objTermanCaptureView.LanguageID, objTermanCaptureView.SectionID, false);
-            DataRow rnewAnswer;
+            DataRow drAnswer;
             decimal decAnswerValue = 0;
             string strAlphaValue = "";
             int intOption = -1;
@@ -502,35 +502,35 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         blnSectionB = intContAns == 2;
                         intQuestionID = ModelUtils.ParseInt(drQuestions["id_preguntas_prueba"].ToString(), -1);
 
-                        rnewAnswer = dtAnswers.NewRow();
-                        rnewAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
-                        rnewAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
-                        string[] gg;
+                        drAnswer = dtAnswers.NewRow();
+                        drAnswer["id_examen_persona"] = objTermanCaptureView.ExamID;
+                        drAnswer["id_preguntas_prueba"] = drQuestions["id_preguntas_prueba"];
+                        string[] answerValues;
                         if (blnSectionB)
-                            gg = objTermanCaptureView.GetValueAnswerB(drQuestions["posicionamiento_pregunta"].ToString());
+                            answerValues = objTermanCaptureView.GetValueAnswerB(drQuestions["posicionamiento_pregunta"].ToString());
                         else
-                            gg = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
-                        strAlphaValue = gg[1];
-                        intOption = ModelUtils.ParseInt(gg[0], -1);
+                            answerValues = objTermanCaptureView.GetValueAnswer(drQuestions["posicionamiento_pregunta"].ToString());
+                        strAlphaValue = answerValues[1];
+                        intOption = ModelUtils.ParseInt(answerValues[0], -1);
 
 
                         // Dots are changed to commas before parsing. For example, "1.5" is parsed
                         // as "1,5". Counting does not do this step, so the number stored here can
                         // differ from the one found while counting.
-                        decAnswerValue = ModelUtils.ParseDecimal(gg[1].Replace('.',','), -1);
+                        decAnswerValue = ModelUtils.ParseDecimal(answerValues[1].Replace('.',','), -1);
                         if (strAlphaValue.Length > 0 )
                         {
                             // A typed -1 cannot be told apart from a failed parse, so it also goes
                             // through evaluation.
                             if (decAnswerValue == -1)
                             {
-                                try { decAnswerValue = Convert.ToDecimal(ModelUtils.Evaluate(gg[1].Trim().Replace(" ", "+"))); }
+                                try { decAnswerValue = Convert.ToDecimal(ModelUtils.Evaluate(answerValues[1].Trim().Replace(" ", "+"))); }
                                 catch { decAnswerValue = 0; }
                             }
-                            rnewAnswer["id_respuestas_prueba"] = intOption;
-                            rnewAnswer["resp_alpha"] = strAlphaValue;
-                            rnewAnswer["resp_numero"] = decAnswerValue;
-                            dtAnswers.Rows.Add(rnewAnswer);
+                            drAnswer["id_respuestas_prueba"] = intOption;
+                            drAnswer["resp_alpha"] = strAlphaValue;
+                            drAnswer["resp_numero"] = decAnswerValue;
+                            dtAnswers.Rows.Add(drAnswer);
                         }
                     }
                 }
