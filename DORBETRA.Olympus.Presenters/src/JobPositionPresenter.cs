@@ -196,7 +196,7 @@ namespace DORBETRA.Olympus.Presenters
             // the other recalculations use CompanyID.
             int intCompanyID = objView.CurrentCompanyConfiguration.CompanyIdCalculate;
 
-            string[] arrItems, arrPsithometricsItems;
+            string[] arrItems, arrPsychometricsItems;
             string strItem;
             bool actualizaDatos = false;
 
@@ -210,8 +210,8 @@ namespace DORBETRA.Olympus.Presenters
             List<Detalle_Psicometria> lstPsicometricsProfile = new List<Detalle_Psicometria>();
             List<Detalle_Competencias> lstCompetencesProfile = new List<Detalle_Competencias>();
             List<Detalle_Cuestionario> lstQuestionnaireProfile = new List<Detalle_Cuestionario>();
-            string strPsithometric;
-            string[] arrPsithometrics;
+            string strPsychometric;
+            string[] arrPsychometrics;
 
             string strPsiDetail;
             string[] arrPsiDetails;
@@ -225,20 +225,20 @@ namespace DORBETRA.Olympus.Presenters
             // length check cannot skip it.
             if (objView.StringPsychometryProfile.Length > 0)
             {
-                arrPsithometricsItems = objView.StringPsychometryProfile.Split(new Char[] { '|' });
-                if (arrPsithometricsItems.Length > 0)
+                arrPsychometricsItems = objView.StringPsychometryProfile.Split(new Char[] { '|' });
+                if (arrPsychometricsItems.Length > 0)
                 {
-                    foreach (string strItemPsiProfile in arrPsithometricsItems)
+                    foreach (string strItemPsiProfile in arrPsychometricsItems)
                     {
-                        strPsithometric = strItemPsiProfile;
-                        arrPsithometrics = strPsithometric.Split(new Char[] { ',' });
-                        if (arrPsithometrics.Length > 0)
+                        strPsychometric = strItemPsiProfile;
+                        arrPsychometrics = strPsychometric.Split(new Char[] { ',' });
+                        if (arrPsychometrics.Length > 0)
                         {
                             objPsiProfile = new Detalle_Psicometria();
                             objPsiProfile.id_perfil = objView.ProfileID;
-                            objPsiProfile.id_var_psicometria = int.Parse(arrPsithometrics[0]);
-                            objPsiProfile.valor = Decimal.Parse(arrPsithometrics[1]);
-                            objPsiProfile.clave = bool.Parse(arrPsithometrics[2]);
+                            objPsiProfile.id_var_psicometria = int.Parse(arrPsychometrics[0]);
+                            objPsiProfile.valor = Decimal.Parse(arrPsychometrics[1]);
+                            objPsiProfile.clave = bool.Parse(arrPsychometrics[2]);
                             lstPsicometricsProfile.Add(objPsiProfile);
                         }
                     }
@@ -422,13 +422,13 @@ namespace DORBETRA.Olympus.Presenters
                 {
                     // The same recalculation query is called again with only the competences flag
                     // set, and it returns plain ids.
-                    arrPsithometrics = objModel.PersonProcessRecalculations(objView.JobPositionID, false, objView.ShowCompetences);
-                    if (arrPsithometrics.Length > 0)
+                    arrPsychometrics = objModel.PersonProcessRecalculations(objView.JobPositionID, false, objView.ShowCompetences);
+                    if (arrPsychometrics.Length > 0)
                     {
-                        foreach (string itemProcess in arrPsithometrics)
+                        foreach (string itemProcess in arrPsychometrics)
                         {
-                            strPsithometric = itemProcess;
-                            new ModelCompetences().CalculateCompetencesResults(int.Parse(strPsithometric), intCompanyID, false);
+                            strPsychometric = itemProcess;
+                            new ModelCompetences().CalculateCompetencesResults(int.Parse(strPsychometric), intCompanyID, false);
                         }
                     }
                 }

@@ -222,7 +222,7 @@ namespace DORBETRA.Olympus.Presenters.Security
             List<Detalle_Psicometria> arrayDetallePsicometriaFinal = new List<Detalle_Psicometria>();
             List<Detalle_Competencias> arrayDetalleCompetenciasFinal = new List<Detalle_Competencias>();
 
-            Detalle_Psicometria objNewDetailPsichometric;
+            Detalle_Psicometria objNewDetailPsychometric;
             Detalle_Competencias objDetCompetencias;
             ModelJobPositions objModelJobPositions = new ModelJobPositions();
 
@@ -233,11 +233,11 @@ namespace DORBETRA.Olympus.Presenters.Security
                 if (item.Code == "V133")
                     newRegister.withPPV = true;
 
-                objNewDetailPsichometric = new Detalle_Psicometria();
-                objNewDetailPsichometric.id_var_psicometria = objModelJobPositions.GetIdVarPsychometric(item.Code);
-                objNewDetailPsichometric.valor = (decimal)item.Valor;
-                objNewDetailPsichometric.clave = item.IsKey;
-                arrayDetallePsicometriaFinal.Add(objNewDetailPsichometric);
+                objNewDetailPsychometric = new Detalle_Psicometria();
+                objNewDetailPsychometric.id_var_psicometria = objModelJobPositions.GetIdVarPsychometric(item.Code);
+                objNewDetailPsychometric.valor = (decimal)item.Valor;
+                objNewDetailPsychometric.clave = item.IsKey;
+                arrayDetallePsicometriaFinal.Add(objNewDetailPsychometric);
             }
             foreach (VarCompetenceDetail item in newRegister.arrayDetailCompetence)
             {
