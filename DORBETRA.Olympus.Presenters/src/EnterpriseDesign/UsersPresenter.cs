@@ -78,25 +78,25 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             // The filters are joined with commas so GetEmployeesByPage can rebuild the same
             // search. A comma typed into any text field would shift the split positions and break
             // that rebuild.
-            StringBuilder strBui = new StringBuilder();
-            strBui.Append(objView.FirstName);
-            strBui.Append(",");
-            strBui.Append(objView.MiddleName);
-            strBui.Append(",");
-            strBui.Append(objView.FirstLastName);
-            strBui.Append(",");
-            strBui.Append(objView.SecondLastName);
-            strBui.Append(",");
-            strBui.Append(objView.PersonalIdentifier);
-            strBui.Append(",");
-            strBui.Append(objView.Email);
-            strBui.Append(",");
-            strBui.Append(objView.UserType.ToString());
-            strBui.Append(",");
-            strBui.Append(objView.IsAutorizador.ToString());
-            strBui.Append(",");
-            strBui.Append(objView.IsHumanResources.ToString());
-            objView.FiltersUsersSearch = strBui.ToString();
+            StringBuilder searchFilters = new StringBuilder();
+            searchFilters.Append(objView.FirstName);
+            searchFilters.Append(",");
+            searchFilters.Append(objView.MiddleName);
+            searchFilters.Append(",");
+            searchFilters.Append(objView.FirstLastName);
+            searchFilters.Append(",");
+            searchFilters.Append(objView.SecondLastName);
+            searchFilters.Append(",");
+            searchFilters.Append(objView.PersonalIdentifier);
+            searchFilters.Append(",");
+            searchFilters.Append(objView.Email);
+            searchFilters.Append(",");
+            searchFilters.Append(objView.UserType.ToString());
+            searchFilters.Append(",");
+            searchFilters.Append(objView.IsAutorizador.ToString());
+            searchFilters.Append(",");
+            searchFilters.Append(objView.IsHumanResources.ToString());
+            objView.FiltersUsersSearch = searchFilters.ToString();
             GetEmployees(objView.FirstName, objView.MiddleName, objView.FirstLastName, objView.SecondLastName
                 , objView.PersonalIdentifier, objView.Email, objView.UserType, objView.IsAutorizador, objView.IsHumanResources
                 );

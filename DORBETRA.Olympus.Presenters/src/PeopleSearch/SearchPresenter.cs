@@ -131,37 +131,37 @@ namespace DORBETRA.Olympus.Presenters.PeopleSearch
         public void GetFilteredPeopleSearch()
         {
             //Hace un llamdo a la funcion para guardar los todos de los filtros usados
-            StringBuilder fitersSearched = new StringBuilder();
-            fitersSearched.Append(objView.VacancyID == null ? string.Empty : objView.VacancyID.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.EventID == null ? string.Empty : objView.EventID.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.VacancyStatusID == null ? string.Empty : objView.VacancyStatusID.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.PersonStatusID == null ? string.Empty : objView.PersonStatusID.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.ElementID == null ? string.Empty : objView.ElementID.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.LevelID == null ? string.Empty : objView.LevelID.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.JobPositionID == null ? string.Empty : objView.JobPositionID.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.RegisterBeginDate == null ? string.Empty : objView.RegisterBeginDate.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.RegisterEndDate == null ? string.Empty : objView.RegisterEndDate.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.BeginYieldRange == null ? string.Empty : objView.BeginYieldRange.Value.ToString(CultureInfo.InvariantCulture));
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.EndYieldRange == null ? string.Empty : objView.EndYieldRange.Value.ToString(CultureInfo.InvariantCulture));
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.CareerID == null ? string.Empty : objView.CareerID.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.UniversityID == null ? string.Empty : objView.UniversityID.ToString());
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.Alias == null ? string.Empty : Uri.EscapeDataString(objView.Alias.ToString()));
-            fitersSearched.Append(",");
-            fitersSearched.Append(objView.PersonName == null ? string.Empty : Uri.EscapeDataString(objView.PersonName));
-            objView.FitersSearched = fitersSearched.ToString();
+            StringBuilder filtersSearched = new StringBuilder();
+            filtersSearched.Append(objView.VacancyID == null ? string.Empty : objView.VacancyID.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.EventID == null ? string.Empty : objView.EventID.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.VacancyStatusID == null ? string.Empty : objView.VacancyStatusID.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.PersonStatusID == null ? string.Empty : objView.PersonStatusID.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.ElementID == null ? string.Empty : objView.ElementID.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.LevelID == null ? string.Empty : objView.LevelID.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.JobPositionID == null ? string.Empty : objView.JobPositionID.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.RegisterBeginDate == null ? string.Empty : objView.RegisterBeginDate.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.RegisterEndDate == null ? string.Empty : objView.RegisterEndDate.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.BeginYieldRange == null ? string.Empty : objView.BeginYieldRange.Value.ToString(CultureInfo.InvariantCulture));
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.EndYieldRange == null ? string.Empty : objView.EndYieldRange.Value.ToString(CultureInfo.InvariantCulture));
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.CareerID == null ? string.Empty : objView.CareerID.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.UniversityID == null ? string.Empty : objView.UniversityID.ToString());
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.Alias == null ? string.Empty : Uri.EscapeDataString(objView.Alias.ToString()));
+            filtersSearched.Append(",");
+            filtersSearched.Append(objView.PersonName == null ? string.Empty : Uri.EscapeDataString(objView.PersonName));
+            objView.FitersSearched = filtersSearched.ToString();
             GetFilteredPeople(objView.VacancyID, objView.EventID, objView.VacancyStatusID, objView.PersonStatusID, objView.ElementID, objView.LevelID, objView.JobPositionID, objView.RegisterBeginDate, objView.RegisterEndDate, objView.BeginYieldRange, objView.EndYieldRange, objView.PersonName, objView.CareerID, objView.UniversityID, objView.Alias);
         }
         /// <summary>
