@@ -124,30 +124,30 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// </summary>
         public void SaveAnswers()
         {
-            DataTable dtbAux;
+            DataTable dtbQuestionsAnswers;
             string[] arAnsw;
-            DataRow drwAnsw;
+            DataRow drAnswer;
             int respuesta = 0;
             string respuestaAlpha = "";
             int IDRespuesta = -1;
-            int IDRespuestaOculta = -1;
+            int IDPregunta = -1;
 
-            dtbAux = objModel.GetAbstractaQuestionsAnswersBySectionID(
+            dtbQuestionsAnswers = objModel.GetAbstractaQuestionsAnswersBySectionID(
                         objAbstractaCaptureView.LanguageID, objAbstractaCaptureView.SectionID);
             // Passing -1 gets an empty table with the answer schema, used only as a buffer for new
             // rows.
-            DataTable dtbSumas = objModel.GetExamAnswer(-1);
-            foreach (DataRow drw in dtbAux.Rows)
+            DataTable dtbAnswers = objModel.GetExamAnswer(-1);
+            foreach (DataRow drw in dtbQuestionsAnswers.Rows)
             {
                 // Answer rows arrive grouped by question, so only the first row of each question
                 // builds an entry. This assumes the rows of one question are contiguous. A repeat
                 // after a different question would be read again.
-                if (IDRespuestaOculta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
+                if (IDPregunta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
                 {
-                    IDRespuestaOculta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
-                    drwAnsw = dtbSumas.NewRow();
-                    drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                    drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                    IDPregunta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
+                    drAnswer = dtbAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                     arAnsw = objAbstractaCaptureView.GetValueAnswer(drw["posicionamiento_pregunta"].ToString());
                     respuestaAlpha = arAnsw[1];
                     IDRespuesta = ModelUtils.ParseInt(arAnsw[0], -1);
@@ -155,15 +155,15 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     // A question with a single possible answer is stored even when the view gives
                     // no valid value (respuesta below 0). Multi-option questions are stored only
                     // when answered.
-                    int cantPossAnsw = dtbAux.Select("id_preguntas_prueba=" + drw["id_preguntas_prueba"]).Count();
+                    int possibleAnswerCount = dtbQuestionsAnswers.Select("id_preguntas_prueba=" + drw["id_preguntas_prueba"]).Count();
                     // Every stored row also counts as an answered question.
-                    if (respuesta >= 0 || cantPossAnsw == 1)
+                    if (respuesta >= 0 || possibleAnswerCount == 1)
                     {
-                        drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                        drwAnsw["resp_alpha"] = respuestaAlpha.ToUpper();
-                        drwAnsw["resp_seleccion"] = respuesta;
-                        drwAnsw["resp_numero"] = respuesta;
-                        dtbSumas.Rows.Add(drwAnsw);
+                        drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                        drAnswer["resp_alpha"] = respuestaAlpha.ToUpper();
+                        drAnswer["resp_seleccion"] = respuesta;
+                        drAnswer["resp_numero"] = respuesta;
+                        dtbAnswers.Rows.Add(drAnswer);
                     }
                 }
             }
@@ -171,15 +171,15 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             // The section's stored answers are replaced as a whole: delete first, then insert the
             // rebuilt rows. If the table is empty, nothing is inserted and the section is not
             // marked saved. Its stored answers are only cleared.
-            if (dtbSumas.Rows.Count > 0)
+            if (dtbAnswers.Rows.Count > 0)
             {
                 // Borra Respuestas para la Seccion                     
-                objModel.DeleteAnswersTermanBySection((long)dtbSumas.Rows[0]["id_examen_persona"],
-                                                    (int)dtbSumas.Rows[0]["id_preguntas_prueba"]);
+                objModel.DeleteAnswersTermanBySection((long)dtbAnswers.Rows[0]["id_examen_persona"],
+                                                    (int)dtbAnswers.Rows[0]["id_preguntas_prueba"]);
 
-                objModel.SaveAnswers3(dtbSumas);
+                objModel.SaveAnswers3(dtbAnswers);
                 // The section is marked saved only after the new answers are written.
-                objModel.SaveExamSection((long)dtbSumas.Rows[0]["id_examen_persona"], objAbstractaCaptureView.SectionID,
+                objModel.SaveExamSection((long)dtbAnswers.Rows[0]["id_examen_persona"], objAbstractaCaptureView.SectionID,
                     false, 0);
             }
             else
@@ -194,46 +194,46 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// </summary>
         public int CountAnswersTask()
         {
-            DataTable dtbAux;
+            DataTable dtbQuestionsAnswers;
             string[] arAnsw;
-            DataRow drwAnsw;
+            DataRow drAnswer;
             int respuesta = 0;
             string respuestaAlpha = "";
             int IDRespuesta = -1;
-            int IDRespuestaOculta = -1;
+            int IDPregunta = -1;
 
-            dtbAux = objModel.GetAbstractaQuestionsAnswersBySectionID(
+            dtbQuestionsAnswers = objModel.GetAbstractaQuestionsAnswersBySectionID(
                          objAbstractaCaptureView.LanguageID, objAbstractaCaptureView.SectionID);
-            DataTable dtbSumas = objModel.GetExamAnswer(-1);
-            foreach (DataRow drw in dtbAux.Rows)
+            DataTable dtbAnswers = objModel.GetExamAnswer(-1);
+            foreach (DataRow drw in dtbQuestionsAnswers.Rows)
             {
-                if (IDRespuestaOculta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
+                if (IDPregunta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
                 {
-                    IDRespuestaOculta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
-                    drwAnsw = dtbSumas.NewRow();
-                    drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                    drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                    IDPregunta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
+                    drAnswer = dtbAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                     arAnsw = objAbstractaCaptureView.GetValueAnswer(drw["posicionamiento_pregunta"].ToString());
                     respuestaAlpha = arAnsw[1];
                     IDRespuesta = ModelUtils.ParseInt(arAnsw[0], -1);
                     respuesta = objAbstractaCaptureView.GetRespValueAnswer(respuestaAlpha);
-                    int cantPossAnsw = dtbAux.Select("id_preguntas_prueba=" + drw["id_preguntas_prueba"]).Count();
-                    if (respuesta >= 0 || cantPossAnsw == 1)
+                    int possibleAnswerCount = dtbQuestionsAnswers.Select("id_preguntas_prueba=" + drw["id_preguntas_prueba"]).Count();
+                    if (respuesta >= 0 || possibleAnswerCount == 1)
                     {
                         // Unlike the save, an unanswered question with a single possible answer is
                         // not counted here.
                         if (respuesta != -1)
                         {
-                            drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                            drwAnsw["resp_alpha"] = respuestaAlpha.ToUpper();
-                            drwAnsw["resp_seleccion"] = respuesta;
-                            drwAnsw["resp_numero"] = respuesta;
-                            dtbSumas.Rows.Add(drwAnsw);
+                            drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                            drAnswer["resp_alpha"] = respuestaAlpha.ToUpper();
+                            drAnswer["resp_seleccion"] = respuesta;
+                            drAnswer["resp_numero"] = respuesta;
+                            dtbAnswers.Rows.Add(drAnswer);
                         }
                     }
                 }
             }
-            return dtbSumas.Rows.Count;
+            return dtbAnswers.Rows.Count;
         }
 
         /// <summary>
@@ -242,30 +242,30 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// </summary>
         public void SaveAnswers_Task8()
         {
-            DataTable dtbAux;
+            DataTable dtbQuestionsAnswers;
             string[] arAnsw;
-            DataRow drwAnsw;
+            DataRow drAnswer;
             decimal respuesta = 0;
             string respuestaAlpha = "";
             int IDRespuesta = -1;
-            int IDRespuestaOculta = -1;
+            int IDPregunta = -1;
             bool isTaskB = false;
 
-            dtbAux = objModel.GetAbstractaQuestionsAnswersBySectionID(
+            dtbQuestionsAnswers = objModel.GetAbstractaQuestionsAnswersBySectionID(
                         objAbstractaCaptureView.LanguageID, objAbstractaCaptureView.SectionID);
-            DataTable dtbSumas = objModel.GetExamAnswer(-1);
-            foreach (DataRow drw in dtbAux.Rows)
+            DataTable dtbAnswers = objModel.GetExamAnswer(-1);
+            foreach (DataRow drw in dtbQuestionsAnswers.Rows)
             {
-                if (IDRespuestaOculta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
+                if (IDPregunta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
                 {
                     // cont2 = 1 reads answer A, and cont2 = 2 reads answer B.
                     for (int cont2 = 1; cont2 <= 2; cont2++)
                     {
                         if (cont2 == 2) isTaskB = true; else isTaskB = false;
-                        IDRespuestaOculta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
-                        drwAnsw = dtbSumas.NewRow();
-                        drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                        drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                        IDPregunta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
+                        drAnswer = dtbAnswers.NewRow();
+                        drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                        drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                         if (isTaskB) arAnsw = objAbstractaCaptureView.GetValueAnswerB(drw["posicionamiento_pregunta"].ToString());
                         else arAnsw = objAbstractaCaptureView.GetValueAnswer(drw["posicionamiento_pregunta"].ToString());
                         respuestaAlpha = arAnsw[1];
@@ -288,23 +288,23 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                                     respuesta = 0;
                                 }
                             }
-                            drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                            drwAnsw["resp_alpha"] = respuestaAlpha ;
-                            drwAnsw["resp_numero"] = respuesta;
-                            dtbSumas.Rows.Add(drwAnsw);
+                            drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                            drAnswer["resp_alpha"] = respuestaAlpha ;
+                            drAnswer["resp_numero"] = respuesta;
+                            dtbAnswers.Rows.Add(drAnswer);
                         }
                     }
                 }
             }
 
-            if (dtbSumas.Rows.Count > 0)
+            if (dtbAnswers.Rows.Count > 0)
             {
                 // Borra Respuestas para la Seccion                     
-                objModel.DeleteAnswersTermanBySection((long)dtbSumas.Rows[0]["id_examen_persona"],
-                                                    (int)dtbSumas.Rows[0]["id_preguntas_prueba"]);
+                objModel.DeleteAnswersTermanBySection((long)dtbAnswers.Rows[0]["id_examen_persona"],
+                                                    (int)dtbAnswers.Rows[0]["id_preguntas_prueba"]);
 
-                objModel.SaveAnswers3(dtbSumas);
-                objModel.SaveExamSection((long)dtbSumas.Rows[0]["id_examen_persona"], objAbstractaCaptureView.SectionID,
+                objModel.SaveAnswers3(dtbAnswers);
+                objModel.SaveExamSection((long)dtbAnswers.Rows[0]["id_examen_persona"], objAbstractaCaptureView.SectionID,
                     false, 0);
             }
             else
@@ -318,29 +318,29 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// </summary>
         public int CountAnswers_Task8()
         {
-            DataTable dtbAux;
+            DataTable dtbQuestionsAnswers;
             string[] arAnsw;
-            DataRow drwAnsw;
+            DataRow drAnswer;
             decimal respuesta = 0;
             string respuestaAlpha = "";
             int IDRespuesta = -1;
-            int IDRespuestaOculta = -1;
+            int IDPregunta = -1;
             bool isTaskB = false;
 
-            dtbAux = objModel.GetAbstractaQuestionsAnswersBySectionID(
+            dtbQuestionsAnswers = objModel.GetAbstractaQuestionsAnswersBySectionID(
                         objAbstractaCaptureView.LanguageID, objAbstractaCaptureView.SectionID);
-            DataTable dtbSumas = objModel.GetExamAnswer(-1);
-            foreach (DataRow drw in dtbAux.Rows)
+            DataTable dtbAnswers = objModel.GetExamAnswer(-1);
+            foreach (DataRow drw in dtbQuestionsAnswers.Rows)
             {
-                if (IDRespuestaOculta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
+                if (IDPregunta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
                 {
                     for (int cont2 = 1; cont2 <= 2; cont2++)
                     {
                         if (cont2 == 2) isTaskB = true; else isTaskB = false;
-                        IDRespuestaOculta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
-                        drwAnsw = dtbSumas.NewRow();
-                        drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                        drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                        IDPregunta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
+                        drAnswer = dtbAnswers.NewRow();
+                        drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                        drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                         if (isTaskB) arAnsw = objAbstractaCaptureView.GetValueAnswerB(drw["posicionamiento_pregunta"].ToString());
                         else arAnsw = objAbstractaCaptureView.GetValueAnswer(drw["posicionamiento_pregunta"].ToString());
                         respuestaAlpha = arAnsw[1];
@@ -359,16 +359,16 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                                     respuesta = 0;
                                 }
                             }
-                            drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                            drwAnsw["resp_alpha"] = respuestaAlpha;
-                            drwAnsw["resp_numero"] = respuesta;
-                            dtbSumas.Rows.Add(drwAnsw);
+                            drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                            drAnswer["resp_alpha"] = respuestaAlpha;
+                            drAnswer["resp_numero"] = respuesta;
+                            dtbAnswers.Rows.Add(drAnswer);
                         }
                     }
                 }
             }
 
-            return dtbSumas.Rows.Count;
+            return dtbAnswers.Rows.Count;
         }
 
         /// <summary>
@@ -377,47 +377,47 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// </summary>
         public void SaveAnswers_Task10()
         {
-            DataTable dtbAux;
+            DataTable dtbQuestionsAnswers;
             string[] arAnsw;
-            DataRow drwAnsw;
+            DataRow drAnswer;
             decimal respuesta = 0;
             string respuestaAlpha = "";
             int IDRespuesta = -1;
-            int IDRespuestaOculta = -1;
+            int IDPregunta = -1;
             int existsSquares;
             decimal valueForCount = 0;
 
-            dtbAux = objModel.GetAbstractaQuestionsAnswersBySectionID(
+            dtbQuestionsAnswers = objModel.GetAbstractaQuestionsAnswersBySectionID(
                         objAbstractaCaptureView.LanguageID, objAbstractaCaptureView.SectionID);
-            DataTable dtbSumas = objModel.GetExamAnswer(-1);
+            DataTable dtbAnswers = objModel.GetExamAnswer(-1);
             // question numbers grid cells across the whole section and is declared outside the
             // loop.
             int question = 1;
-            foreach (DataRow drw in dtbAux.Rows)
+            foreach (DataRow drw in dtbQuestionsAnswers.Rows)
             {
-                if (IDRespuestaOculta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
+                if (IDPregunta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
                 {
-                    IDRespuestaOculta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
-                    existsSquares = dtbAux.Select("id_preguntas_prueba=" + drw["id_preguntas_prueba"]).Count();
+                    IDPregunta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
+                    existsSquares = dtbQuestionsAnswers.Select("id_preguntas_prueba=" + drw["id_preguntas_prueba"]).Count();
                     // More than five answer rows for one question marks the large square grid. Its
                     // cells come from GetSquareValues, not from the per-box inputs. Five or fewer
                     // rows means one input box per answer row.
                     if (existsSquares > 5)
                     {
                         string[][] dataSquare = objAbstractaCaptureView.GetSquareValues();
-                        drwAnsw = dtbSumas.NewRow();
+                        drAnswer = dtbAnswers.NewRow();
                         // The last entry of dataSquare is always skipped. A cell is stored only
                         // when its value, its second field and its answer ID are all non-empty.
                         for (int cont = 0; cont < dataSquare.Length - 1; cont++)
                         {
                             if (dataSquare[cont][0] != "" && dataSquare[cont][1] != "" && dataSquare[cont][2] != "")
                             {
-                                drwAnsw = dtbSumas.NewRow();
-                                drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                                drwAnsw["id_respuestas_prueba"] = dataSquare[cont][2].ToString();
-                                drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
-                                drwAnsw["resp_alpha"] = dataSquare[cont][0].ToString();
-                                drwAnsw["resp_seleccion"] = question;
+                                drAnswer = dtbAnswers.NewRow();
+                                drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                                drAnswer["id_respuestas_prueba"] = dataSquare[cont][2].ToString();
+                                drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                                drAnswer["resp_alpha"] = dataSquare[cont][0].ToString();
+                                drAnswer["resp_seleccion"] = question;
                                 try
                                 {
                                     // Spaces inside a cell are read as additions before
@@ -428,9 +428,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                                 }catch{
                                     valueForCount = 0;
                                 }
-                                drwAnsw["resp_numero"] = valueForCount;
-                                drwAnsw["resp_mas"] = 1;
-                                dtbSumas.Rows.Add(drwAnsw);
+                                drAnswer["resp_numero"] = valueForCount;
+                                drAnswer["resp_mas"] = 1;
+                                dtbAnswers.Rows.Add(drAnswer);
                             }
                             // question counts every grid cell visited, including skipped ones, so
                             // resp_seleccion keeps the cell's position. It is never reset between
@@ -440,12 +440,12 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     }
                     else
                     {
-                        drwAnsw = dtbSumas.NewRow();
+                        drAnswer = dtbAnswers.NewRow();
                         for (int cont = 0; cont < existsSquares; cont++)
                         {
-                            drwAnsw = dtbSumas.NewRow();
-                            drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                            drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                            drAnswer = dtbAnswers.NewRow();
+                            drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                            drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                             // Reads box cont+1 of the question, passing the total box count so the
                             // view can locate it.
                             arAnsw = objAbstractaCaptureView.GetValueAnswer(drw["posicionamiento_pregunta"].ToString(), (cont + 1).ToString(), existsSquares);
@@ -464,10 +464,10 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                             {
                                 if (respuestaAlpha.Length > 0)
                                 {
-                                    drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                                    drwAnsw["resp_alpha"] = respuestaAlpha;
-                                    drwAnsw["resp_numero"] = respuesta;
-                                    drwAnsw["resp_seleccion"] = (cont + 1);
+                                    drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                                    drAnswer["resp_alpha"] = respuestaAlpha;
+                                    drAnswer["resp_numero"] = respuesta;
+                                    drAnswer["resp_seleccion"] = (cont + 1);
                                     try
                                     {
                                         // The value typed in a box is evaluated as a sum. This
@@ -479,9 +479,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                                     {
                                         valueForCount = 0;
                                     }
-                                    drwAnsw["resp_numero"] = valueForCount;
-                                    drwAnsw["resp_mas"] = 1;
-                                    dtbSumas.Rows.Add(drwAnsw);
+                                    drAnswer["resp_numero"] = valueForCount;
+                                    drAnswer["resp_mas"] = 1;
+                                    dtbAnswers.Rows.Add(drAnswer);
                                 }
                             }
                         }
@@ -489,14 +489,14 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 }
             }
 
-            if (dtbSumas.Rows.Count > 0)
+            if (dtbAnswers.Rows.Count > 0)
             {
                 // Borra Respuestas para la Seccion                     
-                objModel.DeleteAnswersTermanBySection((long)dtbSumas.Rows[0]["id_examen_persona"],
-                                                    (int)dtbSumas.Rows[0]["id_preguntas_prueba"]);
+                objModel.DeleteAnswersTermanBySection((long)dtbAnswers.Rows[0]["id_examen_persona"],
+                                                    (int)dtbAnswers.Rows[0]["id_preguntas_prueba"]);
 
-                objModel.SaveAnswers3(dtbSumas);
-                objModel.SaveExamSection((long)dtbSumas.Rows[0]["id_examen_persona"], objAbstractaCaptureView.SectionID,
+                objModel.SaveAnswers3(dtbAnswers);
+                objModel.SaveExamSection((long)dtbAnswers.Rows[0]["id_examen_persona"], objAbstractaCaptureView.SectionID,
                     false, 0);
             }
             else
@@ -511,40 +511,40 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// </summary>
         public int CountAnswers_Task10()
         {
-            DataTable dtbAux;
+            DataTable dtbQuestionsAnswers;
             string[] arAnsw;
-            DataRow drwAnsw;
+            DataRow drAnswer;
             decimal respuesta = 0;
             string respuestaAlpha = "";
             int IDRespuesta = -1;
-            int IDRespuestaOculta = -1;
+            int IDPregunta = -1;
             int existsSquares;
             decimal valueForCount = 0;
 
-            dtbAux = objModel.GetAbstractaQuestionsAnswersBySectionID(
+            dtbQuestionsAnswers = objModel.GetAbstractaQuestionsAnswersBySectionID(
                         objAbstractaCaptureView.LanguageID, objAbstractaCaptureView.SectionID);
-            DataTable dtbSumas = objModel.GetExamAnswer(-1);
+            DataTable dtbAnswers = objModel.GetExamAnswer(-1);
             int question = 1;
-            foreach (DataRow drw in dtbAux.Rows)
+            foreach (DataRow drw in dtbQuestionsAnswers.Rows)
             {
-                if (IDRespuestaOculta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
+                if (IDPregunta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
                 {
-                    IDRespuestaOculta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
-                    existsSquares = dtbAux.Select("id_preguntas_prueba=" + drw["id_preguntas_prueba"]).Count();
+                    IDPregunta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
+                    existsSquares = dtbQuestionsAnswers.Select("id_preguntas_prueba=" + drw["id_preguntas_prueba"]).Count();
                     if (existsSquares > 5)
                     {
                         string[][] dataSquare = objAbstractaCaptureView.GetSquareValues();
-                        drwAnsw = dtbSumas.NewRow();
+                        drAnswer = dtbAnswers.NewRow();
                         for (int cont = 0; cont < dataSquare.Length - 1; cont++)
                         {
                             if (dataSquare[cont][0] != "" && dataSquare[cont][1] != "" && dataSquare[cont][2] != "")
                             {
-                                drwAnsw = dtbSumas.NewRow();
-                                drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                                drwAnsw["id_respuestas_prueba"] = dataSquare[cont][2].ToString();
-                                drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
-                                drwAnsw["resp_alpha"] = dataSquare[cont][0].ToString();
-                                drwAnsw["resp_seleccion"] = question;
+                                drAnswer = dtbAnswers.NewRow();
+                                drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                                drAnswer["id_respuestas_prueba"] = dataSquare[cont][2].ToString();
+                                drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                                drAnswer["resp_alpha"] = dataSquare[cont][0].ToString();
+                                drAnswer["resp_seleccion"] = question;
                                 try
                                 {
                                     valueForCount = Convert.ToDecimal(ModelUtils.Evaluate(dataSquare[cont][0].Trim().Replace(" ", "+")));
@@ -553,21 +553,21 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                                 {
                                     valueForCount = 0;
                                 }
-                                drwAnsw["resp_numero"] = valueForCount;
-                                drwAnsw["resp_mas"] = 1;
-                                dtbSumas.Rows.Add(drwAnsw);
+                                drAnswer["resp_numero"] = valueForCount;
+                                drAnswer["resp_mas"] = 1;
+                                dtbAnswers.Rows.Add(drAnswer);
                             }
                             question++;
                         }
                     }
                     else
                     {
-                        drwAnsw = dtbSumas.NewRow();
+                        drAnswer = dtbAnswers.NewRow();
                         for (int cont = 0; cont < existsSquares; cont++)
                         {
-                            drwAnsw = dtbSumas.NewRow();
-                            drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                            drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                            drAnswer = dtbAnswers.NewRow();
+                            drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                            drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                             arAnsw = objAbstractaCaptureView.GetValueAnswer(drw["posicionamiento_pregunta"].ToString(), (cont + 1).ToString(), existsSquares);
                             respuestaAlpha = arAnsw[1];
                             IDRespuesta = ModelUtils.ParseInt(arAnsw[0], -1);
@@ -576,10 +576,10 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                             {
                                 if (respuestaAlpha.Length > 0)
                                 {
-                                    drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                                    drwAnsw["resp_alpha"] = respuestaAlpha;
-                                    drwAnsw["resp_numero"] = respuesta;
-                                    drwAnsw["resp_seleccion"] = (cont + 1);
+                                    drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                                    drAnswer["resp_alpha"] = respuestaAlpha;
+                                    drAnswer["resp_numero"] = respuesta;
+                                    drAnswer["resp_seleccion"] = (cont + 1);
                                     try
                                     {
                                         valueForCount = Convert.ToDecimal(ModelUtils.Evaluate(arAnsw[1].Trim().Replace(" ", "+")));
@@ -588,9 +588,9 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                                     {
                                         valueForCount = 0;
                                     }
-                                    drwAnsw["resp_numero"] = valueForCount;
-                                    drwAnsw["resp_mas"] = 1;
-                                    dtbSumas.Rows.Add(drwAnsw);
+                                    drAnswer["resp_numero"] = valueForCount;
+                                    drAnswer["resp_mas"] = 1;
+                                    dtbAnswers.Rows.Add(drAnswer);
                                 }
                             }
                         }
@@ -598,7 +598,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 }
             }
 
-            return dtbSumas.Rows.Count;
+            return dtbAnswers.Rows.Count;
         }
 
         /// <summary>
@@ -607,78 +607,78 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// </summary>
         public void SaveAnswers_Task9()
         {
-            DataTable dtbAux;
+            DataTable dtbQuestionsAnswers;
             string[] arAnsw;
-            DataRow drwAnsw;
+            DataRow drAnswer;
             int respuesta = 0;
             string respuestaAlpha = "";
             int IDRespuesta = -1;
-            int IDRespuestaOculta = -1;
+            int IDPregunta = -1;
 
-            dtbAux = objModel.GetAbstractaQuestionsAnswersBySectionID(
+            dtbQuestionsAnswers = objModel.GetAbstractaQuestionsAnswersBySectionID(
                         objAbstractaCaptureView.LanguageID, objAbstractaCaptureView.SectionID);
             
-            DataTable dtbSumas = objModel.GetExamAnswer(-1);
+            DataTable dtbAnswers = objModel.GetExamAnswer(-1);
             
-            foreach (DataRow drw in dtbAux.Rows)
+            foreach (DataRow drw in dtbQuestionsAnswers.Rows)
             {
-                if (IDRespuestaOculta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
+                if (IDPregunta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
                 {
-                    IDRespuestaOculta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
-                    drwAnsw = dtbSumas.NewRow();
-                    drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                    drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                    IDPregunta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
+                    drAnswer = dtbAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                     arAnsw = objAbstractaCaptureView.GetValueAnswer(drw["posicionamiento_pregunta"].ToString());
                     respuestaAlpha = arAnsw[1];
                     IDRespuesta = ModelUtils.ParseInt(arAnsw[0], -1);
                     respuesta = objAbstractaCaptureView.GetRespValueAnswer(respuestaAlpha);
                     if (respuesta >= 0)
                     {
-                        drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                        drwAnsw["resp_alpha"] = respuestaAlpha;
-                        drwAnsw["resp_seleccion"] = respuesta;
-                        drwAnsw["resp_numero"] = respuesta;
-                        dtbSumas.Rows.Add(drwAnsw);
+                        drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                        drAnswer["resp_alpha"] = respuestaAlpha;
+                        drAnswer["resp_seleccion"] = respuesta;
+                        drAnswer["resp_numero"] = respuesta;
+                        dtbAnswers.Rows.Add(drAnswer);
                     }
 
                     // The second answer is read only at position 9. At other positions each
                     // question yields at most one row.
                     if (objAbstractaCaptureView.SectionPosition == 9)
                     {
-                        drwAnsw = dtbSumas.NewRow();
-                        drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                        drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                        drAnswer = dtbAnswers.NewRow();
+                        drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                        drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                         arAnsw = objAbstractaCaptureView.GetValueAnswerB(drw["posicionamiento_pregunta"].ToString());
                         respuestaAlpha = arAnsw[1];
                         IDRespuesta = ModelUtils.ParseInt(arAnsw[0], -1);
                         respuesta = objAbstractaCaptureView.GetRespValueAnswer(respuestaAlpha);
                         if (respuesta >= 0)
                         {
-                            drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                            drwAnsw["resp_alpha"] = respuestaAlpha;
-                            drwAnsw["resp_seleccion"] = respuesta;
-                            drwAnsw["resp_numero"] = respuesta;
-                            dtbSumas.Rows.Add(drwAnsw);
+                            drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                            drAnswer["resp_alpha"] = respuestaAlpha;
+                            drAnswer["resp_seleccion"] = respuesta;
+                            drAnswer["resp_numero"] = respuesta;
+                            dtbAnswers.Rows.Add(drAnswer);
                         }
                     }
                 }
             }
 
-            if (dtbSumas.Rows.Count > 0)
+            if (dtbAnswers.Rows.Count > 0)
             {
                 // Borra Respuestas para la Seccion                     
-                objModel.DeleteAnswersTermanBySection((long)dtbSumas.Rows[0]["id_examen_persona"],
-                                                    (int)dtbSumas.Rows[0]["id_preguntas_prueba"]);
+                objModel.DeleteAnswersTermanBySection((long)dtbAnswers.Rows[0]["id_examen_persona"],
+                                                    (int)dtbAnswers.Rows[0]["id_preguntas_prueba"]);
                 // Both branches make the same call.
                 if (objAbstractaCaptureView.SectionPosition == 9)
                 {
-                    objModel.SaveAnswers3(dtbSumas);
+                    objModel.SaveAnswers3(dtbAnswers);
                 }
                 else
                 {
-                    objModel.SaveAnswers3(dtbSumas);
+                    objModel.SaveAnswers3(dtbAnswers);
                 }
-                objModel.SaveExamSection((long)dtbSumas.Rows[0]["id_examen_persona"], objAbstractaCaptureView.SectionID,
+                objModel.SaveExamSection((long)dtbAnswers.Rows[0]["id_examen_persona"], objAbstractaCaptureView.SectionID,
                     false, 0);
             }
             else
@@ -692,62 +692,62 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// </summary>
         public int CountAnswers_Task9()
         {
-            DataTable dtbAux;
+            DataTable dtbQuestionsAnswers;
             string[] arAnsw;
-            DataRow drwAnsw;
+            DataRow drAnswer;
             int respuesta = 0;
             string respuestaAlpha = "";
             int IDRespuesta = -1;
-            int IDRespuestaOculta = -1;
+            int IDPregunta = -1;
 
-            dtbAux = objModel.GetAbstractaQuestionsAnswersBySectionID(
+            dtbQuestionsAnswers = objModel.GetAbstractaQuestionsAnswersBySectionID(
                         objAbstractaCaptureView.LanguageID, objAbstractaCaptureView.SectionID);
 
-            DataTable dtbSumas = objModel.GetExamAnswer(-1);
+            DataTable dtbAnswers = objModel.GetExamAnswer(-1);
 
-            foreach (DataRow drw in dtbAux.Rows)
+            foreach (DataRow drw in dtbQuestionsAnswers.Rows)
             {
-                if (IDRespuestaOculta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
+                if (IDPregunta != ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1))
                 {
-                    IDRespuestaOculta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
-                    drwAnsw = dtbSumas.NewRow();
-                    drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                    drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                    IDPregunta = ModelUtils.ParseInt(drw["id_preguntas_prueba"].ToString(), -1);
+                    drAnswer = dtbAnswers.NewRow();
+                    drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                    drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                     arAnsw = objAbstractaCaptureView.GetValueAnswer(drw["posicionamiento_pregunta"].ToString());
                     respuestaAlpha = arAnsw[1];
                     IDRespuesta = ModelUtils.ParseInt(arAnsw[0], -1);
                     respuesta = objAbstractaCaptureView.GetRespValueAnswer(respuestaAlpha);
                     if (respuesta >= 0)
                     {
-                        drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                        drwAnsw["resp_alpha"] = respuestaAlpha;
-                        drwAnsw["resp_seleccion"] = respuesta;
-                        drwAnsw["resp_numero"] = respuesta;
-                        dtbSumas.Rows.Add(drwAnsw);
+                        drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                        drAnswer["resp_alpha"] = respuestaAlpha;
+                        drAnswer["resp_seleccion"] = respuesta;
+                        drAnswer["resp_numero"] = respuesta;
+                        dtbAnswers.Rows.Add(drAnswer);
                     }
 
                     if (objAbstractaCaptureView.SectionPosition == 9)
                     {
-                        drwAnsw = dtbSumas.NewRow();
-                        drwAnsw["id_examen_persona"] = objAbstractaCaptureView.ExamID;
-                        drwAnsw["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
+                        drAnswer = dtbAnswers.NewRow();
+                        drAnswer["id_examen_persona"] = objAbstractaCaptureView.ExamID;
+                        drAnswer["id_preguntas_prueba"] = drw["id_preguntas_prueba"];
                         arAnsw = objAbstractaCaptureView.GetValueAnswerB(drw["posicionamiento_pregunta"].ToString());
                         respuestaAlpha = arAnsw[1];
                         IDRespuesta = ModelUtils.ParseInt(arAnsw[0], -1);
                         respuesta = objAbstractaCaptureView.GetRespValueAnswer(respuestaAlpha);
                         if (respuesta >= 0)
                         {
-                            drwAnsw["id_respuestas_prueba"] = IDRespuesta;
-                            drwAnsw["resp_alpha"] = respuestaAlpha;
-                            drwAnsw["resp_seleccion"] = respuesta;
-                            drwAnsw["resp_numero"] = respuesta;
-                            dtbSumas.Rows.Add(drwAnsw);
+                            drAnswer["id_respuestas_prueba"] = IDRespuesta;
+                            drAnswer["resp_alpha"] = respuestaAlpha;
+                            drAnswer["resp_seleccion"] = respuesta;
+                            drAnswer["resp_numero"] = respuesta;
+                            dtbAnswers.Rows.Add(drAnswer);
                         }
                     }
                 }
             }
 
-            return dtbSumas.Rows.Count;
+            return dtbAnswers.Rows.Count;
         }
 
         /// <summary>
