@@ -49,95 +49,95 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             DataRow newRow;
             string[] sValue;
             DataTable dt = this.objModel.GetQuestionsAnswersBySectionID(this.objWonderlicCaptureView.LanguageID, this.objWonderlicCaptureView.SectionID, false);
-            int sel = 0;
-            string val = "";
-            decimal num = 0;
-            int idR = -1;
-            int idP = -1;
+            int intAnswerValue = 0;
+            string strAlphaValue = "";
+            decimal decAnswerValue = 0;
+            int intOption = -1;
+            int intQuestionID = -1;
             bool isM = false;
-            DataTable dtExamA = this.objModel.GetExamAnswer(-1);
+            DataTable dtAnswers = this.objModel.GetExamAnswer(-1);
 
         foreach (DataRow r in dt.Rows)
             {
                 // The query returns several rows per question, one for each option; rows are
                 // handled only when the question id changes, so the source must be ordered by
                 // question.
-                if (idP != ModelUtils.ParseInt(r["id_preguntas_prueba"].ToString(), -1))
+                if (intQuestionID != ModelUtils.ParseInt(r["id_preguntas_prueba"].ToString(), -1))
                 {
-                    idP = ModelUtils.ParseInt(r["id_preguntas_prueba"].ToString(), -1);
+                    intQuestionID = ModelUtils.ParseInt(r["id_preguntas_prueba"].ToString(), -1);
                     //Answer on the left
-                    newRow = dtExamA.NewRow();
+                    newRow = dtAnswers.NewRow();
                     newRow["id_examen_persona"] = this.objWonderlicCaptureView.ExamID;
                     newRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                     sValue = this.objWonderlicCaptureView.GetValueAnswer(r["posicionamiento_pregunta"].ToString());
-                    val = sValue[1];
-                    idR = ModelUtils.ParseInt(sValue[0],-1);
-                    sel = this.objWonderlicCaptureView.GetRespValueAnswer(val);
+                    strAlphaValue = sValue[1];
+                    intOption = ModelUtils.ParseInt(sValue[0],-1);
+                    intAnswerValue = this.objWonderlicCaptureView.GetRespValueAnswer(strAlphaValue);
                     // The dot is replaced with a comma before parsing; for question types 4 and 13
                     // the raw text is parsed instead.
-                    num = ModelUtils.ParseDecimal(sValue[1].Replace('.', ','), -1);
-                    val = sValue[1];
+                    decAnswerValue = ModelUtils.ParseDecimal(sValue[1].Replace('.', ','), -1);
+                    strAlphaValue = sValue[1];
                     if (new[] { "4", "13" }.Contains(r["id_tipo_pregunta"].ToString()))
                     {
-                        num = ModelUtils.ParseDecimal(sValue[1], -1);
+                        decAnswerValue = ModelUtils.ParseDecimal(sValue[1], -1);
                     }
-                    if (val.Length > 0)
+                    if (strAlphaValue.Length > 0)
                     {
                         // A value that will not parse is evaluated as an expression, with spaces
                         // turned into '+', so "2 3" becomes "2+3", which is 5. If that fails, 0 is
                         // stored.
-                        if (num == -1)
+                        if (decAnswerValue == -1)
                         {
                             try
                             {
-                                num = System.Convert.ToDecimal(ModelUtils.Evaluate(sValue[1].Trim().Replace(" ", "+")));
+                                decAnswerValue = System.Convert.ToDecimal(ModelUtils.Evaluate(sValue[1].Trim().Replace(" ", "+")));
                             }
                             catch
                             {
-                                num = 0;
+                                decAnswerValue = 0;
                             }
                         }
-                        newRow["id_respuestas_prueba"] = idR;
-                        newRow["resp_alpha"] = val;
-                        newRow["resp_seleccion"] = sel;
-                        newRow["resp_numero"] = num;
-                        dtExamA.Rows.Add(newRow);
+                        newRow["id_respuestas_prueba"] = intOption;
+                        newRow["resp_alpha"] = strAlphaValue;
+                        newRow["resp_seleccion"] = intAnswerValue;
+                        newRow["resp_numero"] = decAnswerValue;
+                        dtAnswers.Rows.Add(newRow);
                     }
 
                     /*Respuestas con fórmula columna derecha*/
                     if (new[]{"19","23","49"}.Contains(r["posicionamiento_pregunta"].ToString()))
                     {
-                        newRow = dtExamA.NewRow();
+                        newRow = dtAnswers.NewRow();
                         newRow["id_examen_persona"] = this.objWonderlicCaptureView.ExamID;
                         newRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                         sValue = this.objWonderlicCaptureView.GetValueAnswerB(r["posicionamiento_pregunta"].ToString());
-                        val = sValue[1];
-                        idR = ModelUtils.ParseInt(sValue[0], -1);
-                        sel = this.objWonderlicCaptureView.GetRespValueAnswer(val);
-                        val = sValue[1];
-                        num = ModelUtils.ParseDecimal(sValue[1].Replace('.', ','), -1);
+                        strAlphaValue = sValue[1];
+                        intOption = ModelUtils.ParseInt(sValue[0], -1);
+                        intAnswerValue = this.objWonderlicCaptureView.GetRespValueAnswer(strAlphaValue);
+                        strAlphaValue = sValue[1];
+                        decAnswerValue = ModelUtils.ParseDecimal(sValue[1].Replace('.', ','), -1);
                         if (new[] { "4", "13" }.Contains(r["id_tipo_pregunta"].ToString()))
                         {
-                            num = ModelUtils.ParseDecimal(sValue[1], -1);
+                            decAnswerValue = ModelUtils.ParseDecimal(sValue[1], -1);
                         }
-                        if (val.Length > 0)
+                        if (strAlphaValue.Length > 0)
                         {
-                            if (num == -1)
+                            if (decAnswerValue == -1)
                             {
                                 try
                                 {
-                                    num = System.Convert.ToDecimal(ModelUtils.Evaluate(sValue[1].Trim().Replace(" ", "+")));
+                                    decAnswerValue = System.Convert.ToDecimal(ModelUtils.Evaluate(sValue[1].Trim().Replace(" ", "+")));
                                 }
                                 catch
                                 {
-                                    num = 0;
+                                    decAnswerValue = 0;
                                 }
                             }
-                            newRow["id_respuestas_prueba"] = idR;
-                            newRow["resp_alpha"] = val;
-                            newRow["resp_seleccion"] = sel;
-                            newRow["resp_numero"] = num;
-                            dtExamA.Rows.Add(newRow);
+                            newRow["id_respuestas_prueba"] = intOption;
+                            newRow["resp_alpha"] = strAlphaValue;
+                            newRow["resp_seleccion"] = intAnswerValue;
+                            newRow["resp_numero"] = decAnswerValue;
+                            dtAnswers.Rows.Add(newRow);
                         }
                     }
 
@@ -145,11 +145,11 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 }
                 // Values are reset for every source row, so later option rows of the same question
                 // do not carry a number forward.
-                sel = 0;
-                val = "";
-                num = 0;
+                intAnswerValue = 0;
+                strAlphaValue = "";
+                decAnswerValue = 0;
             }
-            return dtExamA.Rows.Count;
+            return dtAnswers.Rows.Count;
             
         }
 
@@ -158,109 +158,109 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             string[] sValue;
             DataTable dt = this.objModel.GetQuestionsAnswersBySectionID(this.objWonderlicCaptureView.LanguageID, this.objWonderlicCaptureView.SectionID, false);
             DataRow newRow;
-            int sel = 0;
-            decimal num = 0;
-            string val = "";
-            int idR = -1;
-            int idP = -1;
-            DataTable dtExamA = this.objModel.GetExamAnswer(-1);
+            int intAnswerValue = 0;
+            decimal decAnswerValue = 0;
+            string strAlphaValue = "";
+            int intOption = -1;
+            int intQuestionID = -1;
+            DataTable dtAnswers = this.objModel.GetExamAnswer(-1);
 
 
 
             foreach (DataRow r in dt.Rows)
             {
-                if (idP != ModelUtils.ParseInt(r["id_preguntas_prueba"].ToString(), -1))
+                if (intQuestionID != ModelUtils.ParseInt(r["id_preguntas_prueba"].ToString(), -1))
                 {
-                    idP = ModelUtils.ParseInt(r["id_preguntas_prueba"].ToString(), -1);
+                    intQuestionID = ModelUtils.ParseInt(r["id_preguntas_prueba"].ToString(), -1);
             
                     //Answer on the left
-                    newRow = dtExamA.NewRow();
+                    newRow = dtAnswers.NewRow();
                     newRow["id_examen_persona"] = this.objWonderlicCaptureView.ExamID;
                     newRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                     sValue = this.objWonderlicCaptureView.GetValueAnswer(r["posicionamiento_pregunta"].ToString());
-                    val = sValue[1];
-                    idR = ModelUtils.ParseInt(sValue[0],-1);
-                    sel = this.objWonderlicCaptureView.GetRespValueAnswer(val);
-                    val= sValue[1];
-                    // Unlike CountAnswersTask, num is only parsed for types 4 and 13. For other
-                    // types num stays 0 from the reset, so the expression step below does not run
+                    strAlphaValue = sValue[1];
+                    intOption = ModelUtils.ParseInt(sValue[0],-1);
+                    intAnswerValue = this.objWonderlicCaptureView.GetRespValueAnswer(strAlphaValue);
+                    strAlphaValue= sValue[1];
+                    // Unlike CountAnswersTask, decAnswerValue is only parsed for types 4 and 13. For other
+                    // types decAnswerValue stays 0 from the reset, so the expression step below does not run
                     // and 0 is stored.
                     if (new[] { "4", "13" }.Contains(r["id_tipo_pregunta"].ToString()))
                     {
-                        num = ModelUtils.ParseDecimal(sValue[1], -1);
+                        decAnswerValue = ModelUtils.ParseDecimal(sValue[1], -1);
                     }
-                    if (val.Length > 0)
+                    if (strAlphaValue.Length > 0)
                     {
-                        if (num == -1)
+                        if (decAnswerValue == -1)
                         {
                             try
                             {
-                                num = System.Convert.ToDecimal(ModelUtils.Evaluate(sValue[1].Trim().Replace(" ", "+")));
+                                decAnswerValue = System.Convert.ToDecimal(ModelUtils.Evaluate(sValue[1].Trim().Replace(" ", "+")));
                             }
                             catch
                             {
-                                num = 0;
+                                decAnswerValue = 0;
                             }
                         }
-                        newRow["id_respuestas_prueba"] = idR;
-                        newRow["resp_alpha"] = val;
-                        newRow["resp_seleccion"] = sel;
-                        newRow["resp_numero"] = num;
-                        dtExamA.Rows.Add(newRow);
+                        newRow["id_respuestas_prueba"] = intOption;
+                        newRow["resp_alpha"] = strAlphaValue;
+                        newRow["resp_seleccion"] = intAnswerValue;
+                        newRow["resp_numero"] = decAnswerValue;
+                        dtAnswers.Rows.Add(newRow);
                     }
 
                     /*Respuestas con fórmula columna derecha*/
                     if (new[] { "19", "23", "49" }.Contains(r["posicionamiento_pregunta"].ToString()))
                     {
-                        newRow = dtExamA.NewRow();
+                        newRow = dtAnswers.NewRow();
                         newRow["id_examen_persona"] = this.objWonderlicCaptureView.ExamID;
                         newRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                         sValue = this.objWonderlicCaptureView.GetValueAnswerB(r["posicionamiento_pregunta"].ToString());
-                        val = sValue[1];
-                        idR = ModelUtils.ParseInt(sValue[0], -1);
-                        sel = this.objWonderlicCaptureView.GetRespValueAnswer(val);
-                        val = sValue[1];
+                        strAlphaValue = sValue[1];
+                        intOption = ModelUtils.ParseInt(sValue[0], -1);
+                        intAnswerValue = this.objWonderlicCaptureView.GetRespValueAnswer(strAlphaValue);
+                        strAlphaValue = sValue[1];
                         if (new[] { "4", "13" }.Contains(r["id_tipo_pregunta"].ToString()))
                         {
-                            num = ModelUtils.ParseDecimal(sValue[1], -1);
+                            decAnswerValue = ModelUtils.ParseDecimal(sValue[1], -1);
                         }
-                        if (val.Length > 0)
+                        if (strAlphaValue.Length > 0)
                         {
-                            if (num == -1)
+                            if (decAnswerValue == -1)
                             {
                                 try
                                 {
-                                    num = System.Convert.ToDecimal(ModelUtils.Evaluate(sValue[1].Trim().Replace(" ", "+")));
+                                    decAnswerValue = System.Convert.ToDecimal(ModelUtils.Evaluate(sValue[1].Trim().Replace(" ", "+")));
                                 }
                                 catch
                                 {
-                                    num = 0;
+                                    decAnswerValue = 0;
                                 }
                             }
-                            newRow["id_respuestas_prueba"] = idR;
-                            newRow["resp_alpha"] = val;
-                            newRow["resp_seleccion"] = sel;
-                            newRow["resp_numero"] = num;
-                            dtExamA.Rows.Add(newRow);
+                            newRow["id_respuestas_prueba"] = intOption;
+                            newRow["resp_alpha"] = strAlphaValue;
+                            newRow["resp_seleccion"] = intAnswerValue;
+                            newRow["resp_numero"] = decAnswerValue;
+                            dtAnswers.Rows.Add(newRow);
                         }
                     }
 
 
                 }
-                sel = 0;
-                val = "";
-                num = 0;
+                intAnswerValue = 0;
+                strAlphaValue = "";
+                decAnswerValue = 0;
             }
 
-            if (dtExamA.Rows.Count > 0)
+            if (dtAnswers.Rows.Count > 0)
             {
                 // The earlier answers are deleted using the exam and question id of the first
                 // built row, before the new rows are written.
-                this.objModel.DeleteAnswersWonderlicBySection((long)dtExamA.Rows[0]["id_examen_persona"], (int)dtExamA.Rows[0]["id_preguntas_prueba"]);
-                this.objModel.SaveAnswers3(dtExamA);
+                this.objModel.DeleteAnswersWonderlicBySection((long)dtAnswers.Rows[0]["id_examen_persona"], (int)dtAnswers.Rows[0]["id_preguntas_prueba"]);
+                this.objModel.SaveAnswers3(dtAnswers);
                 // The section is saved with false and a time of 0, unlike the interactive answer
                 // pages.
-                this.objModel.SaveExamSection((long)dtExamA.Rows[0]["id_examen_persona"], this.objWonderlicCaptureView.SectionID, false, 0);
+                this.objModel.SaveExamSection((long)dtAnswers.Rows[0]["id_examen_persona"], this.objWonderlicCaptureView.SectionID, false, 0);
             }
             else
             {
