@@ -115,65 +115,65 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
            
             DataTable objQuestionsTable;
-            string[] Value = new string[2];
-            decimal id_Selected;
-            string[] id_SelectedTemp = new string[2];
+            string[] lessValues = new string[2];
+            decimal lessAnswerID;
+            string[] moreValues = new string[2];
             // When the questionnaire has no list, falls back to the exam-based list.
             objQuestionsTable = objModelPsychometric.GetQuestionsList(objAllportCaptureView.LanguageID, objAllportCaptureView.QuestionarieID);
             if (objQuestionsTable == null)
             {
                 objQuestionsTable = objModelPsychometric.GetQuestionsListCleGor(objAllportCaptureView.LanguageID, objAllportCaptureView.ExamID);
             }
-            decimal id_Selected_temp;
+            decimal moreAnswerID;
             DataTable objExamAnswerTable;
             // Passing -1 yields an empty answer table with the right schema to fill.
             objExamAnswerTable = objModelPsychometric.GetExamAnswer(-1);
             foreach (DataRow objdataRow in objQuestionsTable.Rows)
             {
-                int numero = int.Parse(objdataRow["posicionamiento"].ToString()) ;
+                int position = int.Parse(objdataRow["posicionamiento"].ToString()) ;
                 // Positions 1 to 30 form the first section with two answer fields each.
-                if (numero < 31) //Pregunts table
+                if (position < 31) //Pregunts table
                 {
              
-                    Value = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), false);
-                    id_Selected = ModelUtils.ParseDecimal(Value[1], 0);
+                    lessValues = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), false);
+                    lessAnswerID = ModelUtils.ParseDecimal(lessValues[1], 0);
 
-                    id_SelectedTemp = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), true);
-                    id_Selected_temp = ModelUtils.ParseDecimal(id_SelectedTemp[1], 0);
+                    moreValues = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), true);
+                    moreAnswerID = ModelUtils.ParseDecimal(moreValues[1], 0);
                   
                     // A question in the first section is saved only when both fields are filled;
                     // one blank field skips both.
-                    if (!String.IsNullOrEmpty(id_SelectedTemp[0]) && !String.IsNullOrEmpty(Value[0]))
+                    if (!String.IsNullOrEmpty(moreValues[0]) && !String.IsNullOrEmpty(lessValues[0]))
                     {
-                        if (!string.IsNullOrEmpty(id_SelectedTemp[0]))
+                        if (!string.IsNullOrEmpty(moreValues[0]))
                         {
                             // A row is skipped when the parsed answer ID equals the question's own
                             // position text.
-                            if (id_Selected_temp.ToString() != objdataRow["posicionamiento"].ToString())
+                            if (moreAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                             {
                                 DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                                 objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                                objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp;
+                                objExamAnswerRow["id_respuestas_prueba"] = moreAnswerID;
                                 objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
                                 // A single space from the view means a selected answer with no
                                 // number, stored as DBNull.
-                                if (id_SelectedTemp[0] != " ")
-                                    objExamAnswerRow["resp_numero"] = id_SelectedTemp[0];
+                                if (moreValues[0] != " ")
+                                    objExamAnswerRow["resp_numero"] = moreValues[0];
                                 else
                                     objExamAnswerRow["resp_numero"] = DBNull.Value;
                                 objExamAnswerTable.Rows.Add(objExamAnswerRow);
                             }
                         }
-                        if (!string.IsNullOrEmpty(Value[0]))
+                        if (!string.IsNullOrEmpty(lessValues[0]))
                         {
-                            if (id_Selected.ToString() != objdataRow["posicionamiento"].ToString())
+                            if (lessAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                             {
                                 DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                                 objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                                objExamAnswerRow["id_respuestas_prueba"] = id_Selected;
+                                objExamAnswerRow["id_respuestas_prueba"] = lessAnswerID;
                                 objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                                if (Value[0] != " ")
-                                    objExamAnswerRow["resp_numero"] = Value[0];
+                                if (lessValues[0] != " ")
+                                    objExamAnswerRow["resp_numero"] = lessValues[0];
                                 else
                                     objExamAnswerRow["resp_numero"] = DBNull.Value;
                                 objExamAnswerTable.Rows.Add(objExamAnswerRow);
@@ -184,84 +184,84 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 }
                 // Positions 31 and up use four named fields; each one is saved independently when
                 // non-empty.
-                if (numero > 30)
+                if (position > 30)
                 {
-                    string[] Value2 = new string[2];
-                    string[] id_Selected2 = new string[2];
-                    string[] Value3 = new string[2];
-                    string[] id_Selected3 = new string[2];
+                    string[] moreFieldValues = new string[2];
+                    string[] lessFieldValues = new string[2];
+                    string[] fielFieldValues = new string[2];
+                    string[] fiedFieldValues = new string[2];
 
 
-                    Value2 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "more");
-                    decimal id_Selected_temp2 = ModelUtils.ParseDecimal(Value2[1], 0);
+                    moreFieldValues = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "more");
+                    decimal moreFieldAnswerID = ModelUtils.ParseDecimal(moreFieldValues[1], 0);
 
-                    id_Selected2 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "less");
-                    decimal id_Selected_temp3 = ModelUtils.ParseDecimal(id_Selected2[1], 0);
+                    lessFieldValues = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "less");
+                    decimal lessFieldAnswerID = ModelUtils.ParseDecimal(lessFieldValues[1], 0);
 
-                    Value3 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fiel");
-                    decimal id_Selected_temp4 = ModelUtils.ParseDecimal(Value3[1], 0);
+                    fielFieldValues = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fiel");
+                    decimal fielFieldAnswerID = ModelUtils.ParseDecimal(fielFieldValues[1], 0);
 
-                    id_Selected3 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fied");
-                    decimal id_Selected_temp5 = ModelUtils.ParseDecimal(id_Selected3[1], 0);
+                    fiedFieldValues = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fied");
+                    decimal fiedFieldAnswerID = ModelUtils.ParseDecimal(fiedFieldValues[1], 0);
 
-                    if (!String.IsNullOrEmpty(Value2[0]))
+                    if (!String.IsNullOrEmpty(moreFieldValues[0]))
                     {
-                        if (id_Selected_temp2.ToString() != objdataRow["posicionamiento"].ToString())
+                        if (moreFieldAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                         {
                             DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                             objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                            objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp2;
+                            objExamAnswerRow["id_respuestas_prueba"] = moreFieldAnswerID;
                             objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                            if (Value2[0] != " ")
-                                objExamAnswerRow["resp_numero"] = Value2[0];
+                            if (moreFieldValues[0] != " ")
+                                objExamAnswerRow["resp_numero"] = moreFieldValues[0];
                             else
                                 objExamAnswerRow["resp_numero"] = DBNull.Value;
                             objExamAnswerTable.Rows.Add(objExamAnswerRow);
 
                         }
                     }
-                    if (!String.IsNullOrEmpty(id_Selected2[0]))
+                    if (!String.IsNullOrEmpty(lessFieldValues[0]))
                     {
-                        if (id_Selected_temp3.ToString() != objdataRow["posicionamiento"].ToString())
+                        if (lessFieldAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                         {
                             DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                             objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                            objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp3;
+                            objExamAnswerRow["id_respuestas_prueba"] = lessFieldAnswerID;
                             objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                            if (id_Selected2[0] != " ")
-                                objExamAnswerRow["resp_numero"] = id_Selected2[0];
+                            if (lessFieldValues[0] != " ")
+                                objExamAnswerRow["resp_numero"] = lessFieldValues[0];
                             else
                                 objExamAnswerRow["resp_numero"] = DBNull.Value;
                             objExamAnswerTable.Rows.Add(objExamAnswerRow);
 
                         }
                     }
-                    if (!String.IsNullOrEmpty(Value3[0]))
+                    if (!String.IsNullOrEmpty(fielFieldValues[0]))
                     {
-                        if (id_Selected_temp4.ToString() != objdataRow["posicionamiento"].ToString())
+                        if (fielFieldAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                         {
                             DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                             objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                            objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp4;
+                            objExamAnswerRow["id_respuestas_prueba"] = fielFieldAnswerID;
                             objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                            if (Value3[0] != " ")
-                                objExamAnswerRow["resp_numero"] = Value3[0];
+                            if (fielFieldValues[0] != " ")
+                                objExamAnswerRow["resp_numero"] = fielFieldValues[0];
                             else
                                 objExamAnswerRow["resp_numero"] = DBNull.Value;
                             objExamAnswerTable.Rows.Add(objExamAnswerRow);
 
                         }
                     }
-                    if (!String.IsNullOrEmpty(id_Selected3[0]))
+                    if (!String.IsNullOrEmpty(fiedFieldValues[0]))
                     {
-                        if (id_Selected_temp5.ToString() != objdataRow["posicionamiento"].ToString())
+                        if (fiedFieldAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                         {
                             DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                             objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                            objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp5;
+                            objExamAnswerRow["id_respuestas_prueba"] = fiedFieldAnswerID;
                             objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                            if (id_Selected3[0] != " ")
-                                objExamAnswerRow["resp_numero"] = id_Selected3[0];
+                            if (fiedFieldValues[0] != " ")
+                                objExamAnswerRow["resp_numero"] = fiedFieldValues[0];
                             else
                                 objExamAnswerRow["resp_numero"] = DBNull.Value;
                             objExamAnswerTable.Rows.Add(objExamAnswerRow);
@@ -302,59 +302,59 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
 
             DataTable objQuestionsTable;
-            string[] Value = new string[2];
-            decimal id_Selected;
-            string[] id_SelectedTemp = new string[2];
+            string[] moreValues = new string[2];
+            decimal moreAnswerID;
+            string[] lessValues = new string[2];
             objQuestionsTable = objModelPsychometric.GetQuestionsList(objAllportCaptureView.LanguageID, objAllportCaptureView.QuestionarieID);
             if (objQuestionsTable == null)
             {
                 objQuestionsTable = objModelPsychometric.GetQuestionsListCleGor(objAllportCaptureView.LanguageID, objAllportCaptureView.ExamID);
             }
-            decimal id_Selected_temp;
+            decimal lessAnswerID;
             DataTable objExamAnswerTable;
             objExamAnswerTable = objModelPsychometric.GetExamAnswer(-1);
             foreach (DataRow objdataRow in objQuestionsTable.Rows)
             {
                
-                int numero = int.Parse(objdataRow["posicionamiento"].ToString());
+                int position = int.Parse(objdataRow["posicionamiento"].ToString());
 
-                if (numero < 31)
+                if (position < 31)
                 {
                     // The true/false order of the two fields is the reverse of the full save; both
                     // are still required, so the same rows are produced.
-                    Value = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), true);
-                    id_Selected = ModelUtils.ParseDecimal(Value[1], 0);
+                    moreValues = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), true);
+                    moreAnswerID = ModelUtils.ParseDecimal(moreValues[1], 0);
 
-                    id_SelectedTemp = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), false);
-                    id_Selected_temp = ModelUtils.ParseDecimal(id_SelectedTemp[1], 0);
+                    lessValues = objAllportCaptureView.GetValueAnswer(objdataRow["posicionamiento"].ToString(), false);
+                    lessAnswerID = ModelUtils.ParseDecimal(lessValues[1], 0);
 
-                    if (!String.IsNullOrEmpty(id_SelectedTemp[0]) && !String.IsNullOrEmpty(Value[0]))
+                    if (!String.IsNullOrEmpty(lessValues[0]) && !String.IsNullOrEmpty(moreValues[0]))
                     {
-                        if (!string.IsNullOrEmpty(id_SelectedTemp[0]))
+                        if (!string.IsNullOrEmpty(lessValues[0]))
                         {
-                            if (id_Selected_temp.ToString() != objdataRow["posicionamiento"].ToString())
+                            if (lessAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                             {
                                 DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                                 objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                                objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp;
+                                objExamAnswerRow["id_respuestas_prueba"] = lessAnswerID;
                                 objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                                if (id_SelectedTemp[0] != " ")
-                                    objExamAnswerRow["resp_numero"] = id_SelectedTemp[0];
+                                if (lessValues[0] != " ")
+                                    objExamAnswerRow["resp_numero"] = lessValues[0];
                                 else
                                     objExamAnswerRow["resp_numero"] = DBNull.Value;
                                 objExamAnswerTable.Rows.Add(objExamAnswerRow);
                             }
                         }
-                        if (!string.IsNullOrEmpty(Value[0]))
+                        if (!string.IsNullOrEmpty(moreValues[0]))
                         {
-                            if (id_Selected.ToString() != objdataRow["posicionamiento"].ToString())
+                            if (moreAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                             {
                                 DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                                 objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                                objExamAnswerRow["id_respuestas_prueba"] = id_Selected;
+                                objExamAnswerRow["id_respuestas_prueba"] = moreAnswerID;
                                 objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                                if (Value[0] != " ")
-                                    objExamAnswerRow["resp_numero"] = Value[0];
+                                if (moreValues[0] != " ")
+                                    objExamAnswerRow["resp_numero"] = moreValues[0];
                                 else
                                     objExamAnswerRow["resp_numero"] = DBNull.Value;
                                 objExamAnswerTable.Rows.Add(objExamAnswerRow);
@@ -363,84 +363,84 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         }
                     }
                 }
-                if (numero > 30)
+                if (position > 30)
                 {
-                     string[] Value2 = new string[2];
-                    string[] id_Selected2 = new string[2];
-                    string[] Value3 = new string[2];
-                    string[] id_Selected3 = new string[2];
+                     string[] moreFieldValues = new string[2];
+                    string[] lessFieldValues = new string[2];
+                    string[] fielFieldValues = new string[2];
+                    string[] fiedFieldValues = new string[2];
 
 
-                    Value2 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "more");
-                    decimal id_Selected_temp2 = ModelUtils.ParseDecimal(Value2[1], 0);
+                    moreFieldValues = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "more");
+                    decimal moreFieldAnswerID = ModelUtils.ParseDecimal(moreFieldValues[1], 0);
 
-                    id_Selected2 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "less");
-                    decimal id_Selected_temp3 = ModelUtils.ParseDecimal(id_Selected2[1], 0);
+                    lessFieldValues = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "less");
+                    decimal lessFieldAnswerID = ModelUtils.ParseDecimal(lessFieldValues[1], 0);
 
-                    Value3 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fiel");
-                    decimal id_Selected_temp4 = ModelUtils.ParseDecimal(Value3[1], 0);
+                    fielFieldValues = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fiel");
+                    decimal fielFieldAnswerID = ModelUtils.ParseDecimal(fielFieldValues[1], 0);
 
-                    id_Selected3 = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fied");
-                    decimal id_Selected_temp5 = ModelUtils.ParseDecimal(id_Selected3[1], 0);
+                    fiedFieldValues = objAllportCaptureView.GetValueAnswerFourFields(objdataRow["posicionamiento"].ToString(), "fied");
+                    decimal fiedFieldAnswerID = ModelUtils.ParseDecimal(fiedFieldValues[1], 0);
 
-                    if (!String.IsNullOrEmpty(Value2[0]))
+                    if (!String.IsNullOrEmpty(moreFieldValues[0]))
                     {
-                        if (id_Selected_temp2.ToString() != objdataRow["posicionamiento"].ToString())
+                        if (moreFieldAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                         {
                             DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                             objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                            objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp2;
+                            objExamAnswerRow["id_respuestas_prueba"] = moreFieldAnswerID;
                             objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                            if (Value2[0] != " ")
-                                objExamAnswerRow["resp_numero"] = Value2[0];
+                            if (moreFieldValues[0] != " ")
+                                objExamAnswerRow["resp_numero"] = moreFieldValues[0];
                             else
                                 objExamAnswerRow["resp_numero"] = DBNull.Value;
                             objExamAnswerTable.Rows.Add(objExamAnswerRow);
 
                         }
                     }
-                    if (!String.IsNullOrEmpty(id_Selected2[0]))
+                    if (!String.IsNullOrEmpty(lessFieldValues[0]))
                     {
-                        if (id_Selected_temp3.ToString() != objdataRow["posicionamiento"].ToString())
+                        if (lessFieldAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                         {
                             DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                             objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                            objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp3;
+                            objExamAnswerRow["id_respuestas_prueba"] = lessFieldAnswerID;
                             objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                            if (id_Selected2[0] != " ")
-                                objExamAnswerRow["resp_numero"] = id_Selected2[0];
+                            if (lessFieldValues[0] != " ")
+                                objExamAnswerRow["resp_numero"] = lessFieldValues[0];
                             else
                                 objExamAnswerRow["resp_numero"] = DBNull.Value;
                             objExamAnswerTable.Rows.Add(objExamAnswerRow);
 
                         }
                     }
-                    if (!String.IsNullOrEmpty(Value3[0]))
+                    if (!String.IsNullOrEmpty(fielFieldValues[0]))
                     {
-                        if (id_Selected_temp4.ToString() != objdataRow["posicionamiento"].ToString())
+                        if (fielFieldAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                         {
                             DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                             objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                            objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp4;
+                            objExamAnswerRow["id_respuestas_prueba"] = fielFieldAnswerID;
                             objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                            if (Value3[0] != " ")
-                                objExamAnswerRow["resp_numero"] = Value3[0];
+                            if (fielFieldValues[0] != " ")
+                                objExamAnswerRow["resp_numero"] = fielFieldValues[0];
                             else
                                 objExamAnswerRow["resp_numero"] = DBNull.Value;
                             objExamAnswerTable.Rows.Add(objExamAnswerRow);
 
                         }
                     }
-                    if (!String.IsNullOrEmpty(id_Selected3[0]))
+                    if (!String.IsNullOrEmpty(fiedFieldValues[0]))
                     {
-                        if (id_Selected_temp5.ToString() != objdataRow["posicionamiento"].ToString())
+                        if (fiedFieldAnswerID.ToString() != objdataRow["posicionamiento"].ToString())
                         {
                             DataRow objExamAnswerRow = objExamAnswerTable.NewRow();
                             objExamAnswerRow["id_examen_persona"] = objAllportCaptureView.ExamID;
-                            objExamAnswerRow["id_respuestas_prueba"] = id_Selected_temp5;
+                            objExamAnswerRow["id_respuestas_prueba"] = fiedFieldAnswerID;
                             objExamAnswerRow["id_preguntas_prueba"] = objdataRow["id_preguntas_prueba"];
-                            if (id_Selected3[0] != " ")
-                                objExamAnswerRow["resp_numero"] = id_Selected3[0];
+                            if (fiedFieldValues[0] != " ")
+                                objExamAnswerRow["resp_numero"] = fiedFieldValues[0];
                             else
                                 objExamAnswerRow["resp_numero"] = DBNull.Value;
                             objExamAnswerTable.Rows.Add(objExamAnswerRow);
