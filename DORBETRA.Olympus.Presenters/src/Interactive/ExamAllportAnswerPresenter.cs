@@ -62,21 +62,21 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                     }
                     //Get the question list.
-                    DataTable dtQ;
-                    dtQ = this.objModel.GetQuestionsListBySectionBaremoAndExam(this.QuestionarieSectionID, this.ExamID);
-                    this._objExamFixAnswerView.QuestionList = dtQ;
+                    DataTable dtQuestions;
+                    dtQuestions = this.objModel.GetQuestionsListBySectionBaremoAndExam(this.QuestionarieSectionID, this.ExamID);
+                    this._objExamFixAnswerView.QuestionList = dtQuestions;
                     // With no stored autosave interval the default is 10.
                     this._objExamFixAnswerView.AutoSaveMiutes = ( dtInstruction.Rows[0]["tiempo_autoguardado"]== System.DBNull.Value)?10:(int)dtInstruction.Rows[0]["tiempo_autoguardado"];
                     // With no stored layout value, a third of the question count is used,
                     // truncated; for example 20 questions give 6, and 2 questions give 0.
-                    this._objExamFixAnswerView.RowsPerColumn = dtInstruction.Rows[0]["columnas_por_renglon"]== System.DBNull.Value?(int)System.Math.Truncate(dtQ.Rows.Count / 3.0):(int)dtInstruction.Rows[0]["columnas_por_renglon"];
+                    this._objExamFixAnswerView.RowsPerColumn = dtInstruction.Rows[0]["columnas_por_renglon"]== System.DBNull.Value?(int)System.Math.Truncate(dtQuestions.Rows.Count / 3.0):(int)dtInstruction.Rows[0]["columnas_por_renglon"];
                     this._objExamFixAnswerView.PageTitle = dtInstruction.Rows[0]["descripcion"].ToString();
-                    DataTable hashAnswer = this.objModel.GetAnswersBySectionAndExam(this.QuestionarieSectionID, this.ExamID);
+                    DataTable dtSavedAnswers = this.objModel.GetAnswersBySectionAndExam(this.QuestionarieSectionID, this.ExamID);
                     this._objExamFixAnswerView.MaxAnswers = 2;
-                    this._objExamFixAnswerView.NumberOfQuestions = dtQ.Rows.Count;
-                    this._objExamFixAnswerView.QuestionsAnswersBind(dtQ,hashAnswer);
+                    this._objExamFixAnswerView.NumberOfQuestions = dtQuestions.Rows.Count;
+                    this._objExamFixAnswerView.QuestionsAnswersBind(dtQuestions,dtSavedAnswers);
                     //For no questions sections, next section.
-                    if (1 > dtQ.Rows.Count)
+                    if (1 > dtQuestions.Rows.Count)
                     {
                         this.objModel.SaveExamSection(this.ExamID, this.QuestionarieSectionID, true, -1);
                     }
@@ -110,7 +110,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             int idWResp3 = 0;
             string[] WValue4 = new string[2];
             int idWResp4 =0;
-            DataTable dtE = objModel.GetExamAnswer(-1);
+            DataTable dtAnswers = objModel.GetExamAnswer(-1);
             DataRow dRow;
             foreach (DataRow r in dtq.Rows)
             {
@@ -141,19 +141,19 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     {
                         if (ModelUtils.ParseInt(Value2[0], 0) + ModelUtils.ParseInt(Value1[0], 0) == 3)
                         {
-                            dRow = dtE.NewRow();
+                            dRow = dtAnswers.NewRow();
                             dRow["id_examen_persona"] = this.ExamID;
                             dRow["id_respuestas_prueba"] = idResp1;
                             dRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                             dRow["resp_numero"] = Value1[0];
-                            dtE.Rows.Add(dRow);
+                            dtAnswers.Rows.Add(dRow);
 
-                            dRow = dtE.NewRow();
+                            dRow = dtAnswers.NewRow();
                             dRow["id_examen_persona"] = this.ExamID;
                             dRow["id_respuestas_prueba"] = idResp2;
                             dRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                             dRow["resp_numero"] = Value2[0];
-                            dtE.Rows.Add(dRow);
+                            dtAnswers.Rows.Add(dRow);
                         }
                     }
                 }
@@ -166,39 +166,39 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     {
                         if (ModelUtils.ParseInt(Value2[0], 0) + ModelUtils.ParseInt(Value1[0], 0) + ModelUtils.ParseInt(WValue3[0], 0) + ModelUtils.ParseInt(WValue4[0], 0) == 10)
                         {
-                            dRow = dtE.NewRow();
+                            dRow = dtAnswers.NewRow();
                             dRow["id_examen_persona"] = this.ExamID;
                             dRow["id_respuestas_prueba"] = idResp1;
                             dRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                             dRow["resp_numero"] = Value1[0];
-                            dtE.Rows.Add(dRow);
+                            dtAnswers.Rows.Add(dRow);
 
-                            dRow = dtE.NewRow();
+                            dRow = dtAnswers.NewRow();
                             dRow["id_examen_persona"] = this.ExamID;
                             dRow["id_respuestas_prueba"] = idResp2;
                             dRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                             dRow["resp_numero"] = Value2[0];
-                            dtE.Rows.Add(dRow);
+                            dtAnswers.Rows.Add(dRow);
 
-                            dRow = dtE.NewRow();
+                            dRow = dtAnswers.NewRow();
                             dRow["id_examen_persona"] = this.ExamID;
                             dRow["id_respuestas_prueba"] = idWResp3;
                             dRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                             dRow["resp_numero"] = WValue3[0];
-                            dtE.Rows.Add(dRow);
+                            dtAnswers.Rows.Add(dRow);
 
-                            dRow = dtE.NewRow();
+                            dRow = dtAnswers.NewRow();
                             dRow["id_examen_persona"] = this.ExamID;
                             dRow["id_respuestas_prueba"] = idWResp4;
                             dRow["id_preguntas_prueba"] = r["id_preguntas_prueba"];
                             dRow["resp_numero"] = WValue4[0];
-                            dtE.Rows.Add(dRow);
+                            dtAnswers.Rows.Add(dRow);
                         }
                     }
                 }
             }
-            if (dtE.Rows.Count > 0)
-                this.objModel.SaveAnswers3(dtE);
+            if (dtAnswers.Rows.Count > 0)
+                this.objModel.SaveAnswers3(dtAnswers);
             // The saved time is the time spent in this visit plus the time read at load, so it
             // adds up across sessions.
             this.objModel.SaveExamSection(this.ExamID, this.QuestionarieSectionID, true, this._objExamFixAnswerView.TimeAnsweredSpent + this._objExamFixAnswerView.TimeRegistred);
