@@ -57,21 +57,21 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
             if (dt.Rows.Count > 0)
             {
-                DataTable  mydt;
+                DataTable  dtSection;
 
                 // The section lookup uses the view's QuestionaryID, while the lookups after it use
                 // the presenter's own value.
                 if (this._objExamBinaryAndMultipleView.QuestionaryID == 10)
-                    mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
+                    dtSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
                 else
-                    mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
+                    dtSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
 
-                if (mydt.Rows.Count > 0)
+                if (dtSection.Rows.Count > 0)
                 {
                     //  Show Test UI Elements
-                    _objExamBinaryAndMultipleView.TestShortInstructions = mydt.Rows[0]["instrucciones_cortas_texto"].ToString();
+                    _objExamBinaryAndMultipleView.TestShortInstructions = dtSection.Rows[0]["instrucciones_cortas_texto"].ToString();
                     // A missing time limit becomes 10 minutes, and that value is used below too.
-                    decimal decSectionTime = mydt.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)mydt.Rows[0]["tiempo_minutos"];
+                    decimal decSectionTime = dtSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)dtSection.Rows[0]["tiempo_minutos"];
                     _objExamBinaryAndMultipleView.SectionTimeMinutes = decSectionTime;
                     if (decSectionTime >= 1)
                         _objExamBinaryAndMultipleView.TimeToWork = String.Format((decSectionTime == 1) ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(decSectionTime, 1));
@@ -88,7 +88,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                         // Without a configured value, the question count divided by six and
                         // truncated is used, e.g. 13 questions give 2.
-                        _objExamBinaryAndMultipleView.RowsPerColumn = mydt.Rows[0]["columnas_por_renglon"] == DBNull.Value ? (int)Math.Truncate(dt_questions.Rows.Count / 6d) : (int)mydt.Rows[0]["columnas_por_renglon"];
+                        _objExamBinaryAndMultipleView.RowsPerColumn = dtSection.Rows[0]["columnas_por_renglon"] == DBNull.Value ? (int)Math.Truncate(dt_questions.Rows.Count / 6d) : (int)dtSection.Rows[0]["columnas_por_renglon"];
 
                         //  Get Answers
                         DataTable dt_answer;
@@ -145,32 +145,32 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             string[] strValues;
             int intY;
             DataTable dt;
-            DataRow myrow;
+            DataRow drAnswer;
             
             //Insert Answers
             int intResSel = 0;
             dt = objModel.GetExamAnswer(-1);
 
-            foreach (DataRow mydr in dtTest.Rows)
+            foreach (DataRow drQuestion in dtTest.Rows)
             {
-                myrow = dt.NewRow();
-                myrow["id_examen_persona"] = ExamID;
-                myrow["id_preguntas_prueba"] = mydr["id_preguntas_prueba"];
-                strValues = _objExamBinaryAndMultipleView.GetValueAnswer(mydr["posicionamiento"].ToString());
+                drAnswer = dt.NewRow();
+                drAnswer["id_examen_persona"] = ExamID;
+                drAnswer["id_preguntas_prueba"] = drQuestion["id_preguntas_prueba"];
+                strValues = _objExamBinaryAndMultipleView.GetValueAnswer(drQuestion["posicionamiento"].ToString());
                 // A value that is missing or cannot be parsed gives 0, and that question is not
                 // saved.
                 intY = ModelUtils.ParseInt(strValues[0], 0);
                 if (intY > 0)
                 {
-                    myrow["id_respuestas_prueba"] = intY;
-                    myrow["resp_alpha"] = strValues[1];
+                    drAnswer["id_respuestas_prueba"] = intY;
+                    drAnswer["resp_alpha"] = strValues[1];
                     try
                     {
-                        if (mydr["isBinary"].ToString() == "True")
+                        if (drQuestion["isBinary"].ToString() == "True")
                         {
                             // A binary answer is stored as 1 when it equals the localized "true"
                             // letter of its question type, otherwise as 0.
-                            if (strValues[1] == MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + mydr["id_tipo_pregunta"].ToString()))
+                            if (strValues[1] == MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + drQuestion["id_tipo_pregunta"].ToString()))
                             {
                                 intResSel = 1;
                             }
@@ -178,13 +178,13 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                             {
                                 intResSel = 0;
                             }
-                            myrow["resp_seleccion"] = intResSel;
+                            drAnswer["resp_seleccion"] = intResSel;
                         }
                         else
                         {
                             // A multiple-choice answer letter is turned into its number by
                             // ModelUtils.GetValueFromLetter.
-                            myrow["resp_seleccion"] = ModelUtils.GetValueFromLetter(strValues[1]);
+                            drAnswer["resp_seleccion"] = ModelUtils.GetValueFromLetter(strValues[1]);
                         }
                         
 
@@ -194,7 +194,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                         intResSel = 0;
                     }
 
-                    dt.Rows.Add(myrow);
+                    dt.Rows.Add(drAnswer);
                 }
             }
 

@@ -51,20 +51,20 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             DataTable dt = objModel.GetExam(ExamID, PersonProcessID);
             if (dt.Rows.Count > 0)
             {
-                DataTable mydt;
+                DataTable dtSection;
                 // Unlike the instructions presenters, QuestionaryID is not read from the exam row
                 // here, so it must already be set when this page loads.
                 if (QuestionaryID == 10)
-                    mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
+                    dtSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
                 else
-                    mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
-                if (mydt.Rows.Count > 0)
+                    dtSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
+                if (dtSection.Rows.Count > 0)
                 {
                     //  Show Test UI Elements
-                    _objExamBinaryAndOpenView.TestShortInstructions = mydt.Rows[0]["instrucciones_cortas_texto"].ToString();
+                    _objExamBinaryAndOpenView.TestShortInstructions = dtSection.Rows[0]["instrucciones_cortas_texto"].ToString();
                     // A missing time limit becomes 10 minutes, both for the view and for the
                     // time label below.
-                    decimal decMinutes = mydt.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)mydt.Rows[0]["tiempo_minutos"];
+                    decimal decMinutes = dtSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)dtSection.Rows[0]["tiempo_minutos"];
                     _objExamBinaryAndOpenView.SectionTimeMinutes = decMinutes;
                     // At exactly one minute the last two characters of the minutes label are cut
                     // off before formatting.
@@ -84,7 +84,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                         // Without a configured value, the question count divided by six and
                         // truncated is used, e.g. 20 questions give 3.
-                        _objExamBinaryAndOpenView.RowsPerColumn = mydt.Rows[0]["columnas_por_renglon"] == DBNull.Value ? (int)Math.Truncate(dt_questions.Rows.Count / 6d) : (int)mydt.Rows[0]["columnas_por_renglon"];
+                        _objExamBinaryAndOpenView.RowsPerColumn = dtSection.Rows[0]["columnas_por_renglon"] == DBNull.Value ? (int)Math.Truncate(dt_questions.Rows.Count / 6d) : (int)dtSection.Rows[0]["columnas_por_renglon"];
 
                         //  Get Answers
                         DataTable dt_answer;
@@ -137,7 +137,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             string[] strValues;
             int intY;
             DataTable dt;
-            DataRow myrow;
+            DataRow drAnswer;
 
             //Insert Answers
             int intResSel = 0;
@@ -145,28 +145,28 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             // to it.
             dt = objModel.GetExamAnswer(-1);
 
-            foreach (DataRow mydr in dtTest.Rows)
+            foreach (DataRow drQuestion in dtTest.Rows)
             {
-                myrow = dt.NewRow();
-                myrow["id_examen_persona"] = ExamID;
-                myrow["id_preguntas_prueba"] = mydr["id_preguntas_prueba"];
-                strValues = _objExamBinaryAndOpenView.GetValueAnswer(mydr["posicionamiento"].ToString());
+                drAnswer = dt.NewRow();
+                drAnswer["id_examen_persona"] = ExamID;
+                drAnswer["id_preguntas_prueba"] = drQuestion["id_preguntas_prueba"];
+                strValues = _objExamBinaryAndOpenView.GetValueAnswer(drQuestion["posicionamiento"].ToString());
                 // A value that is missing or cannot be parsed becomes 0, and that question is
                 // skipped.
                 intY = ModelUtils.ParseInt(strValues[0], 0);
 
                 if (intY > 0)
                 {
-                    myrow["id_respuestas_prueba"] = intY;
-                    myrow["resp_alpha"] = strValues[1];
+                    drAnswer["id_respuestas_prueba"] = intY;
+                    drAnswer["resp_alpha"] = strValues[1];
                     try
                     {
                         // For binary questions the chosen letter is compared with the localized
                         // "true" letter of the question type and stored as 1 or 0; open answers
                         // keep only their text.
-                        if (mydr["isBinary"].ToString() == "True")
+                        if (drQuestion["isBinary"].ToString() == "True")
                         {
-                            if (strValues[1] == MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + mydr["id_tipo_pregunta"].ToString()))
+                            if (strValues[1] == MultiLangUtils.GetString("Label.BinaryQuestLetr.True." + drQuestion["id_tipo_pregunta"].ToString()))
                             {
                                 intResSel = 1;
                             }
@@ -174,11 +174,11 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                             {
                                 intResSel = 0;
                             }
-                            myrow["resp_seleccion"] = intResSel;
+                            drAnswer["resp_seleccion"] = intResSel;
                         }
                         else
                         {
-                            myrow["resp_alpha"] = strValues[1];
+                            drAnswer["resp_alpha"] = strValues[1];
                         }
 
 
@@ -188,7 +188,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                         // added with what was already set.
                         intResSel = 0;
                     }
-                    dt.Rows.Add(myrow);
+                    dt.Rows.Add(drAnswer);
                 }
             }
 

@@ -64,35 +64,35 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                 //  Hide Instructions if here do not have to appear
 
-                DataTable mydt;
+                DataTable dtSection;
                 if (QuestionaryID == 10)
-                    mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
+                    dtSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
                 else
-                    mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
+                    dtSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
 
                 // Row 0 is read only when the section lookup returns rows.
-                if (mydt.Rows.Count > 0 && mydt.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
-                    if (!(bool)mydt.Rows[0]["desplegar_instrucciones"])
+                if (dtSection.Rows.Count > 0 && dtSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
+                    if (!(bool)dtSection.Rows[0]["desplegar_instrucciones"])
                         _objInstMultSelView.RedirectToExam();
 
                 if (dtTest.Rows.Count > 0)
                 {
                     _objInstMultSelView.NumberOfQuestions = dtTest.Rows.Count;
 
-                    if (mydt.Rows.Count > 0)
+                    if (dtSection.Rows.Count > 0)
                     {
-                        _objInstMultSelView.TestInstructions = mydt.Rows[0]["instrucciones_largas_texto"].ToString();
-                        _objInstMultSelView.SectionTitle = mydt.Rows[0]["seccion_descripcion"].ToString();
+                        _objInstMultSelView.TestInstructions = dtSection.Rows[0]["instrucciones_largas_texto"].ToString();
+                        _objInstMultSelView.SectionTitle = dtSection.Rows[0]["seccion_descripcion"].ToString();
                         // A missing time limit becomes -1, and no time label is shown for it.
-                        if (mydt.Rows[0]["tiempo_minutos"] == DBNull.Value)
+                        if (dtSection.Rows[0]["tiempo_minutos"] == DBNull.Value)
                             _objInstMultSelView.SectionTimeMinutes = -1M;
                         else
-                            _objInstMultSelView.SectionTimeMinutes = (decimal)mydt.Rows[0]["tiempo_minutos"];
+                            _objInstMultSelView.SectionTimeMinutes = (decimal)dtSection.Rows[0]["tiempo_minutos"];
 
                         if (_objInstMultSelView.SectionTimeMinutes >= 1)
-                            _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)mydt.Rows[0]["tiempo_minutos"], 1));
+                            _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)dtSection.Rows[0]["tiempo_minutos"], 1));
                         else if (_objInstMultSelView.SectionTimeMinutes >= 0)
-                            _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)mydt.Rows[0]["tiempo_minutos"]));
+                            _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)dtSection.Rows[0]["tiempo_minutos"]));
 
                         _objInstMultSelView.QuestionsBind(dtTest);
                     }

@@ -55,7 +55,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             DataTable dtTest;
 
             DataTable dt = objModel.GetExam(ExamID, PersonProcessID);
-            DataTable mydt;
+            DataTable dtSection;
             if (dt.Rows.Count > 0)
             {
                 // QuestionaryID is taken from the exam row here, and every later lookup that
@@ -78,27 +78,27 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
 
                     if (QuestionaryID == 10)
-                        mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
+                        dtSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, true);
                     else
-                        mydt = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
+                        dtSection = objModel.GetQuestionarieSection(LanguageID, QuestionarieSectionID, false);
 
-                      if (mydt.Rows.Count > 0)
+                      if (dtSection.Rows.Count > 0)
                       {
-                        _objInstNumView.TestInstructions = mydt.Rows[0]["instrucciones_largas_texto"].ToString();
-                        _objInstNumView.SectionTitle = mydt.Rows[0]["seccion_descripcion"].ToString();
+                        _objInstNumView.TestInstructions = dtSection.Rows[0]["instrucciones_largas_texto"].ToString();
+                        _objInstNumView.SectionTitle = dtSection.Rows[0]["seccion_descripcion"].ToString();
                         // A missing time limit is stored as -1 minutes, and no time label is shown
                         // for it.
-                        if (mydt.Rows[0]["tiempo_minutos"] == DBNull.Value)
+                        if (dtSection.Rows[0]["tiempo_minutos"] == DBNull.Value)
                             _objInstNumView.SectionTimeMinutes = -1M;
                         else
-                            _objInstNumView.SectionTimeMinutes = (decimal)mydt.Rows[0]["tiempo_minutos"];
+                            _objInstNumView.SectionTimeMinutes = (decimal)dtSection.Rows[0]["tiempo_minutos"];
 
                         // One minute or more is shown in minutes to one decimal, e.g. 2.25 becomes
                         // 2.3; less is shown in seconds, e.g. 0.5 minutes becomes 30.
                         if (_objInstNumView.SectionTimeMinutes >= 1)
-                            _objInstNumView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)mydt.Rows[0]["tiempo_minutos"], 1));
+                            _objInstNumView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)dtSection.Rows[0]["tiempo_minutos"], 1));
                         else if (_objInstNumView.SectionTimeMinutes >= 0)
-                            _objInstNumView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)mydt.Rows[0]["tiempo_minutos"]));
+                            _objInstNumView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)dtSection.Rows[0]["tiempo_minutos"]));
 
                         _objInstNumView.QuestionsBind(dtTest);
                       }
