@@ -174,13 +174,13 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 // An unparsable or empty selection becomes 0 and is not counted.
                 int answerAdded = ModelUtils.ParseInt(valueAdded[0], 0);
 
-                DataRow drEA = dtTempAnswer.NewRow();
-                drEA["id_examen_persona"] = _objCaptureView.ExamID;
-                drEA["id_respuestas_prueba"] = answerAdded;
-                drEA["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
-                drEA["resp_mas"] = 1;
+                DataRow drMoreAnswer = dtTempAnswer.NewRow();
+                drMoreAnswer["id_examen_persona"] = _objCaptureView.ExamID;
+                drMoreAnswer["id_respuestas_prueba"] = answerAdded;
+                drMoreAnswer["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
+                drMoreAnswer["resp_mas"] = 1;
                 if (answerAdded > 0)
-                    dtTempAnswer.Rows.Add(drEA);
+                    dtTempAnswer.Rows.Add(drMoreAnswer);
                 // /////////
                 // Opcion Menos
                 string[] valueLess;
@@ -188,13 +188,13 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 valueLess = _objCaptureView.GetValueAnswer(dr["posicionamiento"].ToString(), false);
                 int answerLess = ModelUtils.ParseInt(valueLess[0], 0);
 
-                DataRow drEA2 = dtTempAnswer.NewRow();
-                drEA2["id_examen_persona"] = _objCaptureView.ExamID;
-                drEA2["id_respuestas_prueba"] = answerLess;
-                drEA2["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
-                drEA2["resp_menos"] = 1;
+                DataRow drLessAnswer = dtTempAnswer.NewRow();
+                drLessAnswer["id_examen_persona"] = _objCaptureView.ExamID;
+                drLessAnswer["id_respuestas_prueba"] = answerLess;
+                drLessAnswer["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
+                drLessAnswer["resp_menos"] = 1;
                 if (answerLess > 0)
-                    dtTempAnswer.Rows.Add(drEA2);
+                    dtTempAnswer.Rows.Add(drLessAnswer);
                 #endregion
             }
             return dtTempAnswer.Rows.Count;
@@ -222,13 +222,13 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 valueAdded = _objCaptureView.GetValueAnswer(dr["posicionamiento"].ToString(), true);
                 int answerAdded = ModelUtils.ParseInt(valueAdded[0], 0);
 
-                DataRow drEA = dtTempAnswer.NewRow();
-                drEA["id_examen_persona"] = _objCaptureView.ExamID;
-                drEA["id_respuestas_prueba"] = answerAdded;
-                drEA["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
-                drEA["resp_mas"] = 1;
+                DataRow drMoreAnswer = dtTempAnswer.NewRow();
+                drMoreAnswer["id_examen_persona"] = _objCaptureView.ExamID;
+                drMoreAnswer["id_respuestas_prueba"] = answerAdded;
+                drMoreAnswer["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
+                drMoreAnswer["resp_mas"] = 1;
                 // Unlike CountAnswers, rows are added even when no answer was selected.
-                dtTempAnswer.Rows.Add(drEA);
+                dtTempAnswer.Rows.Add(drMoreAnswer);
                 // /////////
                 // Opcion Menos
                 string[] valueLess;
@@ -236,12 +236,12 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 valueLess = _objCaptureView.GetValueAnswer(dr["posicionamiento"].ToString(), false);
                 int answerLess = ModelUtils.ParseInt(valueLess[0], 0);
 
-                DataRow drEA2 = dtTempAnswer.NewRow();
-                drEA2["id_examen_persona"] = _objCaptureView.ExamID;
-                drEA2["id_respuestas_prueba"] = answerLess;
-                drEA2["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
-                drEA2["resp_menos"] = 1;
-                dtTempAnswer.Rows.Add(drEA2);
+                DataRow drLessAnswer = dtTempAnswer.NewRow();
+                drLessAnswer["id_examen_persona"] = _objCaptureView.ExamID;
+                drLessAnswer["id_respuestas_prueba"] = answerLess;
+                drLessAnswer["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
+                drLessAnswer["resp_menos"] = 1;
+                dtTempAnswer.Rows.Add(drLessAnswer);
             }
             #endregion
 
