@@ -15,7 +15,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         private bool blnIsPostBack;
         private IModelDistributionbyLevelView objView;
         private ModelCompetences objCompetenceComponent;
-        private ModelEnterpriseDesign objBussinesComponent;
+        private ModelEnterpriseDesign objBusinessComponent;
 
         public ModelDistributionbyLevelPresenter(IModelDistributionbyLevelView view, bool isPostBack)
             : base(view)
@@ -23,7 +23,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             objView = view;
             blnIsPostBack = isPostBack;
             objCompetenceComponent = new ModelCompetences();
-            objBussinesComponent = new ModelEnterpriseDesign();
+            objBusinessComponent = new ModelEnterpriseDesign();
 
             objView.GetTypeCompetence_Active += new GetCompetenceGenericHandler(GetTypeCompetence_Active);
             objView.GetVariables += new GetVarHandler(GetVariables);
@@ -59,7 +59,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         }
         private void GetOrganizationalLevel()
         {
-            DataTable dtOrgLevel = objBussinesComponent.GetOrganizationalsLevels(objView.SelectedCompanies, false);
+            DataTable dtOrgLevel = objBusinessComponent.GetOrganizationalsLevels(objView.SelectedCompanies, false);
             objView.OrganizationLevelBind(dtOrgLevel);
         }
         private void BindListCompetence()

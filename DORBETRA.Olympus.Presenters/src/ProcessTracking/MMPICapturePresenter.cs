@@ -193,7 +193,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             DataTable dtblQuestions = objModel.GetQuestionsListBySectionID(objMMPICaptureView.LanguageID, objMMPICaptureView.SectionID, false);
             DataTable dtblAnswer;
             DataRow dtRow;
-            int intRespSelecionada = 0;
+            int intRespSeleccionada = 0;
             // Requesting exam -1 supplies an empty table with the answer schema for new rows.
             dtblAnswer = objModel.GetExamAnswer(-1);
 
@@ -217,16 +217,16 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                         {
                             // Only "V" counts as selected; any other letter stores 0.
                             if (arrTmpAnswers[1] == "V")
-                                intRespSelecionada = 1;
+                                intRespSeleccionada = 1;
                             else
-                                intRespSelecionada = 0;
+                                intRespSeleccionada = 0;
                         }
                         catch
                         {
-                            intRespSelecionada = 0;
+                            intRespSeleccionada = 0;
                         }
 
-                        dtRow["resp_seleccion"] = intRespSelecionada;
+                        dtRow["resp_seleccion"] = intRespSeleccionada;
 
                         dtblAnswer.Rows.Add(dtRow);
                     }
@@ -270,7 +270,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             DataTable dtblQuestions = objModel.GetQuestionsListBySectionID(objMMPICaptureView.LanguageID, objMMPICaptureView.SectionID, false);
             DataTable dtblAnswer;
             DataRow dtRow;
-            int intRespSelecionada = 0;
+            int intRespSeleccionada = 0;
             dtblAnswer = objModel.GetExamAnswer(-1);
 
             foreach (DataRow dtrwQuestion in dtblQuestions.Rows)
@@ -291,16 +291,16 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     try
                     {
                         if (arrTmpAnswers[1] == "V")
-                            intRespSelecionada = 1;
+                            intRespSeleccionada = 1;
                         else
-                            intRespSelecionada = 0;
+                            intRespSeleccionada = 0;
                     }
                     catch
                     {
-                        intRespSelecionada = 0;
+                        intRespSeleccionada = 0;
                     }
 
-                    dtRow["resp_seleccion"] = intRespSelecionada;
+                    dtRow["resp_seleccion"] = intRespSeleccionada;
 
                     dtblAnswer.Rows.Add(dtRow);
                 }

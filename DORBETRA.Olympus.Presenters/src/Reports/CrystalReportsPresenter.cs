@@ -18,7 +18,7 @@ namespace DORBETRA.Olympus.Presenters.Reports
         /// Only the statistics cover query uses this shared instance; the other statistics methods
         /// create their own.
         /// </summary>
-        private ReportsBusinessComponent objReportBussiness = new ReportsBusinessComponent();
+        private ReportsBusinessComponent objReportBusiness = new ReportsBusinessComponent();
 
         public CrystalReportsPresenter()
         {
@@ -74,7 +74,7 @@ namespace DORBETRA.Olympus.Presenters.Reports
         /// </summary>
         public DataTable GetPortada(int? vacancyID, int? vacancyStatusID, int? personProcessStatusID, int? elementID, int? levelID, DateTime? beginEvaluationDate, DateTime? endEvaluationDate, float? beginRange, float? endRange, int? companyID, int? EventID, int? PersonID, int? JobPositionID, string PersonName, int? carrerID, int? universityID, string Alias)
         {
-            return this.objReportBussiness.GetPortada(vacancyID, vacancyStatusID, personProcessStatusID, elementID, levelID, beginEvaluationDate, endEvaluationDate, beginRange, endRange, companyID, EventID, PersonID, JobPositionID, PersonName, carrerID, universityID, Alias);
+            return this.objReportBusiness.GetPortada(vacancyID, vacancyStatusID, personProcessStatusID, elementID, levelID, beginEvaluationDate, endEvaluationDate, beginRange, endRange, companyID, EventID, PersonID, JobPositionID, PersonName, carrerID, universityID, Alias);
         }
 
         /// <summary>
