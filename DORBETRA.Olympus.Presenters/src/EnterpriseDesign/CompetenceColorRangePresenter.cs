@@ -112,19 +112,19 @@ using DORBETRA.Olympus.Model.BusinessLogic;
             {
                 // This assumes both keys exist and hold integers; otherwise a KeyNotFoundException
                 // or FormatException is thrown before saving.
-                int rngp = int.Parse(dctParametersCompany["rangos_psi"].ToString());
-                int rngc = int.Parse(dctParametersCompany["rangos_comp"].ToString());
+                int psychometricRangeCount = int.Parse(dctParametersCompany["rangos_psi"].ToString());
+                int competenceRangeCount = int.Parse(dctParametersCompany["rangos_comp"].ToString());
 
                 if (this.objView.Bit_Psi)
                 {
-                    if (this.objView.Range_Number == rngp)
+                    if (this.objView.Range_Number == psychometricRangeCount)
                         blnIsDefault = true;
                     else
                         blnIsDefault = false;
                 }
                 else
                 {
-                    if (this.objView.Range_Number == rngc)
+                    if (this.objView.Range_Number == competenceRangeCount)
                         blnIsDefault = true;
                     else
                         blnIsDefault = false;
@@ -216,13 +216,13 @@ using DORBETRA.Olympus.Model.BusinessLogic;
             Dictionary<string, string> dctParametersCompany = objBusinessComponent.getParametersCompany(((IBaseView)objView).CurrentCompanyConfiguration.CompanyIdCalculate);
             if (dctParametersCompany != null)
             {
-                int rngp = int.Parse(dctParametersCompany["rangos_psi"].ToString());
-                int rngc = int.Parse(dctParametersCompany["rangos_comp"].ToString());
+                int psychometricRangeCount = int.Parse(dctParametersCompany["rangos_psi"].ToString());
+                int competenceRangeCount = int.Parse(dctParametersCompany["rangos_comp"].ToString());
                 // Exactly one option is marked active, matching the company's range count for the
                 // current mode. Any other value leaves all three inactive.
                 if (this.objView.Bit_Psi)
                 {
-                            switch (rngp)
+                            switch (psychometricRangeCount)
                             {
                                 case 3:
                                     dtRangeOptions.Rows[0]["bit_activo"] = true;
@@ -238,7 +238,7 @@ using DORBETRA.Olympus.Model.BusinessLogic;
                 }
                 else
                 {
-                                switch (rngc)
+                                switch (competenceRangeCount)
                                 {
                                     case 3:
                                         dtRangeOptions.Rows[0]["bit_activo"] = true;
