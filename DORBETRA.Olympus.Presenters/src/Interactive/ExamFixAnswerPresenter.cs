@@ -41,15 +41,15 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         //Load Data
         private void LoadData(bool hasComp, int CompanyId)
         {
-            DataTable dtbTemp;
+            DataTable dtbExam;
             DataTable dtbTest;
             DataTable dtbQuestions, dtbAnswers, dtbExamAnswers;
 
             // An empty result means no exam for this process, and the page then shows only the
             // header labels.
-            dtbTemp = objModel.GetExam(ExamID, _objExamFixAnswerView.PersonProcessID);
+            dtbExam = objModel.GetExam(ExamID, _objExamFixAnswerView.PersonProcessID);
 
-            if (dtbTemp.Rows.Count > 0)
+            if (dtbExam.Rows.Count > 0)
             {
                 //Remove variables to the recalculate 
                 if (TestID == 1) objModel.UpdateExamClearCleaverResults(this.ExamID, this.PersonProcessID);
@@ -118,8 +118,8 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             DataTable dtbQuestions;
             string posicionamiento = "";
             int idRespuestasPrueba = 0;
-            DataTable dtbTempGuardar;
-            DataRow dro;
+            DataTable dtbAnswersToSave;
+            DataRow drAnswer;
             bool bitManageTimeBad;
             int TopePerformance;
 
@@ -129,7 +129,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             if (dtbQuestions == null) dtbQuestions = objModel.GetQuestionsListCleGor(LanguageID, ExamID);
 
             // Id -1 is used to get an answer table that holds the right columns to fill.
-            dtbTempGuardar = objModel.GetExamAnswer(-1);
+            dtbAnswersToSave = objModel.GetExamAnswer(-1);
             foreach (DataRow dr in dtbQuestions.Rows)
             {
                 posicionamiento = _objExamFixAnswerView.GetValue(dr["posicionamiento"].ToString(), true);
@@ -138,31 +138,31 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 idRespuestasPrueba = ModelUtils.ParseInt(posicionamiento, 0);
 
                 //Mas
-                dro = dtbTempGuardar.NewRow();
-                dro["id_examen_persona"] = ExamID;
-                dro["id_respuestas_prueba"] = idRespuestasPrueba;
-                dro["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
-                dro["resp_mas"] = 1;
-                dtbTempGuardar.Rows.Add(dro);
+                drAnswer = dtbAnswersToSave.NewRow();
+                drAnswer["id_examen_persona"] = ExamID;
+                drAnswer["id_respuestas_prueba"] = idRespuestasPrueba;
+                drAnswer["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
+                drAnswer["resp_mas"] = 1;
+                dtbAnswersToSave.Rows.Add(drAnswer);
 
                 //Menos
                 posicionamiento = _objExamFixAnswerView.GetValue(dr["posicionamiento"].ToString(), false);
                 idRespuestasPrueba = ModelUtils.ParseInt(posicionamiento, 0);
 
-                dro = dtbTempGuardar.NewRow();
-                dro["id_examen_persona"] = ExamID;
-                dro["id_respuestas_prueba"] = idRespuestasPrueba;
-                dro["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
-                dro["resp_menos"] = 1;
-                dtbTempGuardar.Rows.Add(dro);
+                drAnswer = dtbAnswersToSave.NewRow();
+                drAnswer["id_examen_persona"] = ExamID;
+                drAnswer["id_respuestas_prueba"] = idRespuestasPrueba;
+                drAnswer["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
+                drAnswer["resp_menos"] = 1;
+                dtbAnswersToSave.Rows.Add(drAnswer);
             }
 
             // With no questions there are no rows, and nothing is saved or scored.
-            if (dtbTempGuardar.Rows.Count > 0)
+            if (dtbAnswersToSave.Rows.Count > 0)
             {
-                objModel.SaveAnswers3(dtbTempGuardar);
+                objModel.SaveAnswers3(dtbAnswersToSave);
                 // The exam id comes from the first row; every row carries the same ExamID.
-                objModel.SaveExamSection((long)dtbTempGuardar.Rows[0]["id_examen_persona"], 2, true, 3);
+                objModel.SaveExamSection((long)dtbAnswersToSave.Rows[0]["id_examen_persona"], 2, true, 3);
 
                 if (!autoSave)
                 {

@@ -34,16 +34,16 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         //Load Data
         private void LoadData()
         {
-            DataTable dtbTemp; 
+            DataTable dtbExam; 
             DataTable dtbQuestionary;
             DataTable dtbTest;
  
-            dtbTemp = objModel.GetExam(ExamID, PersonProcessID);
+            dtbExam = objModel.GetExam(ExamID, PersonProcessID);
 
-            if (dtbTemp.Rows.Count > 0)
+            if (dtbExam.Rows.Count > 0)
             {
                 // The questionnaire and test ids set here are read later by ContinueExam.
-                QuestionaryID = (int)dtbTemp.Rows[0]["id_cuestionario"];
+                QuestionaryID = (int)dtbExam.Rows[0]["id_cuestionario"];
 
                 dtbQuestionary = objModel.GetQuestionary(QuestionaryID);
                 
@@ -79,18 +79,18 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             }
             else
             {
-                DataTable dtbTemp = objModel.GetSectionsTest(QuestionaryID, ExamID);
+                DataTable dtbSections = objModel.GetSectionsTest(QuestionaryID, ExamID);
 
-                if (dtbTemp.Rows.Count > 0)
+                if (dtbSections.Rows.Count > 0)
                 {
                     // Only the first section row is used; it is taken as the next one pending.
-                    QuestionarieSectionID = (int)dtbTemp.Rows[0]["id_seccion_cuestionario"];
-                    QuestionarieSectionPosition = (int)dtbTemp.Rows[0]["posicionamiento"];
+                    QuestionarieSectionID = (int)dtbSections.Rows[0]["id_seccion_cuestionario"];
+                    QuestionarieSectionPosition = (int)dtbSections.Rows[0]["posicionamiento"];
 
                     if(TestID == 3)
                         _objInstTestView.NextSectionPage = "DisplayInstructionsForBinarySelectionPage.aspx";
                     else
-                        _objInstTestView.NextSectionPage = dtbTemp.Rows[0]["ruta"].ToString();
+                        _objInstTestView.NextSectionPage = dtbSections.Rows[0]["ruta"].ToString();
                 }
                 else
                 {
