@@ -137,19 +137,19 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
 
         public void GetInterviewers(bool isVacant)
         {
-            DataTable dtInt;
+            DataTable dtInterviewers;
             if (isVacant)
-                dtInt = objModel.GetInterviewersByVacant(objView.VacantID.Value, objView.IsEvent, objView.PersonProcessID.Value);
+                dtInterviewers = objModel.GetInterviewersByVacant(objView.VacantID.Value, objView.IsEvent, objView.PersonProcessID.Value);
             else
-                dtInt = objModel.GetInterviewersByPersonProcess(objView.PersonProcessID.Value);
+                dtInterviewers = objModel.GetInterviewersByPersonProcess(objView.PersonProcessID.Value);
 
-            objView.SetInterviewers(dtInt);
+            objView.SetInterviewers(dtInterviewers);
         }
 
         public void GetAllPosibleInterviewrs()
         {
-            DataTable dtInt = objModel.GetEmployeesPersona(objView.CompanyID, null, null, null, null, null, null, null, null, null);
-            this.objView.SetInterviewersCombo(dtInt);
+            DataTable dtInterviewers = objModel.GetEmployeesPersona(objView.CompanyID, null, null, null, null, null, null, null, null, null);
+            this.objView.SetInterviewersCombo(dtInterviewers);
         }
 
         public void GetProfInterviewsByPersonProcess()

@@ -193,9 +193,9 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             if(dicCompetences.Count() > 0)
             {
                 //write the data into the hidden field to be accessible to load the information about the competences
-                foreach (KeyValuePair<int, string> cara in dicCompetences)
+                foreach (KeyValuePair<int, string> competence in dicCompetences)
                 {
-                    strCompetences = string.Concat(strCompetences, cara.Key.ToString() + "," + cara.Value + "|");
+                    strCompetences = string.Concat(strCompetences, competence.Key.ToString() + "," + competence.Value + "|");
                 }
                 strCompetences = strCompetences.Substring(0, strCompetences.Length - 1);
                 objView.CompetencesData = strCompetences;            
@@ -208,9 +208,9 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             if (dicOrganizationalLevels.Count() > 0)
             {
                 //write the data into the hidden field to be accessible to load the information about the competences
-                foreach (KeyValuePair<int, string> cara in dicOrganizationalLevels)
+                foreach (KeyValuePair<int, string> level in dicOrganizationalLevels)
                 {
-                    strCompetences = string.Concat(strCompetences, cara.Key.ToString() + "," + cara.Value + "|");
+                    strCompetences = string.Concat(strCompetences, level.Key.ToString() + "," + level.Value + "|");
                 }
                 strCompetences = strCompetences.Substring(0, strCompetences.Length - 1);
                 objView.OrganizationalLevelsData = strCompetences;
@@ -223,9 +223,9 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             if (dicDevelopmentLevels.Count() > 0)
             {
                 //write the data into the hidden field to be accessible to load the information about the competences
-                foreach (KeyValuePair<int, string> cara in dicDevelopmentLevels)
+                foreach (KeyValuePair<int, string> level in dicDevelopmentLevels)
                 {
-                    strCompetences = string.Concat(strCompetences, cara.Key.ToString() + "," + cara.Value + "|");
+                    strCompetences = string.Concat(strCompetences, level.Key.ToString() + "," + level.Value + "|");
                 }
                 strCompetences = strCompetences.Substring(0, strCompetences.Length - 1);
                 objView.DevelopmentLevelsData = strCompetences;

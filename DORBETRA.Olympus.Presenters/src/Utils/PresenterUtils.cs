@@ -81,7 +81,7 @@ namespace DORBETRA.Olympus.Presenters.Utils
             DateTime fechaNacimiento = Convert.ToDateTime(birthDay);
             int ret = 0;
 
-            int lAux = 0;  // anios transcurridos desde el nacimiento a hoy
+            int lAniosTranscurridos = 0;  // anios transcurridos desde el nacimiento a hoy
             int lDiaNacimiento = 0;
             int lMesNacimiento = 0;
             int lAnioNacimiento = 0;
@@ -95,21 +95,21 @@ namespace DORBETRA.Olympus.Presenters.Utils
             lDiaActual = localDate.Day;
             lMesActual = localDate.Month;
             lAnioActual = localDate.Year;
-            lAux = lAnioActual - lAnioNacimiento;//anios transcurridos
-            ret = lAux;
+            lAniosTranscurridos = lAnioActual - lAnioNacimiento;//anios transcurridos
+            ret = lAniosTranscurridos;
 
             //primero comparamos los meses: si es el mismo mes, comparamos los dias,
             // si es un mes posterior no es necesario restar 1 para calcular la 
             // edad de la persona; pero si no, restamos 1
 
             if (lMesNacimiento == lMesActual && lDiaNacimiento == lDiaActual)
-                ret = lAux;
+                ret = lAniosTranscurridos;
             else if (lMesNacimiento > lMesActual)
                 ret--;
             else if (lAnioNacimiento < localDate.Year && lMesNacimiento == lMesActual && lDiaActual < lDiaNacimiento) // si el anio de nacimiento es anterior a este anio y la fecha de nacimiento es mayor a la de hoy entonces se le resta 1 a los años transcurridos
                 ret--;
             else
-                ret = lAux;
+                ret = lAniosTranscurridos;
 
             return ret;
         }
