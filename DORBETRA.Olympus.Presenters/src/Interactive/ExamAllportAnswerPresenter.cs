@@ -19,12 +19,12 @@ namespace DORBETRA.Olympus.Presenters.Interactive
     /// </summary>
     public class ExamAllportAnswerPresenter:InteractiveBasePresenter
     {
-        private IExamAllportAnswerView _objExamFixAnswerView;
+        private IExamAllportAnswerView _objExamAllportAnswerView;
         private ModelPsychometric objModel;
 
         public ExamAllportAnswerPresenter(IExamAllportAnswerView view): base(view)
         {
-            this._objExamFixAnswerView = view;
+            this._objExamAllportAnswerView = view;
             this.objModel = new ModelPsychometric();
         }
         /// <summary>
@@ -43,7 +43,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         /// </summary>
         private void LoadData()
         {
-            DataTable testInformation = this.objModel.GetExam(this.ExamID, this._objExamFixAnswerView.PersonProcessID);
+            DataTable testInformation = this.objModel.GetExam(this.ExamID, this._objExamAllportAnswerView.PersonProcessID);
             if (testInformation.Rows.Count > 0)
             {
                 // The last argument is true only when QuestionaryID is 10.
@@ -53,28 +53,28 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 {
                     // Time already spent in this section is kept so that the saved total keeps
                     // growing across sessions and is not reset.
-                    this._objExamFixAnswerView.TimeRegistred = this.objModel.GetSectionRegisteredTime(this.QuestionarieSectionID, this.ExamID);
+                    this._objExamAllportAnswerView.TimeRegistred = this.objModel.GetSectionRegisteredTime(this.QuestionarieSectionID, this.ExamID);
                     DataTable dt = this.objModel.GetQuestionarieSection(this.LanguageID, this.QuestionarieSectionID, false);
                     if (dt.Rows.Count > 0)
                     {
-                        this._objExamFixAnswerView.TestShortInstructions = dt.Rows[0]["instrucciones_cortas_texto"].ToString();
-                        this._objExamFixAnswerView.TimeManagementMiutes = dt.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dt.Rows[0]["tiempo_minutos"];
+                        this._objExamAllportAnswerView.TestShortInstructions = dt.Rows[0]["instrucciones_cortas_texto"].ToString();
+                        this._objExamAllportAnswerView.TimeManagementMiutes = dt.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dt.Rows[0]["tiempo_minutos"];
 
                     }
                     //Get the question list.
                     DataTable dtQuestions;
                     dtQuestions = this.objModel.GetQuestionsListBySectionBaremoAndExam(this.QuestionarieSectionID, this.ExamID);
-                    this._objExamFixAnswerView.QuestionList = dtQuestions;
+                    this._objExamAllportAnswerView.QuestionList = dtQuestions;
                     // With no stored autosave interval the default is 10.
-                    this._objExamFixAnswerView.AutoSaveMiutes = ( dtInstruction.Rows[0]["tiempo_autoguardado"]== System.DBNull.Value)?10:(int)dtInstruction.Rows[0]["tiempo_autoguardado"];
+                    this._objExamAllportAnswerView.AutoSaveMiutes = ( dtInstruction.Rows[0]["tiempo_autoguardado"]== System.DBNull.Value)?10:(int)dtInstruction.Rows[0]["tiempo_autoguardado"];
                     // With no stored layout value, a third of the question count is used,
                     // truncated; for example 20 questions give 6, and 2 questions give 0.
-                    this._objExamFixAnswerView.RowsPerColumn = dtInstruction.Rows[0]["columnas_por_renglon"]== System.DBNull.Value?(int)System.Math.Truncate(dtQuestions.Rows.Count / 3.0):(int)dtInstruction.Rows[0]["columnas_por_renglon"];
-                    this._objExamFixAnswerView.PageTitle = dtInstruction.Rows[0]["descripcion"].ToString();
+                    this._objExamAllportAnswerView.RowsPerColumn = dtInstruction.Rows[0]["columnas_por_renglon"]== System.DBNull.Value?(int)System.Math.Truncate(dtQuestions.Rows.Count / 3.0):(int)dtInstruction.Rows[0]["columnas_por_renglon"];
+                    this._objExamAllportAnswerView.PageTitle = dtInstruction.Rows[0]["descripcion"].ToString();
                     DataTable dtSavedAnswers = this.objModel.GetAnswersBySectionAndExam(this.QuestionarieSectionID, this.ExamID);
-                    this._objExamFixAnswerView.MaxAnswers = 2;
-                    this._objExamFixAnswerView.NumberOfQuestions = dtQuestions.Rows.Count;
-                    this._objExamFixAnswerView.QuestionsAnswersBind(dtQuestions,dtSavedAnswers);
+                    this._objExamAllportAnswerView.MaxAnswers = 2;
+                    this._objExamAllportAnswerView.NumberOfQuestions = dtQuestions.Rows.Count;
+                    this._objExamAllportAnswerView.QuestionsAnswersBind(dtQuestions,dtSavedAnswers);
                     //For no questions sections, next section.
                     if (1 > dtQuestions.Rows.Count)
                     {
@@ -83,8 +83,8 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                 }
             }
-            this._objExamFixAnswerView.TestNofX = string.Format(MultiLangUtils.GetString("Label.TestNofM"),this._objExamFixAnswerView.TestNumber , this._objExamFixAnswerView.NumberOfTest);
-            this._objExamFixAnswerView.CandidateName = this._objExamFixAnswerView.CurrentIdentity.UserName;
+            this._objExamAllportAnswerView.TestNofX = string.Format(MultiLangUtils.GetString("Label.TestNofM"),this._objExamAllportAnswerView.TestNumber , this._objExamAllportAnswerView.NumberOfTest);
+            this._objExamAllportAnswerView.CandidateName = this._objExamAllportAnswerView.CurrentIdentity.UserName;
 
         }
 
@@ -95,7 +95,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         public void SaveAnswers(bool autoSave)
         {
             DataTable dtq;
-            dtq = this._objExamFixAnswerView.QuestionList;
+            dtq = this._objExamAllportAnswerView.QuestionList;
             // QuestionList can come back null, for example after the view state is lost, so the
             // list is read from the database again.
             if (dtq == null)
@@ -115,20 +115,20 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             foreach (DataRow r in dtq.Rows)
             {
 
-                Value1 = this._objExamFixAnswerView.GetValue(r["posicionamiento"].ToString(), 1);
+                Value1 = this._objExamAllportAnswerView.GetValue(r["posicionamiento"].ToString(), 1);
                 idResp1 = ModelUtils.ParseInt(Value1[1], 0);
 
-                Value2 = this._objExamFixAnswerView.GetValue(r["posicionamiento"].ToString(), 2);
+                Value2 = this._objExamAllportAnswerView.GetValue(r["posicionamiento"].ToString(), 2);
                 idResp2 = ModelUtils.ParseInt(Value2[1], 0);
 
                 // Only the section at position 2 has third and fourth entries; in other positions
                 // WValue3 and WValue4 keep their empty initial arrays.
                 if (this.QuestionarieSectionPosition.Equals(2))
                 {
-                    WValue3 = this._objExamFixAnswerView.GetValue(r["posicionamiento"].ToString(), 3);
+                    WValue3 = this._objExamAllportAnswerView.GetValue(r["posicionamiento"].ToString(), 3);
                     idWResp3 = ModelUtils.ParseInt(WValue3[1], 0);
 
-                    WValue4 = this._objExamFixAnswerView.GetValue(r["posicionamiento"].ToString(), 4);
+                    WValue4 = this._objExamAllportAnswerView.GetValue(r["posicionamiento"].ToString(), 4);
                     idWResp4 = ModelUtils.ParseInt(WValue4[1], 0);
                 }
 
@@ -201,7 +201,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 this.objModel.SaveAnswers3(dtAnswers);
             // The saved time is the time spent in this visit plus the time read at load, so it
             // adds up across sessions.
-            this.objModel.SaveExamSection(this.ExamID, this.QuestionarieSectionID, true, this._objExamFixAnswerView.TimeAnsweredSpent + this._objExamFixAnswerView.TimeRegistred);
+            this.objModel.SaveExamSection(this.ExamID, this.QuestionarieSectionID, true, this._objExamAllportAnswerView.TimeAnsweredSpent + this._objExamAllportAnswerView.TimeRegistred);
 
             if (this.QuestionarieSectionPosition.Equals(2))
             {
@@ -210,9 +210,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 if (!autoSave)
                 {
                     InteractiveBusinessComponent interactiveBusinessComponent = new InteractiveBusinessComponent();
-                    interactiveBusinessComponent.CalculateP8Results(this.ExamID, this._objExamFixAnswerView.PersonProcessID);
-                    this.objModel.UpdateExamStatus(this.ExamID, true, this.PersonProcessID, this._objExamFixAnswerView.Has_Comp);
-                    this._objExamFixAnswerView.HasFinished = true;
+                    interactiveBusinessComponent.CalculateP8Results(this.ExamID, this._objExamAllportAnswerView.PersonProcessID);
+                    this.objModel.UpdateExamStatus(this.ExamID, true, this.PersonProcessID, this._objExamAllportAnswerView.Has_Comp);
+                    this._objExamAllportAnswerView.HasFinished = true;
                 }
             }
         }

@@ -19,13 +19,13 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         /// Presenter for the letter-selection exam, which shows only the questions still missing an
         /// answer for this exam.
         /// </summary>
-        private IExamLetterSelection _objMultSelView;
+        private IExamLetterSelection _objExamLetterSelectionView;
         private ModelPsychometric objModel;
 
         public ExamLetterSelectionPresenter(IExamLetterSelection view)
             : base(view)
         {
-            _objMultSelView = view;
+            _objExamLetterSelectionView = view;
             this.InteractiveAutoOpenTask = true;
             objModel = new ModelPsychometric();
         }
@@ -43,7 +43,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         public void InitializeView(bool hasComp)
         {
             if (!ViewIsPostBack)
-                LoadData(hasComp, this._objMultSelView.CurrentCompanyConfiguration.CompanyID);
+                LoadData(hasComp, this._objExamLetterSelectionView.CurrentCompanyConfiguration.CompanyID);
         }
         #endregion
 
@@ -66,14 +66,14 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                 if (dtQuestionary.Rows.Count > 0)
                 {
-                    _objMultSelView.TestShortInstructions = dtQuestionary.Rows[0]["instrucciones_cortas_texto"].ToString();
+                    _objExamLetterSelectionView.TestShortInstructions = dtQuestionary.Rows[0]["instrucciones_cortas_texto"].ToString();
                     decimal sectionMinutes = dtQuestionary.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtQuestionary.Rows[0]["tiempo_minutos"];
-                    _objMultSelView.SectionTimeMinutes = sectionMinutes;
+                    _objExamLetterSelectionView.SectionTimeMinutes = sectionMinutes;
 
                     if (sectionMinutes >= 1)
-                        _objMultSelView.TimeToWork = string.Format(sectionMinutes == (decimal)1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(sectionMinutes, 1));
+                        _objExamLetterSelectionView.TimeToWork = string.Format(sectionMinutes == (decimal)1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(sectionMinutes, 1));
                     else
-                        _objMultSelView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * sectionMinutes));
+                        _objExamLetterSelectionView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * sectionMinutes));
 
                     DataTable dtQuestions;
                     // The visible list is the missing questions, while the full section list is
@@ -84,7 +84,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                     // Without a stored column count, the value is the missing-question count
                     // divided by 6 and truncated, for example 13 gives 2.
-                    _objMultSelView.RowsPerColumn = (dtQuestionary.Rows[0]["columnas_por_renglon"] == DBNull.Value) ? (int)(Math.Truncate(missing_dtQuestions.Rows.Count / 6.0)) : (int)dtQuestionary.Rows[0]["columnas_por_renglon"];
+                    _objExamLetterSelectionView.RowsPerColumn = (dtQuestionary.Rows[0]["columnas_por_renglon"] == DBNull.Value) ? (int)(Math.Truncate(missing_dtQuestions.Rows.Count / 6.0)) : (int)dtQuestionary.Rows[0]["columnas_por_renglon"];
 
                     DataTable dtQuestionsAnswers;
                     DataTable missing_dtQuestionsAnswers;
@@ -97,7 +97,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     {
                         System.Data.DataRow[] dr = dtQuestionsAnswers.Select("id_preguntas_prueba = " + dtQuestionsAnswers.Rows[0]["id_preguntas_prueba"].ToString());
 
-                        _objMultSelView.MaxAnswers = dr.Length;
+                        _objExamLetterSelectionView.MaxAnswers = dr.Length;
                     }
 
                     DataTable dtMissingQuestions;
@@ -105,25 +105,25 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     dtMissingQuestions = objModel.GetPPVMissingAnswers(LanguageID, this.ExamID, true);
                     // The count of questions comes from the missing-answers query called with
                     // true, not from the bound list.
-                    _objMultSelView.NumberOfQuestions = dtMissingQuestions.Rows.Count;
+                    _objExamLetterSelectionView.NumberOfQuestions = dtMissingQuestions.Rows.Count;
 
-                    _objMultSelView.QuestionsAnswersBind(missing_dtQuestions, missing_dtQuestionsAnswers);
+                    _objExamLetterSelectionView.QuestionsAnswersBind(missing_dtQuestions, missing_dtQuestionsAnswers);
 
                     DataTable dtPrueba = objModel.GetTest(this.LanguageID, this.TestID, (this.QuestionaryID == 10));
                     if (dtPrueba.Rows.Count > 0)
                     {
-                        _objMultSelView.PageTitle = dtPrueba.Rows[0]["descripcion"].ToString();
+                        _objExamLetterSelectionView.PageTitle = dtPrueba.Rows[0]["descripcion"].ToString();
                         // Overrides the section's short instructions with the test's own.
-                        _objMultSelView.TestShortInstructions = dtPrueba.Rows[0]["instrucciones_cortas"].ToString();
+                        _objExamLetterSelectionView.TestShortInstructions = dtPrueba.Rows[0]["instrucciones_cortas"].ToString();
                         // Null auto-save and time-management values both default to 10.
-                        _objMultSelView.AutoSaveMiutes = dtPrueba.Rows[0]["tiempo_autoguardado"] == DBNull.Value ? 10 : (int)dtPrueba.Rows[0]["tiempo_autoguardado"];
-                        _objMultSelView.TimeManagementMiutes = dtPrueba.Rows[0]["manejo_tiempo"] == DBNull.Value ? 10 : (int)dtPrueba.Rows[0]["manejo_tiempo"];
+                        _objExamLetterSelectionView.AutoSaveMiutes = dtPrueba.Rows[0]["tiempo_autoguardado"] == DBNull.Value ? 10 : (int)dtPrueba.Rows[0]["tiempo_autoguardado"];
+                        _objExamLetterSelectionView.TimeManagementMiutes = dtPrueba.Rows[0]["manejo_tiempo"] == DBNull.Value ? 10 : (int)dtPrueba.Rows[0]["manejo_tiempo"];
                     }
                 }
             }
 
-            _objMultSelView.TestNofX = string.Format(MultiLangUtils.GetString("Label.TestNofM"), _objMultSelView.TestNumber, _objMultSelView.NumberOfTest);
-            _objMultSelView.CandidateName = _objMultSelView.CurrentIdentity.UserName;
+            _objExamLetterSelectionView.TestNofX = string.Format(MultiLangUtils.GetString("Label.TestNofM"), _objExamLetterSelectionView.TestNumber, _objExamLetterSelectionView.NumberOfTest);
+            _objExamLetterSelectionView.CandidateName = _objExamLetterSelectionView.CurrentIdentity.UserName;
 
         }
 
@@ -149,7 +149,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 drEA = dtTempAnswer.NewRow();
                 drEA["id_examen_persona"] = this.ExamID;
                 drEA["id_preguntas_prueba"] = drQuestion["id_preguntas_prueba"];
-                value = _objMultSelView.GetValueAnswer(drQuestion["posicionamiento"].ToString());
+                value = _objExamLetterSelectionView.GetValueAnswer(drQuestion["posicionamiento"].ToString());
                 answer = ModelUtils.ParseInt(value[0], 0);
                 if (answer > 0)
                 {
@@ -175,7 +175,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     int pSect = 3;
                     objModel.SaveExamSection((long)dtTempAnswer.Rows[0]["id_examen_persona"], this.QuestionarieSectionID, true, pSect);
                     if (!autoSave)
-                        objModel.UpdateExamStatus(this.ExamID, this.TestID, this.QuestionarieSectionID, _objMultSelView.PersonProcessID, true, _objMultSelView.Has_Comp);
+                        objModel.UpdateExamStatus(this.ExamID, this.TestID, this.QuestionarieSectionID, _objExamLetterSelectionView.PersonProcessID, true, _objExamLetterSelectionView.Has_Comp);
                 }
             }
         }

@@ -17,7 +17,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
     public class ExamValoresAnswerPresenter : InteractiveBasePresenter
     {
         #region Attributes
-        private IExamValoresAnswerView _objExamFixAnswerView;
+        private IExamValoresAnswerView _objExamValoresAnswerView;
         private CleaverProcess CleaverProcess;
 
         private ModelPsychometric objModel;
@@ -33,7 +33,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         public ExamValoresAnswerPresenter(IExamValoresAnswerView view)
             : base(view)
         {
-            _objExamFixAnswerView = view;
+            _objExamValoresAnswerView = view;
             CleaverProcess = new CleaverProcess();
             objModel = new ModelPsychometric();
         }
@@ -59,17 +59,17 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 DataTable dtTest = objModel.GetTest(LanguageID, TestID, QuestionaryID == 10);
                 if (dtTest.Rows.Count > 0)
                 {
-                    _objExamFixAnswerView.TestShortInstructions = dtTest.Rows[0]["instrucciones_cortas"].ToString();
+                    _objExamValoresAnswerView.TestShortInstructions = dtTest.Rows[0]["instrucciones_cortas"].ToString();
                     // A null auto-save interval or a null time-management value each default to
                     // 10.
-                    _objExamFixAnswerView.AutoSaveMiutes = (dtTest.Rows[0]["tiempo_autoguardado"] == DBNull.Value) ? 10 : (int)dtTest.Rows[0]["tiempo_autoguardado"];
-                    _objExamFixAnswerView.TimeManagementMiutes = (dtTest.Rows[0]["manejo_tiempo"] == DBNull.Value) ? 10 : (int)dtTest.Rows[0]["manejo_tiempo"];
+                    _objExamValoresAnswerView.AutoSaveMiutes = (dtTest.Rows[0]["tiempo_autoguardado"] == DBNull.Value) ? 10 : (int)dtTest.Rows[0]["tiempo_autoguardado"];
+                    _objExamValoresAnswerView.TimeManagementMiutes = (dtTest.Rows[0]["manejo_tiempo"] == DBNull.Value) ? 10 : (int)dtTest.Rows[0]["manejo_tiempo"];
 
                     DataTable dtQuestions;
 
                     dtQuestions = objModel.GetQuestionsListCleGor(LanguageID, ExamID);
-                    _objExamFixAnswerView.QuestionList = dtQuestions;
-                    _objExamFixAnswerView.RowsPerColumn = (dtTest.Rows[0]["columnas_por_renglon"] == DBNull.Value) ? (int)(Math.Truncate(Convert.ToDouble(dtQuestions.Rows.Count) / 6)) : (int)dtTest.Rows[0]["columnas_por_renglon"];
+                    _objExamValoresAnswerView.QuestionList = dtQuestions;
+                    _objExamValoresAnswerView.RowsPerColumn = (dtTest.Rows[0]["columnas_por_renglon"] == DBNull.Value) ? (int)(Math.Truncate(Convert.ToDouble(dtQuestions.Rows.Count) / 6)) : (int)dtTest.Rows[0]["columnas_por_renglon"];
                     DataTable dtAnsQue;
 
                     dtAnsQue = objModel.GetAnswersListCleGor(LanguageID, QuestionaryID, ExamID);
@@ -83,38 +83,38 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                         dtUnanswered.ImportRow(dr);
 
                     // Each question is bound with exactly 4 options.
-                    _objExamFixAnswerView.MaxAnswers = 4;
-                    _objExamFixAnswerView.NumberOfQuestions = dtQuestions.Rows.Count;
-                    _objExamFixAnswerView.QuestionsAnswersBind(dtQuestions, dtAnsQue, dtUnanswered);
-                    _objExamFixAnswerView.PageTitle = dtTest.Rows[0]["descripcion"].ToString();
+                    _objExamValoresAnswerView.MaxAnswers = 4;
+                    _objExamValoresAnswerView.NumberOfQuestions = dtQuestions.Rows.Count;
+                    _objExamValoresAnswerView.QuestionsAnswersBind(dtQuestions, dtAnsQue, dtUnanswered);
+                    _objExamValoresAnswerView.PageTitle = dtTest.Rows[0]["descripcion"].ToString();
 
                     // An empty question list means the exam is already complete. The status is set
                     // to finished, results for the test type are calculated, and the view is told.
                     if (1 > dtQuestions.Rows.Count)
                     {
                         objModel.UpdateExamStatus(ExamID, true, PersonProcessID,hasComp );
-                        int topPerformance = objModel.ObtenerTopeRendimiento(_objExamFixAnswerView.CurrentCompanyConfiguration.CompanyID);
+                        int topPerformance = objModel.ObtenerTopeRendimiento(_objExamValoresAnswerView.CurrentCompanyConfiguration.CompanyID);
                         switch (TestID)
                         {
                             case (int)TestType.PrincipiosAA:
                                 // If the Cleaver calculation fails, the exam is flagged to be
                                 // applied again.
-                                if (!CleaverProcess.CalculateResults(ExamID, _objExamFixAnswerView.PersonProcessID, _objExamFixAnswerView.LanguageID, _objExamFixAnswerView.CurrentCompanyConfiguration.CompanyID))
-                                    objModel.UpdateExamReapplyCleaver(ExamID, _objExamFixAnswerView.PersonProcessID, true);
+                                if (!CleaverProcess.CalculateResults(ExamID, _objExamValoresAnswerView.PersonProcessID, _objExamValoresAnswerView.LanguageID, _objExamValoresAnswerView.CurrentCompanyConfiguration.CompanyID))
+                                    objModel.UpdateExamReapplyCleaver(ExamID, _objExamValoresAnswerView.PersonProcessID, true);
                                 break;
                             case (int)TestType.CongruenciaP2:
                                 InteractiveBusinessComponent objInteractive = new InteractiveBusinessComponent();
-                                objInteractive.CalculateP2Results(ExamID, _objExamFixAnswerView.PersonProcessID, topPerformance);
+                                objInteractive.CalculateP2Results(ExamID, _objExamValoresAnswerView.PersonProcessID, topPerformance);
                                 break;
                         }
 
-                        _objExamFixAnswerView.AlreadyFinished(MultiLangUtils.GetString("Alert.AlreadyFinished"));
+                        _objExamValoresAnswerView.AlreadyFinished(MultiLangUtils.GetString("Alert.AlreadyFinished"));
                     }
                 }
             }
 
-            _objExamFixAnswerView.TestNofX = string.Format(MultiLangUtils.GetString("Label.TestNofM"), _objExamFixAnswerView.TestNumber, _objExamFixAnswerView.NumberOfTest);
-            _objExamFixAnswerView.CandidateName = _objExamFixAnswerView.CurrentIdentity.UserName;
+            _objExamValoresAnswerView.TestNofX = string.Format(MultiLangUtils.GetString("Label.TestNofM"), _objExamValoresAnswerView.TestNumber, _objExamValoresAnswerView.NumberOfTest);
+            _objExamValoresAnswerView.CandidateName = _objExamValoresAnswerView.CurrentIdentity.UserName;
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             int iAnsMasValue;//Answer MAS Value
             string[] strValuesMenos = new string[2];
 
-            dtQuestions = _objExamFixAnswerView.QuestionList;
+            dtQuestions = _objExamValoresAnswerView.QuestionList;
             // The cached list is used when present; otherwise the questions are fetched again.
             if (dtQuestions == null)
             {                
@@ -142,9 +142,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             foreach (DataRow drQue in dtQuestions.Rows)
             {
 
-                strValuesMas = _objExamFixAnswerView.GetValue(drQue["posicionamiento"].ToString(), true);
+                strValuesMas = _objExamValoresAnswerView.GetValue(drQue["posicionamiento"].ToString(), true);
                 iAnsMasValue = ModelUtils.ParseInt(strValuesMas[1], 0);
-                strValuesMenos = _objExamFixAnswerView.GetValue(drQue["posicionamiento"].ToString(), false);
+                strValuesMenos = _objExamValoresAnswerView.GetValue(drQue["posicionamiento"].ToString(), false);
                 idAnsMenos = ModelUtils.ParseInt(strValuesMenos[1], 0);
 
 
@@ -205,11 +205,11 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     if (TestID == (int)TestType.CongruenciaP4)
                     {
                         InteractiveBusinessComponent objinteractive = new InteractiveBusinessComponent();
-                        objinteractive.CalculateP4Results(ExamID, _objExamFixAnswerView.PersonProcessID);
+                        objinteractive.CalculateP4Results(ExamID, _objExamValoresAnswerView.PersonProcessID);
                     }
 
-                    objModel.UpdateExamStatus(ExamID, true, PersonProcessID,_objExamFixAnswerView.Has_Comp);
-                    _objExamFixAnswerView.HasFinished = true;
+                    objModel.UpdateExamStatus(ExamID, true, PersonProcessID,_objExamValoresAnswerView.Has_Comp);
+                    _objExamValoresAnswerView.HasFinished = true;
                 }
             }
         }

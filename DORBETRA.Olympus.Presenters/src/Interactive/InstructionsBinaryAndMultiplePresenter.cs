@@ -17,7 +17,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
     {
         #region "Private variable(s)"
 
-        private IInstructionsBinaryAndMultipleView _objInstMultSelView;
+        private IInstructionsBinaryAndMultipleView _objInstBinaryAndMultipleView;
         private ModelPsychometric objModel;
 
         #endregion
@@ -28,7 +28,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             : base(view)
         {
             //  Local variables initialization
-            this._objInstMultSelView = view;
+            this._objInstBinaryAndMultipleView = view;
             InteractiveAutoOpenTask = false;
             objModel = new ModelPsychometric();
         }
@@ -73,36 +73,36 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 // Row 0 is read only when the section lookup returns rows.
                 if (dtSection.Rows.Count > 0 && dtSection.Rows[0]["desplegar_instrucciones"] != DBNull.Value)
                     if (!(bool)dtSection.Rows[0]["desplegar_instrucciones"])
-                        _objInstMultSelView.RedirectToExam();
+                        _objInstBinaryAndMultipleView.RedirectToExam();
 
                 if (dtTest.Rows.Count > 0)
                 {
-                    _objInstMultSelView.NumberOfQuestions = dtTest.Rows.Count;
+                    _objInstBinaryAndMultipleView.NumberOfQuestions = dtTest.Rows.Count;
 
                     if (dtSection.Rows.Count > 0)
                     {
-                        _objInstMultSelView.TestInstructions = dtSection.Rows[0]["instrucciones_largas_texto"].ToString();
-                        _objInstMultSelView.SectionTitle = dtSection.Rows[0]["seccion_descripcion"].ToString();
+                        _objInstBinaryAndMultipleView.TestInstructions = dtSection.Rows[0]["instrucciones_largas_texto"].ToString();
+                        _objInstBinaryAndMultipleView.SectionTitle = dtSection.Rows[0]["seccion_descripcion"].ToString();
                         // A missing time limit becomes -1, and no time label is shown for it.
                         if (dtSection.Rows[0]["tiempo_minutos"] == DBNull.Value)
-                            _objInstMultSelView.SectionTimeMinutes = -1M;
+                            _objInstBinaryAndMultipleView.SectionTimeMinutes = -1M;
                         else
-                            _objInstMultSelView.SectionTimeMinutes = (decimal)dtSection.Rows[0]["tiempo_minutos"];
+                            _objInstBinaryAndMultipleView.SectionTimeMinutes = (decimal)dtSection.Rows[0]["tiempo_minutos"];
 
-                        if (_objInstMultSelView.SectionTimeMinutes >= 1)
-                            _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)dtSection.Rows[0]["tiempo_minutos"], 1));
-                        else if (_objInstMultSelView.SectionTimeMinutes >= 0)
-                            _objInstMultSelView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)dtSection.Rows[0]["tiempo_minutos"]));
+                        if (_objInstBinaryAndMultipleView.SectionTimeMinutes >= 1)
+                            _objInstBinaryAndMultipleView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round((decimal)dtSection.Rows[0]["tiempo_minutos"], 1));
+                        else if (_objInstBinaryAndMultipleView.SectionTimeMinutes >= 0)
+                            _objInstBinaryAndMultipleView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * (decimal)dtSection.Rows[0]["tiempo_minutos"]));
 
-                        _objInstMultSelView.QuestionsBind(dtTest);
+                        _objInstBinaryAndMultipleView.QuestionsBind(dtTest);
                     }
                 }
 
             }
-            _objInstMultSelView.TestNofX = String.Format(MultiLangUtils.GetString("Label.TestNofM"), _objInstMultSelView.TestNumber, _objInstMultSelView.NumberOfTest);
+            _objInstBinaryAndMultipleView.TestNofX = String.Format(MultiLangUtils.GetString("Label.TestNofM"), _objInstBinaryAndMultipleView.TestNumber, _objInstBinaryAndMultipleView.NumberOfTest);
 
             //  Obtain candidate's information
-            _objInstMultSelView.CandidateName = _objInstMultSelView.CurrentIdentity.UserName;
+            _objInstBinaryAndMultipleView.CandidateName = _objInstBinaryAndMultipleView.CurrentIdentity.UserName;
         }
 
 
@@ -117,7 +117,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             DataTable dt_answer = objModel.GetQuestionAnswers(LanguageID, questionID, QuestionaryID == 10 ? true : false);
             if (dt_answer.Rows.Count > 0)
             {
-                _objInstMultSelView.MaxAnswers = dt_answer.Rows.Count;
+                _objInstBinaryAndMultipleView.MaxAnswers = dt_answer.Rows.Count;
             }
             return dt_answer;
         }

@@ -13,13 +13,13 @@ namespace DORBETRA.Olympus.Presenters.Interactive
     /// </summary>
     public class InstructionsDoubleSelectionPresenter : InteractiveBasePresenter
     {
-        private IInstructionsDoubleSelectionView _objInstructionsForExamView;
+        private IInstructionsDoubleSelectionView _objInstDoubleSelectionView;
         private ModelPsychometric objModel;
 
         public InstructionsDoubleSelectionPresenter(IInstructionsDoubleSelectionView view)
             : base(view)
         {
-            this._objInstructionsForExamView = view;
+            this._objInstDoubleSelectionView = view;
             objModel = new ModelPsychometric();
         }
 
@@ -60,9 +60,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                 if (dtQuestion.Rows.Count > 0)
                 {
-                    this._objInstructionsForExamView.QuestionText = dtQuestion.Rows[0]["pregunta_descripcion"].ToString();
+                    this._objInstDoubleSelectionView.QuestionText = dtQuestion.Rows[0]["pregunta_descripcion"].ToString();
                     // The instructions screen always shows exactly one question.
-                    _objInstructionsForExamView.NumberOfQuestions = 1;
+                    _objInstDoubleSelectionView.NumberOfQuestions = 1;
                     idPregunta = (int)dtQuestion.Rows[0]["id_preguntas_prueba"];
 
                 }
@@ -86,19 +86,19 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     if (dtPregunta.Rows.Count > 0 && idPregunta > 0)
                     {
 
-                        this._objInstructionsForExamView.TestInstructions = dtPregunta.Rows[0]["instrucciones_largas"].ToString();
+                        this._objInstDoubleSelectionView.TestInstructions = dtPregunta.Rows[0]["instrucciones_largas"].ToString();
                         DataTable dtQuestionAnswers = objModel.GetQuestionAnswers(LanguageID, idPregunta, (this.QuestionaryID == 10));
                         // Every answer of the demo question can be selected, so the maximum equals
                         // the row count.
-                        _objInstructionsForExamView.MaxAnswers = dtQuestionAnswers.Rows.Count;
+                        _objInstDoubleSelectionView.MaxAnswers = dtQuestionAnswers.Rows.Count;
 
-                        _objInstructionsForExamView.QuestionAnswersBind(dtQuestionAnswers);
+                        _objInstDoubleSelectionView.QuestionAnswersBind(dtQuestionAnswers);
                     }
                 }
             }
 
-            _objInstructionsForExamView.TestNofX = string.Format(MultiLangUtils.GetString("Label.TestNofM"), this._objInstructionsForExamView.TestNumber, this._objInstructionsForExamView.NumberOfTest);
-            _objInstructionsForExamView.CandidateName = _objInstructionsForExamView.CurrentIdentity.UserName;
+            _objInstDoubleSelectionView.TestNofX = string.Format(MultiLangUtils.GetString("Label.TestNofM"), this._objInstDoubleSelectionView.TestNumber, this._objInstDoubleSelectionView.NumberOfTest);
+            _objInstDoubleSelectionView.CandidateName = _objInstDoubleSelectionView.CurrentIdentity.UserName;
         }
         #endregion
     }

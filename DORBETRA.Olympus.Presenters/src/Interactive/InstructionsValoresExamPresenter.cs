@@ -17,7 +17,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
     public class InstructionsValoresExamPresenter : InteractiveBasePresenter
     {
         #region "Private variable(s)"
-        private IInstructionsValoresExamView _objInstructionsForExamView;
+        private IInstructionsValoresExamView _objInstValoresExamView;
         private ModelPsychometric objModel;
         #endregion
 
@@ -26,7 +26,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             : base(view)
         {
             //  Local variables initialization
-            this._objInstructionsForExamView = view;
+            this._objInstValoresExamView = view;
             objModel = new ModelPsychometric();
         }
         #endregion
@@ -56,9 +56,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 if (dt.Rows.Count > 0)
                 {
                     //ShowTestUIElements
-                    _objInstructionsForExamView.QuestionText = dt.Rows[0]["pregunta_descripcion"].ToString();
+                    _objInstValoresExamView.QuestionText = dt.Rows[0]["pregunta_descripcion"].ToString();
                     // Only the first sample question is shown, so the count is always 1.
-                    _objInstructionsForExamView.NumberOfQuestions = 1;
+                    _objInstValoresExamView.NumberOfQuestions = 1;
                     questionID = (int)dt.Rows[0]["id_preguntas_prueba"];
                 }
 
@@ -71,24 +71,24 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     // question were found; questionID stays 0 otherwise.
                     if (dt_instructions.Rows.Count > 0 && questionID > 0)
                     {
-                        _objInstructionsForExamView.TestInstructions = dt_instructions.Rows[0]["instrucciones_largas"].ToString();
+                        _objInstValoresExamView.TestInstructions = dt_instructions.Rows[0]["instrucciones_largas"].ToString();
                         //  Get Answers
                         DataTable dt_answer = objModel.GetQuestionAnswers(LanguageID, questionID,QuestionaryID==10?true:false);
 
-                        _objInstructionsForExamView.SectionName = dt_instructions.Rows[0]["descripcion"].ToString();
+                        _objInstValoresExamView.SectionName = dt_instructions.Rows[0]["descripcion"].ToString();
                         // The number of answer choices equals the number of answer rows of the
                         // sample question.
-                        _objInstructionsForExamView.MaxAnswers = dt_answer.Rows.Count;
-                        _objInstructionsForExamView.QuestionAnswersBind(dt_answer);
+                        _objInstValoresExamView.MaxAnswers = dt_answer.Rows.Count;
+                        _objInstValoresExamView.QuestionAnswersBind(dt_answer);
                     }
                 }
             }
             // This runs even without an exam row, so the counter and candidate name are always
             // set.
-            _objInstructionsForExamView.TestNofX = String.Format(MultiLangUtils.GetString("Label.TestNofM"), _objInstructionsForExamView.TestNumber, _objInstructionsForExamView.NumberOfTest);
+            _objInstValoresExamView.TestNofX = String.Format(MultiLangUtils.GetString("Label.TestNofM"), _objInstValoresExamView.TestNumber, _objInstValoresExamView.NumberOfTest);
 
             //  Obtain candidate's information
-            _objInstructionsForExamView.CandidateName = _objInstructionsForExamView.CurrentIdentity.UserName;
+            _objInstValoresExamView.CandidateName = _objInstValoresExamView.CurrentIdentity.UserName;
         }
         #endregion
     }
