@@ -44,7 +44,7 @@ namespace DORBETRA.Olympus.Presenters.Common
             // fetched so that every menu item can still be reached in the tree.
             foreach (DataRow dr in dtMenus.Rows)
             {
-                dtMenusFaltantes = this.GetMenusFaders(dtMenusFaltantes, dr, dtMenus, userID);
+                dtMenusFaltantes = this.GetParentMenus(dtMenusFaltantes, dr, dtMenus, userID);
             }
             if (dtMenusFaltantes.Rows.Count > 0)
             {
@@ -62,7 +62,7 @@ namespace DORBETRA.Olympus.Presenters.Common
             return dtMenus;
         }
 
-        private DataTable GetMenusFaders(DataTable dtMenusFaltantes, DataRow dr, DataTable dtMenus, int userID)
+        private DataTable GetParentMenus(DataTable dtMenusFaltantes, DataRow dr, DataTable dtMenus, int userID)
         {            
             int id_menu_padre = dr.Field<int>("id_menu_padre");
             if (id_menu_padre == 0)
@@ -80,17 +80,17 @@ namespace DORBETRA.Olympus.Presenters.Common
             // The URL suffix passed to the model is the child's complemento_url followed by "2",
             // or "#1" when the child has none.
             string complemento_url = dr.Field<string>("complemento_url").Length>0 ? dr.Field<string>("complemento_url") + "2" : "#1";
-            DataRow drp = this.objModel.GetMenuSystem(id_menu_padre, dr.Field<string>("url"), complemento_url, dtMenusFaltantes.NewRow(),userID);
+            DataRow drParentMenu = this.objModel.GetMenuSystem(id_menu_padre, dr.Field<string>("url"), complemento_url, dtMenusFaltantes.NewRow(),userID);
             // An id_menu of 0 means no parent was found, and the climb up the tree stops here.
-            if (drp.Field<int>("id_menu") == 0)
+            if (drParentMenu.Field<int>("id_menu") == 0)
                 return dtMenusFaltantes;
 
-            dtMenusFaltantes.Rows.Add(drp);
+            dtMenusFaltantes.Rows.Add(drParentMenu);
 
             // This recurses upward so that grandparents and higher ancestors are added too. The
             // recursion ends at a root (parent 0), at an ancestor that is already present, or at a
             // lookup that returns 0.
-            dtMenusFaltantes = this.GetMenusFaders(dtMenusFaltantes, drp, dtMenus, userID);
+            dtMenusFaltantes = this.GetParentMenus(dtMenusFaltantes, drParentMenu, dtMenus, userID);
 
             return dtMenusFaltantes;
         }

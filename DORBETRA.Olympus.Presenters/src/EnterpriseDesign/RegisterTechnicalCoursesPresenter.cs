@@ -22,7 +22,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             objView.GetJobPositionsEvent += new DORBETRA.Olympus.Views.EnterpriseDesign.Delegates.GetJobPositionsHandler(GetJobPositions);
 
             objView.GetTechnicalCoursesEvent += new DORBETRA.Olympus.Views.EnterpriseDesign.Delegates.GetTechnicalCoursesHandler(GetTechnicalCourses);
-            objView.SaveTehcnicalCourses += new DORBETRA.Olympus.Views.EnterpriseDesign.Delegates.SaveTehcnicalCoursesHandler(SaveTehcnicalCourses);
+            objView.SaveTehcnicalCourses += new DORBETRA.Olympus.Views.EnterpriseDesign.Delegates.SaveTehcnicalCoursesHandler(SaveTechnicalCourses);
 
             // Lists are filled only on first load; postbacks reload through the view's events.
             if (!isPostBack)
@@ -85,7 +85,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             }
         }
 
-        private Boolean SaveTehcnicalCourses(string nameCourse)
+        private Boolean SaveTechnicalCourses(string nameCourse)
         {
             Curso_Tecnico _curso = new Curso_Tecnico();
 
