@@ -375,7 +375,7 @@ namespace DORBETRA.Elrerio.Utility.Graphic
             // last spoke closes the circle. For example, 20 PSI gives 18 degrees per spoke, with
             // each label centre offset by 9.
             var degreeUnit = 360 / config.CountPsi;
-            var degrePlus = degreeUnit / 2;
+            var halfDegreeUnit = degreeUnit / 2;
             // Rotates the first spoke back so the layout starts near the top. For example, with 20
             // PSI the start is -(1+5)*18 = -108 and the end is 234, which gives exactly 20 spokes.
             var degreeStart = (double)(-1 * ((1 + Math.Truncate((decimal)config.CountPsi / 4)) * degreeUnit));
@@ -390,7 +390,7 @@ namespace DORBETRA.Elrerio.Utility.Graphic
                 // Positions are 1-based here, and GetPoint subtracts 1 to index the config arrays.
                 // Every config array must therefore hold at least as many entries as there are
                 // spokes.
-                points.Add(GetPoint(config, custom, degreeInit, degreeInit + degrePlus, ++position));
+                points.Add(GetPoint(config, custom, degreeInit, degreeInit + halfDegreeUnit, ++position));
                 degreeInit += degreeUnit;
             }
 
@@ -479,11 +479,11 @@ namespace DORBETRA.Elrerio.Utility.Graphic
         /// <summary>
         /// Método que obtiene las coordenadas del punto que se pintará.
         /// </summary>
-        private static Drawing.Point GetPointPosition(GraphicKostickCustomize custom, PointKostick point, int position, int radioPluss = 0)
+        private static Drawing.Point GetPointPosition(GraphicKostickCustomize custom, PointKostick point, int position, int radioPlus = 0)
         {
             // The radius for score position p is 75 + 30*p, the same as ring p, so each point sits
-            // on its ring. radioPluss pushes a point further out.
-            var radio = (custom.WidthEllipseInit / 2) + (custom.WidthEllipseInterline * position) + radioPluss;
+            // on its ring. radioPlus pushes a point further out.
+            var radio = (custom.WidthEllipseInit / 2) + (custom.WidthEllipseInterline * position) + radioPlus;
             var ang = ((double)point.PIs) * Math.PI / (double)point.Divs;
             var x = radio * Math.Cos(ang);
             var y = radio * Math.Sin(ang);
