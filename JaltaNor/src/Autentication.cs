@@ -21,7 +21,7 @@ namespace JaltaNor
 
         private UserResponse userResponse;
 
-        private List<string> erroList;
+        private List<string> errorList;
 
         private bool isLoginOK = false;
 
@@ -36,7 +36,7 @@ namespace JaltaNor
             // number.
             urlAccess = Resources.urlAccess;
             userRequest = new UserRequest();
-            erroList = new List<string>();
+            errorList = new List<string>();
             userResponse = new UserResponse();
             HeaderRequest tmpHeaderRequest = new HeaderRequest();
             BusinessRequest tmpbusinessRequest = new BusinessRequest();
@@ -70,7 +70,7 @@ namespace JaltaNor
         {
             urlAccess = pUrlAcces;
             MethodRequest = pMethodRequest;
-            erroList = new List<string>();
+            errorList = new List<string>();
             userResponse = new UserResponse();
             userRequest = pUserRequest;
         }
@@ -231,7 +231,7 @@ namespace JaltaNor
         /// </summary>
         public List<string> Errors 
         {
-            get { return erroList; }
+            get { return errorList; }
         }        
 
         public UserRequest CurrentUserRequest
