@@ -120,7 +120,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             int idRespuestasPrueba = 0;
             DataTable dtbAnswersToSave;
             DataRow drAnswer;
-            bool bitManageTimeBad;
+            bool bitReapplyCleaver;
             int TopePerformance;
 
             dtbQuestions = _objExamFixAnswerView.QuestionList;
@@ -168,12 +168,12 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 {
                     // Set when test 1 scoring fails, so that reapplication is flagged after the
                     // status update.
-                    bitManageTimeBad = false;
+                    bitReapplyCleaver = false;
                     TopePerformance = objModel.ObtenerTopeRendimiento(_objExamFixAnswerView.CurrentCompanyConfiguration.CompanyID);
                     switch (TestID)
                     {
                         case 1:
-                            if (!CleaverProcess.CalculateResults(this.ExamID, _objExamFixAnswerView.PersonProcessID, _objExamFixAnswerView.LanguageID, _objExamFixAnswerView.CurrentCompanyConfiguration.CompanyID)) bitManageTimeBad = true;
+                            if (!CleaverProcess.CalculateResults(this.ExamID, _objExamFixAnswerView.PersonProcessID, _objExamFixAnswerView.LanguageID, _objExamFixAnswerView.CurrentCompanyConfiguration.CompanyID)) bitReapplyCleaver = true;
                             break;
 
                         case 2:
@@ -184,7 +184,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     // Status is updated before the reapply flag so the flag is set on the finished
                     // exam.
                     objModel.UpdateExamStatus(this.ExamID, true, this.PersonProcessID, _objExamFixAnswerView.Has_Comp);
-                    if (bitManageTimeBad) objModel.UpdateExamReapplyCleaver(this.ExamID, this.PersonProcessID, true);
+                    if (bitReapplyCleaver) objModel.UpdateExamReapplyCleaver(this.ExamID, this.PersonProcessID, true);
                 }
             }
         }
