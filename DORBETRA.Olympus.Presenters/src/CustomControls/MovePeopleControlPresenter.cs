@@ -65,28 +65,28 @@ namespace DORBETRA.Olympus.Presenters.CustomControls
 
         private void MovePeople()
         {
-            string strTmpValue = string.Empty;
+            string strProcessFields = string.Empty;
             string[] recordFields;
-            List<string[]> lstTmpProcesses = new List<string[]>();
+            List<string[]> lstProcessesToMove = new List<string[]>();
             // DataForMove is a comma-separated list of pipe-separated records; each record needs
             // at least four fields or indexing below throws.
-            string[] tmpMove = objView.DataForMove.Split(',');
+            string[] arrMoveRecords = objView.DataForMove.Split(',');
 
-            foreach (string strTemp in tmpMove)
+            foreach (string strMoveRecord in arrMoveRecords)
             {
-                strTmpValue = string.Empty;
-                recordFields = strTemp.Split('|');
+                strProcessFields = string.Empty;
+                recordFields = strMoveRecord.Split('|');
                 // Reorders fields to [2],[0],[3]; for "a|b|c|d" this yields {"c","a","d"}. A comma
                 // inside any field would split it into extra elements.
-                strTmpValue = recordFields[2].ToString() + "," + recordFields[0] + "," + recordFields[3];
-                lstTmpProcesses.Add(strTmpValue.Split(','));
+                strProcessFields = recordFields[2].ToString() + "," + recordFields[0] + "," + recordFields[3];
+                lstProcessesToMove.Add(strProcessFields.Split(','));
             }
 
             // The corporate company id is resolved from the current company before the move,
             // because the model call takes the corporate id.
             int id_corp = new ModelSecurityManager().GetCompanyIDCorp(objView.CompanyID);
 
-            objModel.MovePeople(lstTmpProcesses, objView.ProcessID, objView.ProcessResourceID,
+            objModel.MovePeople(lstProcessesToMove, objView.ProcessID, objView.ProcessResourceID,
                                 objView.IsSelectedVacancy, id_corp, objView.ShowPsychometrics,
                                 objView.ShowCompetences, objView.ChangeOnlyEvent);
         }
