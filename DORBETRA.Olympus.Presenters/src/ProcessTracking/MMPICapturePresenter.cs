@@ -188,8 +188,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
             }
 
-            string[] arrTmpAnswers;
-            int intTmpValueAnswer;
+            string[] arrAnswerValues;
+            int intAnswerID;
             DataTable dtblQuestions = objModel.GetQuestionsListBySectionID(objMMPICaptureView.LanguageID, objMMPICaptureView.SectionID, false);
             DataTable dtblAnswer;
             DataRow dtRow;
@@ -204,19 +204,19 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     dtRow["id_examen_persona"] = objMMPICaptureView.ExamID;
                     dtRow["id_preguntas_prueba"] = dtrwQuestion["id_preguntas_prueba"];
 
-                    arrTmpAnswers = objMMPICaptureView.GetValueAnswer(dtrwQuestion["posicionamiento"].ToString());
+                    arrAnswerValues = objMMPICaptureView.GetValueAnswer(dtrwQuestion["posicionamiento"].ToString());
                     // A missing or unparsable answer id becomes 0, which is treated as unanswered.
-                    intTmpValueAnswer = ModelUtils.ParseInt(arrTmpAnswers[0], 0);
+                    intAnswerID = ModelUtils.ParseInt(arrAnswerValues[0], 0);
 
-                    if (intTmpValueAnswer > 0)
+                    if (intAnswerID > 0)
                     {
-                        dtRow["id_respuestas_prueba"] = intTmpValueAnswer;
-                        dtRow["resp_alpha"] = arrTmpAnswers[1];
+                        dtRow["id_respuestas_prueba"] = intAnswerID;
+                        dtRow["resp_alpha"] = arrAnswerValues[1];
 
                         try
                         {
                             // Only "V" counts as selected; any other letter stores 0.
-                            if (arrTmpAnswers[1] == "V")
+                            if (arrAnswerValues[1] == "V")
                                 intRespSeleccionada = 1;
                             else
                                 intRespSeleccionada = 0;
@@ -265,8 +265,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// </summary>
         private void AutoSave_Answers()
         {
-            string[] arrTmpAnswers;
-            int intTmpValueAnswer;
+            string[] arrAnswerValues;
+            int intAnswerID;
             DataTable dtblQuestions = objModel.GetQuestionsListBySectionID(objMMPICaptureView.LanguageID, objMMPICaptureView.SectionID, false);
             DataTable dtblAnswer;
             DataRow dtRow;
@@ -280,17 +280,17 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                 dtRow["id_examen_persona"] = objMMPICaptureView.ExamID;
                 dtRow["id_preguntas_prueba"] = dtrwQuestion["id_preguntas_prueba"];
 
-                arrTmpAnswers = objMMPICaptureView.GetValueAnswer(dtrwQuestion["posicionamiento"].ToString());
-                intTmpValueAnswer = ModelUtils.ParseInt(arrTmpAnswers[0], 0);
+                arrAnswerValues = objMMPICaptureView.GetValueAnswer(dtrwQuestion["posicionamiento"].ToString());
+                intAnswerID = ModelUtils.ParseInt(arrAnswerValues[0], 0);
 
-                if (intTmpValueAnswer > 0)
+                if (intAnswerID > 0)
                 {
-                    dtRow["id_respuestas_prueba"] = intTmpValueAnswer;
-                    dtRow["resp_alpha"] = arrTmpAnswers[1];
+                    dtRow["id_respuestas_prueba"] = intAnswerID;
+                    dtRow["resp_alpha"] = arrAnswerValues[1];
 
                     try
                     {
-                        if (arrTmpAnswers[1] == "V")
+                        if (arrAnswerValues[1] == "V")
                             intRespSeleccionada = 1;
                         else
                             intRespSeleccionada = 0;
