@@ -64,13 +64,13 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             System.Data.DataTable dtAnswers = objModel.GetBarsitQuestionsAnswersBySectionID(objBarsitCaptureView.ExamID, objBarsitCaptureView.SectionID);
             System.Data.DataRow row;
 
-            String strPosicionamiento1 = "";
-            String strPosicionamiento2 = "";
+            String strAnswerValue1 = "";
+            String strAnswerValue2 = "";
 
-            int intAnswerOrder1 = -1;
-            int intAnswerOrder2 = -1;
+            int intAnswerID1 = -1;
+            int intAnswerID2 = -1;
             int intIDQuestion = -1;
-            string[] respuestaID;
+            string[] answerValues;
 
             System.Data.DataTable dsAnswers = objModel.GetBarsitQuestionsAnswersBySectionID(-1, -1);
 
@@ -84,28 +84,28 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     row = dsAnswers.NewRow();
                     row["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
 
-                    respuestaID = objBarsitCaptureView.GetValueAnswer2Types(dr["posicionamiento"].ToString());
-                    strPosicionamiento1 = respuestaID[1];
-                    strPosicionamiento2 = respuestaID[3];
+                    answerValues = objBarsitCaptureView.GetValueAnswer2Types(dr["posicionamiento"].ToString());
+                    strAnswerValue1 = answerValues[1];
+                    strAnswerValue2 = answerValues[3];
 
-                    intAnswerOrder1 = ModelUtils.ParseInt(respuestaID[0], -1);
-                    intAnswerOrder2 = ModelUtils.ParseInt(respuestaID[2], -1);
+                    intAnswerID1 = ModelUtils.ParseInt(answerValues[0], -1);
+                    intAnswerID2 = ModelUtils.ParseInt(answerValues[2], -1);
 
                     // A question counts only when at least one of its two selections is non-empty;
                     // the return value is the number of answered questions.
-                    if ((strPosicionamiento1 != null && strPosicionamiento1!="") ||
-                        (strPosicionamiento2 != null && strPosicionamiento2 != ""))
+                    if ((strAnswerValue1 != null && strAnswerValue1!="") ||
+                        (strAnswerValue2 != null && strAnswerValue2 != ""))
                     {
-                        row["id_respuesta_prueba"] = intAnswerOrder1;
-                        if (strPosicionamiento1 != null && strPosicionamiento1 != "")
+                        row["id_respuesta_prueba"] = intAnswerID1;
+                        if (strAnswerValue1 != null && strAnswerValue1 != "")
                         {
-                            row["resp_seleccion"] = strPosicionamiento1;
+                            row["resp_seleccion"] = strAnswerValue1;
                         }
 
-                        row["id_respuesta_prueba2"] = intAnswerOrder2;
-                        if (strPosicionamiento2 != null && strPosicionamiento2 != "")
+                        row["id_respuesta_prueba2"] = intAnswerID2;
+                        if (strAnswerValue2 != null && strAnswerValue2 != "")
                         {
-                            row["resp_seleccion2"] = strPosicionamiento2;
+                            row["resp_seleccion2"] = strAnswerValue2;
                         }
                         dsAnswers.Rows.Add(row);
                     }
@@ -121,15 +121,15 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         {
 			ModelPsychometric objModel = new ModelPsychometric();
 			DataTable dtAnswers = objModel.GetQuestionsAnswersTypeBySectionID(objBarsitCaptureView.LanguageID, objBarsitCaptureView.SectionID,true,false);
-			string[] respuestaID;
+			string[] answerValues;
 			DataTable dsAnswers;
 			DataRow drAnswer;
 
-			string strPosicionamiento1 = "";
-			string strPosicionamiento2 = "";
+			string strAnswerValue1 = "";
+			string strAnswerValue2 = "";
 			int intIDQuestion = -1;
-			int intAnswerOrder1 = -1;
-			int intAnswerOrder2 = -1;
+			int intAnswerID1 = -1;
+			int intAnswerID2 = -1;
 			bool bln1RowFilled = true;
 
 			dsAnswers = objModel.GetExamAnswer(-1);
@@ -145,14 +145,14 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 					drAnswer["id_examen_persona"] = objBarsitCaptureView.ExamID;
 					drAnswer["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
 
-					respuestaID = objBarsitCaptureView.GetValueAnswer2Types(dr["posicionamiento_pregunta"].ToString());
-					strPosicionamiento1 = respuestaID[1];
-					strPosicionamiento2 = respuestaID[3];
+					answerValues = objBarsitCaptureView.GetValueAnswer2Types(dr["posicionamiento_pregunta"].ToString());
+					strAnswerValue1 = answerValues[1];
+					strAnswerValue2 = answerValues[3];
 
-					intAnswerOrder1 = ModelUtils.ParseInt(respuestaID[0], -1);
-					intAnswerOrder2 = ModelUtils.ParseInt(respuestaID[2], -1);
+					intAnswerID1 = ModelUtils.ParseInt(answerValues[0], -1);
+					intAnswerID2 = ModelUtils.ParseInt(answerValues[2], -1);
 					// Si se marco un radio button o texto.
-					if (strPosicionamiento1 != null || strPosicionamiento2 != null)
+					if (strAnswerValue1 != null || strAnswerValue2 != null)
 					{//Si se marco un radio button.
 						if (5 == (int)dr["id_tipo_pregunta"])//Si es de 5 respuestas.
 						{
@@ -161,52 +161,52 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 							// second value is present.
 							if (bln1RowFilled)//Si todavia esta vacio el primer row asigna los datos.
 							{
-								drAnswer["id_respuestas_prueba"] = intAnswerOrder1;
-								if (strPosicionamiento1 != null && strPosicionamiento1.Length > 0)
+								drAnswer["id_respuestas_prueba"] = intAnswerID1;
+								if (strAnswerValue1 != null && strAnswerValue1.Length > 0)
 								{
-									drAnswer["resp_numero"] = strPosicionamiento1;
+									drAnswer["resp_numero"] = strAnswerValue1;
 								}
 								bln1RowFilled = false;
 							}
 							else//Si el primero ya tiene datos.
 							{
-								drAnswer["id_respuestas_prueba"] = intAnswerOrder2;
-								if (strPosicionamiento2 != null && strPosicionamiento2.Length > 0)
+								drAnswer["id_respuestas_prueba"] = intAnswerID2;
+								if (strAnswerValue2 != null && strAnswerValue2.Length > 0)
 								{
-									drAnswer["resp_numero"] = strPosicionamiento2;
+									drAnswer["resp_numero"] = strAnswerValue2;
 									bln1RowFilled = true;
 								}
 							}
 						}
 						else//Si es de 2 respuestas.
 						{
-							drAnswer["id_respuestas_prueba"] = intAnswerOrder1;
+							drAnswer["id_respuestas_prueba"] = intAnswerID1;
 						}
-						if (strPosicionamiento1 != null && strPosicionamiento1.Length > 0 && 11 == (int)dr["id_tipo_pregunta"])
+						if (strAnswerValue1 != null && strAnswerValue1.Length > 0 && 11 == (int)dr["id_tipo_pregunta"])
 						{
-							drAnswer["resp_seleccion"] = strPosicionamiento1;
+							drAnswer["resp_seleccion"] = strAnswerValue1;
 						}
 				    }
 					else 
 					{
 
-					    if (strPosicionamiento2 != null)
+					    if (strAnswerValue2 != null)
 					    {
 						    if (bln1RowFilled)
 						    {
-							    drAnswer["id_respuestas_prueba"] = intAnswerOrder1;
-							    if (strPosicionamiento1.Length > 0)
+							    drAnswer["id_respuestas_prueba"] = intAnswerID1;
+							    if (strAnswerValue1.Length > 0)
 								    bln1RowFilled = false;
 						    }
 						    else
 						    {
-							    drAnswer["id_respuestas_prueba"] = intAnswerOrder2;
+							    drAnswer["id_respuestas_prueba"] = intAnswerID2;
 							    bln1RowFilled = true;
 						    }
 					    }
 					    else
 						    {
-							    drAnswer["id_respuestas_prueba"] = intAnswerOrder1;
+							    drAnswer["id_respuestas_prueba"] = intAnswerID1;
 								bln1RowFilled = true;
 							}
                 }
