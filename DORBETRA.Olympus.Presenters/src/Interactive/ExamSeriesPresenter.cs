@@ -151,7 +151,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             if (objView.NumberOfQuestions>0)
             {
                 DataTable dt = objModel.GetQuestionsListBySectionID(LanguageID, QuestionarieSectionID, false);
-                int intAnswerOrder;
+                int intAnswerID;
                 DataTable dsAnswers = objModel.GetExamAnswer(-1);
                 DataRow drAnswer;
                 foreach (DataRow dr in dt.Rows)
@@ -160,32 +160,32 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     drAnswer["id_examen_persona"] = ExamID;
                     drAnswer["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
 
-                    string[] respuestaID = objView.GetValueAnswer(dr["posicionamiento"].ToString());
+                    string[] answerValues = objView.GetValueAnswer(dr["posicionamiento"].ToString());
                     // An unparsable first value counts as 0, and such a question is skipped, so
                     // unanswered questions write no row.
-                    intAnswerOrder = ModelUtils.ParseInt(respuestaID[0],0);
-                    if (intAnswerOrder>0)
+                    intAnswerID = ModelUtils.ParseInt(answerValues[0],0);
+                    if (intAnswerID>0)
                     {
                         // Questions whose position is a multiple of 5 carry two answers and
                         // produce two rows, using values 0/2 and 1/3 from the view. Any other
                         // question produces one row with a selection value.
                         if ((int.Parse(dr["posicionamiento"].ToString()) % 5) == 0)
                         {
-                            drAnswer["id_respuestas_prueba"] = (ModelUtils.ParseInt(respuestaID[0], 0));
-                            drAnswer["resp_numero"] = respuestaID[2];
+                            drAnswer["id_respuestas_prueba"] = (ModelUtils.ParseInt(answerValues[0], 0));
+                            drAnswer["resp_numero"] = answerValues[2];
                             dsAnswers.Rows.Add(drAnswer);
 
                             drAnswer = dsAnswers.NewRow();
                             drAnswer["id_examen_persona"] = ExamID;
                             drAnswer["id_preguntas_prueba"] = dr["id_preguntas_prueba"];
-                            drAnswer["id_respuestas_prueba"] = (ModelUtils.ParseInt(respuestaID[1], 0));
-                            drAnswer["resp_numero"] = respuestaID[3];
+                            drAnswer["id_respuestas_prueba"] = (ModelUtils.ParseInt(answerValues[1], 0));
+                            drAnswer["resp_numero"] = answerValues[3];
                             dsAnswers.Rows.Add(drAnswer);
                         }
                         else
                         {
-                            drAnswer["id_respuestas_prueba"] = intAnswerOrder;
-                            drAnswer["resp_seleccion"] = respuestaID[1];
+                            drAnswer["id_respuestas_prueba"] = intAnswerID;
+                            drAnswer["resp_seleccion"] = answerValues[1];
                             dsAnswers.Rows.Add(drAnswer);
                         }
                     }
