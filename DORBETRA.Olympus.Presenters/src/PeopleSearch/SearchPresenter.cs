@@ -253,10 +253,10 @@ namespace DORBETRA.Olympus.Presenters.PeopleSearch
                 if (objView.TotalRows != TotalRows)
                 {
                     objView.TotalRows = TotalRows;
-                    decimal mediumValue = Convert.ToDecimal(TotalRows) % Convert.ToDecimal(objView.MaxRows);
+                    decimal remainder = Convert.ToDecimal(TotalRows) % Convert.ToDecimal(objView.MaxRows);
                     int NumPages = Convert.ToInt32(TotalRows / objView.MaxRows);
                     NumPages = NumPages == 0 ? 1 : NumPages;
-                    NumPages = (mediumValue > 0 && mediumValue != TotalRows) ? NumPages + 1 : NumPages;
+                    NumPages = (remainder > 0 && remainder != TotalRows) ? NumPages + 1 : NumPages;
                     Dictionary<string, string> pageSize = new Dictionary<string, string>();
                     for (int i = 1; i <= NumPages; i++)
                         pageSize.Add(i.ToString(), i.ToString());
@@ -302,10 +302,10 @@ namespace DORBETRA.Olympus.Presenters.PeopleSearch
                 if (objView.TotalRows != TotalRows)
                 {
                     objView.TotalRows = TotalRows;
-                    decimal mediumValue = Convert.ToDecimal(TotalRows) % Convert.ToDecimal(objView.MaxRows);
+                    decimal remainder = Convert.ToDecimal(TotalRows) % Convert.ToDecimal(objView.MaxRows);
                     int NumPages = Convert.ToInt32(TotalRows / objView.MaxRows);
                     NumPages = NumPages == 0 ? 1 : NumPages;
-                    NumPages = (mediumValue > 0 && mediumValue != TotalRows) ? NumPages + 1 : NumPages;
+                    NumPages = (remainder > 0 && remainder != TotalRows) ? NumPages + 1 : NumPages;
                     Dictionary<string, string> pageSize = new Dictionary<string, string>();
                     for (int i = 1; i <= NumPages; i++)
                         pageSize.Add(i.ToString(), i.ToString());
