@@ -47,7 +47,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             this.objMPsychometric = modeloDatos;
 
             /// Asocia un método al evento registrado
-            this.objView.OrganizationalLevelsListDropDrownEvent += new SetConfigHandlerGnrl(this.FillOrganizationalLevelsListDropDrownList);
+            this.objView.OrganizationalLevelsListDropDrownEvent += new SetConfigHandlerGnrl(this.FillOrganizationalLevelsListDropDownList);
             this.objView.SetConfigByLevelOrganizationalAndCompanyEvent += new SetConfigHandlerGnrl(this.SetConfigByLevelOrganizationalAndCompany);
             this.objView.SetBaremosByLevelOrganizationalAndCompanyEvent += new SetConfigHandlerGnrl(this.SetBaremosByLevelOrganizationalAndCompany);
             this.objView.Fill_ddl_CompetencesConfigurationsEvent += new DropDownListBindHandlerGnrl(this.Fill_ddl_CompetencesConfigurations);
@@ -77,7 +77,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             // own state and triggers refills through the events.
             if (!this.blnIsPostBack)
             {
-                this.FillOrganizationalLevelsListDropDrownList();
+                this.FillOrganizationalLevelsListDropDownList();
             }
         }
 
@@ -88,7 +88,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         /// <summary>
         /// Llenar informacion en organizational levels drop drown list.
         /// </summary>
-        private void FillOrganizationalLevelsListDropDrownList()
+        private void FillOrganizationalLevelsListDropDownList()
         {
             this.objView.FillOrganizationalLevelsDropDownList(this.objMPsychometric.GetOrganizationalsLevels(this.objView.SelectedCompanies, this.objView.ShowAllLevels));
         }
@@ -99,7 +99,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         /// </summary>
         public void ReloadDropDownList()
         {
-            this.FillOrganizationalLevelsListDropDrownList();
+            this.FillOrganizationalLevelsListDropDownList();
         }
 
         /// <summary>

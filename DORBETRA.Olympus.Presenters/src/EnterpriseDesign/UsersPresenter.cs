@@ -42,7 +42,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             objModel = new DORBETRA.Elrerio.Model.ModelEnterpriseDesign();
             objView.SearchEmployees += new EmployeeSearchHandler(GetEmployeesSearch);
             objView.SearchEmployeesByPage += new EmployeeSearchHandler(GetEmployeesByPage);
-            objView.SaveEmployee += new EmployeeSaveHandler(SaveCurrrentUser);
+            objView.SaveEmployee += new EmployeeSaveHandler(SaveCurrentUser);
             objView.GetCompanyUserQty += new EmployeeGetCompanyInformation(GetCompanyInformation);
             objView.EmployeeSetActive += new EmployeeSetActive(UserSetActive);
         }
@@ -226,7 +226,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
          /// <summary>
         /// saves the user
         /// </summary>
-        private void SaveCurrrentUser()
+        private void SaveCurrentUser()
         {
             Usuario objUser = new Usuario();
             Usuario_Roles objUserRol = new Usuario_Roles();

@@ -609,7 +609,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         /// Este método regresa la información de las pruebas del DataGridView correspondientes a las pruebas Adicionales
         /// </summary>
         /// <returns></returns>
-        private DataTable GetAditionalTests()
+        private DataTable GetAdditionalTests()
         {
             DataTable objData = new DataTable();
             objData.Columns.Add("RegisterID", typeof(int));
@@ -657,7 +657,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             else
             {
                 objModel.SavePsychometricSchedule(objView.PersonProcessID, this.GetProfileTests(),
-                    this.GetAditionalTests(), objView.TestScheduleSource, objView.CurrentCompany.CompanyID);
+                    this.GetAdditionalTests(), objView.TestScheduleSource, objView.CurrentCompany.CompanyID);
                 objModel.SavePsychometricTestBilingue(objView.PersonProcessID, objView.IsBilingue);
 
                 // Reloads without the language filter so the grid shows the schedule as saved.

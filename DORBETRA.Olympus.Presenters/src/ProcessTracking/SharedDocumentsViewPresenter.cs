@@ -29,7 +29,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
     {
       if (!blnIsPostBack)
       {
-        GetSharedDocumnets();
+        GetSharedDocuments();
         GetUserColumns();
       }
     }
@@ -46,7 +46,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
         objModel.GetDVAttach(objView.personId, objView.DocumentId));
     }
 
-    private void GetSharedDocumnets()
+    private void GetSharedDocuments()
     {
       // Both lists are keyed by the signed-in user's ID, not by a candidate.
       objView.SharedDocumentsBind(objModel.GetVacancyDocumentsList(objView.CurrentIdentity.UserID), objModel.GetSharedDocumentsList(objView.CurrentIdentity.UserID));
