@@ -79,19 +79,19 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     else
                         objView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * sectionMinutes));
 
-                    DataTable dtPreguntPruebaTipoRespuesta = objModel.GetQuestionsListBySectionAndExam(QuestionarieSectionID, ExamID);
-                    if (dtPreguntPruebaTipoRespuesta.Rows.Count > 0)
+                    DataTable dtQuestions = objModel.GetQuestionsListBySectionAndExam(QuestionarieSectionID, ExamID);
+                    if (dtQuestions.Rows.Count > 0)
                     {
-                        objView.InitialQuestion = int.Parse(dtPreguntPruebaTipoRespuesta.Rows[0]["posicionamiento"].ToString());
+                        objView.InitialQuestion = int.Parse(dtQuestions.Rows[0]["posicionamiento"].ToString());
                         // Without a configured value, the count is the number of questions divided
                         // by 6 and truncated, e.g. 20 questions give 3 and 5 questions give 0.
-                        objView.RowsPerColumn = dtQuestionarieSection.Rows[0]["columnas_por_renglon"] is DBNull ? (int)Math.Truncate(dtPreguntPruebaTipoRespuesta.Rows.Count / (double)6) : (int)dtQuestionarieSection.Rows[0]["columnas_por_renglon"];
-                        objView.NumberOfQuestions = dtPreguntPruebaTipoRespuesta.Rows.Count;
+                        objView.RowsPerColumn = dtQuestionarieSection.Rows[0]["columnas_por_renglon"] is DBNull ? (int)Math.Truncate(dtQuestions.Rows.Count / (double)6) : (int)dtQuestionarieSection.Rows[0]["columnas_por_renglon"];
+                        objView.NumberOfQuestions = dtQuestions.Rows.Count;
 
                         List<byte[]> pictures = new List<byte[]>();
                         // Every row must carry a non-null "imagen" value, or the cast to byte[]
                         // fails.
-                        foreach (DataRow dr in dtPreguntPruebaTipoRespuesta.Rows)
+                        foreach (DataRow dr in dtQuestions.Rows)
                             pictures.Add((byte[])dr["imagen"]);
 
                         objView.Pictures = pictures;
@@ -107,7 +107,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                      DataRow[] dra = dtAnswers.Select("id_preguntas_prueba = " + dtAnswers.Rows[0]["id_preguntas_prueba"].ToString());
                         objView.MaxAnswers = dra.Length;
                     }
-                    objView.QuestionsAnswersBind(dtPreguntPruebaTipoRespuesta, dtAnswers);
+                    objView.QuestionsAnswersBind(dtQuestions, dtAnswers);
                     objView.RegisteredTimeExam = objModel.GetSectionRegisteredTime(QuestionarieSectionID, ExamID);
                 }
             }

@@ -130,27 +130,27 @@ namespace Presenter.EnterpriseDesign.Catalogs
             Vacante model = new Vacante();
             DataTable dependAssociatedPeople = new DataTable();
             DataRow dr;
-            DataTable dtAsociatedPeople = new DataTable();
+            DataTable dtAssociatedPeople = new DataTable();
 
-            dtAsociatedPeople.Columns.Add("id_vacante");
-            dtAsociatedPeople.Columns.Add("id_reclutador");
-            dtAsociatedPeople.Columns.Add("id_persona");
-            dtAsociatedPeople.Columns.Add("nombre_persona");
+            dtAssociatedPeople.Columns.Add("id_vacante");
+            dtAssociatedPeople.Columns.Add("id_reclutador");
+            dtAssociatedPeople.Columns.Add("id_persona");
+            dtAssociatedPeople.Columns.Add("nombre_persona");
 
             // Copies the result into a four-column table and renames nombreComp to nombre_persona
             // for the view.
             dependAssociatedPeople = objModel.GetAssociatedPeopleByVacancyID(objView.VacancyID);
             foreach (DataRow PeopleAssociated in dependAssociatedPeople.Rows)
             {
-                dr = dtAsociatedPeople.NewRow();
+                dr = dtAssociatedPeople.NewRow();
                 dr[0] = PeopleAssociated.Field<Int32>("id_vacante");
                 dr[1] = PeopleAssociated.Field<Int32>("id_reclutador");
                 dr[2] = PeopleAssociated.Field<Int32>("id_persona");
                 dr[3] = PeopleAssociated.Field<String>("nombreComp");
-                dtAsociatedPeople.Rows.Add(dr);
+                dtAssociatedPeople.Rows.Add(dr);
             }
 
-            objView.AssociatedPeopleByVacancyIdBind(dtAsociatedPeople);
+            objView.AssociatedPeopleByVacancyIdBind(dtAssociatedPeople);
         }
 
         private void SaveEvent()
