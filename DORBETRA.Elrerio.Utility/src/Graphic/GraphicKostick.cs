@@ -705,19 +705,19 @@ namespace DORBETRA.Elrerio.Utility.Graphic
                 lastPoint = pointsPsiGroup[i];
                 var textPath = new Drawing.Drawing2D.GraphicsPath();
 
-                var z = (int)prevPoint.DegressCenter;
+                var startAngle = (int)prevPoint.DegressCenter;
                 // The sweep is the spoke step times the family size. For example, with 18 degrees
                 // per spoke and 4 PSI in a family, the sweep is 72 degrees.
-                var w = ((360 / points.Count) * config.LengthsVarPsiFamily[i]);
+                var sweepAngle = ((360 / points.Count) * config.LengthsVarPsiFamily[i]);
                 // Arcs in the 0 to 180 range are drawn backwards from the group's end. Their text
                 // is then laid below the path, so it does not read upside down.
-                if ((z >= 0 && z <= 180) && (w >= 0 && w <= 180))
+                if ((startAngle >= 0 && startAngle <= 180) && (sweepAngle >= 0 && sweepAngle <= 180))
                 {
                     isFamilyOk = false;
-                    textPath.AddArc(new Drawing.Rectangle(position, new Drawing.Size(radio, radio)), (int)lastPoint.DegressCenter, -1 * w);
+                    textPath.AddArc(new Drawing.Rectangle(position, new Drawing.Size(radio, radio)), (int)lastPoint.DegressCenter, -1 * sweepAngle);
                 }
                 else
-                    textPath.AddArc(new Drawing.Rectangle(position, new Drawing.Size(radio, radio)), z, w);
+                    textPath.AddArc(new Drawing.Rectangle(position, new Drawing.Size(radio, radio)), startAngle, sweepAngle);
 
                 g.DrawLine(custom.PenLight, prevPoint.PointPsiDescTop, prevPoint.PointFamilyTop);
 
@@ -735,9 +735,9 @@ namespace DORBETRA.Elrerio.Utility.Graphic
         /// </summary>
         private static void DrawProfile(Drawing.Graphics g, GraphicKostickConfig config, List<PointKostick> points)
         {
-            var PSI_Profile_LineWith = 2;
+            var PSI_Profile_LineWidth = 2;
             var PSI_Profile_LineColor = Drawing.Color.FromArgb(255, Drawing.Color.Red);
-            var penProfile = new Drawing.Pen(PSI_Profile_LineColor, PSI_Profile_LineWith);
+            var penProfile = new Drawing.Pen(PSI_Profile_LineColor, PSI_Profile_LineWidth);
             penProfile.DashStyle = Drawing.Drawing2D.DashStyle.Dash;
 
             var pointOrigin = Drawing.Point.Empty;
@@ -758,7 +758,7 @@ namespace DORBETRA.Elrerio.Utility.Graphic
                 }
                 else
                 {
-                    var rectangle = new Drawing.Rectangle(positionPoint, new Drawing.Size(PSI_Profile_LineWith, PSI_Profile_LineWith));
+                    var rectangle = new Drawing.Rectangle(positionPoint, new Drawing.Size(PSI_Profile_LineWidth, PSI_Profile_LineWidth));
                     g.DrawEllipse(penProfile, rectangle);
                 }
 
@@ -788,9 +788,9 @@ namespace DORBETRA.Elrerio.Utility.Graphic
         /// </summary>
         private static void DrawPerson(Drawing.Graphics g, GraphicKostickConfig config, List<PointKostick> points)
         {
-            var PSI_Profile_LineWith = 2;
+            var PSI_Profile_LineWidth = 2;
             var PSI_Profile_LineColor = Drawing.Color.FromArgb(255, Drawing.Color.Blue);
-            var penProfile = new Drawing.Pen(PSI_Profile_LineColor, PSI_Profile_LineWith);
+            var penProfile = new Drawing.Pen(PSI_Profile_LineColor, PSI_Profile_LineWidth);
 
             var pointOrigin = Drawing.Point.Empty;
             var pointLast = Drawing.Point.Empty;
@@ -798,7 +798,7 @@ namespace DORBETRA.Elrerio.Utility.Graphic
             foreach (var point in points)
             {
                 var positionPoint = PointByValueGet(point, config, point.ValuePerson);
-                var rectangle = new Drawing.Rectangle(positionPoint, new Drawing.Size(PSI_Profile_LineWith, PSI_Profile_LineWith));
+                var rectangle = new Drawing.Rectangle(positionPoint, new Drawing.Size(PSI_Profile_LineWidth, PSI_Profile_LineWidth));
 
                 g.DrawRectangle(penProfile, rectangle);
 
