@@ -143,7 +143,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 dtTest = objModel.GetQuestionsListBySectionID(LanguageID, QuestionarieSectionID, false);
 
             string[] strValues;
-            int intY;
+            int intAnswerID;
             DataTable dt;
             DataRow drAnswer;
             
@@ -159,10 +159,10 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 strValues = _objExamBinaryAndMultipleView.GetValueAnswer(drQuestion["posicionamiento"].ToString());
                 // A value that is missing or cannot be parsed gives 0, and that question is not
                 // saved.
-                intY = ModelUtils.ParseInt(strValues[0], 0);
-                if (intY > 0)
+                intAnswerID = ModelUtils.ParseInt(strValues[0], 0);
+                if (intAnswerID > 0)
                 {
-                    drAnswer["id_respuestas_prueba"] = intY;
+                    drAnswer["id_respuestas_prueba"] = intAnswerID;
                     drAnswer["resp_alpha"] = strValues[1];
                     try
                     {

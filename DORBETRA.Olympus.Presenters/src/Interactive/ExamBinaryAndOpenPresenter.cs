@@ -135,7 +135,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             else
                 dtTest = objModel.GetQuestionsListBySectionID(LanguageID, QuestionarieSectionID, false);
             string[] strValues;
-            int intY;
+            int intAnswerID;
             DataTable dt;
             DataRow drAnswer;
 
@@ -153,11 +153,11 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 strValues = _objExamBinaryAndOpenView.GetValueAnswer(drQuestion["posicionamiento"].ToString());
                 // A value that is missing or cannot be parsed becomes 0, and that question is
                 // skipped.
-                intY = ModelUtils.ParseInt(strValues[0], 0);
+                intAnswerID = ModelUtils.ParseInt(strValues[0], 0);
 
-                if (intY > 0)
+                if (intAnswerID > 0)
                 {
-                    drAnswer["id_respuestas_prueba"] = intY;
+                    drAnswer["id_respuestas_prueba"] = intAnswerID;
                     drAnswer["resp_alpha"] = strValues[1];
                     try
                     {
