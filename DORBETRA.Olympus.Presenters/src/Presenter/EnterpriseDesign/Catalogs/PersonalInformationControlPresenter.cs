@@ -193,10 +193,9 @@ namespace Presenter.EnterpriseDesign.Catalogs
                 string[] rows = objView.NationalitiesForSave.Split('|');
                 foreach (string row in rows)
                 {
-                    string cad = row;
                     Persona_Nacionalidad nationality = new Persona_Nacionalidad();
                     nationality.id_persona = objView.PersonID;
-                    nationality.id_nacionalidad = int.Parse(cad);
+                    nationality.id_nacionalidad = int.Parse(row);
                     Nationalities.Add(nationality);
                 }
             }
