@@ -207,7 +207,7 @@ namespace DORBETRA.Olympus.Presenters
             CleaverProcess objCleaver = new CleaverProcess();
             InteractiveBusinessComponent objLogic = new InteractiveBusinessComponent();
 
-            List<Detalle_Psicometria> lstPsicometricsProfile = new List<Detalle_Psicometria>();
+            List<Detalle_Psicometria> lstPsychometricsProfile = new List<Detalle_Psicometria>();
             List<Detalle_Competencias> lstCompetencesProfile = new List<Detalle_Competencias>();
             List<Detalle_Cuestionario> lstQuestionnaireProfile = new List<Detalle_Cuestionario>();
             string strPsychometric;
@@ -239,7 +239,7 @@ namespace DORBETRA.Olympus.Presenters
                             objPsiProfile.id_var_psicometria = int.Parse(arrPsychometrics[0]);
                             objPsiProfile.valor = Decimal.Parse(arrPsychometrics[1]);
                             objPsiProfile.clave = bool.Parse(arrPsychometrics[2]);
-                            lstPsicometricsProfile.Add(objPsiProfile);
+                            lstPsychometricsProfile.Add(objPsiProfile);
                         }
                     }
                 }
@@ -323,7 +323,7 @@ namespace DORBETRA.Olympus.Presenters
                 // gets its id before the recalculation below runs.
                 objView.JobPositionID = objModel.UpdateJobPosition(CurrentJobPosition,
                                                                    objView.UseAutomaticCode,
-                                                                   lstPsicometricsProfile,
+                                                                   lstPsychometricsProfile,
                                                                    lstCompetencesProfile,
                                                                    lstQuestionnaireProfile,
                                                                    objView.ShowPsychometrics,
