@@ -45,12 +45,12 @@ namespace DORBETRA.Olympus.Presenters.Interactive
             // Instructions test
             int questionID = 0;
             DataTable dt;
-            DataTable myDt = objModel.GetExam(ExamID, PersonProcessID);
-            if (myDt.Rows.Count > 0)
+            DataTable dtExam = objModel.GetExam(ExamID, PersonProcessID);
+            if (dtExam.Rows.Count > 0)
             {
                 // QuestionaryID is read from the exam row first, because the sample question and
                 // test lookups use it.
-                QuestionaryID = (int)myDt.Rows[0]["id_cuestionario"];
+                QuestionaryID = (int)dtExam.Rows[0]["id_cuestionario"];
 
                 dt = objModel.GetDemoQuestion(LanguageID, QuestionaryID);
                 if (dt.Rows.Count > 0)
@@ -62,10 +62,10 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     questionID = (int)dt.Rows[0]["id_preguntas_prueba"];
                 }
 
-                DataTable dt_test = objModel.GetQuestionary(QuestionaryID);
-                if (dt_test.Rows.Count > 0)
+                DataTable dtQuestionary = objModel.GetQuestionary(QuestionaryID);
+                if (dtQuestionary.Rows.Count > 0)
                 {
-                    TestID = (int)dt_test.Rows[0]["id_prueba"];
+                    TestID = (int)dtQuestionary.Rows[0]["id_prueba"];
                     DataTable dt_instructions = objModel.GetTest(LanguageID, TestID, QuestionaryID == 10 ? true : false);
                     // Instructions and answers are bound only when both a test row and a sample
                     // question were found; questionID stays 0 otherwise.

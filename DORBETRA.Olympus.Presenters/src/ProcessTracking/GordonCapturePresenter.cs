@@ -50,18 +50,18 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
             ModelPsychometric objModel = new ModelPsychometric();
 
             // Datos generales de la persona
-            DataTable dtNextExam = objModel.GetPersonalInformationByPersonID(_objCaptureView.PersonProcessID, _objCaptureView.CurrentCompanyConfiguration.CompanyID);
+            DataTable dtPersonalInformation = objModel.GetPersonalInformationByPersonID(_objCaptureView.PersonProcessID, _objCaptureView.CurrentCompanyConfiguration.CompanyID);
             // ID de la vacante
             _objCaptureView.VacantID = objModel.GetVacancyIdByProcess(_objCaptureView.PersonProcessID);
             // Obtiene el descriptor de la vacante
-            DataTable dtVacancyDescriptor = objModel.GetVacancy(_objCaptureView.VacantID, _objCaptureView.CurrentIdentity.Id_Persona);
+            DataTable dtVacancy = objModel.GetVacancy(_objCaptureView.VacantID, _objCaptureView.CurrentIdentity.Id_Persona);
 
             // Nothing is bound when the vacancy descriptor is empty, so the view keeps its
             // defaults.
-            if (dtVacancyDescriptor.Rows.Count > 0)
+            if (dtVacancy.Rows.Count > 0)
             {
-                if (dtNextExam.Rows.Count > 0)
-                    _objCaptureView.CandidateName = dtNextExam.Rows[0]["primer_nombre"].ToString() + ' ' + dtNextExam.Rows[0]["segundo_nombre"].ToString() + ' ' + dtNextExam.Rows[0]["apellido_paterno"].ToString() + ' ' + dtNextExam.Rows[0]["apellido_materno"].ToString();
+                if (dtPersonalInformation.Rows.Count > 0)
+                    _objCaptureView.CandidateName = dtPersonalInformation.Rows[0]["primer_nombre"].ToString() + ' ' + dtPersonalInformation.Rows[0]["segundo_nombre"].ToString() + ' ' + dtPersonalInformation.Rows[0]["apellido_paterno"].ToString() + ' ' + dtPersonalInformation.Rows[0]["apellido_materno"].ToString();
 
                 DataTable dtExam = objModel.GetExam(_objCaptureView.ExamID, _objCaptureView.PersonProcessID);
                 if (dtExam.Rows.Count > 0)
@@ -71,7 +71,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     _objCaptureView.Calculated_Times = int.Parse(dtExam.Rows[0]["contador_ediciones"].ToString());
 
                     // Para desabilitar si es retomada la prueba o no esta dentro de las asignadas
-                    bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || (int)dtVacancyDescriptor.Rows[0]["id_estatus"] == 0 || (dtNextExam.Rows.Count > 0 && dtNextExam.Rows[0]["proceso_activo"].ToString().ToUpper().Equals("FALSE"));
+                    bool blnLocked = dtExam.Rows[0]["retomado"].ToString().Equals("1") || (int)dtVacancy.Rows[0]["id_estatus"] == 0 || (dtPersonalInformation.Rows.Count > 0 && dtPersonalInformation.Rows[0]["proceso_activo"].ToString().ToUpper().Equals("FALSE"));
                     if (blnLocked)
                     {
                         // desabilitar

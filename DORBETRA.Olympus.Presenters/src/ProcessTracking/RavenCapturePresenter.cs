@@ -83,7 +83,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
 
         objRavenCaptureView.QuestionarieID = (int)objExam.Rows[0]["id_cuestionario"];
 
-        DataTable objQuestionsID = model.GetQuestionsByQuestionarieID(LanguageID, objRavenCaptureView.QuestionarieID);
+        DataTable objQuestions = model.GetQuestionsByQuestionarieID(LanguageID, objRavenCaptureView.QuestionarieID);
         DataTable objDTSectionsList = model.GetSectionsListByQuestionarieID(LanguageID, objRavenCaptureView.QuestionarieID);
 
         // Obtiene la información del cuestionario para el passmark y maximo raw score
@@ -119,7 +119,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
           strTimeLapsed = date.Hours + ":" + date.Minutes;
         }
 
-        objRavenCaptureView.QuestionsAnswersRaven(objQuestionsID, objDTSectionsList, strTimeLapsed);
+        objRavenCaptureView.QuestionsAnswersRaven(objQuestions, objDTSectionsList, strTimeLapsed);
       }
     }
 
