@@ -24,7 +24,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
         {
             ExportFormatType exportFormat = ExportFormatType.PortableDocFormat;
 
-            ghEvaluateModel perEntinjectionmodel = new ghEvaluateModel();
+            ghEvaluateModel evaluateModel = new ghEvaluateModel();
 
             ReportDocument cryRpt = new ReportDocument();
 
@@ -58,8 +58,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
             // The companyId argument is replaced by the company that owns the person process
             // before any company-scoped query runs.
-            companyId = perEntinjectionmodel.GetCompanyIdFromPersonProcess(Convert.ToInt32(personProcessId));
-            DataTable dtHeader = perEntinjectionmodel.GetEvaluateInfoFront(Convert.ToInt32(personProcessId));
+            companyId = evaluateModel.GetCompanyIdFromPersonProcess(Convert.ToInt32(personProcessId));
+            DataTable dtHeader = evaluateModel.GetEvaluateInfoFront(Convert.ToInt32(personProcessId));
             // With no header row the name, profile and level stay empty or 0, and the later
             // queries still run with those defaults.
             if (dtHeader != null && dtHeader.Rows.Count > 0)
@@ -122,7 +122,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 }
 
                 // Fill Evaluate Requiriments
-                System.Data.DataTable dtRequerimientos = perEntinjectionmodel.GetEvaluateRequeriments(Convert.ToInt32(personProcessId));
+                System.Data.DataTable dtRequerimientos = evaluateModel.GetEvaluateRequeriments(Convert.ToInt32(personProcessId));
                 foreach (DataRow reqRow in dtRequerimientos.Rows)
                 {
                     var row = evaluateInterpretations.dtJobPositionRequeriment.NewdtJobPositionRequerimentRow();
@@ -137,7 +137,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 evaluateInterpretations.dtGeneralInfo.AdddtGeneralInfoRow(genInfoRow);
 
                 //Fill Competence by Level des
-                var dtCompetencesByLevelDes = perEntinjectionmodel.GetEvaluateCompetencesByLevelDes(Convert.ToInt32(personProcessId), companyId);
+                var dtCompetencesByLevelDes = evaluateModel.GetEvaluateCompetencesByLevelDes(Convert.ToInt32(personProcessId), companyId);
                 // These level names must match the stored values exactly, or those competences
                 // drop out of the three columns.
                 var rowsCapitalizar = dtCompetencesByLevelDes.Select("nivelDesarrollo = 'Capitalizar'");
@@ -193,7 +193,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 }
 
                 // Fill Interpretations
-                DataTable dtInterpretations = perEntinjectionmodel.GetEvaluateInterpretations(Convert.ToInt32(personProcessId), idLevelOrganizational, false, companyId);
+                DataTable dtInterpretations = evaluateModel.GetEvaluateInterpretations(Convert.ToInt32(personProcessId), idLevelOrganizational, false, companyId);
                 foreach (DataRow intRow in dtInterpretations.Rows)
                 {
                     var row = dsEvaluateInterpretations.dtInterpretationCompetence.NewdtInterpretationCompetenceRow();
@@ -204,7 +204,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 }
 
                 // Fill Recomendations
-                DataTable dtRecomendations = perEntinjectionmodel.GetEvaluateRecomendations(Convert.ToInt32(personProcessId), false);
+                DataTable dtRecomendations = evaluateModel.GetEvaluateRecomendations(Convert.ToInt32(personProcessId), false);
                 foreach (DataRow recRow in dtRecomendations.Rows)
                 {
                     var row = dsEvaluateInterpretations.dtRecomendationCompetence.NewdtRecomendationCompetenceRow();
@@ -219,7 +219,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             {
 
                 // Fill Courses
-                DataTable dtCourses = perEntinjectionmodel.GetEvaluateCourses(personProcess, companyId);
+                DataTable dtCourses = evaluateModel.GetEvaluateCourses(personProcess, companyId);
 
                 string competenciasSinCurso = string.Empty;
                 Boolean isAllCompetenceWithCourses = true;
@@ -279,7 +279,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
                 // The program list is fetched but never copied into dtPrograms; that data set only
                 // carries the validate row.
-                DataTable dtProgramList = perEntinjectionmodel.GetEvaluatePrograms(personProcess, companyId);
+                DataTable dtProgramList = evaluateModel.GetEvaluatePrograms(personProcess, companyId);
 
                 // Flag para subreporte
                 var validateRow_1 = dtPrograms.dtValidate.NewdtValidateRow();
@@ -295,7 +295,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             if (reportType.Equals("E"))
             {
                 //Fill Technical courses
-                DataTable dtTechnicalCourse = perEntinjectionmodel.GetEvaluateTechnicalCourses(Convert.ToInt32(personProcessId));
+                DataTable dtTechnicalCourse = evaluateModel.GetEvaluateTechnicalCourses(Convert.ToInt32(personProcessId));
                 foreach (DataRow row in dtTechnicalCourse.Rows)
                 {
                     var courseRow = dsTechnicalCourses.dtCoursesComplement.NewdtCoursesComplementRow();
