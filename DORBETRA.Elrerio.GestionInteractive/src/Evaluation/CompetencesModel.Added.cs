@@ -89,7 +89,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
         /// </summary>
         private void CalculatePersonProcessJobPositionsEx(Entities context, int companyId, int personProcessId, int languageId)
         {
-            this.CalculatePersonProcessJobPosiotionsExFinishProcess(context, companyId, personProcessId);
+            this.CalculatePersonProcessJobPositionsExFinishProcess(context, companyId, personProcessId);
 
             var pp = context.Persona_Proceso.Single(f => f.id_persona_proceso == personProcessId);
             var done = this.GetCompletedExams(context, personProcessId);

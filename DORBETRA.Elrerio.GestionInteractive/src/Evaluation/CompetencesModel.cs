@@ -115,10 +115,10 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
 
             // Runs after the record is repointed so its terminado flag can be set for the new
             // process.
-            this.CalculatePersonProcessJobPosiotionsExFinishProcess(context, companyId, newProcess.id_persona_proceso);
+            this.CalculatePersonProcessJobPositionsExFinishProcess(context, companyId, newProcess.id_persona_proceso);
         }
 
-        private void CalculatePersonProcessJobPosiotionsExFinishProcess(Entities context, int companyId, int personProcessId)
+        private void CalculatePersonProcessJobPositionsExFinishProcess(Entities context, int companyId, int personProcessId)
         {
             // Only a Started process is closed here, so a repeat call does not add a second
             // history entry.
