@@ -17,15 +17,15 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             this.BasicLinearChart = new Chart();
             Chart[] tmpCharts = new Chart[3];
 
-            // The last argument says whether this is IPM; arrdtTmp[1] and arrdtTmp[2] are read
+            // The last argument says whether this is IPM; ipmGraphTables[1] and ipmGraphTables[2] are read
             // only in the IPM branch.
-            DataTable[] arrdtTmp = this.objBC.GetIPMGraphData(this.ExamID, this.PersonProcessID, Code == TestAbbrEnum.IPM.ToString());
+            DataTable[] ipmGraphTables = this.objBC.GetIPMGraphData(this.ExamID, this.PersonProcessID, Code == TestAbbrEnum.IPM.ToString());
 
             // IPM charts use a Y size of 120 and other codes use 90; the X size is the row count
             // plus one, so 10 scales give 11.
-            this.SetInitialGraphDesign(Code == TestAbbrEnum.IPM.ToString() ? 120 : 90, arrdtTmp[0].Rows.Count + 1);
+            this.SetInitialGraphDesign(Code == TestAbbrEnum.IPM.ToString() ? 120 : 90, ipmGraphTables[0].Rows.Count + 1);
             this.SetGraphSeries();
-            this.SetIPMGraphPoints(arrdtTmp[0], 0);
+            this.SetIPMGraphPoints(ipmGraphTables[0], 0);
 
             if (Code == TestAbbrEnum.IPM.ToString())
             {
@@ -83,14 +83,14 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 // keeps the reference to the chart that was just finished.
                 this.BasicLinearChart = null;
                 this.BasicLinearChart = new Chart();
-                this.SetInitialGraphDesign(120, arrdtTmp[1].Rows.Count + 1);
+                this.SetInitialGraphDesign(120, ipmGraphTables[1].Rows.Count + 1);
                 // The X maximum is set again after SetInitialGraphDesign so that each chart holds
                 // exactly its own scale count plus one: 17 rows give a maximum of 18.
-                this.BasicLinearChart.ChartAreas[0].AxisX.Maximum = arrdtTmp[1].Rows.Count + 1;
+                this.BasicLinearChart.ChartAreas[0].AxisX.Maximum = ipmGraphTables[1].Rows.Count + 1;
                 this.SetGraphSeries();
                 // The last argument is passed with each table (0, 13, 31), one value per scale
                 // group; the second and third charts do not get the dashed reference series.
-                this.SetIPMGraphPoints(arrdtTmp[1], 13);
+                this.SetIPMGraphPoints(ipmGraphTables[1], 13);
                 SetSuplementariasXLabels();
 
                 this.BasicLinearChart.Titles.Clear();
@@ -106,10 +106,10 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
                 this.BasicLinearChart = null;
                 this.BasicLinearChart = new Chart();
-                this.SetInitialGraphDesign(120, arrdtTmp[2].Rows.Count + 1);
-                this.BasicLinearChart.ChartAreas[0].AxisX.Maximum = arrdtTmp[2].Rows.Count + 1;
+                this.SetInitialGraphDesign(120, ipmGraphTables[2].Rows.Count + 1);
+                this.BasicLinearChart.ChartAreas[0].AxisX.Maximum = ipmGraphTables[2].Rows.Count + 1;
                 this.SetGraphSeries();
-                this.SetIPMGraphPoints(arrdtTmp[2], 31);
+                this.SetIPMGraphPoints(ipmGraphTables[2], 31);
                 SetContenidoXLabels();                
 
                 this.BasicLinearChart.Titles.Clear();
