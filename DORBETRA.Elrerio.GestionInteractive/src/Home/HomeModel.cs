@@ -253,8 +253,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
                 {
                     dp.bit_activo = false;
                     context.Documento_Vinculado_Persona.Attach(dp);
-                    var clienteupd = context.Entry(dp);
-                    clienteupd.Property(e => e.bit_activo).IsModified = true;
+                    var documentEntry = context.Entry(dp);
+                    documentEntry.Property(e => e.bit_activo).IsModified = true;
                     context.SaveChanges();
                 }
             }
@@ -783,40 +783,40 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
                     // after every assignment to the person.
                     GuardarInformacionPersonaHistorico(context, p);
 
-                    var clienteupd = context.Entry(p);
-                    clienteupd.Property(e => e.id_ciudad_actual).IsModified = true;
-                    clienteupd.Property(e => e.id_ciudad_nacimiento).IsModified = true;
-                    clienteupd.Property(e => e.id_estado_civil).IsModified = true;
-                    clienteupd.Property(e => e.id_ciudad_actual).IsModified = true;
-                    clienteupd.Property(e => e.id_escolaridad).IsModified = true;
-                    clienteupd.Property(e => e.id_titulo_profesional).IsModified = true;
-                    clienteupd.Property(e => e.id_ciudad_institucion).IsModified = true;
-                    clienteupd.Property(e => e.primer_nombre).IsModified = true;
-                    clienteupd.Property(e => e.segundo_nombre).IsModified = true;
-                    clienteupd.Property(e => e.apellido_paterno).IsModified = true;
-                    clienteupd.Property(e => e.apellido_materno).IsModified = true;
-                    clienteupd.Property(e => e.sexo).IsModified = true;
-                    clienteupd.Property(e => e.fecha_nacimiento).IsModified = true;
-                    clienteupd.Property(e => e.correo_electronico).IsModified = true;
-                    clienteupd.Property(e => e.ultimo_puesto).IsModified = true;
-                    clienteupd.Property(e => e.ultima_empresa).IsModified = true;
-                    clienteupd.Property(e => e.telefono_particular).IsModified = true;
-                    clienteupd.Property(e => e.telefono_movil).IsModified = true;
-                    clienteupd.Property(e => e.domicilio_actual).IsModified = true;
-                    clienteupd.Property(e => e.fecha_registro).IsModified = true;
-                    clienteupd.Property(e => e.fotografia).IsModified = true;
-                    clienteupd.Property(e => e.facebook).IsModified = true;
-                    clienteupd.Property(e => e.twitter).IsModified = true;
-                    clienteupd.Property(e => e.id_universidad).IsModified = true;
+                    var personEntry = context.Entry(p);
+                    personEntry.Property(e => e.id_ciudad_actual).IsModified = true;
+                    personEntry.Property(e => e.id_ciudad_nacimiento).IsModified = true;
+                    personEntry.Property(e => e.id_estado_civil).IsModified = true;
+                    personEntry.Property(e => e.id_ciudad_actual).IsModified = true;
+                    personEntry.Property(e => e.id_escolaridad).IsModified = true;
+                    personEntry.Property(e => e.id_titulo_profesional).IsModified = true;
+                    personEntry.Property(e => e.id_ciudad_institucion).IsModified = true;
+                    personEntry.Property(e => e.primer_nombre).IsModified = true;
+                    personEntry.Property(e => e.segundo_nombre).IsModified = true;
+                    personEntry.Property(e => e.apellido_paterno).IsModified = true;
+                    personEntry.Property(e => e.apellido_materno).IsModified = true;
+                    personEntry.Property(e => e.sexo).IsModified = true;
+                    personEntry.Property(e => e.fecha_nacimiento).IsModified = true;
+                    personEntry.Property(e => e.correo_electronico).IsModified = true;
+                    personEntry.Property(e => e.ultimo_puesto).IsModified = true;
+                    personEntry.Property(e => e.ultima_empresa).IsModified = true;
+                    personEntry.Property(e => e.telefono_particular).IsModified = true;
+                    personEntry.Property(e => e.telefono_movil).IsModified = true;
+                    personEntry.Property(e => e.domicilio_actual).IsModified = true;
+                    personEntry.Property(e => e.fecha_registro).IsModified = true;
+                    personEntry.Property(e => e.fotografia).IsModified = true;
+                    personEntry.Property(e => e.facebook).IsModified = true;
+                    personEntry.Property(e => e.twitter).IsModified = true;
+                    personEntry.Property(e => e.id_universidad).IsModified = true;
 
                     if (modelpersona.fotografia != null)
                     {
-                        clienteupd.Property(e => e.fotografia).IsModified = true;
+                        personEntry.Property(e => e.fotografia).IsModified = true;
                     }
                     if (modelpersona.curriculum != null)
                     {
-                        clienteupd.Property(e => e.curriculum).IsModified = true;
-                        clienteupd.Property(e => e.nombre_archivo).IsModified = true;
+                        personEntry.Property(e => e.curriculum).IsModified = true;
+                        personEntry.Property(e => e.nombre_archivo).IsModified = true;
                     }
 
                     // Single requires exactly one process in status 1 for the person, or it
