@@ -633,11 +633,11 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
         {
             using (Entities context = new Entities())
             {
-                string constrng = context.Database.Connection.ConnectionString;
+                string connectionString = context.Database.Connection.ConnectionString;
                 SqlConnection connection = new SqlConnection();
                 SqlCommand command = new SqlCommand();
 
-                connection.ConnectionString = constrng;
+                connection.ConnectionString = connectionString;
                 command.Connection = connection;
                 try
                 {
@@ -917,68 +917,68 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
                 Persona p = context.Persona.Join(context.Usuario, per => per.id_persona, u => u.id_persona, (per, u) => new { per, u })
                     .Where(h => h.u.id_usuario == userid).Select(h => h.per).FirstOrDefault();
 
-                List<Documento_Vinculado_Persona> odlist = context.Documento_Vinculado_Persona
+                List<Documento_Vinculado_Persona> previousDocuments = context.Documento_Vinculado_Persona
                     .Where(d => d.id_persona == p.id_persona && d.id_documento_vinculado == idDocumentovinculado)
                     .ToList();
 
-                List<Documento_Vinculado_Persona> odlistupd = new List<Documento_Vinculado_Persona>();
-                foreach (Documento_Vinculado_Persona d in odlist)
+                List<Documento_Vinculado_Persona> deactivatedDocuments = new List<Documento_Vinculado_Persona>();
+                foreach (Documento_Vinculado_Persona d in previousDocuments)
                 {
                     d.bit_activo = false;
-                    odlistupd.Add(d);
+                    deactivatedDocuments.Add(d);
                     context.Documento_Vinculado_Persona.Attach(d);
                     var dv = context.Entry(d);
                     dv.Property(e => e.bit_activo).IsModified = true;
                     context.SaveChanges();
                 }
 
-                Documento_Vinculado_Persona odnew = new Documento_Vinculado_Persona();
-                odnew.id_documento_vinculado = idDocumentovinculado;
-                odnew.id_persona = p.id_persona;
-                odnew.fecha_registro = DateTime.Now;
-                odnew.fecha_vigencia = fechavigencia;
-                odnew.nombre_archivo = nombredeldocumento;
-                odnew.archivo_binario = archivodedocumentovinculado;
-                odnew.bit_activo = true;
-                context.Documento_Vinculado_Persona.Add(odnew);
+                Documento_Vinculado_Persona newDocument = new Documento_Vinculado_Persona();
+                newDocument.id_documento_vinculado = idDocumentovinculado;
+                newDocument.id_persona = p.id_persona;
+                newDocument.fecha_registro = DateTime.Now;
+                newDocument.fecha_vigencia = fechavigencia;
+                newDocument.nombre_archivo = nombredeldocumento;
+                newDocument.archivo_binario = archivodedocumentovinculado;
+                newDocument.bit_activo = true;
+                context.Documento_Vinculado_Persona.Add(newDocument);
                 context.SaveChanges();
             }
         }
         //Se valida el campo nuevo con el campo de la base de datos
         private int? validaentero(int? camponuevo, int? campoActual, bool permitenullos)
         {
-            int? camponuevof = camponuevo;
+            int? campoValidado = camponuevo;
             if (camponuevo == 0 || camponuevo == null)
             {
-                camponuevof = campoActual;
+                campoValidado = campoActual;
             }
             else
             {
-                camponuevof = camponuevo;
+                campoValidado = camponuevo;
             }
 
-            if (camponuevof == null && permitenullos == false)
+            if (campoValidado == null && permitenullos == false)
             {
-                camponuevof = 0;
+                campoValidado = 0;
             }
 
-            return camponuevof;
+            return campoValidado;
         }
         //Valida string
         private string validaString(string camponuevo, string campoActual, bool permitenullos)
         {
-            string camponuevof = string.Empty;
+            string campoValidado = string.Empty;
             if (camponuevo != null && camponuevo != string.Empty)
             {
-                camponuevof = camponuevo;
+                campoValidado = camponuevo;
             }
 
-            if (camponuevof == null && permitenullos == false)
+            if (campoValidado == null && permitenullos == false)
             {
-                camponuevof = string.Empty;
+                campoValidado = string.Empty;
             }
 
-            return camponuevof;
+            return campoValidado;
         }
 
         #endregion
