@@ -101,8 +101,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.Title = "T";
                 this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TextOrientation = TextOrientation.Horizontal;
                 this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.LabelAutoFitMaxFontSize = 14;
-                Font fontayk = new Font(FontFamily.GenericSerif, 18);
-                this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = fontayk;
+                Font axisYTitleFont = new Font(FontFamily.GenericSerif, 18);
+                this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = axisYTitleFont;
 
                 this.BasicLinearChart = null;
                 this.BasicLinearChart = new Chart();
@@ -119,7 +119,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.Title = "T";
                 this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TextOrientation = TextOrientation.Horizontal;
                 this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.LabelAutoFitMaxFontSize = 14;
-                this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = fontayk;
+                this.BasicLinearChart.ChartAreas["ChartArea1"].AxisY.TitleFont = axisYTitleFont;
 
                 tmpCharts[2] = BasicLinearChart;
             }

@@ -291,12 +291,12 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
         private void GenerateChart(ReportPsiGraphInfo[] DtGraphValues, VarPsiDecript[] lPsi, List<RangesPsiList> ranges)
         {
-            Chart SfChrtP;
-            SfChrtP = LinearGetChart(DtGraphValues, lPsi, ranges);
+            Chart linearChart;
+            linearChart = LinearGetChart(DtGraphValues, lPsi, ranges);
             using (MemoryStream ms = new MemoryStream())
             {
-                SfChrtP.RenderType = RenderType.BinaryStreaming;
-                SfChrtP.SaveImage(ms, ChartImageFormat.Png);
+                linearChart.RenderType = RenderType.BinaryStreaming;
+                linearChart.SaveImage(ms, ChartImageFormat.Png);
                 ChartArray[0] = ms.ToArray();
             }
         }

@@ -102,9 +102,9 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             }
             else
             {
-                String brithdayDecrypted = DORBETRA.Elrerio.Utility.Encryption.Decrypt(birthday);
+                String birthdayDecrypted = DORBETRA.Elrerio.Utility.Encryption.Decrypt(birthday);
 
-                DateTime birthdayDate = FixEcryptedDate(brithdayDecrypted);
+                DateTime birthdayDate = FixEcryptedDate(birthdayDecrypted);
 
                 age = GetAge(birthdayDate) + " Años";
             }
@@ -599,11 +599,11 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
                 #region Get ranges
 
-                var rpv = (from r in context.Rangos_Prueba
+                var testRangeIds = (from r in context.Rangos_Prueba
                            where r.id_prueba == testId
                            select r.id_rango_prueba).ToList();
 
-                int countColumns = rpv.Count();
+                int countColumns = testRangeIds.Count();
 
                 #endregion
 
