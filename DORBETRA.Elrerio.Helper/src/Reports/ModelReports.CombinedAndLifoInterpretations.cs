@@ -24,21 +24,21 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 temp.Columns.AddRange(new DataColumn[] { id_int, id_var1, id_var2, id_var3, texto });
                 // Only results with rango_persona above 6 count here. The same threshold is used
                 // in every query below, so the counts match the lists built from them.
-                var TempSql = (from repp in modelEntitys.Resultado_Examen_Persona_Proceso
+                var highCNTypeCount = (from repp in modelEntitys.Resultado_Examen_Persona_Proceso
                                join vp in modelEntitys.Var_Psicometricas
                                on repp.id_var_psicometrica equals vp.id_var_psicometrica
                                where repp.id_examen_persona == personTestID &&
                                    repp.id_persona_proceso == personProcessID &&
                                    repp.rango_persona > 6 && (vp.tipo == "C" || vp.tipo == "N")
                                select vp.tipo).ToList().Count;
-                var TempSql2 = (from repp in modelEntitys.Resultado_Examen_Persona_Proceso
+                var highITypeCount = (from repp in modelEntitys.Resultado_Examen_Persona_Proceso
                                 join vp in modelEntitys.Var_Psicometricas
                                 on repp.id_var_psicometrica equals vp.id_var_psicometrica
                                 where repp.id_examen_persona == personTestID &&
                                 repp.id_persona_proceso == personProcessID &&
                                 repp.rango_persona > 6 && vp.tipo == "I"
                                 select vp.tipo).ToList().Count;
-                if (TempSql > TempSql2 - 1)
+                if (highCNTypeCount > highITypeCount - 1)
                 {
                     TempTipoSql1 = "C";
                     TempTipoSql2 = "N";
@@ -56,7 +56,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
                 // Primary variables come from the two types picked above. They are ordered by
                 // descending id, which the pairing and grouping branches below depend on.
-                var Temp = (from repp in modelEntitys.Resultado_Examen_Persona_Proceso
+                var primaryVars = (from repp in modelEntitys.Resultado_Examen_Persona_Proceso
                             join vp in modelEntitys.Var_Psicometricas
                             on repp.id_var_psicometrica equals vp.id_var_psicometrica
                             where repp.id_examen_persona == personTestID &&
@@ -70,7 +70,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                             .OrderByDescending(p => p.id_var_psicometrica).ToList().ToList();
 
 
-                var Temp2 = (from repp in modelEntitys.Resultado_Examen_Persona_Proceso
+                var secondaryVars = (from repp in modelEntitys.Resultado_Examen_Persona_Proceso
                              join vp in modelEntitys.Var_Psicometricas
                              on repp.id_var_psicometrica equals vp.id_var_psicometrica
                              where repp.id_examen_persona == personTestID &&
@@ -84,16 +84,16 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                             .OrderByDescending(p => p.id_var_psicometrica).ToList().ToList();
 
 
-                int CountTemp = Temp.Count();
-                int CountTemp2 = Temp2.Count();
+                int primaryCount = primaryVars.Count();
+                int secondaryCount = secondaryVars.Count();
                 int Contador = 0;
                 // With exactly five primary variables and no secondary ones, the variables are
                 // grouped in threes instead of being paired. For example, ids 9,8,7,6,5 give one
                 // row (9,8,7) and one row (6,5) whose id_var3 stays null.
-                if ((CountTemp == 5) && (CountTemp2 == 0))
+                if ((primaryCount == 5) && (secondaryCount == 0))
                 {
                     DataRow dr = null;
-                    for (int i = 0; i < CountTemp; i++)
+                    for (int i = 0; i < primaryCount; i++)
                     {
                         Contador++;
                         switch (Contador)
@@ -101,13 +101,13 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                             case 1:
                                 dr = temp.NewRow();
                                 dr["id_int"] = temp.Rows.Count + 1;
-                                dr["id_var1"] = Temp[i].id_var_psicometrica;
+                                dr["id_var1"] = primaryVars[i].id_var_psicometrica;
                                 break;
                             case 2:
-                                dr["id_var2"] = Temp[i].id_var_psicometrica;
+                                dr["id_var2"] = primaryVars[i].id_var_psicometrica;
                                 break;
                             case 3:
-                                dr["id_var3"] = Temp[i].id_var_psicometrica;
+                                dr["id_var3"] = primaryVars[i].id_var_psicometrica;
                                 temp.Rows.Add(dr);
                                 Contador = 0;
                                 break;
@@ -121,69 +121,69 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                         temp.Rows.Add(dr);
                     }
                 }
-                else if (CountTemp == CountTemp2)
+                else if (primaryCount == secondaryCount)
                 {
                     // When both lists are the same size, they are zipped by index. Both lists are
                     // sorted by descending id, so the highest ids pair up first. With both lists
                     // empty, no rows are produced.
-                    for (int i = 0; i < CountTemp; i++)
+                    for (int i = 0; i < primaryCount; i++)
                     {
                         var dr = temp.NewRow();
                         dr["id_int"] = temp.Rows.Count + 1;
-                        dr["id_var1"] = Temp[i].id_var_psicometrica;
-                        dr["id_var2"] = Temp2[i].id_var_psicometrica;
+                        dr["id_var1"] = primaryVars[i].id_var_psicometrica;
+                        dr["id_var2"] = secondaryVars[i].id_var_psicometrica;
                         temp.Rows.Add(dr);
                     }
                 }
                 else
                 {
                     // Each pass takes up to two unused primary variables (area1, area2) and one
-                    // secondary variable (CITemp). It writes one row and marks the primary
+                    // secondary variable (secondaryVar). It writes one row and marks the primary
                     // variables as used. The loop ends only when every primary variable is used,
                     // so each pass must mark at least one of them.
                     while (true)
                     {
-                        var area1 = GetValues_IdVarPsichometric(Temp);
-                        var area2 = GetValues_IdVarPsichometric(Temp, area1);
-                        var CITemp = GetValues_IdVarPsichometric(Temp2);
+                        var area1 = GetValues_IdVarPsichometric(primaryVars);
+                        var area2 = GetValues_IdVarPsichometric(primaryVars, area1);
+                        var secondaryVar = GetValues_IdVarPsichometric(secondaryVars);
 
-                        var CountTempRepp = Temp.Where(p => p.usado == false).Count();
-                        var CountTempRepp2 = Temp2.Where(p => p.usado == false).Count();
+                        var unusedPrimaryCount = primaryVars.Where(p => p.usado == false).Count();
+                        var unusedSecondaryCount = secondaryVars.Where(p => p.usado == false).Count();
 
 
-                        if (CountTempRepp >= 2)
+                        if (unusedPrimaryCount >= 2)
                         {
                             var dr = temp.NewRow();
                             // ItemArray follows the column order id_int, id_var1, id_var2,
                             // id_var3, texto. The text is left null and filled in after all rows
                             // exist.
-                            dr.ItemArray = new object[] { (temp.Rows.Count + 1), area1, area2, CITemp, null };
+                            dr.ItemArray = new object[] { (temp.Rows.Count + 1), area1, area2, secondaryVar, null };
                             temp.Rows.Add(dr);
 
-                            Temp = UpdateValues_IdVarPsichometric(Temp, area1.Value);
-                            Temp = UpdateValues_IdVarPsichometric(Temp, area2.Value);
+                            primaryVars = UpdateValues_IdVarPsichometric(primaryVars, area1.Value);
+                            primaryVars = UpdateValues_IdVarPsichometric(primaryVars, area2.Value);
 
                         }
-                        else if (CountTempRepp == 1)
+                        else if (unusedPrimaryCount == 1)
                         {
                             var dr = temp.NewRow();
                             dr.ItemArray = new object[] { (temp.Rows.Count + 1), area1, area2, null, null };
                             temp.Rows.Add(dr);
 
-                            Temp = UpdateValues_IdVarPsichometric(Temp, area1.Value);
+                            primaryVars = UpdateValues_IdVarPsichometric(primaryVars, area1.Value);
                         }
 
                         // The unused count is recomputed after marking, because the count taken
                         // above is stale once this pass has consumed area1 and area2.
-                        CountTempRepp = Temp.Where(p => p.usado == false).Count();
-                        if (CountTempRepp == 0) break;
+                        unusedPrimaryCount = primaryVars.Where(p => p.usado == false).Count();
+                        if (unusedPrimaryCount == 0) break;
 
                         // The secondary variable is consumed only while unused ones remain.
                         // Otherwise the next rows reuse whatever GetValues_IdVarPsichometric
                         // returns for a fully used list.
-                        if (CountTempRepp2 > 0)
+                        if (unusedSecondaryCount > 0)
                         {
-                            Temp2 = UpdateValues_IdVarPsichometric(Temp2, CITemp.Value);
+                            secondaryVars = UpdateValues_IdVarPsichometric(secondaryVars, secondaryVar.Value);
                         }
                     }
                 }
