@@ -500,7 +500,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         public ActionResult AddPersonalInformation(string id)
         {
             ViewBag.BrowserIE = "";
-            EnumLanguage languageIdDefoult = EnumLanguage.SPANISH;
+            EnumLanguage languageIdDefault = EnumLanguage.SPANISH;
 
             if (string.IsNullOrEmpty(id))
             {
@@ -559,13 +559,13 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                 if ((int)EnumLanguage.ENGLISH == shortUrl.LanguageId)
                 {
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US", true);
-                    languageIdDefoult = EnumLanguage.ENGLISH;
-                    shortUrl.nameU = LngElrerioHelper.Position + ": " + PersonModel.getJobPosition(shortUrl.JobPositionId.Value, (int)languageIdDefoult).nombre;
+                    languageIdDefault = EnumLanguage.ENGLISH;
+                    shortUrl.nameU = LngElrerioHelper.Position + ": " + PersonModel.getJobPosition(shortUrl.JobPositionId.Value, (int)languageIdDefault).nombre;
                 }
                 else
                 {
-                    languageIdDefoult = EnumLanguage.ENGLISH;
-                    shortUrl.nameU = LngElrerioHelper.Position + ": " + PersonModel.getJobPosition(shortUrl.JobPositionId.Value, (int)languageIdDefoult).nombre;
+                    languageIdDefault = EnumLanguage.ENGLISH;
+                    shortUrl.nameU = LngElrerioHelper.Position + ": " + PersonModel.getJobPosition(shortUrl.JobPositionId.Value, (int)languageIdDefault).nombre;
                 }
 
             }
