@@ -16,7 +16,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         {
             // All answers for the exam are read in one query and then matched to questions in
             // memory. This avoids running one query per question.
-            var respues = (from rep in context.Respuestas_examen_persona
+            var respuestas = (from rep in context.Respuestas_examen_persona
 
                            where rep.id_examen_persona == tq.ExamId
                            select new { rep.id_Respuestas_examen_persona, rep.id_preguntas_prueba, rep.id_respuestas_prueba, rep.resp_mas, rep.resp_alpha }).ToList();
@@ -25,7 +25,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             {
                 // Rows are used in the order the query returns them. That order decides which
                 // alpha lands in which slot.
-                foreach (var rep in respues.Where(r => r.id_preguntas_prueba == item.QuestionId).Select(rep => rep).ToList())
+                foreach (var rep in respuestas.Where(r => r.id_preguntas_prueba == item.QuestionId).Select(rep => rep).ToList())
                 {
                     if (rep.resp_mas != null)
                     {
@@ -75,7 +75,7 @@ namespace DORBETRA.Elrerio.Helper.Models
 
         public TestQuestionItem[] GetBTAQuestionsAnswersBySectionID(Entities context, TestQuestionaireViewModel tq)
         {
-            var respues = (from rep in context.Respuestas_examen_persona
+            var respuestas = (from rep in context.Respuestas_examen_persona
 
                            where rep.id_examen_persona == tq.ExamId
                            select new { rep.id_Respuestas_examen_persona, rep.id_preguntas_prueba, rep.id_respuestas_prueba, rep.resp_mas, rep.resp_alpha }).ToList();
@@ -83,7 +83,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             foreach (TestQuestionItem item in tq.Set.Questions)
             {
 
-                foreach (var rep in respues.Where(r => r.id_preguntas_prueba == item.QuestionId).Select(rep => rep).ToList())
+                foreach (var rep in respuestas.Where(r => r.id_preguntas_prueba == item.QuestionId).Select(rep => rep).ToList())
                 {
 
                     // If several rows exist for a question, the last non-null resp_alpha wins.
