@@ -291,7 +291,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 //information para cursos
                 string competenceSinCurso = string.Empty;
                 bool allhaveCourse = true;
-                bool swhow = false;
+                bool anyCourseAdded = false;
 
                 foreach (DataRow course in courses.Rows)
                 {
@@ -307,7 +307,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                         rowCourse.valor = course.Field<decimal>("valor");
                         rowCourse.language = language;
                         dsCourses.dtCourses.AdddtCoursesRow(rowCourse);
-                        swhow = true;
+                        anyCourseAdded = true;
                     }
                     else
                     {
@@ -316,7 +316,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     }
                 }
 
-                if (!swhow)
+                if (!anyCourseAdded)
                 {
                     var rowCourse = dsCourses.dtCourses.NewdtCoursesRow();
                     rowCourse.nivelDesarrolloNombre = string.Empty;
