@@ -35,12 +35,12 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     var stringWrite = (StringBuilder)context.Session["ExcelDataCompetences"];
 
                     var htmlWrite = new Page();
-                    var witerFrom = new HtmlForm();
+                    var htmlForm = new HtmlForm();
                     // This writer appends to the session's own StringBuilder, so rendering the
                     // empty page adds its markup to the stored report.
                     var writeTable = new HtmlTextWriter(new StringWriter(stringWrite));
 
-                    htmlWrite.Controls.Add(witerFrom);
+                    htmlWrite.Controls.Add(htmlForm);
                     htmlWrite.EnableEventValidation = false;
                     htmlWrite.DesignerInitialize();
                     htmlWrite.RenderControl(writeTable);
@@ -372,7 +372,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
 
                 GridViewRow gridViewRow = new GridViewRow(0, 0, DataControlRowType.Header, DataControlRowState.Insert);
 
-                var tabelHead = new Table();
+                var tableHead = new Table();
 
                 var trGroup = new TableRow();
                 var trPerfil = new TableRow();
@@ -417,15 +417,15 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     trCompetence.Cells.Add(tdGroup);
                 }
 
-                tabelHead.Rows.Add(trGroup);
-                tabelHead.Rows.Add(trPerfil);
-                tabelHead.Rows.Add(trCompetence);
+                tableHead.Rows.Add(trGroup);
+                tableHead.Rows.Add(trPerfil);
+                tableHead.Rows.Add(trCompetence);
 
                 tdGroup = new TableCell();
                 // Spans all fixed columns: 6 with status, 5 without. This must match the bound
                 // column layout.
                 tdGroup.ColumnSpan = bMuestraTodoMenosUV ? 6 : 5;
-                tdGroup.Controls.Add(tabelHead);
+                tdGroup.Controls.Add(tableHead);
                 gridViewRow.Controls.Add(tdGroup);
 
                 // One two-column block per competence, in the order of dtCompetenciasOrdenado.
@@ -433,7 +433,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 // with data.
                 foreach (DataRow dr in dtCompetenciasOrdenado.Rows)
                 {
-                    tabelHead = new Table();
+                    tableHead = new Table();
                     trGroup = new TableRow();
                     trPerfil = new TableRow();
                     trCompetence = new TableRow();
@@ -465,17 +465,17 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     trCompetence.Cells.Add(tdGroup);
 
 
-                    tabelHead.Rows.Add(trGroup);
-                    tabelHead.Rows.Add(trPerfil);
-                    tabelHead.Rows.Add(trCompetence);
+                    tableHead.Rows.Add(trGroup);
+                    tableHead.Rows.Add(trPerfil);
+                    tableHead.Rows.Add(trCompetence);
 
                     tdGroup = new TableCell();
                     tdGroup.ColumnSpan = 2;
-                    tdGroup.Controls.Add(tabelHead);
+                    tdGroup.Controls.Add(tableHead);
                     gridViewRow.Controls.Add(tdGroup);
                 }
 
-                tabelHead = new Table();
+                tableHead = new Table();
                 trGroup = new TableRow();
                 trCompetence = new TableRow();
 
@@ -483,14 +483,14 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 tdGroup.Text = LngElrerioHelper.RepExcelCompGVIntYield;
                 trCompetence.Cells.Add(tdGroup);
 
-                tabelHead.Rows.Add(trGroup);
-                tabelHead.Rows.Add(trCompetence);
+                tableHead.Rows.Add(trGroup);
+                tableHead.Rows.Add(trCompetence);
 
                 tdGroup = new TableCell();
-                tdGroup.Controls.Add(tabelHead);
+                tdGroup.Controls.Add(tableHead);
                 gridViewRow.Cells.Add(tdGroup);
 
-                tabelHead = new Table();
+                tableHead = new Table();
                 trGroup = new TableRow();
                 trCompetence = new TableRow();
 
@@ -498,17 +498,17 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 tdGroup.Text = LngElrerioHelper.RepExcelCompGVExcessYield;
                 trCompetence.Cells.Add(tdGroup);
 
-                tabelHead.Rows.Add(trGroup);
-                tabelHead.Rows.Add(trCompetence);
+                tableHead.Rows.Add(trGroup);
+                tableHead.Rows.Add(trCompetence);
 
                 tdGroup = new TableCell();
-                tdGroup.Controls.Add(tabelHead);
+                tdGroup.Controls.Add(tableHead);
                 gridViewRow.Cells.Add(tdGroup);
 
                 if (bMuestraTodoMenosUV)
                 {
 
-                    tabelHead = new Table();
+                    tableHead = new Table();
                     trGroup = new TableRow();
                     trCompetence = new TableRow();
 
@@ -516,15 +516,15 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     tdGroup.Text = LngElrerioHelper.RepExcelCompGVSolidity;
                     trCompetence.Cells.Add(tdGroup);
 
-                    tabelHead.Rows.Add(trGroup);
-                    tabelHead.Rows.Add(trCompetence);
+                    tableHead.Rows.Add(trGroup);
+                    tableHead.Rows.Add(trCompetence);
 
                     tdGroup = new TableCell();
-                    tdGroup.Controls.Add(tabelHead);
+                    tdGroup.Controls.Add(tableHead);
                     gridViewRow.Cells.Add(tdGroup);
                 }
 
-                tabelHead = new Table();
+                tableHead = new Table();
                 trGroup = new TableRow();
                 trCompetence = new TableRow();
 
@@ -532,14 +532,14 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 tdGroup.Text = LngElrerioHelper.RepExcelCompGVColor;
                 trCompetence.Cells.Add(tdGroup);
 
-                tabelHead.Rows.Add(trGroup);
-                tabelHead.Rows.Add(trCompetence);
+                tableHead.Rows.Add(trGroup);
+                tableHead.Rows.Add(trCompetence);
 
                 tdGroup = new TableCell();
-                tdGroup.Controls.Add(tabelHead);
+                tdGroup.Controls.Add(tableHead);
                 gridViewRow.Cells.Add(tdGroup);
 
-                tabelHead = new Table();
+                tableHead = new Table();
                 trGroup = new TableRow();
                 trCompetence = new TableRow();
 
@@ -547,14 +547,14 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 tdGroup.Text = LngElrerioHelper.Clasification;
                 trCompetence.Cells.Add(tdGroup);
 
-                tabelHead.Rows.Add(trGroup);
-                tabelHead.Rows.Add(trCompetence);
+                tableHead.Rows.Add(trGroup);
+                tableHead.Rows.Add(trCompetence);
 
                 tdGroup = new TableCell();
-                tdGroup.Controls.Add(tabelHead);
+                tdGroup.Controls.Add(tableHead);
                 gridViewRow.Cells.Add(tdGroup);
 
-                tabelHead = new Table();
+                tableHead = new Table();
                 trGroup = new TableRow();
                 trCompetence = new TableRow();
 
@@ -562,11 +562,11 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 tdGroup.Text = LngElrerioHelper.RepExcelCompGVDifvsGrp;
                 trCompetence.Cells.Add(tdGroup);
 
-                tabelHead.Rows.Add(trGroup);
-                tabelHead.Rows.Add(trCompetence);
+                tableHead.Rows.Add(trGroup);
+                tableHead.Rows.Add(trCompetence);
 
                 tdGroup = new TableCell();
-                tdGroup.Controls.Add(tabelHead);
+                tdGroup.Controls.Add(tableHead);
                 gridViewRow.Cells.Add(tdGroup);
 
                 gridViewRow.Font.Bold = true;
