@@ -586,12 +586,12 @@ namespace DORBETRA.Elrerio.Helper.Models
                 mp.OrgLevelId = (int)puesto.id_nivel_organizacional;
             }
 
-            var nolb = context.Nivel_Organizacional.Where(f => f.id_nivel_organizacional == mp.OrgLevelId)
+            var levelIsBilingual = context.Nivel_Organizacional.Where(f => f.id_nivel_organizacional == mp.OrgLevelId)
                 .Select(f => f.bilingue).SingleOrDefault();
             if (mp.English.Equals("SI"))
             {
                 //Debe ser una persona bilingue para el nivel organizacional del puesto
-                if (nolb == null || !(bool)nolb)
+                if (levelIsBilingual == null || !(bool)levelIsBilingual)
                 {
                     throw new Exception(LngElrerioHelper.MassivePersonMsgJobPositionNotBilingual);
                 }

@@ -41,10 +41,10 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             if (Code == "COMPI")
             {
                 int i = 0; 
-                DataRow[] rangs = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
+                DataRow[] rangeRows = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
                 foreach (DataPoint punto in BasicLinearChart.Series[0].Points)
                 {
-                    BasicLinearChart.Series[0].Points[i].Label = rangs[i]["rango"].ToString();
+                    BasicLinearChart.Series[0].Points[i].Label = rangeRows[i]["rango"].ToString();
                     i++;
                 }
             }
