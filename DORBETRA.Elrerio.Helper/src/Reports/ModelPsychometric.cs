@@ -33,24 +33,24 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports {
 
             int dia = 0;
             int mes = 0;
-            int dms = birthDay.Day;
-            int mms = birthDay.Month;
-            int ams = birthDay.Year;
+            int diaNacimiento = birthDay.Day;
+            int mesNacimiento = birthDay.Month;
+            int anioNacimiento = birthDay.Year;
 
             dia = DateTime.Now.Day;
             mes = DateTime.Now.Month;
-            AnhActual = DateTime.Now.Year - ams;
+            AnhActual = DateTime.Now.Year - anioNacimiento;
 
             age = AnhActual;
 
             // Age is the difference in years, minus one if this year's birthday has not come yet.
             // For example, someone born on 15 Mar 1990 is 34 on 15 Mar 2024, and 33 on 10 Mar 2024
             // or on any date in February 2024.
-            if ((mms == mes) && (dms == dia))
+            if ((mesNacimiento == mes) && (diaNacimiento == dia))
                 age = AnhActual;
-            else if (mms > mes)
+            else if (mesNacimiento > mes)
                 age--;
-            else if ((ams < DateTime.Now.Year) && (mms == mes) && (dia < dms))
+            else if ((anioNacimiento < DateTime.Now.Year) && (mesNacimiento == mes) && (dia < diaNacimiento))
                 age--;
             else
                 age = AnhActual;
