@@ -218,12 +218,12 @@ namespace DORBETRA.Elrerio.Helper.Models
 
                         result.Recomendations.dtRecomendationCompetence.AdddtRecomendationCompetenceRow(cr);
                     }
-                    // ce collects, comma-separated, the names of competences whose entry has no
-                    // course. tsi stays true only while every entry has a course. ttc turns true
+                    // competencesWithoutCourse collects, comma-separated, the names of competences whose entry has no
+                    // course. allHaveCourses stays true only while every entry has a course. anyCourseAdded turns true
                     // once at least one course row is added.
-                    string ce = string.Empty;
-                    bool tsi = true;
-                    bool ttc = false;
+                    string competencesWithoutCourse = string.Empty;
+                    bool allHaveCourses = true;
+                    bool anyCourseAdded = false;
 
                     foreach (var aCC in mr.AdmTalCurInfo)
                     {
@@ -244,21 +244,21 @@ namespace DORBETRA.Elrerio.Helper.Models
                             cr.language = reportLang(culture);
 
                             result.Courses.dtCourses.AdddtCoursesRow(cr);
-                            ttc = true;
+                            anyCourseAdded = true;
                         }
                         else
                         {
                             // A competence is appended once per entry without a course, so
                             // repeated entries repeat its name in the list.
-                            ce = ce + g.Competences.SingleOrDefault(f => f.Id == aCC.vci).Name + ",";
-                            tsi = false;
+                            competencesWithoutCourse = competencesWithoutCourse + g.Competences.SingleOrDefault(f => f.Id == aCC.vci).Name + ",";
+                            allHaveCourses = false;
                         }
                     }
 
                     // When no entry had a course, a single row with empty text columns and only
                     // the language set is added, so dtCourses is never empty. valor is left unset
                     // on this row.
-                    if (!ttc)
+                    if (!anyCourseAdded)
                     {
                         dsCourses.dtCoursesRow cr = result.Courses.dtCourses.NewdtCoursesRow();
 
@@ -274,10 +274,10 @@ namespace DORBETRA.Elrerio.Helper.Models
                     }
 
                     dsCourses.dtConCursosRow con = result.Courses.dtConCursos.NewdtConCursosRow();
-                    con.tieneCursos = tsi;
+                    con.tieneCursos = allHaveCourses;
                     // Drops the trailing comma left by the loop, e.g. "Liderazgo,Negociación,"
-                    // becomes "Liderazgo,Negociación". An empty ce is passed through as is.
-                    con.competencia = ce.Length > 0 ? ce.Substring(0, (ce.Length - 1)) : ce;
+                    // becomes "Liderazgo,Negociación". An empty competencesWithoutCourse is passed through as is.
+                    con.competencia = competencesWithoutCourse.Length > 0 ? competencesWithoutCourse.Substring(0, (competencesWithoutCourse.Length - 1)) : competencesWithoutCourse;
                     result.Courses.dtConCursos.AdddtConCursosRow(con);
 
                     // Validate row for the courses dataset: esCurso true, one person, not a
