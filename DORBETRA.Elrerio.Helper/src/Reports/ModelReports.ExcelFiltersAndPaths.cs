@@ -181,12 +181,12 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         {
           // FirstOrDefault leaves the career name null when the id matches nothing, and the row
           // then holds a null description.
-          string carrea = ctx.Carreras.Where(p => p.id_carrera == carrerID)
+          string carrera = ctx.Carreras.Where(p => p.id_carrera == carrerID)
                        .Select(q => q.descripcion).FirstOrDefault();
 
           DataRow reg = tabla.NewRow();
           reg["descripcion1"] = LngElrerioHelper.Career + ": ";
-          reg["descripcion2"] = carrea;
+          reg["descripcion2"] = carrera;
           tabla.Rows.Add(reg);
           tabla.AcceptChanges();
         }
@@ -221,24 +221,24 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
       if (elementID != 0)
       {
-        int? aux_hijo = elementID;
+        int? currentElementId = elementID;
 
         // The loop ends only when a parent link is null or points to a missing row, so a chain
         // whose parent links form a cycle never ends.
-        while (aux_hijo != null)
+        while (currentElementId != null)
         {
           var eua = ctx.Elemento_Unidad_Administrativa
-                              .Where(EUA => EUA.id_elemento_ua == aux_hijo)
+                              .Where(EUA => EUA.id_elemento_ua == currentElementId)
                               .SingleOrDefault();
 
           if (eua != null)
           {
             elementUAList.Add(eua);
-            aux_hijo = eua.id_elemento_ua_padre;
+            currentElementId = eua.id_elemento_ua_padre;
           }
           else
           {
-            aux_hijo = null;
+            currentElementId = null;
           }
         }
       }
