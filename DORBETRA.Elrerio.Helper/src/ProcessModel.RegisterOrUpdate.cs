@@ -233,7 +233,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 // Se carga la variable en el contexto de la session
                 context.Entry<Persona>(updatePerson).Collection(c => c.Nacionalidad).Load();
                 // se busca la nacionalidad de id id_nacionalidad dentro del modelo Nacionalidad
-                Nacionalidad nacio = context.Nacionalidad.Where(w => w.Id_Nacionalidad == person.NationalityId).FirstOrDefault();
+                Nacionalidad nacionalidad = context.Nacionalidad.Where(w => w.Id_Nacionalidad == person.NationalityId).FirstOrDefault();
                 // Any earlier nationality is replaced, so a person keeps only one; if the id
                 // matches nothing, null is added to the collection.
                 if (updatePerson.Nacionalidad.Count() > 0)
@@ -242,7 +242,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                     updatePerson.Nacionalidad.Clear();
                 }
                 // se agrega la nacionalidad encontrada dentro del modelo Nacionalidad
-                updatePerson.Nacionalidad.Add(nacio);
+                updatePerson.Nacionalidad.Add(nacionalidad);
 
                 context.SaveChanges();
             }

@@ -33,7 +33,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                                        }).ToList();
 
                 //Tests Perfil Puesto
-                var addTess = (from pg in additionalTests
+                var additionalTestsToAdd = (from pg in additionalTests
                                from p in testsActual.Where(p => p.id_prueba == pg.id_prueba).DefaultIfEmpty()
                                where p == null
                                select new TestsProfile
@@ -44,11 +44,11 @@ namespace DORBETRA.Elrerio.Helper.Models
                                    isAditional = true
                                }).ToList();
 
-                foreach (var item in addTess)
+                foreach (var item in additionalTestsToAdd)
                 {
                     item.CodeName = TestAbrDictionary.GetAbr((TestEnum)Enum.Parse(typeof(TestEnum), item.abreviatura), true);
                 }
-                return addTess;
+                return additionalTestsToAdd;
             }
         }
 

@@ -174,7 +174,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 // Same filters as the count, without paging, so that select-all covers every match
                 // rather than just the visible page. ToDictionary throws if the procedure returns
                 // the same id_persona_proceso twice.
-                var personProccess = context.Procesos_GetPersonProcessFilter_SP(filters.quicksearch, filters.folderId, filters.name, filters.firstLastName,
+                var personProcess = context.Procesos_GetPersonProcessFilter_SP(filters.quicksearch, filters.folderId, filters.name, filters.firstLastName,
                                                                                 filters.secondLastName, filters.levelId, filters.jobPositionId, filters.critic,
                                                                                 filters.statusPersonId, filters.universityId, filters.carrerId, filters.idPersonal,
                                                                                 DateTime.Parse(filters.registerDate), DateTime.Parse(filters.endDateRegister),
@@ -182,7 +182,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                                                                                 filters.userId, companyId, filters.statusProcessId, filters.vacancy)
                     .ToDictionary(reg => reg.id_persona_proceso, reg => reg.id_persona);
 
-                return personProccess;
+                return personProcess;
             }
         }
 
@@ -213,10 +213,10 @@ namespace DORBETRA.Elrerio.Helper.Models
             {
                 // The row is chosen only by the fixed name "PYXOOMHELPER", so every company gets
                 // the same URL. More than one row with that name throws.
-                var confi = context.ConfiguracionUrlApp.Where(p => p.Nombre == "PYXOOMHELPER").SingleOrDefault();
-                if (confi != null)
+                var urlConfig = context.ConfiguracionUrlApp.Where(p => p.Nombre == "PYXOOMHELPER").SingleOrDefault();
+                if (urlConfig != null)
                 {
-                    return Encryption.Decrypt(confi.URL);
+                    return Encryption.Decrypt(urlConfig.URL);
                 }
                 return string.Empty;
             }
@@ -263,7 +263,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 // and throws, and more than one makes SingleOrDefault throw. "DIA" gives the new
                 // person status and "ABT" the new process status.
                 var estatusPersonId = context.Estatus_Persona.SingleOrDefault(e => e.codigo.Contains("DIA")).id_estatus;
-                var estatusProccessId = context.Estatus_Proceso.SingleOrDefault(e => e.codigo.Contains("ABT")).id_estatus_proceso;
+                var estatusProcessId = context.Estatus_Proceso.SingleOrDefault(e => e.codigo.Contains("ABT")).id_estatus_proceso;
 
                 // The switch has only a default branch, so this block always runs, whatever the
                 // status id.
@@ -291,12 +291,12 @@ namespace DORBETRA.Elrerio.Helper.Models
                             }).SingleOrDefault();
 
                             //Inicio Finalizar proceso anterior
-                            var personProccess = context.Persona_Proceso
+                            var personProcess = context.Persona_Proceso
                             .Where(p => p.id_persona_proceso == personProcessId).SingleOrDefault();
                             // The old process is closed and saved before the new one is created. A
                             // failure after this point leaves the old process finished with no
                             // replacement.
-                            personProccess.id_estatus_proceso = (int)EstatusProcesoEnum.Completo; //Finalizado                            
+                            personProcess.id_estatus_proceso = (int)EstatusProcesoEnum.Completo; //Finalizado                            
                             context.SaveChanges();
                             //Fin Finalizar proceso anterior
 
@@ -310,7 +310,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                             perProc.id_vacante = duplicatePersonProcess.id_vacante;
                             perProc.id_reclutador = duplicatePersonProcess.id_reclutador;
                             perProc.id_estatus_persona = estatusPersonId;
-                            perProc.id_estatus_proceso = estatusProccessId;
+                            perProc.id_estatus_proceso = estatusProcessId;
                             perProc.fecha_registro = DateTime.Now;
                             perProc.envio_datos = 0;
                             perProc.bit_contado = false;
