@@ -139,18 +139,18 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             {
                 sections = "POR,GRA,IDP,IDLP,ACC,CUR,CURT"; //<-- seccion por defecto
             }
-            var sctions = sections.Split(',', '|');
-            var sctionConfig = new SectionConfig()
+            var sectionCodes = sections.Split(',', '|');
+            var sectionConfig = new SectionConfig()
             {
-                ACC = sctions.Contains("ACC"),
-                CUR = sctions.Contains("CUR"),
-                CURT = sctions.Contains("CURT"),
-                GRA = sctions.Contains("GRA"),
-                IDLP = sctions.Contains("IDLP"),
-                IDP = sctions.Contains("IDP"),
-                POR = sctions.Contains("POR")
+                ACC = sectionCodes.Contains("ACC"),
+                CUR = sectionCodes.Contains("CUR"),
+                CURT = sectionCodes.Contains("CURT"),
+                GRA = sectionCodes.Contains("GRA"),
+                IDLP = sectionCodes.Contains("IDLP"),
+                IDP = sectionCodes.Contains("IDP"),
+                POR = sectionCodes.Contains("POR")
             };
-            return sctionConfig;
+            return sectionConfig;
         }
 
        
