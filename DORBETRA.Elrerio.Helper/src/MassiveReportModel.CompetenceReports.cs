@@ -236,7 +236,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             var dsPerformance = vmCourses.Requeriments;
             var dsInterpretacion = vmCourses.Interpretations;
             var dsCourses = vmCourses.Courses;
-            var dsTechnicalCources = vmCourses.TechnicalCources;
+            var dsTechnicalCourses = vmCourses.TechnicalCources;
             var dsOutcomeCourses = vmCourses.Recomendations;
 
 
@@ -251,7 +251,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 reporte.Subreports["crEvaluateInterpretations"].SetDataSource(dsInterpretacion);
                 reporte.Subreports["crEvaluateResults"].SetDataSource(dsOutcomeCourses);
                 reporte.Subreports["crEvaluateCourses"].SetDataSource(dsCourses);
-                reporte.Subreports["crEvaluateCoursesTechnical"].SetDataSource(dsTechnicalCources);
+                reporte.Subreports["crEvaluateCoursesTechnical"].SetDataSource(dsTechnicalCourses);
                 reporte.SetParameterValue("ppAditionalNote", LngPyxoomHelper.NoteNoCourses);
                 reporte.SetParameterValue("TextDesc1", LngPyxoomHelper.TextDesc1);
                 reporte.SetParameterValue("TextDesc2", LngPyxoomHelper.TextDesc2);

@@ -24,11 +24,11 @@ namespace DORBETRA.Elrerio.Helper.Models
             // clears it on the others.
             var examIds = tqa.Select(f => (long)f.e).Distinct().ToArray();
             var questDelIds = tqa.Select(f => f.q).ToArray();
-            var respons = context.Respuestas_examen_persona.Where(f => examIds.Contains(f.id_examen_persona) && questDelIds.Contains(f.id_preguntas_prueba));
+            var answersToDelete = context.Respuestas_examen_persona.Where(f => examIds.Contains(f.id_examen_persona) && questDelIds.Contains(f.id_preguntas_prueba));
 
             // The delete is saved before the inserts so the new rows never coexist with the old
             // ones for the same exam and question.
-            context.Respuestas_examen_persona.RemoveRange(respons);
+            context.Respuestas_examen_persona.RemoveRange(answersToDelete);
             context.SaveChanges();
 
             var list = new List<Respuestas_examen_persona>();
