@@ -131,18 +131,18 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             BasicLinearChart.ChartAreas[0].Position.Height = 85;
             BasicLinearChart.ChartAreas[0].Position.Width = 85;
 
-            ChartArea ChartaArea4 = new ChartArea("LifoAxis"); ChartaArea4.BackColor = System.Drawing.Color.Transparent;
-            ChartaArea4.AxisY.LineWidth = 3; ChartaArea4.AxisX.LineWidth = 3; ChartaArea4.BackColor = System.Drawing.Color.Transparent; ChartaArea4.AxisY.MajorGrid.LineColor = System.Drawing.Color.Gray;
+            ChartArea lifoAxisArea = new ChartArea("LifoAxis"); lifoAxisArea.BackColor = System.Drawing.Color.Transparent;
+            lifoAxisArea.AxisY.LineWidth = 3; lifoAxisArea.AxisX.LineWidth = 3; lifoAxisArea.BackColor = System.Drawing.Color.Transparent; lifoAxisArea.AxisY.MajorGrid.LineColor = System.Drawing.Color.Gray;
             // LifoAxis covers 20 to 75 across and 26 to 81 down, inside the main area. Its
             // transparent background lets both plots show on top of each other.
-            ChartaArea4.Position.X = 20;
-            ChartaArea4.Position.Y = 26;
-            ChartaArea4.Position.Height = 55;
-            ChartaArea4.Position.Width = 55;
+            lifoAxisArea.Position.X = 20;
+            lifoAxisArea.Position.Y = 26;
+            lifoAxisArea.Position.Height = 55;
+            lifoAxisArea.Position.Width = 55;
             // The new areas are added without removing earlier ones. Area names must be unique
             // within the chart, so this setup expects a chart that does not yet hold LifoAxis or
             // LifoAxis2.
-            this.BasicLinearChart.ChartAreas.Add(ChartaArea4);
+            this.BasicLinearChart.ChartAreas.Add(lifoAxisArea);
 
             Series ProfileLine = new Series();
             ProfileLine.Name = LngElrerioHelper.Profiler;
@@ -161,13 +161,13 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             ProfileLine.Font = new System.Drawing.Font("Tahoma", 12f);
 
 
-            ChartArea ChartaArea2 = new ChartArea("LifoAxis2"); ChartaArea2.BackColor = System.Drawing.Color.Transparent;
-            ChartaArea2.AxisY.LineWidth = 3; ChartaArea2.AxisX.LineWidth = 3; ChartaArea2.BackColor = System.Drawing.Color.Transparent; ChartaArea2.AxisY.MajorGrid.LineColor = System.Drawing.Color.FromArgb(35, 35, 35, 35);
-            ChartaArea2.Position.X = 20;
-            ChartaArea2.Position.Y = 34;
-            ChartaArea2.Position.Height = 10;
-            ChartaArea2.Position.Width = 10;
-            this.BasicLinearChart.ChartAreas.Add(ChartaArea2);
+            ChartArea lifoAxis2Area = new ChartArea("LifoAxis2"); lifoAxis2Area.BackColor = System.Drawing.Color.Transparent;
+            lifoAxis2Area.AxisY.LineWidth = 3; lifoAxis2Area.AxisX.LineWidth = 3; lifoAxis2Area.BackColor = System.Drawing.Color.Transparent; lifoAxis2Area.AxisY.MajorGrid.LineColor = System.Drawing.Color.FromArgb(35, 35, 35, 35);
+            lifoAxis2Area.Position.X = 20;
+            lifoAxis2Area.Position.Y = 34;
+            lifoAxis2Area.Position.Height = 10;
+            lifoAxis2Area.Position.Width = 10;
+            this.BasicLinearChart.ChartAreas.Add(lifoAxis2Area);
 
             // Only serie0 is moved to LifoAxis; none of the series in this method is placed on
             // LifoAxis2.
