@@ -60,7 +60,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         {
             using (Entities context = new Entities())
             {
-                var studiesW = (from u in context.Universidades
+                var universities = (from u in context.Universidades
                                 group u by u.nombre_universidad into g
                                 select new Detail
                                 {
@@ -71,7 +71,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                                 });
                 // The query must run here, before the context is disposed at the end of the using
                 // block.
-                return studiesW.ToList();
+                return universities.ToList();
             }
         }
 

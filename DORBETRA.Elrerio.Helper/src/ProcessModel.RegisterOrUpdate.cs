@@ -322,10 +322,10 @@ namespace DORBETRA.Elrerio.Helper.Models
 
             if (perProcBil == null)
             {
-                Persona_Proceso_Bilingue perProcBil2 = new Persona_Proceso_Bilingue();
-                perProcBil2.id_persona_proceso = perProc.id_persona_proceso;
-                perProcBil2.bilingue = model.isBilingue;
-                context.Persona_Proceso_Bilingue.Add(perProcBil2);
+                Persona_Proceso_Bilingue newPerProcBil = new Persona_Proceso_Bilingue();
+                newPerProcBil.id_persona_proceso = perProc.id_persona_proceso;
+                newPerProcBil.bilingue = model.isBilingue;
+                context.Persona_Proceso_Bilingue.Add(newPerProcBil);
             }
             else
             {
