@@ -125,10 +125,10 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
         {
             get
             {
-                var enviromentConfigAppSettings = ConfigurationManager.AppSettings["IsMinimalist"];
+                var isMinimalistAppSetting = ConfigurationManager.AppSettings["IsMinimalist"];
                 // A missing setting means false; text that is not a boolean throws
                 // FormatException.
-                return (!(enviromentConfigAppSettings == null) && Convert.ToBoolean(enviromentConfigAppSettings.ToString()));
+                return (!(isMinimalistAppSetting == null) && Convert.ToBoolean(isMinimalistAppSetting.ToString()));
             }
         }
 
