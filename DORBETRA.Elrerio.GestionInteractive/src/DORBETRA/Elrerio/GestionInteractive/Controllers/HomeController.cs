@@ -816,8 +816,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
         [HttpPost, Authorize]
         public JsonResult getDocsAdjuntos(long qTicks)
         {
-            DORBETRA.Elrerio.GestionInteractive.Models.Home.HomeModel docAdjunt = new DORBETRA.Elrerio.GestionInteractive.Models.Home.HomeModel();
-            var files = docAdjunt.getDocumentosVinculadosAdjuntos(Identity.UserId, qTicks);
+            DORBETRA.Elrerio.GestionInteractive.Models.Home.HomeModel homeModel = new DORBETRA.Elrerio.GestionInteractive.Models.Home.HomeModel();
+            var files = homeModel.getDocumentosVinculadosAdjuntos(Identity.UserId, qTicks);
             return Json(files, JsonRequestBehavior.AllowGet);
         }
 
