@@ -37,7 +37,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
             // Comma-separated codes of the sections the company excludes; each code found turns
             // its section off below.
-            string ReportOptionesId = new TestModel().getSectionsReportBycompany(companyId);
+            string ReportOptionsId = new TestModel().getSectionsReportBycompany(companyId);
 
             Int32[] personProcess = new int[] { Convert.ToInt32(personProcessId) };
             
@@ -90,24 +90,24 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
             
 
-            String[] ReportOptionesList = ReportOptionesId.Split(',');
+            String[] ReportOptionsList = ReportOptionsId.Split(',');
 
             var dsPortada = dt.Secciones.NewSeccionesRow();
 
             // Each flag is true when its code is absent; "IDP" and "IDLP" are separate entries
             // after Split, so Contains matches only whole codes.
-            dsPortada.portada = !ReportOptionesList.Contains("POR");
-            dsPortada.grafica = !ReportOptionesList.Contains("GRA");
-            dsPortada.interpretacionPerfil = !ReportOptionesList.Contains("IDP");
-            dsPortada.interpretacionPersona = !ReportOptionesList.Contains("IDLP");
-            dsPortada.acciones = !ReportOptionesList.Contains("ACC");
-            dsPortada.cursos = !ReportOptionesList.Contains("CUR");
-            dsPortada.cursosTecnicos = !ReportOptionesList.Contains("CURT");
+            dsPortada.portada = !ReportOptionsList.Contains("POR");
+            dsPortada.grafica = !ReportOptionsList.Contains("GRA");
+            dsPortada.interpretacionPerfil = !ReportOptionsList.Contains("IDP");
+            dsPortada.interpretacionPersona = !ReportOptionsList.Contains("IDLP");
+            dsPortada.acciones = !ReportOptionsList.Contains("ACC");
+            dsPortada.cursos = !ReportOptionsList.Contains("CUR");
+            dsPortada.cursosTecnicos = !ReportOptionsList.Contains("CURT");
             dt.Secciones.AddSeccionesRow(dsPortada);
 
             var dsInfoInterpretacionLVP = dsEvaluateInterpretations.dtSections.NewdtSectionsRow();
-            dsInfoInterpretacionLVP.interpretacion = !ReportOptionesList.Contains("IDP");
-            dsInfoInterpretacionLVP.acciones = !ReportOptionesList.Contains("ACC");
+            dsInfoInterpretacionLVP.interpretacion = !ReportOptionsList.Contains("IDP");
+            dsInfoInterpretacionLVP.acciones = !ReportOptionsList.Contains("ACC");
             dsEvaluateInterpretations.dtSections.AdddtSectionsRow(dsInfoInterpretacionLVP);
 
             if (reportType.Equals("E"))
