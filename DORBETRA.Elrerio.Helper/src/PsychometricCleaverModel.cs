@@ -272,12 +272,12 @@ namespace DORBETRA.Elrerio.Helper.Models
                 .ToList();
         }
 
-        private List<IntDouble> GetCleaverNormalizationPairValuesByKey(Entities context, int clevaerCalcType, int psychoVar)
+        private List<IntDouble> GetCleaverNormalizationPairValuesByKey(Entities context, int cleaverCalcType, int psychoVar)
         {
             // Ordering by variable_valor makes consecutive rows form ascending segments; the
             // lookups by X depend on this order.
             return context.Cleaver_Tablas_Normalizacion
-                .Where(ctn => ctn.id_tipo_calculo_cleaver == clevaerCalcType
+                .Where(ctn => ctn.id_tipo_calculo_cleaver == cleaverCalcType
                     && ((ctn.id_var_psicometrica == null) ? 0 : ctn.id_var_psicometrica) == psychoVar)
                 .OrderBy(ctn => ctn.id_tipo_calculo_cleaver)
                 .ThenBy(ctn => ctn.id_var_psicometrica)

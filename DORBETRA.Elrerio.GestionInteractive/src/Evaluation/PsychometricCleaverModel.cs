@@ -238,17 +238,17 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation {
 
             context.SaveChanges();
 
-            var idsResulExamen = context.Resultado_Examen_Persona_Proceso
+            var idsResultadoExamen = context.Resultado_Examen_Persona_Proceso
                                         .Where(f => f.id_examen_persona == personExamId)
                                         .Select(f => f.id_resultado_examen_persona)
                                         .ToArray();
 
             // With no result rows, nothing is deleted, not even answers, sections or indicators,
             // though the exam flags above are already saved.
-            if (idsResulExamen.Length > 0) {
+            if (idsResultadoExamen.Length > 0) {
                 // Cleaver results are removed in the same SaveChanges as their parent result rows,
                 // keyed by the ids read beforehand.
-                var Cleaver_Resultados_Examen = context.Cleaver_Resultados_Examen.Where(f => idsResulExamen.Contains(f.id_resultado_examen_persona));
+                var Cleaver_Resultados_Examen = context.Cleaver_Resultados_Examen.Where(f => idsResultadoExamen.Contains(f.id_resultado_examen_persona));
                 context.Cleaver_Resultados_Examen.RemoveRange(Cleaver_Resultados_Examen);
 
                 var Respuestas_examen_persona = context.Respuestas_examen_persona.Where(f => f.id_examen_persona == personExamId);
