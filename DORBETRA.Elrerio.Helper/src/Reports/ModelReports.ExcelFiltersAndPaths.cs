@@ -48,27 +48,27 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
           // bit_evento false limits this lookup to vacancies; the same table holds events, which
           // the next block reads with bit_evento true. SingleOrDefault returns null when no row
           // matches, and the next lines then read that null.
-          var obs_p_and_s = ctx.Vacante
+          var vacancyDescription = ctx.Vacante
                                 .Where(V => V.id_vacante == vacancyID && V.bit_evento == false)
                                 .Select(V => new { descripcion1 = LngElrerioHelper.Vacancy + ": ", descripcion2 = V.observacion })
                                 .SingleOrDefault();
 
           DataRow reg = tabla.NewRow();
-          reg["descripcion1"] = obs_p_and_s.descripcion1;
-          reg["descripcion2"] = obs_p_and_s.descripcion2;
+          reg["descripcion1"] = vacancyDescription.descripcion1;
+          reg["descripcion2"] = vacancyDescription.descripcion2;
           tabla.Rows.Add(reg);
           tabla.AcceptChanges();
         }
         if (eventID != null)
         {
-          var event_name = ctx.Vacante
+          var eventDescription = ctx.Vacante
                                 .Where(V => V.id_vacante == eventID && V.bit_evento == true)
                                 .Select(V => new { descripcion1 = LngElrerioHelper.Event + ": ", descripcion2 = V.observacion })
                                 .SingleOrDefault();
 
           DataRow reg = tabla.NewRow();
-          reg["descripcion1"] = event_name.descripcion1;
-          reg["descripcion2"] = event_name.descripcion2;
+          reg["descripcion1"] = eventDescription.descripcion1;
+          reg["descripcion2"] = eventDescription.descripcion2;
           tabla.Rows.Add(reg);
           tabla.AcceptChanges();
         }
