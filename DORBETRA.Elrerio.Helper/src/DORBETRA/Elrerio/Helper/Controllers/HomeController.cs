@@ -273,10 +273,10 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                 PyxoomHelperIdentity elrerioIdentity = SecurityModel.GetUserAccount(encryptUser);
                                 Dictionary<string, string> urlToken = ProcessModel.GetToken(elrerioIdentity.UserId); // Url para que abra con el aplicativo
 
-                                UrlMenu urlMenu3 = BaseModel.GetUrls(elrerioIdentity.UserId, elrerioIdentity.LanguageId).FindLast(f => f.title == "Tracking");
+                                UrlMenu trackingUrlMenu = BaseModel.GetUrls(elrerioIdentity.UserId, elrerioIdentity.LanguageId).FindLast(f => f.title == "Tracking");
                                 // SUSTITUYE LA URL;
                                 SendQueryUserViewModel sendQueryUserViewModel = new SendQueryUserViewModel();
-                                sendQueryUserViewModel.Page = urlMenu3.url;
+                                sendQueryUserViewModel.Page = trackingUrlMenu.url;
                                 if (urlToken.Count > 0)
                                     foreach (KeyValuePair<string, string> urlIterator in urlToken)
                                     {
@@ -440,19 +440,19 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             if (User.Identity != null && User.Identity.IsAuthenticated && cookie != null)
             {
                 FormsAuthenticationTicket ticket = FormsAuthentication.Decrypt(cookie.Value);
-                PyxoomHelperIdentity ph_identity1 = new PyxoomHelperIdentity(ph_identity.UserName, ph_identity.UserId, ph_identity.CompanyId, ph_identity.Rol, ph_identity.UserName, ph_identity.IsCorporate);
+                PyxoomHelperIdentity updatedIdentity = new PyxoomHelperIdentity(ph_identity.UserName, ph_identity.UserId, ph_identity.CompanyId, ph_identity.Rol, ph_identity.UserName, ph_identity.IsCorporate);
 
-                ph_identity1.LanguageAbbr = lang;
-                ph_identity1.LanguageId = langId;
-                ph_identity1.ShowCloseButton = Identity.ShowCloseButton; // Se conserva el valor para no modificar el campo
-                ph_identity1.ProcessId = Identity.ProcessId;
+                updatedIdentity.LanguageAbbr = lang;
+                updatedIdentity.LanguageId = langId;
+                updatedIdentity.ShowCloseButton = Identity.ShowCloseButton; // Se conserva el valor para no modificar el campo
+                updatedIdentity.ProcessId = Identity.ProcessId;
 
                 FormsAuthentication.SetAuthCookie(ticket.Name, false);
-                string userData = Newtonsoft.Json.JsonConvert.SerializeObject(ph_identity1);
+                string userData = Newtonsoft.Json.JsonConvert.SerializeObject(updatedIdentity);
 
                 FormsAuthenticationTicket newTicket = new FormsAuthenticationTicket(1, ticket.Name, DateTime.Now, DateTime.Now.AddMinutes(60), false, userData);
-                string stringAuthicationCookie = FormsAuthentication.Encrypt(newTicket);
-                HttpCookie authCookie = new HttpCookie(FormsAuthentication.FormsCookieName, stringAuthicationCookie);
+                string stringAuthenticationCookie = FormsAuthentication.Encrypt(newTicket);
+                HttpCookie authCookie = new HttpCookie(FormsAuthentication.FormsCookieName, stringAuthenticationCookie);
                 authCookie.HttpOnly = true;
                 authCookie.Secure = Request.IsSecureConnection;
                 Response.Cookies.Add(authCookie);
@@ -693,8 +693,8 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                             if (testsSelected.Exists(f=>f.id_prueba == test.TestId))
                                             {
                                                 testsHistory += test.TestId + "," + test.PersonExamId + "," + test.IsInteractive.ToString() + "|";
-                                                var testExisTemp = testsSelected.Find(r => r.id_prueba == test.TestId);
-                                                testsSelected.Remove(testExisTemp);
+                                                var existingTest = testsSelected.Find(r => r.id_prueba == test.TestId);
+                                                testsSelected.Remove(existingTest);
                                             }
                                         }
                                     }
@@ -720,8 +720,8 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                 {
                                     if (test.completada)
                                     {
-                                        var testExisTemp = testsSelected.Find(r => r.id_prueba == test.id_prueba);
-                                        testsSelected.Remove(testExisTemp);
+                                        var existingTest = testsSelected.Find(r => r.id_prueba == test.id_prueba);
+                                        testsSelected.Remove(existingTest);
                                     }
                                 }
                             }
