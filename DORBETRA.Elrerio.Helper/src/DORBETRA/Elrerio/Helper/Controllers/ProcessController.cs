@@ -634,7 +634,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             SelectList civilStatusList = new SelectList(ProcessModel.GetCivilStatus(Identity.CompanyId, Identity.LanguageId), "ItemId", "TextId");
 
             // DropDownList para las nacionalidades
-            SelectList nacionalitiaList = new SelectList(ProcessModel.GetNacionalidad(Identity.CompanyId, Identity.LanguageId), "ItemId", "TextId");
+            SelectList nationalityList = new SelectList(ProcessModel.GetNacionalidad(Identity.CompanyId, Identity.LanguageId), "ItemId", "TextId");
 
             // DropDownList para los paises
             SelectList countriesList = new SelectList(ProcessModel.GetCountries(Identity.CompanyId, Identity.LanguageId), "ItemId", "TextId");
@@ -649,7 +649,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             model.Schools = universityList;
             model.LastSchoolGrades = gradeSchoolList;
             model.CivilStatus = civilStatusList;
-            model.Nationalities = nacionalitiaList;
+            model.Nationalities = nationalityList;
             model.Countries = countriesList;
             model.States = statesList;
             model.LanguagesLst = languageList;

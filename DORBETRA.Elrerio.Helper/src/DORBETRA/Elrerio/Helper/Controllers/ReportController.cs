@@ -68,16 +68,16 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             int? universityID
         )
         {
-            CrystalReportsPresenter objCoreference = new CrystalReportsPresenter();
+            CrystalReportsPresenter crystalReportsPresenter = new CrystalReportsPresenter();
             var companyId = Identity.CompanyId;
             bool isFAorSP = HttpContext.User.IsInRole("FA") || HttpContext.User.IsInRole("SP");
             string culture = "";
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(language.Equals("I") ? "en-US" : "es-MX", true);
             culture = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
 
-            objCoreference.GetClasification(culture);
-            objCoreference.GetPerfilesComparativo(Identity.UserId);
-            objCoreference.GetFiltrosExcel(vacancyID, vacancyStatusID, personProcessStatusID, elementId, levelId
+            crystalReportsPresenter.GetClasification(culture);
+            crystalReportsPresenter.GetPerfilesComparativo(Identity.UserId);
+            crystalReportsPresenter.GetFiltrosExcel(vacancyID, vacancyStatusID, personProcessStatusID, elementId, levelId
                                                 , beginDate, endDate, beginRange, endRange, eventId, jobPosId, ageIni, ageEnd, carrerID, universityID);
             return new JsonResult();
         }

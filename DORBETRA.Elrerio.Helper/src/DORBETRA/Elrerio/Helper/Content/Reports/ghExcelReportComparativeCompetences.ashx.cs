@@ -185,7 +185,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
             // competence, then rendimiento, excedente, the optional solidez, color, clasificacion
             // and diferencia_rendimiento. With 3 competences and status shown: 6 + 6 + 6 = 18
             // columns, and (18 - 12) / 2 = 3.
-            int iCompentences = (iColumns - (bMuestraTodoMenosUV ? 12 : 11)) / 2;
+            int iCompetences = (iColumns - (bMuestraTodoMenosUV ? 12 : 11)) / 2;
 
             if(e.Row.RowType == DataControlRowType.DataRow)
             {
@@ -209,7 +209,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                     e.Row.Cells[(iColumns - (bMuestraTodoMenosUV ? 3 : 4))].BackColor = Color.FromName("#" + DataBinder.Eval(e.Row.DataItem, "color").ToString().Split('|')[1].ToString());
                 }
 
-                for (int i = 1; i <= iCompentences; i++)
+                for (int i = 1; i <= iCompetences; i++)
                 {
                     // Cell index for competence i: i*2 + 4 with status shown. So c1 lands in cell
                     // 6, r1 in cell 7, right after the 6 fixed columns.
@@ -244,7 +244,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 e.Row.Cells[bMuestraTodoMenosUV ? 5 : 4].Controls.Add(tableResult);
 
                 //promedios desviaciones
-                for (int i = 1; i <= iCompentences; i++)
+                for (int i = 1; i <= iCompetences; i++)
                 {
                     int iCount = 0;
                     double dSum = 0.00;
