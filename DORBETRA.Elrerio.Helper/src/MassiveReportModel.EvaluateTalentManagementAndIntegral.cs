@@ -222,7 +222,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         {
             // Each field of the result holds JSON for one report section. A malformed field makes
             // the deserializer throw before anything is rendered.
-            var fin = Newtonsoft.Json.JsonConvert.DeserializeObject<ReportPsiFrontInfo>(r.frontInfo);
+            var frontInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<ReportPsiFrontInfo>(r.frontInfo);
             var allInt = Newtonsoft.Json.JsonConvert.DeserializeObject<ReportPsiIndicadores[]>(r.indicadoresInfo);
             var allInterpretations = Newtonsoft.Json.JsonConvert.DeserializeObject<ReportPsiInterp[]>(r.interprInfo);
             var allGraphs = Newtonsoft.Json.JsonConvert.DeserializeObject<ReportPsiGraphInfo[]>(r.graphInfo);
@@ -231,7 +231,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             var currentI = 1;
             // The cover receives the total indicator count, even when more indicators exist than
             // the report has subreport slots.
-            var frontP = GetPortadaInt(fin, g, personInfo, allInt.Count());
+            var frontP = GetPortadaInt(frontInfo, g, personInfo, allInt.Count());
             using (var rep = new CrystalDecisions.CrystalReports.Engine.ReportDocument())
             {
                 rep.Load(g.ReportPath);
