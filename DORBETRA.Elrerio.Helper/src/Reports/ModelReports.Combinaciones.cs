@@ -380,11 +380,11 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
            {
 
                // This returns 0, the default of int, when no person process has this ID.
-               var EditedID = (from pp in _context.Persona_Proceso
+               var companyId = (from pp in _context.Persona_Proceso
                                join p in _context.Persona on pp.id_persona equals p.id_persona
                                where pp.id_persona_proceso == personProcessID
                                select p.id_empresa).SingleOrDefault();
-               return EditedID;
+               return companyId;
            }
        }
         
