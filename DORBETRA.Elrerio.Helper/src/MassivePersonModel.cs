@@ -535,9 +535,9 @@ namespace DORBETRA.Elrerio.Helper.Models
                 )
                 .Select(f => f.id_reclutador).SingleOrDefault();
 
-            var recluitId = reclutIdVacanteQuery;
+            var reclutadorId = reclutIdVacanteQuery;
 
-            if (recluitId == 0)
+            if (reclutadorId == 0)
             {
                 var re = new Reclutador
                 {
@@ -548,9 +548,9 @@ namespace DORBETRA.Elrerio.Helper.Models
                 };
                 context.Reclutador.Add(re);
                 context.SaveChanges();
-                recluitId = re.id_reclutador;
+                reclutadorId = re.id_reclutador;
             }
-            return recluitId;
+            return reclutadorId;
         }
 
         private static void SetJobPosition(Entities context, int companyId, MassivePersonInfo mp)

@@ -215,10 +215,10 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             graphValorPerfil = profiles.OrderByDescending(f => f.nom).Where(q => q.vpr > 0).Select(p => p).ToArray();
             for (var i = 0; i < graphValorPerfil.Length; i++)
             {
-                var perfil1 = lComp.SingleOrDefault(f => f.Id == graphValorPerfil[i].vci).Name;
+                var competenceName = lComp.SingleOrDefault(f => f.Id == graphValorPerfil[i].vci).Name;
                 // Each competency name is centred on its row i + 1. The names come from entries
                 // with vpr > 0, so they line up with the plotted rows.
-                chart.ChartAreas[0].AxisY.CustomLabels.Add(i + 0.5, i + 1.5, perfil1);
+                chart.ChartAreas[0].AxisY.CustomLabels.Add(i + 0.5, i + 1.5, competenceName);
                 chart.ChartAreas[0].AxisY.LabelStyle.Font = new Font("Tahoma", 9);
             }
 

@@ -63,9 +63,9 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 // An empty task list with the false flag is used as the count of all answered
                 // tasks; when it is zero, the series counts are never queried and the efficiency
                 // stays 0.
-                int countAllAnswerdTask = GetCountForTask(personTestID, new int[] { }, false);
+                int countAllAnsweredTask = GetCountForTask(personTestID, new int[] { }, false);
 
-                if (countAllAnswerdTask > 0)
+                if (countAllAnsweredTask > 0)
                 {
                     // Each series covers the same position in three blocks of ten questions, so
                     // question 1, 11 and 21 make up series 1, up to 10, 20 and 30 for series 10.
