@@ -239,18 +239,18 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             lifoaxis.IsVisibleInLegend = false;
             lifoaxis.Font = new Font("Tahoma", 12);
             // 5. Segunda area de gráfica para dibujar le area 
-            ChartArea area2lifo = new ChartArea("LifoAxis");
-            area2lifo.BackColor = System.Drawing.Color.Transparent;
-            area2lifo.AxisY.LineWidth = 3;
-            area2lifo.AxisX.LineWidth = 3;
-            area2lifo.BackColor = System.Drawing.Color.Transparent;
-            area2lifo.AxisY.MajorGrid.LineColor = System.Drawing.Color.Gray;
+            ChartArea lifoAxisArea = new ChartArea("LifoAxis");
+            lifoAxisArea.BackColor = System.Drawing.Color.Transparent;
+            lifoAxisArea.AxisY.LineWidth = 3;
+            lifoAxisArea.AxisX.LineWidth = 3;
+            lifoAxisArea.BackColor = System.Drawing.Color.Transparent;
+            lifoAxisArea.AxisY.MajorGrid.LineColor = System.Drawing.Color.Gray;
             // Position values are percentages of the whole chart image. This area covers 20 to 75
             // percent horizontally and 26 to 81 percent vertically, inside ChartArea1.
-            area2lifo.Position.X = 20;
-            area2lifo.Position.Y = 26;
-            area2lifo.Position.Height = 55;
-            area2lifo.Position.Width = 55;
+            lifoAxisArea.Position.X = 20;
+            lifoAxisArea.Position.Y = 26;
+            lifoAxisArea.Position.Height = 55;
+            lifoAxisArea.Position.Width = 55;
 
             //   6. Series 4 para etiquetas en chart area circulo
             var labelsSeries = new Series("serieLabels")
@@ -269,7 +269,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             BasicLinearChart.ChartAreas[0].Position.Y = 10;
             BasicLinearChart.ChartAreas[0].Position.Height = 85;
             BasicLinearChart.ChartAreas[0].Position.Width = 85;
-            BasicLinearChart.ChartAreas.Add(area2lifo);
+            BasicLinearChart.ChartAreas.Add(lifoAxisArea);
 
             var serie2 = new Series()
             {
@@ -291,18 +291,18 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
 
             // No series in this method is assigned to LifoAxis2. It adds only a small transparent
             // area, 10 by 10 percent.
-            ChartArea area3lifo = new ChartArea("LifoAxis2");
-            area3lifo.BackColor = System.Drawing.Color.Transparent;
-            area3lifo.AxisY.LineWidth = 3;
-            area3lifo.AxisX.LineWidth = 3;
-            area3lifo.BackColor = System.Drawing.Color.Transparent;
-            area3lifo.AxisY.MajorGrid.LineColor = System.Drawing.Color.FromArgb(35, 35, 35, 35);
+            ChartArea lifoAxis2Area = new ChartArea("LifoAxis2");
+            lifoAxis2Area.BackColor = System.Drawing.Color.Transparent;
+            lifoAxis2Area.AxisY.LineWidth = 3;
+            lifoAxis2Area.AxisX.LineWidth = 3;
+            lifoAxis2Area.BackColor = System.Drawing.Color.Transparent;
+            lifoAxis2Area.AxisY.MajorGrid.LineColor = System.Drawing.Color.FromArgb(35, 35, 35, 35);
          
-            area3lifo.Position.X = 20;
-            area3lifo.Position.Y = 34; 
-            area3lifo.Position.Height = 10;
-            area3lifo.Position.Width = 10;
-            BasicLinearChart.ChartAreas.Add(area3lifo);
+            lifoAxis2Area.Position.X = 20;
+            lifoAxis2Area.Position.Y = 34; 
+            lifoAxis2Area.Position.Height = 10;
+            lifoAxis2Area.Position.Width = 10;
+            BasicLinearChart.ChartAreas.Add(lifoAxis2Area);
             // Only lifoaxis is moved to LifoAxis. The other series here leave ChartArea unset.
             lifoaxis.ChartArea = "LifoAxis";
             var labelsSeries2 = new Series("serieLabels2")
