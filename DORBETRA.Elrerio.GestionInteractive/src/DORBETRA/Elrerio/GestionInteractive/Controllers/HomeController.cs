@@ -620,7 +620,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
                 fechaRegistro = null;
 
             string nombreArchivo = string.Empty;
-            int resA = 0;
+            int documentId = 0;
             int docActual = 0;
             int.TryParse(model["idDocumentoSubidoActual"], out docActual);
 
@@ -638,11 +638,11 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
                     fileuploadDocV.InputStream.CopyTo(target);
                     byte[] bufferDocV = target.ToArray();
                     homemodel.ActualizaDocumentoVinculadosSimilaresAEstatusInactivo(persona.id_persona, docActual);
-                    resA = homemodel.AgregaDocumentoVinculadoPersona(persona.id_persona, docActual, fechaRegistro, fileName, bufferDocV);
+                    documentId = homemodel.AgregaDocumentoVinculadoPersona(persona.id_persona, docActual, fechaRegistro, fileName, bufferDocV);
                 }
             }
             // Return data
-            return Json(new { estado = true, result = resA, fechaHora = DateTime.Now.ToShortDateString() }, JsonRequestBehavior.AllowGet);
+            return Json(new { estado = true, result = documentId, fechaHora = DateTime.Now.ToShortDateString() }, JsonRequestBehavior.AllowGet);
         }
 
         #endregion
