@@ -85,7 +85,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             }).ToArray();
 
             GetTestSetAnswers(context, tq, isDemo);
-            GetTestSetSuportedChars(context, tq);
+            GetTestSetSupportedChars(context, tq);
             GetTestSetInstructions(context, tq);
         }
 

@@ -128,7 +128,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             }
         }
 
-        private void GetTestSetSuportedChars(Entities context, TestQuestionaireViewModel tq)
+        private void GetTestSetSupportedChars(Entities context, TestQuestionaireViewModel tq)
         {
             // Distinct ids, so each supported character set is loaded once even when many
             // questions share it.

@@ -92,7 +92,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
             }).ToArray();
 
             this.GetTestSetAnswers(context, tq, isDemo);
-            this.GetTestSetSuportedChars(context, tq);
+            this.GetTestSetSupportedChars(context, tq);
             this.GetTestSetInstructions(context, tq);
         }
 

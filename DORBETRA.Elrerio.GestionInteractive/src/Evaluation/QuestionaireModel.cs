@@ -248,7 +248,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
         /// <summary>
         /// Obtiene el conjunto de caracteres que se pueden tener en la configuración actual del test (fuente)
         /// </summary>
-        private void GetTestSetSuportedChars(Entities context, TestQuestionaireViewModel tq)
+        private void GetTestSetSupportedChars(Entities context, TestQuestionaireViewModel tq)
         {
             #region Parámetros
             // Each question's CharsId is cast to int, so a null value throws here.
