@@ -86,7 +86,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         /// <summary>
         /// Questions that take four answers lose their answers when they have fewer.
         /// </summary>
-        private void DropTestAnswersIfNotAnsweredInQuartrains(Entities context, long[] examIds)
+        private void DropTestAnswersIfNotAnsweredInQuatrains(Entities context, long[] examIds)
         {
             DropTestAnswersIfNotAnswered(context, examIds, 4);
         }

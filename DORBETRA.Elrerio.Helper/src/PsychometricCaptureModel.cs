@@ -55,7 +55,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             // batch.
             DropTestAnswersIfNotAnsweredInPairs(context, examIds);
             DropTestAnswersIfNotAnsweredInPairsGdn(context, examIds);
-            DropTestAnswersIfNotAnsweredInQuartrains(context, examIds);
+            DropTestAnswersIfNotAnsweredInQuatrains(context, examIds);
         }
 
         private void BetaInsertDefaultValuesSection2(Entities context, int testId, long examId)

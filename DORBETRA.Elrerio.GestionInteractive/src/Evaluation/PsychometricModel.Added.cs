@@ -70,7 +70,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
         /// <summary>
         /// Preguntas que piden cuatro respuestas (tipo con respuestas_requeridas 4): se borran si tienen menos.
         /// </summary>
-        private void DropTestAnswersIfNotAnsweredInQuartrains(Entities context, long[] examIds)
+        private void DropTestAnswersIfNotAnsweredInQuatrains(Entities context, long[] examIds)
         {
             this.DropTestAnswersIfNotAnswered(context, examIds, 4);
         }

@@ -57,7 +57,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
             // state of every exam in the batch. Their order is kept as written.
             DropTestAnswersIfNotAnsweredInPairs(context, examIds);
             DropTestAnswersIfNotAnsweredInPairsGdn(context, examIds);
-            DropTestAnswersIfNotAnsweredInQuartrains(context, examIds);
+            DropTestAnswersIfNotAnsweredInQuatrains(context, examIds);
         }
 
         /// <summary>
