@@ -243,7 +243,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 }).ToArray();
         }
 
-        private static ReportAdmTalReqInfo[] GetRequisitionJobByPersonProcesID(Entities context, long ppId, int companyId, string culture)
+        private static ReportAdmTalReqInfo[] GetRequisitionJobByPersonProcessID(Entities context, long ppId, int companyId, string culture)
         {
             var pp = (from p in context.Persona_Proceso join pu in context.Puesto on p.id_puesto equals pu.id_puesto where p.id_persona_proceso == ppId select new { pu.id_perfil, pu.id_nivel_organizacional }).SingleOrDefault();
             if (pp == null)

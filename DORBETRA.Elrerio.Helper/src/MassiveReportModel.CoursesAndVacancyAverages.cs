@@ -10,7 +10,7 @@ namespace DORBETRA.Elrerio.Helper.Models
 {
 	public partial class MassiveReportModel : BaseModel
 	{
-		private static string GetAplicationDate(Entities context, long personProcessId)
+		private static string GetApplicationDate(Entities context, long personProcessId)
 		{
 			string result = string.Empty;
 			// Takes the latest answer date across all exams linked to this person-process.
@@ -44,7 +44,7 @@ namespace DORBETRA.Elrerio.Helper.Models
 					}
 				).Distinct().ToDictionary(f => f.id_curso, f => f.nombre_curso);
 		}
-		private static Dictionary<int, string> GetCourcesTechnical(Entities context, int companyId, long[] ppIds)
+		private static Dictionary<int, string> GetCoursesTechnical(Entities context, int companyId, long[] ppIds)
 		{
 			return
 				(

@@ -141,7 +141,7 @@ namespace DORBETRA.Elrerio.Helper.Models
         g.Competences = GetCompetencesByCompany(context, g.CompanyId, g.Culture);
         g.LevelsDes = GetLevelsDes(context, g.CompanyId, g.Culture);
         g.Courses = GetCourses(context, g.CompanyId, false, ppIds);
-        g.TechnicalCourses = GetCourcesTechnical(context, g.CompanyId, ppIds);
+        g.TechnicalCourses = GetCoursesTechnical(context, g.CompanyId, ppIds);
 
         g.AvgHiredGroup = new Dictionary<int, decimal?>();
         g.AvgVacancyYield = new Dictionary<int, decimal?>();
@@ -195,7 +195,7 @@ namespace DORBETRA.Elrerio.Helper.Models
           report.PersonInfo = GetPersonInfo(models, g.CompanyId, ppId, report.VacancyId, g.Culture);
           report.GraphInfo = GetGraphInfo(models, ppId, report.PersonInfo.loi, report.PersonInfo.ptp, report.PersonInfo.vid, g.Competences);
           report.Interpretations = GetCompetencesInterpretation(models, report.CalculateCompanyId, ppId, report.OrgLevelId, g.Culture);
-          report.AdmTalReqInfo = GetRequisitionJobByPersonProcesID(models, ppId, report.CalculateCompanyId, g.Culture);
+          report.AdmTalReqInfo = GetRequisitionJobByPersonProcessID(models, ppId, report.CalculateCompanyId, g.Culture);
           report.AdmTalCompByLevelDes = GetDesLevelsComp(models, ppId, g.CompanyId);
           report.AdmTalIntInfo = GetInterpretationCompByPP(models, ppId, report.PersonInfo.loi, g.ByCompany, g.Culture);
           report.AdmTalRecInfo = GetRecomendationCompByPP(models, ppId, g.ByCompany, g.Culture);
