@@ -214,7 +214,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             };
             using(var context= new Entities())
             {
-                ppInfo.HasNomalizationReportEnabled = GetNomalizationReportEnabled(context, userId);
+                ppInfo.HasNomalizationReportEnabled = GetNormalizationReportEnabled(context, userId);
                 ppInfo.Profile = PersonProfileGet(context, personProcessId, languageId);
                 ppInfo.Profile.Vacancy = FolderModel.GetFoldersPerson(context, ppInfo.Profile.VacanteId,"");
                 // This is true only when the profile's vacancy exists and uses the same job
@@ -250,7 +250,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             return ppInfo;
         }
 
-        private static bool GetNomalizationReportEnabled(Entities context, int userId)
+        private static bool GetNormalizationReportEnabled(Entities context, int userId)
         {
             // The normalisation report is enabled only for an active user whose person row has the
             // flag set.

@@ -104,7 +104,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             {
                 String birthdayDecrypted = DORBETRA.Elrerio.Utility.Encryption.Decrypt(birthday);
 
-                DateTime birthdayDate = FixEcryptedDate(birthdayDecrypted);
+                DateTime birthdayDate = FixEncryptedDate(birthdayDecrypted);
 
                 age = GetAge(birthdayDate) + " Años";
             }
@@ -118,7 +118,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
         /// that fails, e.g. "03/25/1990" is 25 March. Strings shorter than 10 characters throw in
         /// Substring, and a string that fits neither pattern throws from the second parse.
         /// </summary>
-        private static DateTime FixEcryptedDate(string stringDate)
+        private static DateTime FixEncryptedDate(string stringDate)
         {
             DateTime birthdayDate;
             try

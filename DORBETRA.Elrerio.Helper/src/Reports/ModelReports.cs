@@ -314,14 +314,14 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                                         (int)PyxoomHelperEnum.Kostick.tipoint.None))),
                     texto = ((interp.id_familia == currentFamily) && itsInterpretationTypeCG_or_AO &&
                      (( isLow)|| existAltoAndBajo)
-                     ) ? RandomWordConection() + FirstCharToLower(interp.texto) : interp.texto
+                     ) ? RandomWordConnection() + FirstCharToLower(interp.texto) : interp.texto
                 });
                     // Records this row as the previous one for the next comparison, including
                     // across section calls.
                     currentFamily = interp.id_familia; beforeLevelFamily = interp.AltosyBajos;
                 }
             } 
-        private string RandomWordConection()
+        private string RandomWordConnection()
         {
             string Jointexto = LngPyxoomHelper.JoinWord;
             // Next(1, 4) returns 1, 2 or 3, so the default branch is never reached.

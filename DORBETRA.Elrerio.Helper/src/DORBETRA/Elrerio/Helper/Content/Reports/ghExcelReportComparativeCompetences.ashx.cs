@@ -130,7 +130,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
 
                 string xlsBody = "";
 
-                var tableFormat = AppendgvRepiter();
+                var tableFormat = AppendgvRepeater();
 
                 StringBuilder xlsHead = AppendTitle();
                 xlsHead.Append(AppendgvFiltros(dtfilters).ToString());
@@ -812,7 +812,7 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
             return xlsflagDescriptor;
         }
 
-        private string AppendgvRepiter()
+        private string AppendgvRepeater()
         {
             // Template with ## tokens filled by RepeterRowgvResultados. The token names must match
             // the Replace calls exactly.
