@@ -46,12 +46,12 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                         if (a.Row < counter)
                         {
                             // The partner is the first unused row after a in list order. The list
-                            // has to hold a later unused row whenever a.Row < counter, or tmp[0]
+                            // has to hold a later unused row whenever a.Row < counter, or laterRows[0]
                             // throws.
-                            var tmp = @var.Where(v => v.usado == 0 && v.Row > a.Row).Select(v => new { v.id_var_psicometrica, v.rango_persona, v.usado, v.Row }).ToList();
-                            idvp2 = tmp[0].id_var_psicometrica;
-                            rango2 = tmp[0].rango_persona;
-                            if (tmp[0].usado == 0)
+                            var laterRows = @var.Where(v => v.usado == 0 && v.Row > a.Row).Select(v => new { v.id_var_psicometrica, v.rango_persona, v.usado, v.Row }).ToList();
+                            idvp2 = laterRows[0].id_var_psicometrica;
+                            rango2 = laterRows[0].rango_persona;
+                            if (laterRows[0].usado == 0)
                             {
 
                                 // "Alto" is passed as the range text for both variables of an
@@ -118,10 +118,10 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
                         if (a.Row < counter)
                         {
-                            var tmp = @var.Where(v => v.usado == 0 && v.Row > a.Row).Select(v => new { v.id_var_psicometrica, v.rango_persona, v.usado, v.Row }).ToList();
-                            idvp2 = tmp[0].id_var_psicometrica;
-                            rango2 = tmp[0].rango_persona;
-                            if (tmp[0].usado == 0)
+                            var laterRows = @var.Where(v => v.usado == 0 && v.Row > a.Row).Select(v => new { v.id_var_psicometrica, v.rango_persona, v.usado, v.Row }).ToList();
+                            idvp2 = laterRows[0].id_var_psicometrica;
+                            rango2 = laterRows[0].rango_persona;
+                            if (laterRows[0].usado == 0)
                             {
 
                                 // "Bajo" is passed as the range text for both variables of a
@@ -206,14 +206,14 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                         //Buscar el siguiente valor
                         if (a.Row < counter)
                         {
-                            // These are the unused rows after a, ordered by Row. tmp[0] becomes
+                            // These are the unused rows after a, ordered by Row. laterRows[0] becomes
                             // the partner, so at least one such row has to exist whenever a.Row <
                             // counter.
-                            var tmp = temp.AsEnumerable().Where(Temp => Temp.usado == 0 && Temp.Row > a.Row).OrderBy(Temp => Temp.Row).Select(Temp => new { Temp.id_var_psicometrica, Temp.rango_persona, Temp.usado, Temp.texto }).ToList();
-                            idvp2 = tmp[0].id_var_psicometrica;
-                            rango2 = tmp[0].rango_persona;
-                            var used = tmp[0].usado;
-                            tRango2 = tmp[0].texto;
+                            var laterRows = temp.AsEnumerable().Where(Temp => Temp.usado == 0 && Temp.Row > a.Row).OrderBy(Temp => Temp.Row).Select(Temp => new { Temp.id_var_psicometrica, Temp.rango_persona, Temp.usado, Temp.texto }).ToList();
+                            idvp2 = laterRows[0].id_var_psicometrica;
+                            rango2 = laterRows[0].rango_persona;
+                            var used = laterRows[0].usado;
+                            tRango2 = laterRows[0].texto;
                             if (used == 0)
                             {
                                 foreach (var ItemValue in FuncGet_Interpretacion_MMPI(a.id_var_psicometrica, a.rango_persona, idvp2, rango2, personprocessID, a.texto, tRango2))
@@ -232,7 +232,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                                     ListaVariables.Add(temp2);
                                 }
                                 // Both rows of the pair are flagged used by Row and Row + 1, not
-                                // by the partner's identity. This matches tmp[0] only while the
+                                // by the partner's identity. This matches laterRows[0] only while the
                                 // rows are numbered consecutively from 1 and the next row has not
                                 // been used yet. For example, rows 1 to 4 give the pairs (1,2) and
                                 // (3,4). With rows 1 to 3, the pair (1,2) is followed by row 3
