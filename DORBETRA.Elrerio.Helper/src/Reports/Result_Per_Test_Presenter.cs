@@ -107,19 +107,19 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 // and valor.
                 foreach (DataRow drVal in dtcleverresult.Rows)
                 {
-                    TestPsyVariables var = new TestPsyVariables();
+                    TestPsyVariables testVariable = new TestPsyVariables();
 
                     if (dtcleverresult.Columns.Contains("variable"))
                     {
-                        var.variable = drVal["variable"].ToString();
+                        testVariable.variable = drVal["variable"].ToString();
                     }
 
                     if (dtcleverresult.Columns.Contains("valor"))
                     {
-                        var.valor = drVal["valor"].ToString();
+                        testVariable.valor = drVal["valor"].ToString();
                     }
 
-                    cleverVars.Add(var);
+                    cleverVars.Add(testVariable);
                 }
             }
             else
@@ -132,221 +132,221 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             // fields stay null on the item.
             foreach (DataRow drVal in dtComp.Rows)
             {
-                TestPsyVariables var = new TestPsyVariables();
+                TestPsyVariables testVariable = new TestPsyVariables();
 
 
                 if (dtComp.Columns.Contains("nombre"))
                 {
-                    var.nombre = drVal["nombre"].ToString();
+                    testVariable.nombre = drVal["nombre"].ToString();
                 }
                 // When both "nombre" and "Escala" exist, "Escala" wins because it is assigned
                 // second.
                 if (dtComp.Columns.Contains("Escala"))
                 {
-                    var.nombre = drVal["Escala"].ToString();
+                    testVariable.nombre = drVal["Escala"].ToString();
                 }
                 if (dtComp.Columns.Contains("puntos"))
                 {
-                    var.puntos = drVal["puntos"].ToString();
+                    testVariable.puntos = drVal["puntos"].ToString();
                 }
                 // Contains is case-insensitive for DataColumnCollection and the indexer resolves
                 // "percentil" to the same column, so the differing case here still works.
                 if (dtComp.Columns.Contains("Percentil"))
                 {
-                    var.percentil = drVal["percentil"].ToString();
+                    testVariable.percentil = drVal["percentil"].ToString();
                 }
                 if (dtComp.Columns.Contains("rango"))
                 {
-                    var.rango = drVal["rango"].ToString();
+                    testVariable.rango = drVal["rango"].ToString();
                 }
                 if (dtComp.Columns.Contains("rango conversion"))
                 {
-                    var.rango_conversion = drVal["rango conversion"].ToString();
+                    testVariable.rango_conversion = drVal["rango conversion"].ToString();
                 }
                 if (dtComp.Columns.Contains("id_tipo_calculo_cleaver"))
                 {
-                    var.id_tipo_calculo_clever = drVal["id_tipo_calculo_cleaver"].ToString();
+                    testVariable.id_tipo_calculo_clever = drVal["id_tipo_calculo_cleaver"].ToString();
                 }
                 if (dtComp.Columns.Contains("tipo_calculo"))
                 {
-                    var.tipo_calculo = drVal["tipo_calculo"].ToString();
+                    testVariable.tipo_calculo = drVal["tipo_calculo"].ToString();
                 }
                 if (dtComp.Columns.Contains("dominio"))
                 {
-                    var.dominio = drVal["dominio"].ToString();
+                    testVariable.dominio = drVal["dominio"].ToString();
                 }
                 if (dtComp.Columns.Contains("influencia"))
                 {
-                    var.influencia = drVal["influencia"].ToString();
+                    testVariable.influencia = drVal["influencia"].ToString();
                 }
                 if (dtComp.Columns.Contains("estabilidad"))
                 {
-                    var.estabilidad = drVal["estabilidad"].ToString();
+                    testVariable.estabilidad = drVal["estabilidad"].ToString();
                 }
                 if (dtComp.Columns.Contains("cumplimiento"))
                 {
-                    var.cumplimiento = drVal["cumplimiento"].ToString();
+                    testVariable.cumplimiento = drVal["cumplimiento"].ToString();
                 }
                 if (dtComp.Columns.Contains("natural"))
                 {
-                    var.natural = drVal["natural"].ToString();
+                    testVariable.natural = drVal["natural"].ToString();
                 }
                 if (dtComp.Columns.Contains("tipo_de_calculo"))
                 {
-                    var.tipo_de_calculo = drVal["tipo_de_calculo"].ToString();
+                    testVariable.tipo_de_calculo = drVal["tipo_de_calculo"].ToString();
                 }
                 if (dtComp.Columns.Contains("puntaje_natural"))
                 {
-                    var.puntaje_natural = drVal["puntaje_natural"].ToString();
+                    testVariable.puntaje_natural = drVal["puntaje_natural"].ToString();
                 }
                 // "PuntajeNatural" overrides "puntaje_natural" when both exist, and the repeated
                 // block below puts "puntaje_natural" back on top.
                 if (dtComp.Columns.Contains("PuntajeNatural"))
                 {
-                    var.puntaje_natural = drVal["PuntajeNatural"].ToString();
+                    testVariable.puntaje_natural = drVal["PuntajeNatural"].ToString();
                 }
                 if (dtComp.Columns.Contains("natural"))
                 {
-                    var.natural = drVal["natural"].ToString();
+                    testVariable.natural = drVal["natural"].ToString();
                 }
                 if (dtComp.Columns.Contains("tipo_de_calculo"))
                 {
-                    var.tipo_de_calculo = drVal["tipo_de_calculo"].ToString();
+                    testVariable.tipo_de_calculo = drVal["tipo_de_calculo"].ToString();
                 }
                 if (dtComp.Columns.Contains("puntaje_natural"))
                 {
-                    var.puntaje_natural = drVal["puntaje_natural"].ToString();
+                    testVariable.puntaje_natural = drVal["puntaje_natural"].ToString();
                 }
                 if (dtComp.Columns.Contains("puntaje_normal"))
                 {
-                    var.puntaje_normal = drVal["puntaje_normal"].ToString();
+                    testVariable.puntaje_normal = drVal["puntaje_normal"].ToString();
                 }
                 if (dtComp.Columns.Contains("errores"))
                 {
-                    var.errores = drVal["errores"].ToString();
+                    testVariable.errores = drVal["errores"].ToString();
                 }
                 if (dtComp.Columns.Contains("ajuste"))
                 {
-                    var.ajuste = drVal["ajuste"].ToString();
+                    testVariable.ajuste = drVal["ajuste"].ToString();
                 }
                 if (dtComp.Columns.Contains("valor"))
                 {
-                    var.valor = drVal["valor"].ToString();
+                    testVariable.valor = drVal["valor"].ToString();
                 }
                 if (dtComp.Columns.Contains("correcion"))
                 {
-                    var.correcion = drVal["correcion"].ToString();
+                    testVariable.correcion = drVal["correcion"].ToString();
                 }
                 if (dtComp.Columns.Contains("corregido"))
                 {
-                    var.corregido = drVal["corregido"].ToString();
+                    testVariable.corregido = drVal["corregido"].ToString();
                 }
                 if (dtComp.Columns.Contains("aciertos"))
                 {
-                    var.aciertos = drVal["aciertos"].ToString();
+                    testVariable.aciertos = drVal["aciertos"].ToString();
                 }
                 if (dtComp.Columns.Contains("posicionamiento"))
                 {
-                    var.posicionamiento = drVal["posicionamiento"].ToString();
+                    testVariable.posicionamiento = drVal["posicionamiento"].ToString();
                 }
                 if (dtComp.Columns.Contains("codigo"))
                 {
-                    var.codigo = drVal["codigo"].ToString();
+                    testVariable.codigo = drVal["codigo"].ToString();
                 }
                 if (dtComp.Columns.Contains("factork"))
                 {
-                    var.factork = drVal["factork"].ToString();
+                    testVariable.factork = drVal["factork"].ToString();
                 }
                 if (dtComp.Columns.Contains("naturalk"))
                 {
-                    var.naturalk = drVal["naturalk"].ToString();
+                    testVariable.naturalk = drVal["naturalk"].ToString();
                 }
                 if (dtComp.Columns.Contains("valort"))
                 {
-                    var.valort = drVal["valort"].ToString();
+                    testVariable.valort = drVal["valort"].ToString();
                 }
                 if (dtComp.Columns.Contains("clasificacion"))
                 {
-                    var.clasificacion = drVal["clasificacion"].ToString();
+                    testVariable.clasificacion = drVal["clasificacion"].ToString();
                 }
                 if (dtComp.Columns.Contains("A"))
                 {
-                    var.A = drVal["A"].ToString();
+                    testVariable.A = drVal["A"].ToString();
                 }
                 if (dtComp.Columns.Contains("B"))
                 {
-                    var.B = drVal["B"].ToString();
+                    testVariable.B = drVal["B"].ToString();
                 }
                 if (dtComp.Columns.Contains("C"))
                 {
-                    var.C = drVal["C"].ToString();
+                    testVariable.C = drVal["C"].ToString();
                 }
                 if (dtComp.Columns.Contains("D"))
                 {
-                    var.D = drVal["D"].ToString();
+                    testVariable.D = drVal["D"].ToString();
                 }
                 if (dtComp.Columns.Contains("E"))
                 {
-                    var.E = drVal["E"].ToString();
+                    testVariable.E = drVal["E"].ToString();
                 }
                 if (dtComp.Columns.Contains("estandar"))
                 {
-                    var.estandar = drVal["estandar"].ToString();
+                    testVariable.estandar = drVal["estandar"].ToString();
                 }
                 if (dtComp.Columns.Contains("centil"))
                 {
-                    var.centil = drVal["centil"].ToString();
+                    testVariable.centil = drVal["centil"].ToString();
                 }
                 if (dtComp.Columns.Contains("decatipo"))
                 {
-                    var.decatipo = drVal["decatipo"].ToString();
+                    testVariable.decatipo = drVal["decatipo"].ToString();
                 }
                 if (dtComp.Columns.Contains("Competencia"))
                 {
-                    var.Competencia = drVal["Competencia"].ToString();
+                    testVariable.Competencia = drVal["Competencia"].ToString();
                 }
                 if (dtComp.Columns.Contains("Var1"))
                 {
-                    var.Var1 = drVal["Var1"].ToString();
+                    testVariable.Var1 = drVal["Var1"].ToString();
                 }
                 if (dtComp.Columns.Contains("Var2"))
                 {
-                    var.Var2 = drVal["Var2"].ToString();
+                    testVariable.Var2 = drVal["Var2"].ToString();
                 }
                 if (dtComp.Columns.Contains("id_var_competencia"))
                 {
-                    var.id_var_competencia = drVal["id_var_competencia"].ToString();
+                    testVariable.id_var_competencia = drVal["id_var_competencia"].ToString();
                 }
                 if (dtComp.Columns.Contains("Prueba"))
                 {
-                    var.Prueba = drVal["Prueba"].ToString();
+                    testVariable.Prueba = drVal["Prueba"].ToString();
                 }
                 if (dtComp.Columns.Contains("Resultado"))
                 {
-                    var.Resultado = drVal["Resultado"].ToString();
+                    testVariable.Resultado = drVal["Resultado"].ToString();
                 }
                 if (dtComp.Columns.Contains("Resultado Persona"))
                 {
-                    var.Resultado_Persona = drVal["Resultado Persona"].ToString();
+                    testVariable.Resultado_Persona = drVal["Resultado Persona"].ToString();
                 }
                 if (dtComp.Columns.Contains("Resultado Comp"))
                 {
-                    var.Resultado_Comp = drVal["Resultado Comp"].ToString();
+                    testVariable.Resultado_Comp = drVal["Resultado Comp"].ToString();
                 }
                 if (dtComp.Columns.Contains("Resultado Var"))
                 {
-                    var.Resultado_Var = drVal["Resultado Var"].ToString();
+                    testVariable.Resultado_Var = drVal["Resultado Var"].ToString();
                 }
                 if (dtComp.Columns.Contains("Peso"))
                 {
-                    var.Peso = drVal["Peso"].ToString();
+                    testVariable.Peso = drVal["Peso"].ToString();
                 }
                 if (dtComp.Columns.Contains("Peso Prorrateado"))
                 {
-                    var.Peso_Prorrateado = drVal["Peso Prorrateado"].ToString();
+                    testVariable.Peso_Prorrateado = drVal["Peso Prorrateado"].ToString();
                 }
 
-                personInfo.Add(var);
+                personInfo.Add(testVariable);
             }
 
             #endregion
