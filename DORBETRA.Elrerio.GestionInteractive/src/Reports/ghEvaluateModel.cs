@@ -552,8 +552,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 System.Data.DataTable dt = new System.Data.DataTable("VarPsychometrics");
                 for (int i = 0; i < vp.Count(); i++)
                 {
-                    DataColumn var = new DataColumn("Y" + (i + 1).ToString());
-                    dt.Columns.Add(var);
+                    DataColumn column = new DataColumn("Y" + (i + 1).ToString());
+                    dt.Columns.Add(column);
                 }
 
                 DataRow dr = dt.NewRow();
@@ -612,8 +612,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 DataTable dt = new DataTable("Rangos");
                 for (int i = 0; i < countColumns; i++)
                 {
-                    DataColumn var = new DataColumn("R" + (i + 1).ToString());
-                    dt.Columns.Add(var);
+                    DataColumn column = new DataColumn("R" + (i + 1).ToString());
+                    dt.Columns.Add(column);
                 }
 
                 DataRow dr = dt.NewRow();
@@ -755,8 +755,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 DataTable dt = new DataTable("Rangos");
                 for (int i = 0; i < countColumns; i++)
                 {
-                    DataColumn var = new DataColumn("R" + (i + 1).ToString());
-                    dt.Columns.Add(var);
+                    DataColumn column = new DataColumn("R" + (i + 1).ToString());
+                    dt.Columns.Add(column);
                 }
 
                 DataRow dr = dt.NewRow();
