@@ -127,7 +127,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                 if (isEnable)//Si esta deshabilitado, no comprobar la respuesta de la pagina de aviso de privacidad
                 {
                     //Hacer consulta de texto de la pagina de aviso de privacidad asignado a la empresa en el idioma correspondiente
-                    var responseTextPrivacity = context.EmpresaTextosInteractive
+                    var responseTextPrivacy = context.EmpresaTextosInteractive
                                                   .Join(context.Texto_idioma,
                                                         eti => eti.id_texto_avisoPrivacidad,
                                                         ti => ti.id_texto,
@@ -135,7 +135,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
                                                   .Where(x => x.eti.id_empresa == companyId && x.ti.id_idioma == languageId)
                                                   .Select(x => x.ti.texto).SingleOrDefault();
 
-                    if (string.IsNullOrEmpty(responseTextPrivacity))//Evaluar si el texto esta vacio 
+                    if (string.IsNullOrEmpty(responseTextPrivacy))//Evaluar si el texto esta vacio 
                     {
                         isEnable = false;
                     }

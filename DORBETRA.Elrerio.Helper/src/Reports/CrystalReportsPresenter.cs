@@ -24,7 +24,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         /// Initialised at declaration, while the statistics method below creates its own instance
         /// instead of using this one.
         /// </summary>
-        private ReportsBusinessComponent objReportBussiness = new ReportsBusinessComponent();
+        private ReportsBusinessComponent objReportBusiness = new ReportsBusinessComponent();
 
         #endregion Attributes 
 

@@ -59,25 +59,25 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                                                                          .Where(h => h.EPE.id_empresa == intCompanyID && h.PE.nombre_parametro == "gXHd8Hde2lEElc8fXEF83g==")
                                                                          .Select(h => h.EPE.valor).ToList()[0]));
 
-                var businnesRules = new InteractiveBusinessComponent();
+                var businessRules = new InteractiveBusinessComponent();
 
                 // The tree flag only chooses which result table is built; the recommendation and
                 // course steps below run in both cases.
                 if (tree)
                 {
-                    retValue = businnesRules.CalculateTreeResult(processID, configCompId, intCompanyID, organizationalLevelId);
+                    retValue = businessRules.CalculateTreeResult(processID, configCompId, intCompanyID, organizationalLevelId);
                 }
                 else
                 {
-                    retValue = businnesRules.CalculateCompetencesResult(processID, configCompId, intCompanyID, organizationalLevelId);
+                    retValue = businessRules.CalculateCompetencesResult(processID, configCompId, intCompanyID, organizationalLevelId);
                 }
 
-                businnesRules.CalculateCompetencesResultsRecomendations(processID, intCompanyID);
+                businessRules.CalculateCompetencesResultsRecomendations(processID, intCompanyID);
                 // Courses are calculated twice, once with false and once with true, and both calls
                 // use the same calculation type read above.
-                businnesRules.CalculateCompetencesResultsCourses(processID, intCompanyID, false, tipoCalculo);
-                businnesRules.CalculateCompetencesResultsCourses(processID, intCompanyID, true, tipoCalculo);
-                businnesRules.CalculateCompetencesResultsTechnicalCourses(processID, intCompanyID, tipoCalculo);
+                businessRules.CalculateCompetencesResultsCourses(processID, intCompanyID, false, tipoCalculo);
+                businessRules.CalculateCompetencesResultsCourses(processID, intCompanyID, true, tipoCalculo);
+                businessRules.CalculateCompetencesResultsTechnicalCourses(processID, intCompanyID, tipoCalculo);
             }
 
             // Runs after the context is disposed, since the table is already in memory; the three

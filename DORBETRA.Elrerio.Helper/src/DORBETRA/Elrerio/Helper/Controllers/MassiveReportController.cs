@@ -25,8 +25,8 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         [HttpPost]
         public JsonResult SectionsSave(string sections)
         {
-            var sectionsSelecteds = sections.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-            MassiveReportModel.SectionsSave(Identity.CompanyId, Identity.UserId, sectionsSelecteds);
+            var selectedSections = sections.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+            MassiveReportModel.SectionsSave(Identity.CompanyId, Identity.UserId, selectedSections);
             return Json(true, JsonRequestBehavior.DenyGet);
         }
 

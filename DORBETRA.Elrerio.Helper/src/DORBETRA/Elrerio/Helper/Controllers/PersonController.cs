@@ -206,8 +206,8 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         public JsonResult GetSchoolarshipCatalog()
         {
 
-            List<Catalog> CatSchoolarship = PersonModel.GetSchoolarshipCatalog(Identity.LanguageId);
-            return Json(CatSchoolarship, JsonRequestBehavior.AllowGet);
+            List<Catalog> CatScholarship = PersonModel.GetSchoolarshipCatalog(Identity.LanguageId);
+            return Json(CatScholarship, JsonRequestBehavior.AllowGet);
         }
 
         [HttpPost]
