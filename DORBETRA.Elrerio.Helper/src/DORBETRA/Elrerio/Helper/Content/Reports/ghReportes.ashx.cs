@@ -854,17 +854,17 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 #region for Evaluate Report
                 if (strReportType == (ReportsType.Int).ToString())
                 {
-                    DataTable tableJobPositionRequriment = rptPresenter.GetEvaluateRequeriments(intPersonProcessID, lang);
+                    DataTable tableJobPositionRequirement = rptPresenter.GetEvaluateRequeriments(intPersonProcessID, lang);
 
-                    foreach (DataRow row in tableJobPositionRequriment.Rows)
+                    foreach (DataRow row in tableJobPositionRequirement.Rows)
                     {
-                        dsEvaluateInterpretations.dtJobPositionRequerimentRow rowJobPositionRequriment = _rptRequirements.dtJobPositionRequeriment.NewdtJobPositionRequerimentRow();
+                        dsEvaluateInterpretations.dtJobPositionRequerimentRow rowJobPositionRequirement = _rptRequirements.dtJobPositionRequeriment.NewdtJobPositionRequerimentRow();
 
-                        rowJobPositionRequriment.requeriment = row["descriptor"].ToString();
-                        rowJobPositionRequriment.competenceName = row["competencia"].ToString();
-                        rowJobPositionRequriment.rango = Convert.ToDecimal(row["rango"]);
+                        rowJobPositionRequirement.requeriment = row["descriptor"].ToString();
+                        rowJobPositionRequirement.competenceName = row["competencia"].ToString();
+                        rowJobPositionRequirement.rango = Convert.ToDecimal(row["rango"]);
 
-                        _rptRequirements.dtJobPositionRequeriment.AdddtJobPositionRequerimentRow(rowJobPositionRequriment);
+                        _rptRequirements.dtJobPositionRequeriment.AdddtJobPositionRequerimentRow(rowJobPositionRequirement);
                     }
 
                     dsEvaluateInterpretations.dtGeneralInfoRow rowGeneralInfo = _rptRequirements.dtGeneralInfo.NewdtGeneralInfoRow();
