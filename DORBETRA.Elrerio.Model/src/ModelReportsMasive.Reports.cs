@@ -156,7 +156,7 @@ namespace DORBETRA.Elrerio.Model
                 {
                     Ano = p.fecha_nacimiento == null ? "S.D" : new ModelBase().GetAge(p.fecha_nacimiento) + " Años",
                     Car = p.carrera,
-                    Fec = GetAplicationDate(context, personProcessID)
+                    Fec = GetApplicationDate(context, personProcessID)
                 };
             }
         }

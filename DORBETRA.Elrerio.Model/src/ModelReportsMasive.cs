@@ -306,7 +306,7 @@ namespace DORBETRA.Elrerio.Model
         /// </summary>
         /// <param name="context">Context de la db</param>
         /// <param name="personProcessID">Id de la PP</param>
-        private static string GetAplicationDate(ElrerioDataContext context, int personProcessID)
+        private static string GetApplicationDate(ElrerioDataContext context, int personProcessID)
         {
 
             DateTime? AplicationDate = null;
