@@ -90,6 +90,14 @@ namespace Tests.Presenters
 
         static void Raise<T>(ViewProxy<T> page, string name, params object[] args) where T : class => ((Delegate)page[name]).DynamicInvoke(args);
 
+        // The answers script literal of a capture page made outside ASP.NET (the markup would make it).
+        static System.Web.UI.WebControls.Literal AnswersScript(object capture)
+        {
+            var script = new System.Web.UI.WebControls.Literal();
+            capture.GetType().GetField("ltlAnswersJS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(capture, script);
+            return script;
+        }
+
         // Gordon (P2): both sections' groups bound; "most" the first and "least" the second word of each of the four groups, saved
         // with the scoring: variable 1 +4, variable 2 -4, and the test's yield as the integral report reads it.
         [Fact]
@@ -185,8 +193,7 @@ namespace Tests.Presenters
                     new BetaCapturePresenter(page.View).InitializeView();
                     var bound = (object[])page["QuestionsAnswersBeta"];
                     var capture = new DORBETRA.Olympus.Application.ProcessTracking.BetaCapture();
-                    var script = new System.Web.UI.WebControls.Literal();
-                    capture.GetType().GetField("ltlAnswersJS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(capture, script);
+                    var script = AnswersScript(capture);
                     capture.QuestionsAnswersBeta(bound[0], ((DataTable)bound[1]).Clone());
                     Assert.Contains("_qa[2][2] = new Array(1);", script.Text);
                 }
@@ -228,8 +235,7 @@ namespace Tests.Presenters
                     new TermanCapturePresenter(page.View).InitializeView();
                     var bound = (object[])page["QuestionsAnswersTerman"];
                     var capture = new DORBETRA.Olympus.Application.ProcessTracking.TermanCapture();
-                    var script = new System.Web.UI.WebControls.Literal();
-                    capture.GetType().GetField("ltlAnswersJS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(capture, script);
+                    var script = AnswersScript(capture);
                     capture.QuestionsAnswersTerman(bound[0], ((DataTable)bound[1]).Clone());
                     Assert.Contains("_qa[1][1][0][1] = 'Pregunta d\\'O\\\\1';", script.Text);
                 }
