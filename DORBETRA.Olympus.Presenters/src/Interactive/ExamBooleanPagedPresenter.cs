@@ -210,42 +210,23 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         // time already stored.
         regTime += objView.TimeAnsweredSpent;
         objModel.SaveExamSection(ExamID, QuestionarieSectionID, true, regTime);
-
-        if (!isAutoSave)
-        {
-          // Calcula los resultados
-          if (objView.TestAbbreviation.Equals("P7"))
-            new InteractiveBusinessComponent().CalculateP7Results(ExamID, objView.PersonProcessID);
-          else if (objView.TestAbbreviation.Equals("P14"))
-            new InteractiveBusinessComponent().CalculateP14Results(ExamID, objView.PersonProcessID);
-          else
-            new InteractiveBusinessComponent().CalculateP10Results(ExamID, objView.PersonProcessID);
- 
-          // Actualiza el estatus de la seccion de la prueba
-          objModel.UpdateExamStatus(ExamID, true, PersonProcessID, objView.Has_Comp);
-
-          objView.HasFinished = true;
-        }
       }
-      else
+
+      // A final submit calculates results and closes the exam, also with no questions loaded.
+      if (!isAutoSave)
       {
-        // With no questions loaded, a final submit still calculates results and closes the exam.
-        // P7, P14 and P10 are told apart as on the path with questions.
-        if (!isAutoSave)
-        {
-          // Calcula los resultados
-          if (objView.TestAbbreviation.Equals("P7"))
-            new InteractiveBusinessComponent().CalculateP7Results(ExamID, objView.PersonProcessID);
-          else if (objView.TestAbbreviation.Equals("P14"))
-            new InteractiveBusinessComponent().CalculateP14Results(ExamID, objView.PersonProcessID);
-          else
-            new InteractiveBusinessComponent().CalculateP10Results(ExamID, objView.PersonProcessID);
+        // Calcula los resultados
+        if (objView.TestAbbreviation.Equals("P7"))
+          new InteractiveBusinessComponent().CalculateP7Results(ExamID, objView.PersonProcessID);
+        else if (objView.TestAbbreviation.Equals("P14"))
+          new InteractiveBusinessComponent().CalculateP14Results(ExamID, objView.PersonProcessID);
+        else
+          new InteractiveBusinessComponent().CalculateP10Results(ExamID, objView.PersonProcessID);
 
-          // Actualiza el estatus de la seccion de la prueba
-          objModel.UpdateExamStatus(ExamID, true, PersonProcessID, objView.Has_Comp);
+        // Actualiza el estatus de la seccion de la prueba
+        objModel.UpdateExamStatus(ExamID, true, PersonProcessID, objView.Has_Comp);
 
-          objView.HasFinished = true;
-        }
+        objView.HasFinished = true;
       }
 
     }
