@@ -111,8 +111,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     }
                     else
                     {
-                        if (!blnLocked)
-                            if (!locked) objView.SetEnabled();
+                        if (!locked) objView.SetEnabled();
                         objView.ShowUnlockButton = false;
                     }
                 }
