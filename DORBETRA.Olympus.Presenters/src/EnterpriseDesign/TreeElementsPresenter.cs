@@ -51,18 +51,25 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
                 GetAdministrativeUnitsElementList();
         }
 
+        /// <summary>
+        /// An empty SelectedCompany falls back to the current company; a non-numeric value
+        /// makes Int32.Parse throw.
+        /// </summary>
+        private Int32 SelectedCompanyID
+        {
+            get { return objView.SelectedCompany.Length > 0 ? Int32.Parse(objView.SelectedCompany) : objView.CurrentCompanyConfiguration.CompanyID; }
+        }
+
         private void GetAdministrativeUnitsElementList()
         {
-            // An empty SelectedCompany falls back to the current company; a non-numeric value
-            // makes Int32.Parse throw.
-            Int32 intIdCompany = objView.SelectedCompany.Length > 0 ? Int32.Parse(objView.SelectedCompany) : objView.CurrentCompanyConfiguration.CompanyID;
+            Int32 intIdCompany = SelectedCompanyID;
             DataTable dtbAdministrativesUnitsElements = objModel.GetAdministrativeUnitsElementTreeView(intIdCompany);
             objView.AdministrativeUnitElementListBind(dtbAdministrativesUnitsElements);
         }
 
         private void LoadAdministrativesElements()
         {
-            Int32 intIdCompany = objView.SelectedCompany.Length > 0 ? Int32.Parse(objView.SelectedCompany) : objView.CurrentCompanyConfiguration.CompanyID;
+            Int32 intIdCompany = SelectedCompanyID;
             // The empty string is passed as the second filter argument.
             objView.SetAdministrativesElements(objModel.GetAdministrativesElements_TreeView(intIdCompany, ""));
         }
@@ -72,7 +79,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         {
             // Saving uses SelectedCompany, falling back to the current company when it is empty,
             // so the tree shown is the one written to.
-            Int32 intIdCompany = objView.SelectedCompany.Length > 0 ? Int32.Parse(objView.SelectedCompany) : objView.CurrentCompanyConfiguration.CompanyID;
+            Int32 intIdCompany = SelectedCompanyID;
             objModel.SaveAUE_TreeView(intIdCompany, objView.AUEID, objView.Name, objView.AUEParentID, objView.CurrentIdentity.UserID, DateTime.Now, objView.Active);
         }
 
@@ -80,7 +87,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
         {
             // Ids of zero or below are never sent to the model; Deleted is reported false instead.
             if (objView.AUEID>0)
-                objView.Deleted = objModel.DeleteAUE(objView.SelectedCompany.Length > 0 ? Int32.Parse(objView.SelectedCompany) : objView.CurrentCompanyConfiguration.CompanyID, objView.AUEID);
+                objView.Deleted = objModel.DeleteAUE(SelectedCompanyID, objView.AUEID);
             else
                 objView.Deleted = false;
         }
