@@ -4,7 +4,6 @@ using DORBETRA.Olympus.Model.BusinessLogic;
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Views.EnterpriseDesign.Delegates;
 using System.Data;
-using System.Security.Cryptography;
 
 namespace DORBETRA.Olympus.Presenters
 {
@@ -83,24 +82,6 @@ namespace DORBETRA.Olympus.Presenters
             objView.CompanyNames = strCompanies;
         }
 
-        private static string GenerateInitialPassword()
-        {
-            const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789";
-            char[] result = new char[12];
-            byte[] buffer = new byte[1];
-            using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
-            {
-                int i = 0;
-                while (i < result.Length)
-                {
-                    rng.GetBytes(buffer);
-                    if (buffer[0] < 248)
-                        result[i++] = chars[buffer[0] % chars.Length];
-                }
-            }
-            return new string(result);
-        }
-
         private void SaveCompany()
         {
             //Variables de usuarios
@@ -108,7 +89,7 @@ namespace DORBETRA.Olympus.Presenters
             // Base login is the first letter of the admin's name plus the last name; an empty name
             // throws here. The ID suffix is added after the users exist.
             string login = objView.adminName.Substring(0, 1) + objView.adminLastName;
-            string password = GenerateInitialPassword();
+            string password = new ModelBase().GenerateRandomPassword(12);
 
             //Fecha de vigencia
             string dateOfVigencia = DateTime.Today.AddYears(1).ToString("MMMM/yyyy");
