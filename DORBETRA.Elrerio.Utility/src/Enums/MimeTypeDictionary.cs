@@ -82,7 +82,7 @@ namespace DORBETRA.Elrerio.Utility.Enums
             mimeTypes.Add("application/x-authorware-seg", ".aas");
             mimeTypes.Add("text/vnd.abc", ".abc");
             // First "text/html" entry, so "text/html" resolves to ".html". The ".acgi", ".htm",
-            // ".html", ".htmls", ".htx" and ".shtml" lines below are ignored for this content type.
+            // ".htmls", ".htx" and ".shtml" lines below are ignored for this content type.
             mimeTypes.Add("text/html", ".html");
             mimeTypes.Add("text/html", ".acgi");
             mimeTypes.Add("video/animaflex", ".afl");
@@ -269,7 +269,6 @@ namespace DORBETRA.Elrerio.Utility.Enums
             mimeTypes.Add("application/hta", ".hta");
             mimeTypes.Add("text/x-component", ".htc");
             mimeTypes.Add("text/html", ".htm");
-            mimeTypes.Add("text/html", ".html");
             mimeTypes.Add("text/html", ".htmls");
             mimeTypes.Add("text/webviewhtml", ".htt");
             mimeTypes.Add("text/html", ".htx");
@@ -629,7 +628,6 @@ namespace DORBETRA.Elrerio.Utility.Enums
             mimeTypes.Add("audio/tsplayer", ".tsp");
             mimeTypes.Add("text/tab-separated-values", ".tsv");
             mimeTypes.Add("image/florian", ".turbot");
-            mimeTypes.Add("text/plain", ".txt");
             mimeTypes.Add("text/x-uil", ".uil");
             mimeTypes.Add("text/uri-list", ".uni");
             mimeTypes.Add("text/uri-list", ".unis");
@@ -730,7 +728,6 @@ namespace DORBETRA.Elrerio.Utility.Enums
             mimeTypes.Add("application/vnd.ms-excel", ".xlm");
             mimeTypes.Add("application/x-excel", ".xlm");
             mimeTypes.Add("application/excel", ".xls");
-            mimeTypes.Add("application/vnd.ms-excel", ".xls");
             mimeTypes.Add("application/x-excel", ".xls");
             mimeTypes.Add("application/x-msexcel", ".xls");
             mimeTypes.Add("application/excel", ".xlt");
