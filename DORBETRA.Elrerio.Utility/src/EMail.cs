@@ -74,7 +74,7 @@ namespace DORBETRA.Elrerio.Utility
 
             AlternateView _htmlView = CreateHtmlView(strTemplatedHtml);
             if (config.MsgContentUrlImage != null)
-                _htmlView.LinkedResources.Add(new LinkedResource(config.MsgContentUrlImage.LocalPath, MediaTypeNames.Image.Jpeg) { ContentId = "uniqueId" });
+                _htmlView.LinkedResources.Add(CreateImageResource(config.MsgContentUrlImage, "uniqueId"));
             _mensaje.AlternateViews.Add(_htmlView);
 
             return _mensaje;
@@ -174,8 +174,7 @@ namespace DORBETRA.Elrerio.Utility
         private static AlternateView CreateImageMailView(Uri imageUri, string imageId)
         {
             string _strUrlImage = imageUri.LocalPath;
-            LinkedResource _ImageResource = new LinkedResource(_strUrlImage, MediaTypeNames.Image.Jpeg);
-            _ImageResource.ContentId = imageId;
+            LinkedResource _ImageResource = CreateImageResource(imageUri, imageId);
 
             return new AlternateView(_strUrlImage, MediaTypeNames.Image.Jpeg)
             {
@@ -183,6 +182,13 @@ namespace DORBETRA.Elrerio.Utility
                 ContentId = imageId,
                 TransferEncoding = TransferEncoding.Base64
             };
+        }
+        /// <summary>
+        /// The image file at the Uri's LocalPath as a JPEG linked resource with the given ContentId.
+        /// </summary>
+        private static LinkedResource CreateImageResource(Uri imageUri, string imageId)
+        {
+            return new LinkedResource(imageUri.LocalPath, MediaTypeNames.Image.Jpeg) { ContentId = imageId };
         }
         private static AlternateView CreateHtmlView(string strTemplatedHtml)
         {
