@@ -54,7 +54,6 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     _objExamCompSeriesView.TestShortInstructions = dtbSection.Rows[0]["instrucciones_cortas_texto"].ToString();
                     decimal sectionMinutes = dtbSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtbSection.Rows[0]["tiempo_minutos"];
                     _objExamCompSeriesView.SectionTimeMinutes = sectionMinutes;
-                    _objExamCompSeriesView.TimeToWork =  string.Format(MultiLangUtils.GetString("Label.SectionTime"), dtbSection.Rows[0]["tiempo_minutos"]);
                     if (sectionMinutes >= 1)
                         _objExamCompSeriesView.TimeToWork = string.Format(sectionMinutes == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), Math.Round(sectionMinutes, 1));
                     else

@@ -55,9 +55,7 @@ namespace DORBETRA.Olympus.Presenters.Interactive
           decimal decSectionTime = objDTSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)objDTSection.Rows[0]["tiempo_minutos"];
           _objExamNumericAndSquareView.SectionTimeMinutes = decSectionTime;
           // When the time is exactly 1, the last two characters of the label are cut off, to give
-          // the singular form. The assignment below replaces this value.
-          _objExamNumericAndSquareView.TimeToWork = string.Format((decSectionTime == 1 ? MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime")), decSectionTime);
-
+          // the singular form.
           if (decSectionTime >= 1)
             _objExamNumericAndSquareView.TimeToWork = string.Format((decSectionTime == 1 ? MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime")), decimal.Round(decSectionTime, 1));
           else
