@@ -5,6 +5,7 @@ using System.Xml.Linq;
 
 using DORBETRA.Elrerio.Model;
 using DORBETRA.Olympus.Views;
+using MultiLanguage.Utils;
 
 namespace DORBETRA.Olympus.Presenters
 {
@@ -40,6 +41,29 @@ namespace DORBETRA.Olympus.Presenters
             }
 
             return dictionary;
+        }
+
+        /// <summary>
+        /// The section's time in minutes (tiempo_minutos); a section without a stored time takes
+        /// 10 minutes.
+        /// </summary>
+        protected static decimal SectionMinutesOrTen(DataRow section)
+        {
+            return section["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)section["tiempo_minutos"];
+        }
+
+        /// <summary>
+        /// The exam page's time-to-work text. One minute or more shows the minutes rounded to one
+        /// decimal with the "Label.SectionTime" format, whose last two characters are cut off at
+        /// exactly 1 (the singular form). Below one minute it shows the seconds, e.g. 0.5 shows 30,
+        /// with the format named by secondsLabel ("Label.SectionTimeSec" on most pages).
+        /// </summary>
+        protected static string SectionTimeText(decimal sectionMinutes, string secondsLabel)
+        {
+            if (sectionMinutes >= 1)
+                return string.Format(sectionMinutes == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(sectionMinutes, 1));
+            else
+                return string.Format(MultiLangUtils.GetString(secondsLabel), decimal.Round(60 * sectionMinutes));
         }
 
         /// <summary>

@@ -71,12 +71,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     //  Show Test UI Elements
                     _objExamBinaryAndMultipleView.TestShortInstructions = dtSection.Rows[0]["instrucciones_cortas_texto"].ToString();
                     // A missing time limit becomes 10 minutes, and that value is used below too.
-                    decimal decSectionTime = dtSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)dtSection.Rows[0]["tiempo_minutos"];
+                    decimal decSectionTime = SectionMinutesOrTen(dtSection.Rows[0]);
                     _objExamBinaryAndMultipleView.SectionTimeMinutes = decSectionTime;
-                    if (decSectionTime >= 1)
-                        _objExamBinaryAndMultipleView.TimeToWork = String.Format((decSectionTime == 1) ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(decSectionTime, 1));
-                    else
-                        _objExamBinaryAndMultipleView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * decSectionTime));
+                    _objExamBinaryAndMultipleView.TimeToWork = SectionTimeText(decSectionTime, "Label.SectionTimeSec");
 
                       
                         

@@ -64,14 +64,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     _objExamBinaryAndOpenView.TestShortInstructions = dtSection.Rows[0]["instrucciones_cortas_texto"].ToString();
                     // A missing time limit becomes 10 minutes, both for the view and for the
                     // time label below.
-                    decimal decMinutes = dtSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10M : (decimal)dtSection.Rows[0]["tiempo_minutos"];
+                    decimal decMinutes = SectionMinutesOrTen(dtSection.Rows[0]);
                     _objExamBinaryAndOpenView.SectionTimeMinutes = decMinutes;
-                    // At exactly one minute the last two characters of the minutes label are cut
-                    // off before formatting.
-                    if (decMinutes >= 1)
-                        _objExamBinaryAndOpenView.TimeToWork = String.Format((decMinutes == 1) ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(decMinutes, 1));
-                    else
-                        _objExamBinaryAndOpenView.TimeToWork = String.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * decMinutes));
+                    _objExamBinaryAndOpenView.TimeToWork = SectionTimeText(decMinutes, "Label.SectionTimeSec");
 
                     
                       

@@ -68,16 +68,10 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 {
                     _objExamBinaryView.TestShortInstructions = dtQuestionary.Rows[0]["instrucciones_cortas_texto"].ToString();
                     // A null time defaults to 10 minutes for the timer and the label code below.
-                    decimal sectionTimeMinutes = dtQuestionary.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtQuestionary.Rows[0]["tiempo_minutos"];
+                    decimal sectionTimeMinutes = SectionMinutesOrTen(dtQuestionary.Rows[0]);
                     _objExamBinaryView.SectionTimeMinutes = sectionTimeMinutes;
 
-                    // For exactly 1 minute the last two characters of the label are dropped to
-                    // make it singular. Below 1 minute the time is shown in seconds, for example
-                    // 0.5 minutes becomes 30.
-                    if (sectionTimeMinutes >= 1)
-                        _objExamBinaryView.TimeToWork = string.Format(sectionTimeMinutes == (decimal)1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(sectionTimeMinutes, 1));
-                    else
-                        _objExamBinaryView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * sectionTimeMinutes));
+                    _objExamBinaryView.TimeToWork = SectionTimeText(sectionTimeMinutes, "Label.SectionTimeSec");
 
                     DataTable dtQuestions;
                     

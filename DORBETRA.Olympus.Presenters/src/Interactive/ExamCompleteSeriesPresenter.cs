@@ -52,12 +52,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 if (dtbSection.Rows.Count > 0)
                 {
                     _objExamCompSeriesView.TestShortInstructions = dtbSection.Rows[0]["instrucciones_cortas_texto"].ToString();
-                    decimal sectionMinutes = dtbSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtbSection.Rows[0]["tiempo_minutos"];
+                    decimal sectionMinutes = SectionMinutesOrTen(dtbSection.Rows[0]);
                     _objExamCompSeriesView.SectionTimeMinutes = sectionMinutes;
-                    if (sectionMinutes >= 1)
-                        _objExamCompSeriesView.TimeToWork = string.Format(sectionMinutes == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), Math.Round(sectionMinutes, 1));
-                    else
-                        _objExamCompSeriesView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), Math.Round(60 * sectionMinutes)); 
+                    _objExamCompSeriesView.TimeToWork = SectionTimeText(sectionMinutes, "Label.SectionTime");
                     DataTable dtbQuestions = null;
                     if (QuestionaryID == 10)
                     {

@@ -34,12 +34,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 				if(dtSectionData.Rows.Count > 0)
 				{
 					this._objDoubleSelView.TestShortInstructions = dtSectionData.Rows[0]["instrucciones_cortas_texto"].ToString();	
-					decimal sectionMinutes = (dtSectionData.Rows[0]["tiempo_minutos"]==DBNull.Value)?10:(decimal)dtSectionData.Rows[0]["tiempo_minutos"];
+					decimal sectionMinutes = SectionMinutesOrTen(dtSectionData.Rows[0]);
 					this._objDoubleSelView.SectionTimeMinutes = sectionMinutes;
-					if(sectionMinutes>= 1) //en minutos
-						this._objDoubleSelView.TimeToWork = string.Format((sectionMinutes==1)?MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0,MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length-2):MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime"),decimal.Round(sectionMinutes,1));
-					else                                             //en segundos
-						this._objDoubleSelView.TimeToWork	= string.Format(MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round((decimal)60 * sectionMinutes));
+					this._objDoubleSelView.TimeToWork = SectionTimeText(sectionMinutes, "Label.SectionTimeSec");
                     
 					DataTable dtQuestions;
                     if (base.QuestionaryID == 10) dtQuestions = this.objModel.GetQuestionsListBySectionID(base.LanguageID,base.QuestionarieSectionID, true);

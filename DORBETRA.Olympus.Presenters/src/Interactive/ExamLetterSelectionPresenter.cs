@@ -67,13 +67,10 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 if (dtQuestionary.Rows.Count > 0)
                 {
                     _objExamLetterSelectionView.TestShortInstructions = dtQuestionary.Rows[0]["instrucciones_cortas_texto"].ToString();
-                    decimal sectionMinutes = dtQuestionary.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtQuestionary.Rows[0]["tiempo_minutos"];
+                    decimal sectionMinutes = SectionMinutesOrTen(dtQuestionary.Rows[0]);
                     _objExamLetterSelectionView.SectionTimeMinutes = sectionMinutes;
 
-                    if (sectionMinutes >= 1)
-                        _objExamLetterSelectionView.TimeToWork = string.Format(sectionMinutes == (decimal)1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(sectionMinutes, 1));
-                    else
-                        _objExamLetterSelectionView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * sectionMinutes));
+                    _objExamLetterSelectionView.TimeToWork = SectionTimeText(sectionMinutes, "Label.SectionTimeSec");
 
                     DataTable dtQuestions;
                     // The visible list is the missing questions, while the full section list is

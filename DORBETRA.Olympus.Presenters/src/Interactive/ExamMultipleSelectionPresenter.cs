@@ -70,15 +70,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                     _objMultSelView.TestShortInstructions = dtQArieSection.Rows[0]["instrucciones_cortas_texto"].ToString();
                     // A null section time falls back to 10 minutes. The value is a decimal, so 0.5
                     // means thirty seconds.
-                    decimal sectionTime = (dtQArieSection.Rows[0]["tiempo_minutos"] == DBNull.Value) ? 10 : (decimal)dtQArieSection.Rows[0]["tiempo_minutos"];
+                    decimal sectionTime = SectionMinutesOrTen(dtQArieSection.Rows[0]);
                     _objMultSelView.SectionTimeMinutes = sectionTime;
-                    // At one minute or more the label shows minutes rounded to one decimal. Below
-                    // one minute it shows seconds, so 0.75 displays as 45. At exactly 1 the last
-                    // two characters of the label format are cut off.
-                    if (sectionTime >= 1)
-                        _objMultSelView.TimeToWork = string.Format((sectionTime == (decimal)1) ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(sectionTime, 1));
-                    else
-                        _objMultSelView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * sectionTime, 0));
+                    _objMultSelView.TimeToWork = SectionTimeText(sectionTime, "Label.SectionTimeSec");
 
                     DataTable dtQuestions;
 

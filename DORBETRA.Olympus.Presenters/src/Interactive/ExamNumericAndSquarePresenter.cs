@@ -52,14 +52,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
         {
           _objExamNumericAndSquareView.TestShortInstructions = objDTSection.Rows[0]["instrucciones_cortas_texto"].ToString();
           // A null time defaults to 10, and the statements below use that value.
-          decimal decSectionTime = objDTSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)objDTSection.Rows[0]["tiempo_minutos"];
+          decimal decSectionTime = SectionMinutesOrTen(objDTSection.Rows[0]);
           _objExamNumericAndSquareView.SectionTimeMinutes = decSectionTime;
-          // When the time is exactly 1, the last two characters of the label are cut off, to give
-          // the singular form.
-          if (decSectionTime >= 1)
-            _objExamNumericAndSquareView.TimeToWork = string.Format((decSectionTime == 1 ? MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime")), decimal.Round(decSectionTime, 1));
-          else
-            _objExamNumericAndSquareView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(60 * decSectionTime));
+          _objExamNumericAndSquareView.TimeToWork = SectionTimeText(decSectionTime, "Label.SectionTime");
 
           System.Data.DataTable objQuestions;
 

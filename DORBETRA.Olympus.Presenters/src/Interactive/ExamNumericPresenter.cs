@@ -67,13 +67,10 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 if (dtbQuestionarieSection.Rows.Count > 0)
                 {
                     _objExamNumView.TestShortInstructions = dtbQuestionarieSection.Rows[0]["instrucciones_cortas_texto"].ToString();
-                    decimal decSectionTime = (dtbQuestionarieSection.Rows[0]["tiempo_minutos"] == DBNull.Value ? 10 : (decimal)dtbQuestionarieSection.Rows[0]["tiempo_minutos"]);
+                    decimal decSectionTime = SectionMinutesOrTen(dtbQuestionarieSection.Rows[0]);
                     _objExamNumView.SectionTimeMinutes = decSectionTime;
                     
-                    if (decSectionTime >= 1)
-                        _objExamNumView.TimeToWork = string.Format((decSectionTime == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime")), decimal.Round(decSectionTime, 1));
-                    else
-                        _objExamNumView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * decSectionTime));
+                    _objExamNumView.TimeToWork = SectionTimeText(decSectionTime, "Label.SectionTimeSec");
 
                     if (QuestionaryID == 10)
                     {

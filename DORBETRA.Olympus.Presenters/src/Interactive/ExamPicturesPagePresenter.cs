@@ -69,15 +69,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
                 {
                     objView.TestShortInstructions = dtQuestionarieSection.Rows[0]["instrucciones_cortas_texto"].ToString();
                     // A null section time falls back to 10 minutes.
-                    decimal sectionMinutes = dtQuestionarieSection.Rows[0]["tiempo_minutos"] is DBNull ? 10 : (decimal)dtQuestionarieSection.Rows[0]["tiempo_minutos"];
+                    decimal sectionMinutes = SectionMinutesOrTen(dtQuestionarieSection.Rows[0]);
                     objView.SectionTimeMinutes = sectionMinutes;
-                    // One minute or more is shown in minutes; with exactly 1 the label loses its
-                    // last two characters (the plural ending). Below one minute it is shown in
-                    // seconds, e.g. 0.5 becomes 30.
-                    if (sectionMinutes >= 1)
-                        objView.TimeToWork = string.Format(sectionMinutes == 1 ? MultiLangUtils.GetString("Label.SectionTime").Substring(0, MultiLangUtils.GetString("Label.SectionTime").Length - 2) : MultiLangUtils.GetString("Label.SectionTime"), decimal.Round(sectionMinutes, 1));
-                    else
-                        objView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"), decimal.Round(60 * sectionMinutes));
+                    objView.TimeToWork = SectionTimeText(sectionMinutes, "Label.SectionTimeSec");
 
                     DataTable dtQuestions = objModel.GetQuestionsListBySectionAndExam(QuestionarieSectionID, ExamID);
                     if (dtQuestions.Rows.Count > 0)

@@ -32,12 +32,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 				if(dtSectionData.Rows.Count > 0)
 				{
 					this._objExamSeriesImageView.TestShortInstructions = dtSectionData.Rows[0]["instrucciones_cortas_texto"].ToString();	
-					decimal sectionTimeMinutes = (dtSectionData.Rows[0]["tiempo_minutos"]==DBNull.Value)?10:(decimal)dtSectionData.Rows[0]["tiempo_minutos"];
+					decimal sectionTimeMinutes = SectionMinutesOrTen(dtSectionData.Rows[0]);
 					this._objExamSeriesImageView.SectionTimeMinutes = sectionTimeMinutes;
-					if(sectionTimeMinutes>= 1) //en minutos
-						this._objExamSeriesImageView.TimeToWork = string.Format((sectionTimeMinutes==1)?MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Substring(0,MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime").Length-2):MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTime"),decimal.Round(sectionTimeMinutes,1));
-					else                                             //en segundos
-						this._objExamSeriesImageView.TimeToWork	= string.Format(MultiLanguage.Utils.MultiLangUtils.GetString("Label.SectionTimeSec"),decimal.Round((decimal)60 * sectionTimeMinutes));
+					this._objExamSeriesImageView.TimeToWork = SectionTimeText(sectionTimeMinutes, "Label.SectionTimeSec");
                     
 					DataTable dtQuestions;
                     if (base.QuestionaryID == 10) dtQuestions = this.objModel.GetQuestionsListBySectionID(base.LanguageID,base.QuestionarieSectionID, true);

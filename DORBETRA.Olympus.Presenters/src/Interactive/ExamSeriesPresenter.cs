@@ -86,14 +86,9 @@ namespace DORBETRA.Olympus.Presenters.Interactive
 
                     objView.TestShortInstructions = sectionData.Rows[0]["instrucciones_cortas_texto"].ToString();
                     // A null section time falls back to 10 minutes for the timer.
-                    decimal sectionTime = ((sectionData.Rows[0]["tiempo_minutos"] == DBNull.Value)? 10m : (decimal)sectionData.Rows[0]["tiempo_minutos"]);
+                    decimal sectionTime = SectionMinutesOrTen(sectionData.Rows[0]);
                     objView.SectionTimeMinutes = sectionTime;
-					// For one minute or more the label shows minutes, rounded to one decimal, and
-					// drops the last two characters of the label when the value is exactly 1 (the
-					// singular form). Below one minute it shows seconds instead, e.g. 0.5 becomes
-					// "30".
-					if (sectionTime >= 1m) objView.TimeToWork = string.Format((sectionTime != 1)? MultiLangUtils.GetString("Label.SectionTime") : MultiLangUtils.GetString("Label.SectionTime").Substring(0,(MultiLangUtils.GetString("Label.SectionTime").Length)-2),decimal.Round(sectionTime,1));
-					else objView.TimeToWork = string.Format(MultiLangUtils.GetString("Label.SectionTimeSec"),decimal.Round((60m*sectionTime))); //Por si se ponen algunos tests a 30 segundos, llama TimeToWork
+					objView.TimeToWork = SectionTimeText(sectionTime, "Label.SectionTimeSec");
 					
 					// load quesitons:
                     DataTable questionsListA = objModel.GetBarsitQuestionsList(LanguageID, QuestionarieSectionID, false);
