@@ -770,7 +770,6 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Home
                     // reads them back.
                     p.domicilio_actual = modelpersona.calle + "|" + modelpersona.numero_domicilio + "|" + modelpersona.colonia + "|" + modelpersona.codigo_postal;
                     p.fecha_registro = DateTime.Now;
-                    p.fotografia = modelpersona.fotografia ?? p.fotografia;
                     p.facebook = modelpersona.facebook;
                     p.twitter = modelpersona.twitter;
                     p.id_universidad = validaentero(modelpersona.numeroInstitucion, p.id_universidad, true);
