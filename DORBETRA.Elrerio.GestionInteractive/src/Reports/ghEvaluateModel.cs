@@ -1078,17 +1078,7 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
         /// <returns>Return True or False</returns>
         public Boolean BasicCompetenceActive(Int32 IdEmpresa)
         {
-            using (Entities context = new Entities())
-            {
-                String encryptedParam = DORBETRA.Elrerio.Utility.Encryption.Encrypt("competencia_basica");
-                var ParamCompBasica = context.Parametros_Empresa.Where(PE => PE.nombre_parametro == encryptedParam).Select(PE => PE.id_parametro).SingleOrDefault();
-                var PlantillaPerfilIdioma = context.Empresa_Parametros_Empresa.Where(EPE => EPE.id_parametro == ParamCompBasica && EPE.id_empresa == IdEmpresa)
-                    .Select(EPE => EPE.valor).ToList().Select(v => DORBETRA.Elrerio.Utility.Encryption.Decrypt(v.ToString()));
-                var valor = PlantillaPerfilIdioma.SingleOrDefault();
-
-
-                return valor != null && bool.Parse(valor);
-            }
+            return ActiveBasicCompetence(IdEmpresa);
         }
 
         #endregion
