@@ -183,12 +183,11 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             }
 
             int contadorInterno = 0;
-            var filtroInfoEtiquetas = (from q in orderCompetences where q.vpr > 0 && q.vpr != null select q).OrderByDescending(f => f.nom).Select(p => p).ToArray();
             foreach (var p in graficaNueva.Series[0].Points)
             {
-                // The label list is filtered and sorted the same way as filtroInfo, so label i
-                // belongs to person point i.
-                graficaNueva.Series[0].Points[contadorInterno].Label = filtroInfoEtiquetas[contadorInterno].ran.ToString();
+                // Person point i was added from filtroInfo[i], so label i belongs to person
+                // point i.
+                graficaNueva.Series[0].Points[contadorInterno].Label = filtroInfo[contadorInterno].ran.ToString();
                 contadorInterno++;
 
             }
@@ -202,13 +201,11 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
             }
             
 
-            var graphInfoValorPerfil = (from q in orderCompetences where q.vpr > 0 && q.vpr != null select q).OrderByDescending(f => f.nom).Select(p => p).ToArray();
-
-            for (int y = 0; y < graphInfoValorPerfil.Length; y++)
+            for (int y = 0; y < filtroInfo.Length; y++)
             {
                 // The same lookup as above, so it has the same rule: exactly one lComp entry per
                 // code.
-                var name = lComp.SingleOrDefault(l => l.Code == graphInfoValorPerfil[y].cod).Name;
+                var name = lComp.SingleOrDefault(l => l.Code == filtroInfo[y].cod).Name;
 
                 // Labels span from y + 0.5 to y + 1.5, which centres each one on row y + 1 to
                 // match the plotted points.

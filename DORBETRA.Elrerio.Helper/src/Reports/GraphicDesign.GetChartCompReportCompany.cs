@@ -32,7 +32,6 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             }
 
             ReportGraphInfo[] perfil;
-            ReportGraphInfo[] graphValorPerfil;
             // Distinct relies on the equality ReportGraphInfo defines. With reference equality,
             // the same instance listed twice is dropped while equal copies are kept.
             var profiles = graphInfo.OrderBy(f => f.nom).Distinct().ToArray();
@@ -194,13 +193,12 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                     j++;
                 }
             }
-            var labelResult = profiles.OrderByDescending(f => f.nom).Where(q => q.vpr > 0).Select(p => p).ToArray();
             var pointIndex = 0;
             foreach (var dataPoint in chart.Series[0].Points)
             {
-                // Each person point is labelled with its own rating. labelResult is filtered and
-                // sorted just like result, so the pointIndex-th label falls on the pointIndex-th point.
-                chart.Series[0].Points[pointIndex].Label = labelResult[pointIndex].ran == null ? "" : labelResult[pointIndex].ran.ToString();
+                // Each person point is labelled with its own rating. The pointIndex-th point was
+                // added from result[pointIndex], so the label falls on its own point.
+                chart.Series[0].Points[pointIndex].Label = result[pointIndex].ran == null ? "" : result[pointIndex].ran.ToString();
                 pointIndex++;
             }
 
@@ -212,10 +210,9 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 chart.ChartAreas[0].AxisX.CustomLabels.Add(i + 0.5, i + 1.5, varRanges);
             }
 
-            graphValorPerfil = profiles.OrderByDescending(f => f.nom).Where(q => q.vpr > 0).Select(p => p).ToArray();
-            for (var i = 0; i < graphValorPerfil.Length; i++)
+            for (var i = 0; i < result.Length; i++)
             {
-                var competenceName = lComp.SingleOrDefault(f => f.Id == graphValorPerfil[i].vci).Name;
+                var competenceName = lComp.SingleOrDefault(f => f.Id == result[i].vci).Name;
                 // Each competency name is centred on its row i + 1. The names come from entries
                 // with vpr > 0, so they line up with the plotted rows.
                 chart.ChartAreas[0].AxisY.CustomLabels.Add(i + 0.5, i + 1.5, competenceName);
