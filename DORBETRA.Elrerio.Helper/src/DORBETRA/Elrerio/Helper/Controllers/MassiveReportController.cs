@@ -58,7 +58,6 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo((lang ?? "E").Equals("I") ? "en-US" : "es-MX", true);
             }
             var idioma = Thread.CurrentThread.CurrentUICulture.Name;
-            var languageId = idioma;
 
             var personProcessIdsList = personProcessIds.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(f => long.Parse(f)).ToArray();
             personProcessIdsList = MassiveReportModel.PersonProcessIdsValidsForCompetences(personProcessIdsList.ToList());
@@ -71,7 +70,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                                         MassiveReportId = generateMassiveReportId,
                                                         ByCompany = isByCompany,
                                                         ByEvent = isByEvent,
-                                                        Culture = languageId,
+                                                        Culture = idioma,
                                                         CompanyId = Identity.CompanyId,
                                                         Sections = GetSectionConfig(sections),
                                                         ReportPath = reportPath
@@ -79,7 +78,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
 
                 MassiveReportModel.CompetenceReportsFillInfo(massiveReportGeneralinfo, reportList, personProcessIdsList);
                 var pathToSave = Server.MapPath(string.Format("{0}{1}", REPORT_URL_OUTPUT, massiveReportGeneralinfo.FileName));
-                isZipFileGenerate = MassiveReportModel.CompetencesZipFileSave(massiveReportGeneralinfo, reportList, pathToSave, languageId);
+                isZipFileGenerate = MassiveReportModel.CompetencesZipFileSave(massiveReportGeneralinfo, reportList, pathToSave, idioma);
                 GC.Collect();
             }
             return Json(isZipFileGenerate, JsonRequestBehavior.DenyGet);
