@@ -287,10 +287,6 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                         });
                                     }
                                 }
-                                else
-                                {
-                                    continue;
-                                }
                             }
                             return Json(new ProcessResult() { Msg = LngElrerioHelper.SuccessSaveShare, IsSuccess = true }, JsonRequestBehavior.AllowGet);
                         }
@@ -362,10 +358,6 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                         MsgContentUrlImage = new Uri(Server.MapPath("~/Content/Images/PYX200x44.png"))
                                     });
                                 }
-                            }
-                            else
-                            {
-                                continue;
                             }
                         }
                         return Json(new ProcessResult() { Msg = LngElrerioHelper.SuccessSaveShare, IsSuccess = true }, JsonRequestBehavior.AllowGet);
@@ -446,10 +438,6 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                     });
                                 }
                             }
-                            else
-                            {
-                                continue;
-                            }
                         }
                         return Json(new ProcessResult() { Msg = LngElrerioHelper.SuccessSaveShare, IsSuccess = true }, JsonRequestBehavior.AllowGet);
                     }
@@ -522,10 +510,6 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                                         MsgContentParametersReplace = replacements,
                                         MsgContentUrlImage = new Uri(Server.MapPath("~/Content/Images/PYX200x44.png"))
                                     });
-                                }
-                                else
-                                {
-                                    continue;
                                 }
                             }
                         }
