@@ -39,7 +39,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         }
 
         [HttpPost]
-        public PartialViewResult Update(bool isOrderAscending = true, int comapny = 0)
+        public PartialViewResult Update(bool isOrderAscending = true)
         {
             var companyId = Identity.CompanyId;
             const int folderId = 0;
