@@ -1282,10 +1282,6 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                         report.Dispose();
                     }
                 }
-                catch (Exception)
-                {
-                    throw;
-                }
                 finally
                 {
                     HttpContext.Current.ApplicationInstance.CompleteRequest();
