@@ -27,6 +27,11 @@ namespace DORBETRA.Elrerio.Helper.Models {
                 position = -1;
             }
 
+            // A finished test keeps -1, so the section counts below are not needed.
+            if (position == -1) {
+                return position;
+            }
+
             //ADDING THE CODE BELOW TO COVER POSIBLE FALLA ON ANSWERS
             int quest = (from q in context.Respuestas_examen_persona
                          from pp in context.Preguntas_prueba
@@ -39,7 +44,7 @@ namespace DORBETRA.Elrerio.Helper.Models {
 
             // Both counts cover only this section's non-demo questions. For example, 12 answered
             // questions against a 12-question section moves position 3 to 4.
-            if (position != -1 && quest == p)
+            if (quest == p)
                 position++;
 
 
