@@ -196,7 +196,8 @@ namespace DORBETRA.Elrerio.Helper.Models
 
                 // Lowercased and trimmed before encrypting, so the match is on the normalized
                 // form.
-                string login = Encryption.Encrypt(strLogin.ToLower().Trim());
+                string normalizedLogin = strLogin.ToLower().Trim();
+                string login = Encryption.Encrypt(normalizedLogin);
 
                 // Contains runs on encrypted text, so the count depends on how Encrypt renders
                 // similar logins.
@@ -207,13 +208,13 @@ namespace DORBETRA.Elrerio.Helper.Models
                 {
                     // The suffix starts at count plus one; e.g. with 2 matches the login gets "3",
                     // and is raised while that login already exists.
-                    contador = user + 1;
-                    login = Encryption.Encrypt(strLogin.ToLower().Trim() + contador.ToString());
-                    while (context.Usuario.Any(U => U.login == login))
+                    contador = user;
+                    do
                     {
                         contador++;
-                        login = Encryption.Encrypt(strLogin.ToLower().Trim() + contador.ToString());
+                        login = Encryption.Encrypt(normalizedLogin + contador.ToString());
                     }
+                    while (context.Usuario.Any(U => U.login == login));
                 }
 
                 return login;
