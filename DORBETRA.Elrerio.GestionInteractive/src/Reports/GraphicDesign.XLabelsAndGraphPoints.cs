@@ -133,6 +133,11 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     // An empty rango places the point at x 0 instead of failing the parse.
                     BasicLinearChart.Series[0].Points.AddXY(float.Parse(DtGraphValues.Rows[i]["rango"].ToString() == "" ? "0" : DtGraphValues.Rows[i]["rango"].ToString()),
                                                             DtGraphValues.Rows[i]["pos_variable_persona"].ToString());
+                    // For COMPI the point just added is labelled with its row's rango text.
+                    if (Code == "COMPI")
+                    {
+                        BasicLinearChart.Series[0].Points[BasicLinearChart.Series[0].Points.Count - 1].Label = DtGraphValues.Rows[i]["rango"].ToString();
+                    }
                 }
 
                 if (DtGraphValues.Rows[i]["pos_variable_perfil"].ToString() != "")
@@ -159,18 +164,6 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     }
                 }
             }
-            // Labels are matched by position to rows whose pos_variable_persona is not empty.
-            // This assumes those rows line up one to one with the points added to series 0.
-            if (Code == "COMPI")
-            {
-                int k = 0;
-                DataRow[] validPoints = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
-                foreach (DataPoint dp in BasicLinearChart.Series[0].Points)
-                {
-                    BasicLinearChart.Series[0].Points[k].Label = validPoints[k]["rango"].ToString();
-                    k++;
-                }
-            }
 
         }
 
@@ -186,18 +179,8 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                     // is drawn at x 3 but labelled "60".
                     BasicLinearChart.Series[0].Points.AddXY(gradoAscenso / 20, DtGraphValues.Rows[i]["pos_variable_persona"].ToString());
                     // The point just added is always the last one in the series, so Count - 1
-                    // addresses it.
-                    BasicLinearChart.Series[0].Points[BasicLinearChart.Series[0].Points.Count - 1].Label = gradoAscenso.ToString();
-                }
-            }
-            if (Code == "COMPI")
-            {
-                int k = 0;
-                DataRow[] validPoints = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
-                foreach (DataPoint dp in BasicLinearChart.Series[0].Points)
-                {
-                    BasicLinearChart.Series[0].Points[k].Label = validPoints[k]["rango"].ToString();
-                    k++;
+                    // addresses it. For COMPI the label is the row's rango text as stored.
+                    BasicLinearChart.Series[0].Points[BasicLinearChart.Series[0].Points.Count - 1].Label = Code == "COMPI" ? DtGraphValues.Rows[i]["rango"].ToString() : gradoAscenso.ToString();
                 }
             }
             // Only the person series is filled here, so the profile series is kept out of the

@@ -32,20 +32,8 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                     // chart's x scale, so 60 plots at x = 3. The label keeps the undivided value.
                     rango = DtGraphValues.Rows[i]["rango"].ToString() == "" ? 0 : float.Parse(DtGraphValues.Rows[i]["rango"].ToString());
                     BasicLinearChart.Series[0].Points.AddXY(rango / 20, DtGraphValues.Rows[i]["pos_variable_persona"].ToString());
-                    BasicLinearChart.Series[0].Points[BasicLinearChart.Series[0].Points.Count - 1].Label = rango.ToString();
-                }
-            }
-
-            // For COMPI the labels are replaced using the same rows that added a point above, so
-            // they line up one-to-one and in order with the points.
-            if (Code == "COMPI")
-            {
-                int i = 0; 
-                DataRow[] rangeRows = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
-                foreach (DataPoint punto in BasicLinearChart.Series[0].Points)
-                {
-                    BasicLinearChart.Series[0].Points[i].Label = rangeRows[i]["rango"].ToString();
-                    i++;
+                    // For COMPI the label is the row's rango text as stored rather than the parsed value.
+                    BasicLinearChart.Series[0].Points[BasicLinearChart.Series[0].Points.Count - 1].Label = Code == "COMPI" ? DtGraphValues.Rows[i]["rango"].ToString() : rango.ToString();
                 }
             }
 

@@ -440,7 +440,13 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
             {
                 //serie Linea entre los valores de los Puntos
                 if (DtGraphValues.Rows[incremento]["pos_variable_persona"].ToString() != "")
+                {
                     BasicLinearChart.Series[0].Points.AddXY(float.Parse((DtGraphValues.Rows[incremento]["rango"].ToString() == "") ? "0" : DtGraphValues.Rows[incremento]["rango"].ToString()), DtGraphValues.Rows[incremento]["pos_variable_persona"].ToString());
+                    // COMPI charts label each person point with its row's rango text, so they show
+                    // the position rather than the score.
+                    if (Code == "COMPI")
+                        BasicLinearChart.Series[0].Points[BasicLinearChart.Series[0].Points.Count - 1].Label = DtGraphValues.Rows[incremento]["rango"].ToString();
+                }
 
                 //serie Linea entre los valores de los Puntos del perfil
                 if (DtGraphValues.Rows[incremento]["pos_variable_perfil"].ToString() != "")
@@ -457,22 +463,6 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                         if (dtBasicComp.Contains(int.Parse(DtGraphValues.Rows[incremento]["id_var_competencia"].ToString())))
                             BasicLinearChart.Series[3].Points.AddXY(float.Parse((DtGraphValues.Rows[incremento]["rango"].ToString() == "") ? "0" : DtGraphValues.Rows[incremento]["rango"].ToString()), DtGraphValues.Rows[incremento]["pos_clave"].ToString());
                     }
-                }
-            }
-
-            if (Code == "COMPI")
-            {
-                int Cont = 0;
-                DataRow[] foundRows;
-                // The label for the n-th person point is taken from the n-th row with a non-empty
-                // pos_variable_persona, the same rows that were plotted as person points above.
-                foundRows = DtGraphValues.Rows.Cast<DataRow>().Where(r => r["pos_variable_persona"].ToString() != "").ToArray();
-                foreach (DataPoint Valor in BasicLinearChart.Series[0].Points)
-                {
-                    // Replaces the value label of each person point with that row's rango text, so
-                    // COMPI charts show the position rather than the score.
-                    BasicLinearChart.Series[0].Points[Cont].Label = foundRows[Cont]["rango"].ToString();
-                    Cont++;
                 }
             }
         }
