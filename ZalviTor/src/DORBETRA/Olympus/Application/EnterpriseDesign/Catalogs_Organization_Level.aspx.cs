@@ -280,23 +280,16 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
         public void OrganizationalLevelListBind(object objGenericLevels)
         {
             DataTable dt = (DataTable) objGenericLevels;
+            gv_CurrentOrganizationLevels.DataSource = objGenericLevels;
+            gv_CurrentOrganizationLevels.DataBind();
             //if the data table contains any records
             if (dt.Rows.Count > 0)
             {
-                
-                gv_CurrentOrganizationLevels.DataSource = objGenericLevels;
-                gv_CurrentOrganizationLevels.DataBind();
                 cb_GenericsCurrent.Checked = true;
                 hf_Genericos.Value = "true";
-                // For example, 5 rows show "5 Registros Encontrados".
-                lblRegistros_Encontrados.Text = dt.Rows.Count.ToString() + " Registros Encontrados";
             }
-            else
-            {
-                gv_CurrentOrganizationLevels.DataSource = objGenericLevels;
-                gv_CurrentOrganizationLevels.DataBind();
-                lblRegistros_Encontrados.Text = dt.Rows.Count.ToString() + " Registros Encontrados";
-            }
+            // For example, 5 rows show "5 Registros Encontrados".
+            lblRegistros_Encontrados.Text = dt.Rows.Count.ToString() + " Registros Encontrados";
 
             up_Niveles.Update();
         }
