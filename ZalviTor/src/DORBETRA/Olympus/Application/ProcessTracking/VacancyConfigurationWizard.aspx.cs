@@ -387,6 +387,19 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
         }
 
         /// <summary>
+        /// Returns to step 1 with the general settings editable again.
+        /// </summary>
+        private void ReturnToGeneralConfiguration()
+        {
+            this.DisplayWizarStep(1);
+            this.pnlGeneralConfiguration.Enabled = true;
+            this.imgAddJobPosition.Enabled = true;
+            this.imgBeginDate.Enabled = true;
+            this.imgEndDate.Enabled = true;
+            this.udpGeneralConfiguration.Update();
+        }
+
+        /// <summary>
         /// Metodo encargado de limpiar todos los controles de la pagina y reiniciar todo el asistente de configuración.
         /// </summary>
         private void ClearControls()
@@ -779,25 +792,11 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     if (this.ShowInterview)
                         this.DisplayWizarStep(3);
                     else
-                    {
-                        this.DisplayWizarStep(1);
-                        this.pnlGeneralConfiguration.Enabled = true;
-                        this.imgAddJobPosition.Enabled = true;
-                        this.imgBeginDate.Enabled = true;
-                        this.imgEndDate.Enabled = true;
-                        this.udpGeneralConfiguration.Update();
-                    }
+                        this.ReturnToGeneralConfiguration();
                 }
             }
             else
-            {
-                DisplayWizarStep(1);
-                this.pnlGeneralConfiguration.Enabled = true;
-                this.imgAddJobPosition.Enabled = true;
-                this.imgBeginDate.Enabled = true;
-                this.imgEndDate.Enabled = true;
-                this.udpGeneralConfiguration.Update();
-            }
+                this.ReturnToGeneralConfiguration();
         }
 
         /// <summary>
@@ -928,12 +927,7 @@ namespace DORBETRA.Olympus.Application.ProcessTracking
                     this.txtStep2_BeginDate.Text = txtGlobalBeginDate.Text;
                     this.txtStep2_EndDate.Text = txtGlobalEndDate.Text;
                     this.lblRecruiterDuration.Text = lblGlobalDuration.Text;
-                    DisplayWizarStep(1);
-                    this.pnlGeneralConfiguration.Enabled = true;
-                    this.imgAddJobPosition.Enabled = true;
-                    this.imgBeginDate.Enabled = true;
-                    this.imgEndDate.Enabled = true;
-                    this.udpGeneralConfiguration.Update();
+                    this.ReturnToGeneralConfiguration();
                     break;
                 // Returns the recruiter's openings to the list as blank items, then renumbers
                 // them. For example, 2 left plus a deleted row of 3 gives 5 items, "1" to "5".
