@@ -130,10 +130,7 @@ namespace ZalviTor
                 // UserID must hold integer text or int.Parse throws.
                 int sessionKey = int.Parse(Session["UserID"].ToString());
 
-                Dictionary<int, string> sessionList = (Dictionary<int, string>)Application["ActiveSessions"];
-                lock (sessionList)
-                    sessionList.Remove(sessionKey);
-                Application["ActiveSessions"] = sessionList;
+                Application["ActiveSessions"] = SecurityController.RemoveActiveSession(Application, sessionKey);
             }
             // Removes every session value, including the ones reset above.
             Session.Clear(); 

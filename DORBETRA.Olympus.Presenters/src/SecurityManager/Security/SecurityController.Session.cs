@@ -148,10 +148,36 @@ namespace SecurityManager.Security
                 : (HttpContext.Current.Application[ACTIVE_SESSIONS] as Dictionary<int, string>) ?? new Dictionary<int, string>();
         }
 
+        /// <summary>
+        /// Puts the signed-in user in the application's active sessions (or renames the entry),
+        /// under the dictionary's own lock, which every change to it takes.
+        /// </summary>
+        public static void AddActiveSession(HttpApplicationState application, int userId, string userName)
+        {
+            Dictionary<int, string> activeSessions = (Dictionary<int, string>)application[ACTIVE_SESSIONS];
+            lock (activeSessions)
+                activeSessions[userId] = userName;
+        }
+
+        /// <summary>
+        /// Takes the user out of the application's active sessions, under the dictionary's own
+        /// lock; a user not in them is no change. Returns the dictionary.
+        /// </summary>
+        public static Dictionary<int, string> RemoveActiveSession(HttpApplicationState application, int userId)
+        {
+            Dictionary<int, string> activeSessions = (Dictionary<int, string>)application[ACTIVE_SESSIONS];
+            lock (activeSessions)
+                activeSessions.Remove(userId);
+            return activeSessions;
+        }
+
         /// <summary>Ends the main-site session of the user: out of the active sessions, and its end recorded.</summary>
         public bool DeteleActiveSessions(int userId)
         {
-            bool removed = GetActiveSessions().Remove(userId);
+            Dictionary<int, string> activeSessions = GetActiveSessions();
+            bool removed;
+            lock (activeSessions)
+                removed = activeSessions.Remove(userId);
             if (removed)
                 SessionEnd(userId);
             return removed;

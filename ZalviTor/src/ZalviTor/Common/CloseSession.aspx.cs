@@ -33,9 +33,7 @@ namespace ZalviTor.Common
 
         private void SessionClose()
         {
-            var activeSessions = (Dictionary<int, string>)Application["ActiveSessions"];
-            lock (activeSessions)
-                activeSessions.Remove(UserID);
+            SecurityController.RemoveActiveSession(Application, UserID);
 
             var secController = new SecurityController();
             secController.SessionEnd(UserID);

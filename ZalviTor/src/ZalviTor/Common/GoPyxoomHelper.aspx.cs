@@ -53,9 +53,7 @@ namespace ZalviTor.Common
             SecurityController objSecurity = new SecurityController();
             Dictionary<string, string> listGuidToUser = objSecurity.GetGuidToUser(userId);
 
-            Dictionary<int, string> activeSessions = (Dictionary<int, string>)context.Application["ActiveSessions"];
-            lock (activeSessions)
-                activeSessions.Remove(userId);
+            SecurityController.RemoveActiveSession(context.Application, userId);
 
             objSecurity.SessionEnd(userId);
 

@@ -19,10 +19,8 @@ namespace ZalviTor.WebApi.Controllers
             int _vUserID = int.Parse(_vHttpContext.Session["USERID"].ToString());
             SecurityController _vSecurityController = new SecurityController();
             Dictionary<string, string> _vDictGuid = _vSecurityController.GetGuidToUser(_vUserID);
-            Dictionary<int, string> _vDictActiveSessions = (Dictionary<int, string>)_vHttpContext.Application["ActiveSessions"];
 
-            lock (_vDictActiveSessions)
-                _vDictActiveSessions.Remove(_vUserID);
+            SecurityController.RemoveActiveSession(_vHttpContext.Application, _vUserID);
 
             new SecurityController().SessionEnd(_vUserID);
 

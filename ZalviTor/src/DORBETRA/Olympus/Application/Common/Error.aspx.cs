@@ -33,10 +33,7 @@ namespace DORBETRA.Olympus.Application.Common
                 if (Session["UserID"] != null)
                 {
                     int userId = int.Parse(Session["UserID"].ToString());
-                    var activeSessions = (Dictionary<int, string>)Application["ActiveSessions"];
-                    lock (activeSessions)
-                        activeSessions.Remove(userId);
-                    Application["ActiveSessions"] = activeSessions;
+                    Application["ActiveSessions"] = SecurityManager.Security.SecurityController.RemoveActiveSession(Application, userId);
                 }
                 
                 Session.Clear();

@@ -86,10 +86,7 @@ namespace DORBETRA.Olympus.Application.Common
                 {
                     if (CurrentCredentials.Codigo_Rol != "PA")
                     {
-                        //Obtenemos el diccionario
-                        Dictionary<int, string> DicAux = (Dictionary<int, string>)Application["ActiveSessions"];
-                        lock (DicAux)
-                            DicAux[CurrentCredentials.UserID] = CurrentCredentials.UserName;
+                        SecurityController.AddActiveSession(Application, CurrentCredentials.UserID, CurrentCredentials.UserName);
                         Session.Add("USERID", CurrentCredentials.UserID);
                     }
                     AddSessionValue("USERID", CurrentCredentials.UserName + CurrentCredentials.UserID.ToString());
@@ -234,13 +231,8 @@ namespace DORBETRA.Olympus.Application.Common
                         if (Session["UserID"] != null)
                         {
                             int CurrUsrID = int.Parse(Session["UserID"].ToString());
-                            Dictionary<int, string> DicAux = (Dictionary<int, string>)Application["ActiveSessions"];
-                            //Eliminamos el usuario del diccionario
-                            lock (DicAux)
-                                DicAux.Remove(CurrUsrID);
-
-                            //Actualizamos DicAux en la variable de aplicación
-                            Application["ActiveSessions"] = DicAux;
+                            //Eliminamos el usuario del diccionario y lo volvemos a guardar en la variable de aplicación
+                            Application["ActiveSessions"] = SecurityController.RemoveActiveSession(Application, CurrUsrID);
                         }
                     }
                     finally
@@ -316,10 +308,7 @@ namespace DORBETRA.Olympus.Application.Common
                 {
                     if (CurrentCredentials.Codigo_Rol != "PA")
                     {
-                        //Obtenemos el diccionario
-                        Dictionary<int, string> DicAux = (Dictionary<int, string>)Application["ActiveSessions"];
-                        lock (DicAux)
-                            DicAux[CurrentCredentials.UserID] = CurrentCredentials.UserName;
+                        SecurityController.AddActiveSession(Application, CurrentCredentials.UserID, CurrentCredentials.UserName);
                         Session.Add("USERID", CurrentCredentials.UserID);
                     }
                     AddSessionValue("USERID", CurrentCredentials.UserName + CurrentCredentials.UserID.ToString());
@@ -409,10 +398,7 @@ namespace DORBETRA.Olympus.Application.Common
                 {
                     if (CurrentCredentials.Codigo_Rol != "PA")
                     {
-                        //Obtenemos el diccionario
-                        Dictionary<int, string> DicAux = (Dictionary<int, string>)Application["ActiveSessions"];
-                        lock (DicAux)
-                            DicAux[CurrentCredentials.UserID] = CurrentCredentials.UserName;
+                        SecurityController.AddActiveSession(Application, CurrentCredentials.UserID, CurrentCredentials.UserName);
                         Session.Add("USERID", CurrentCredentials.UserID);
                     }
                     AddSessionValue("USERID", CurrentCredentials.UserName + CurrentCredentials.UserID.ToString());

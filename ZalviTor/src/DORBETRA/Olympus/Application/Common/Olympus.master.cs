@@ -122,11 +122,9 @@ namespace DORBETRA.Olympus.Application.Common
         protected void lknCloseSession_Click(object sender, EventArgs e)
         {
             // Eliminamos el usuario de la lista de usuarios activos
-            Dictionary<int, string> laActiveSessions = (Dictionary<int, string>)this.Application["ActiveSessions"];
             // Active sessions are keyed by user id. Removing a key that is not present does
             // nothing.
-            lock (laActiveSessions)
-                laActiveSessions.Remove(Obj.CurrentCredentials.UserID);
+            SecurityController.RemoveActiveSession(this.Application, Obj.CurrentCredentials.UserID);
             // Se setea sesion cerrada definitivamente en la tabla.
             SecurityController objSecurity = new SecurityController();
             objSecurity.SessionEnd(Obj.CurrentCredentials.UserID);
@@ -148,9 +146,7 @@ namespace DORBETRA.Olympus.Application.Common
             Dictionary<string, string> guid = objSecurity.GetGuidToUser(Convert.ToInt32(Obj.CurrentCredentials.UserID));
 
             // Eliminamos el usuario de la lista de usuarios activos
-            Dictionary<int, string> laActiveSessions = (Dictionary<int, string>)this.Application["ActiveSessions"];
-            lock (laActiveSessions)
-                laActiveSessions.Remove(Obj.CurrentCredentials.UserID);
+            SecurityController.RemoveActiveSession(this.Application, Obj.CurrentCredentials.UserID);
             // Se setea sesion cerrada definitivamente en la tabla.
             objSecurity.SessionEnd(Obj.CurrentCredentials.UserID);
 
@@ -186,9 +182,7 @@ namespace DORBETRA.Olympus.Application.Common
         protected void BtnCloseSession_Click(object sender, EventArgs e)
         {
             // Eliminamos el usuario de la lista de usuarios activos
-            Dictionary<int, string> laActiveSessions = (Dictionary<int, string>)this.Application["ActiveSessions"];
-            lock (laActiveSessions)
-                laActiveSessions.Remove(Obj.CurrentCredentials.UserID);
+            SecurityController.RemoveActiveSession(this.Application, Obj.CurrentCredentials.UserID);
             // Se setea sesion cerrada definitivamente en la tabla.
             SecurityController objSecurity = new SecurityController();
             objSecurity.SessionEnd(Obj.CurrentCredentials.UserID);
@@ -208,9 +202,7 @@ namespace DORBETRA.Olympus.Application.Common
             SecurityController objSecurity = new SecurityController();
             Dictionary<string, string> guid = objSecurity.GetGuidToUser(loUserID);
 
-            Dictionary<int, string> laActiveSessions = (Dictionary<int, string>)context.Application["ActiveSessions"];
-            lock (laActiveSessions)
-                laActiveSessions.Remove(loUserID);
+            SecurityController.RemoveActiveSession(context.Application, loUserID);
 
             objSecurity.SessionEnd(loUserID);
             FormsAuthentication.SignOut();
