@@ -19,7 +19,6 @@ namespace ZalviTor.Reportes
         public byte[] GetChartCompReportCompany(List<string> lRanges, ReportGraphInfo[] graphInfo, List<CompetenceDecript> lComp, bool WithBasics)
         {
             ReportGraphInfo[] perfil;
-            ReportGraphInfo[] graphValorPerfil;
 
             #region ARREGLAR VALORES DE CLASIFICACION
             for (int i = 0; i < graphInfo.Length; i++)
@@ -174,8 +173,6 @@ namespace ZalviTor.Reportes
             var graphBasic = hdMaxRow.Where(p => p.cla > 0).OrderByDescending(f => f.nom).Select(p => p).ToArray();//BASIC
             var arrBasic = hdMaxRow.Where(p => p.bas > 0).OrderByDescending(f => f.nom).Select(p => p.vci).ToArray();//BASIC
 
-            var keyPointCount = 0;
-
             for (int y = 0; y < maxRow; y++)
             {
                 // A missing level is plotted at 0, which lies on the axis minimum and outside
@@ -211,19 +208,16 @@ namespace ZalviTor.Reportes
                     }
 
                     #endregion
-
-                    keyPointCount++;
                 }
             }
 
             var fVal = 0;
-            // This uses the same filter and order as graphValorPerfil1, so label fVal belongs to
-            // point fVal of the person series.
-            var orderValor = hdMaxRow.Where(q => q.vpr > 0).OrderByDescending(f => f.nom).Select(p => p).ToArray();
+            // The labels come from graphValorPerfil1, the rows the person series was plotted
+            // from, so label fVal belongs to point fVal of that series.
             foreach (DataPoint point in Chart1.Series[0].Points)
             {
                 // A null level yields an empty label, even though its point was plotted at 0.
-                Chart1.Series[0].Points[fVal].Label = orderValor[fVal].ran.ToString();
+                Chart1.Series[0].Points[fVal].Label = graphValorPerfil1[fVal].ran.ToString();
                 fVal++;
             }
             #endregion
@@ -237,12 +231,11 @@ namespace ZalviTor.Reportes
                 Chart1.ChartAreas[0].AxisX.CustomLabels.Add(i + (1 - 0.5), i + (1 + 0.5), rng);
             }
 
-            graphValorPerfil = hdMaxRow.Where(q => q.vpr > 0).OrderByDescending(f => f.nom).Select(p => p).ToArray();
-            for (int i = 0; i < graphValorPerfil.Length; i++)
+            for (int i = 0; i < graphValorPerfil1.Length; i++)
             {
                 // The person rows are looked up by vci as a competence Id. It throws when no
                 // competence, or more than one, matches.
-                var comp = lComp.SingleOrDefault(q => q.Id == graphValorPerfil[i].vci).Name;
+                var comp = lComp.SingleOrDefault(q => q.Id == graphValorPerfil1[i].vci).Name;
                 // Labels use the same i+1 positions as the plotted rows, so label i names row i+1.
                 Chart1.ChartAreas[0].AxisY.CustomLabels.Add(i + (1 - 0.5), i + (1 + 0.5), comp);
                 Chart1.ChartAreas[0].AxisY.LabelStyle.Font = new Font("Tahoma", 9);
