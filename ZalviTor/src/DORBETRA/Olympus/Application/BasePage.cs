@@ -269,7 +269,6 @@ namespace DORBETRA.Olympus.Application
 		}
 		public void ShowMessage(string message)
 		{
-			Random i = new Random(0);
 			// JavaScriptStringEncode escapes quotes and line breaks so the message stays inside
 			// the alert string literal.
 			ScriptManager.RegisterStartupScript(this, this.GetType(), "msg" + (this.intRegisteredScripts++).ToString(), "alert('" + HttpUtility.JavaScriptStringEncode(message) + "');", true);
