@@ -127,9 +127,9 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Configurations
 
                 case "EDIT":
                     UniversityId = Convert.ToInt32(args[0]);
-                    txtNombre.Text = Server.HtmlDecode(args[1]);
+                    UniversityName = args[1];
                     cbPrivate.Checked = (args[2].Equals("True")) ? false : true;                    
-                    txtSiglas.Text = Server.HtmlDecode(args[3]);              
+                    UniversityAcronym = args[3];              
                     LocationPathIDs = args[4] + "," + args[5];
 
                     ddlStates.Attributes.Add("style", "display: block");

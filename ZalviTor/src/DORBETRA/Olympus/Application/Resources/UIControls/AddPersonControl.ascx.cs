@@ -1821,7 +1821,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
             if (data.Rows.Count > 0)
             {
                 this.PersonID = int.Parse(data.Rows[0]["id_persona"].ToString());
-                this.txtPersonalIdentifier.Text = Server.HtmlDecode(data.Rows[0]["identificador_personal"].ToString());
+                this.PersonalIdentifier = data.Rows[0]["identificador_personal"].ToString();
                 this.txtFirstName.Text = Server.HtmlDecode(data.Rows[0]["primer_nombre"].ToString());
                 this.txtMiddleName.Text = Server.HtmlDecode(data.Rows[0]["segundo_nombre"].ToString());
                 this.txtFirstLastName.Text = Server.HtmlDecode(data.Rows[0]["apellido_paterno"].ToString());
@@ -1845,7 +1845,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                 this.GenderRbl.SelectedValue = data.Rows[0]["sexo"].ToString();
                 this.GenderHdn.Value = data.Rows[0]["sexo"].ToString();
 
-                this.txtEmail.Text = Server.HtmlDecode(data.Rows[0]["correo_electronico"].ToString());
+                this.Email = data.Rows[0]["correo_electronico"].ToString();
 
                 if (!(data.Rows[0]["id_estado_civil"] == DBNull.Value))
                     this.MaritalStatusddl.SelectedValue = data.Rows[0]["id_estado_civil"].ToString();
@@ -1876,7 +1876,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                 else
                     this.ProfessionalCareerddl.SelectedIndex = 0;
 
-                this.SchoolNametxt.Text = Server.HtmlDecode(data.Rows[0]["institucion_educativa"].ToString());
+                this.SchoolName = data.Rows[0]["institucion_educativa"].ToString();
             }
         }
 

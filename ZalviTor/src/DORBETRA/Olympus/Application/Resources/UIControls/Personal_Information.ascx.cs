@@ -982,7 +982,7 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                 if (UseForEmployees) {
                     txtJobPositionName.Text = row["puesto"].ToString();
                     if (row["numero_empleado"] != null)
-                        txtNumberEmployee.Text = Server.HtmlDecode(row["numero_empleado"].ToString());
+                        EmployeeNumberID = row["numero_empleado"].ToString();
                     chk_RH.Checked = bool.Parse(row["bit_rh"].ToString());
                     chk_Autoriza.Checked = bool.Parse(row["bit_autoriza"].ToString());
                     hdn_workPlaceId.Value = row["id_plaza"].ToString();
@@ -990,11 +990,11 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                 } else {
                     txtJobPositionName.Text = row["nombre_vacante"].ToString();
                 }
-                txtPersonalIdentifier.Text = Server.HtmlDecode(row["identificador_personal"].ToString());
+                PersonalIdentifier = row["identificador_personal"].ToString();
                 txtFirstName.Text = row["primer_nombre"].ToString();
                 txtMiddleName.Text = row["segundo_nombre"].ToString();
                 txtFirstLastName.Text = row["apellido_paterno"].ToString();
-                txtSecondLastName.Text = Server.HtmlDecode(row["apellido_materno"].ToString());
+                SecondLastName = row["apellido_materno"].ToString();
                 FacebookAccount = row["facebook"].ToString();
                 TwitterAccount = row["twitter"].ToString();
                 if (row["fecha_nacimiento"] != DBNull.Value) {
@@ -1006,9 +1006,9 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                     txtAge.Text = GetAge(DateTime.Parse(row["fecha_nacimiento"].ToString())).ToString();
                 rblGender.SelectedValue = row["sexo"].ToString();
                 hdfGender.Value = row["sexo"].ToString();
-                txtMobilePhone.Text = Server.HtmlDecode(row["telefono_movil"].ToString());
-                txtPhone.Text = Server.HtmlDecode(row["telefono_particular"].ToString());
-                txtEmail.Text = Server.HtmlDecode(row["correo_electronico"].ToString());
+                MobilePhone = row["telefono_movil"].ToString();
+                Phone = row["telefono_particular"].ToString();
+                Email = row["correo_electronico"].ToString();
                 if (row["id_estado_civil"] != DBNull.Value)
                     ddlMaritalStatus.SelectedValue = row["id_estado_civil"].ToString();
                 else
@@ -1032,8 +1032,8 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                 } else {
                     ProfessionalCareerddl.SelectedIndex = 0;
                 }
-                txtSchoolName.Text = Server.HtmlDecode(row["institucion_educativa"].ToString());
-                txtOtherCareer.Text = Server.HtmlDecode(row["carrera"].ToString());
+                SchoolName = row["institucion_educativa"].ToString();
+                CareerName = row["carrera"].ToString();
                 if (row["id_universidad"] != DBNull.Value) {
                     ddlUniversity.SelectedValue = row["id_universidad"].ToString();
                     txtSchoolName.Style.Add("display", "none");
@@ -1046,8 +1046,8 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls {
                     ctrlSchoolLocation.LocationPathIDs = row["ids_ciudad_institucion"].ToString();
                     ctrlSchoolLocation.SetCityForShow();
                 }
-                txtLastCompanyName.Text = Server.HtmlDecode(row["ultima_empresa"].ToString());
-                txtLastJobPosition.Text = Server.HtmlDecode(row["ultimo_puesto"].ToString());
+                LastCompanyName = row["ultima_empresa"].ToString();
+                LastJobPositionName = row["ultimo_puesto"].ToString();
                 if (row["fotografia"] != DBNull.Value) {
                     if (((byte[])row["fotografia"]).Length > 0) {
                         Session[CANDIDATE_PHOTO + Session.SessionID] = (byte[])row["fotografia"];
