@@ -610,7 +610,7 @@ namespace DORBETRA.Elrerio.Model
                         {
                             var intCurrentParentID = inputQuery.ToList()[0].parent_element_id == null ? 0 : inputQuery.ToList()[0].parent_element_id.Value;
 
-                            for (loop = true; loop == true; Path = Path.Substring(0, Path.Length - 1))
+                            for (loop = true; loop == true; )
                             {
                                 index++;
 
@@ -622,40 +622,40 @@ namespace DORBETRA.Elrerio.Model
                                                  id_children_element = EOZ.id_elemento_ua,
                                                  children_name = EOZ.nombre,
                                                  parent_element_id = EOZ.id_elemento_ua_padre
-                                             });
+                                             }).ToList();
 
-                                if (query.ToList().Count() > 0)
+                                if (query.Count > 0)
                                 {
                                     inputQuery.Add(new
                                     {
-                                        index = query.ToList()[0].index,
-                                        id_children_element = query.ToList()[0].id_children_element,
-                                        children_name = query.ToList()[0].children_name,
-                                        parent_element_id = query.ToList()[0].parent_element_id
+                                        index = query[0].index,
+                                        id_children_element = query[0].id_children_element,
+                                        children_name = query[0].children_name,
+                                        parent_element_id = query[0].parent_element_id
                                     });
 
-                                    intCurrentParentID = query.ToList()[0].parent_element_id == null ? 0 : query.ToList()[0].parent_element_id.Value;
+                                    intCurrentParentID = query[0].parent_element_id == null ? 0 : query[0].parent_element_id.Value;
                                     loop = true;
                                 }
                                 else
                                 {
                                     loop = false;
                                 }
-
-                                var ordered = inputQuery.OrderByDescending(Q => Q.index).Select(Q => new
-                                {
-                                    index = Q.index,
-                                    id_children_element = Q.id_children_element,
-                                    children_name = Q.children_name,
-                                    parent_element_id = Q.parent_element_id
-                                });
-
-                                Path = string.Empty;
-                                foreach (var oQuery in ordered)
-                                {
-                                    Path = Path + oQuery.children_name + "»";
-                                }
                             }
+
+                            var ordered = inputQuery.OrderByDescending(Q => Q.index).Select(Q => new
+                            {
+                                index = Q.index,
+                                id_children_element = Q.id_children_element,
+                                children_name = Q.children_name,
+                                parent_element_id = Q.parent_element_id
+                            });
+
+                            foreach (var oQuery in ordered)
+                            {
+                                Path = Path + oQuery.children_name + "»";
+                            }
+                            Path = Path.Substring(0, Path.Length - 1);
                         }
                     }
                     myResult = Path;
