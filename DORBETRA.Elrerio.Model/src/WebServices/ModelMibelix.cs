@@ -55,17 +55,19 @@ namespace DORBETRA.Elrerio.Model.WebServices
                 // outside this transaction.
                 context.Connection.Open();
                 int personId, personProcessId;
+                Puesto jobPosition;
                 using (var tx = context.Connection.BeginTransaction())
                 {
                     context.Transaction = tx;
                     ValidateUser(context, cveUser, email, jobPositionCode);
                     personId = UpdatePerson(context, companyId, cveUser, name, nameLastFirst, lastNameSecond, birtday, gender, email);
-                    personProcessId = UpdatePersonProcess(context, companyId, personId, jobPositionCode, vacancyId, retaked, recluiterPersonId);
+                    jobPosition = context.Puesto.Single(f => f.codigo == jobPositionCode);
+                    personProcessId = UpdatePersonProcess(context, personId, jobPosition, vacancyId, recluiterPersonId);
                     userId = UpdateUserCandidate(context, companyId, personId, cveUser, password);
                     tx.Commit();
                 }
                 context.Transaction = null;
-                UpdatePersonProcessTests(context, companyId, personId, personProcessId, context.Puesto.Single(f => f.codigo == jobPositionCode), vacancyId, retaked);
+                UpdatePersonProcessTests(context, companyId, personId, personProcessId, jobPosition, vacancyId, retaked);
             }
             return new IdText { Id = userId, Text = "Registro insertado correctamente." };
         }
@@ -209,16 +211,15 @@ namespace DORBETRA.Elrerio.Model.WebServices
             context.SubmitChanges();
         }
 
-        private int UpdatePersonProcess(ElrerioDataContext context, int companyId, int personId, string jobPositionCode, int vacancyId, bool retaked, int recluiterPersonId)
+        private int UpdatePersonProcess(ElrerioDataContext context, int personId, Puesto jobPosition, int vacancyId, int recluiterPersonId)
         {   
-            var puesto = context.Puesto.Single(f => f.codigo == jobPositionCode);
             // A person keeps at most one open process (status 1). It is reused here and only its
             // position, vacancy and recruiter are updated. The status and registration fields are
             // set only on a new row.
             bool remainOpen = context.Persona_Proceso.Any(f => f.id_persona == personId && f.id_estatus_proceso== (int)BasePuestos.EstatusBusqueda.AbiertoYAbierto);
                
             Persona_Proceso pp = (remainOpen) ? context.Persona_Proceso.Single(f => f.id_persona == personId && f.id_estatus_proceso == (int)BasePuestos.EstatusBusqueda.AbiertoYAbierto) : new Persona_Proceso();
-            pp.id_puesto = puesto.id_puesto;
+            pp.id_puesto = jobPosition.id_puesto;
             pp.id_vacante = vacancyId;
             pp.id_reclutador = recluiterPersonId;
             
