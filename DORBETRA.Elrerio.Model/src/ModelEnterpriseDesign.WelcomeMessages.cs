@@ -56,14 +56,15 @@ namespace DORBETRA.Elrerio.Model
 
                 // Single throws unless the company has exactly one row for this parameter.
                 Empresa_Parametros_Empresa companyParameter = context.Empresa_Parametros_Empresa.Where(e => e.id_empresa == CompanyId && e.id_parametro == mail_candidate).Single();
-                companyParameter.valor = Encrypt(message.ToString());
+                string encryptedMessage = Encrypt(message.ToString());
+                companyParameter.valor = encryptedMessage;
 
                 
                 
                 // Every language row with this text id is updated; if the company's id_texto is
                 // null or no row matches, no text row is updated.
                 foreach (Texto_idioma languageText in context.Texto_idioma.Where(e => e.id_texto == lng_text).ToList())
-                    languageText.texto = Encrypt(message.ToString());
+                    languageText.texto = encryptedMessage;
 
                 context.SubmitChanges();
             }
