@@ -77,7 +77,7 @@ namespace DORBETRA.Elrerio.Model
                 long? maxTextId = context.Texto_idioma.Select<Texto_idioma, long?>(f => f.id_texto).Max();
                 // id_texto becomes null when no row has one; otherwise it is one above the current
                 // highest, e.g. 40 gives 41.
-                id_text = !maxTextId.HasValue ? null : new long?(maxTextId.GetValueOrDefault() + 1L);
+                id_text = maxTextId + 1;
                 Texto_idioma t = new Texto_idioma
                 {
                     id_texto_idioma = maxIdTexto + 1L,
