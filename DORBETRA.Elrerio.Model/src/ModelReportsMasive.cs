@@ -677,17 +677,18 @@ namespace DORBETRA.Elrerio.Model
 
 
             // Keys Y1 to Y6 are always added, all from the first row.
-            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y1);
+            var firstTestNames = namesByTest.ToList()[0];
+            chartDictionary.Add("Y" + cont, firstTestNames.Y1);
                 cont++;
-            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y2);
+            chartDictionary.Add("Y" + cont, firstTestNames.Y2);
                 cont++;
-            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y3);
+            chartDictionary.Add("Y" + cont, firstTestNames.Y3);
                 cont++;
-            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y4);
+            chartDictionary.Add("Y" + cont, firstTestNames.Y4);
                 cont++;
-            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y5);
+            chartDictionary.Add("Y" + cont, firstTestNames.Y5);
                 cont++;
-            chartDictionary.Add("Y" + cont, namesByTest.ToList()[0].Y6);
+            chartDictionary.Add("Y" + cont, firstTestNames.Y6);
 
 
 
