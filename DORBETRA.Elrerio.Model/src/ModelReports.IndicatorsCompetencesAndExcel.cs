@@ -159,18 +159,8 @@ namespace DORBETRA.Elrerio.Model {
         /// <param name="IdEmpresa">Identificador de la empresa.</param>
         /// <returns>True o false indicando si se pueden ver las competencias básicas.</returns>
         public bool BasicCompetenceActive(int IdEmpresa) {
-            using (ElrerioDataContext ctx = new ElrerioDataContext()) {
-                string valorparam;
-                // The parameter name is matched literally as stored. SingleOrDefault throws if
-                // more than one row has this name.
-                var ParamCompBasica = ctx.Parametros_Empresa.Where(PE => PE.nombre_parametro == "v8lRRdeoDJlW6oCF/vBbg7A6qo2krP09nTp+ZH+Lg68=").Select(PE => PE.id_parametro).SingleOrDefault();
-                // Only the stored value is decrypted. It returns null when the company has no row
-                // for this parameter.
-                valorparam = ctx.Empresa_Parametros_Empresa.Where(EPE => (EPE.id_parametro == ParamCompBasica) && (EPE.id_empresa == IdEmpresa)).Select(EPE => Decrypt(EPE.valor.ToString())).SingleOrDefault();
-                // bool.Parse accepts only "True" or "False", ignoring case and surrounding
-                // whitespace. A null returns false; any other decrypted text throws.
-                return valorparam != null && bool.Parse(valorparam);
-            }
+            // Same parameter read, the same way, as ModelReportsMasive.ActiveBasicCompetence.
+            return ModelReportsMasive.ActiveBasicCompetence(IdEmpresa);
         }
 
         /// <summary>

@@ -702,8 +702,9 @@ namespace DORBETRA.Elrerio.Model
                 var parameterIDs = from p in context.Parametros_Empresa
                           where p.nombre_parametro == "v8lRRdeoDJlW6oCF/vBbg7A6qo2krP09nTp+ZH+Lg68="
                           select p.id_parametro;
-                // Yields 0 when no parameter row has this name, so the next query then matches no
-                // company setting.
+                // The parameter name is matched literally as stored. SingleOrDefault throws if more
+                // than one row has this name, and yields 0 when none has it, so the next query then
+                // matches no company setting.
                 int ParamCompBasica = parameterIDs.SingleOrDefault();
 
                 var settingValues = from p in context.Empresa_Parametros_Empresa
