@@ -1872,8 +1872,8 @@ namespace ZalviTor.WebApi.Controllers
         }
         
         [Authorize]
-        [HttpGet]
-        public bool validatePassHistoric(string pass) {
+        [HttpPost]
+        public bool validatePassHistoric([FromBody] string pass) {
             ModelSecurityManager msm = new ModelSecurityManager();
             return msm.ValidateContraseñaAnterior(CompanyConfiguration.CurrentCompanyConfiguration.CompanyID, CompanyConfiguration.CurrentIdentity.UserID, pass);
         }
