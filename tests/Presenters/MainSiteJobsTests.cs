@@ -396,6 +396,24 @@ namespace Tests.Presenters
             }
         }
 
+        // Going to the Helper from its page, asked with another user's id (user 2), ends the signed-in admin's session: only the
+        // admin's exit time is recorded, and no token of user 2 is made.
+        [Theory]
+        [InlineData("Common/GoPyxoomHelper.aspx")]
+        public void Closing_page_ends_the_signed_in_session(string page)
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Codigos_Guids]", "id_usuario", 1))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Codigos_Guids]", "id_usuario", 2))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Sesion_Usuario]", "id_usuario", 1))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Sesion_Usuario]", "id_usuario", 2))
+            {
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Sesion_Usuario] WHERE id_usuario IN (1, 2)");
+                ReportHandlerTests.Run(page, "UserID=2", null);
+                Assert.Equal(new object[] { 1 }, SqlServerFixture.Sql("SELECT id_usuario FROM [ElrerioUser].[Sesion_Usuario] WHERE id_usuario IN (1, 2) AND fecha_sale IS NOT NULL").Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Empty(SqlServerFixture.Sql("SELECT id_guid FROM [ElrerioUser].[Codigos_Guids] WHERE id_usuario = 2").Rows);
+            }
+        }
+
         // Default.aspx sends each main site role to the default page that sign-in puts in its identity: a page of the site.
         [Fact]
         public void Default_page_of_each_role_is_a_page_of_the_site()

@@ -36,7 +36,7 @@ namespace ZalviTor.Common
         /// <param name="e">EventArgs</param>
         protected void Page_Load(object sender, EventArgs e)
         {
-            UserID = System.Convert.ToInt32(Server.HtmlEncode(Request.QueryString["UserID"].ToString()));
+            UserID = CompanyConfiguration.CurrentIdentity.UserID;
             string url = SessionClose(UserID);
             Response.Redirect(url, true);
         }
