@@ -396,10 +396,11 @@ namespace Tests.Presenters
             }
         }
 
-        // Going to the Helper from its page, asked with another user's id (user 2), ends the signed-in admin's session: only the
-        // admin's exit time is recorded, and no token of user 2 is made.
+        // Going to the Helper or closing the session from its page, asked with another user's id (user 2), ends the signed-in
+        // admin's session: only the admin's exit time is recorded, and no token of user 2 is made.
         [Theory]
         [InlineData("Common/GoPyxoomHelper.aspx")]
+        [InlineData("Common/CloseSession.aspx")]
         public void Closing_page_ends_the_signed_in_session(string page)
         {
             using (SqlServerFixture.Keep("[ElrerioUser].[Codigos_Guids]", "id_usuario", 1))

@@ -26,7 +26,7 @@ namespace ZalviTor.Common
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            UserID = Convert.ToInt32(Server.HtmlEncode(Request.QueryString["UserID"].ToString()));
+            UserID = CompanyConfiguration.CurrentIdentity.UserID;
             SessionClose();
             Response.Redirect("~/Common/Login.aspx");
         }
