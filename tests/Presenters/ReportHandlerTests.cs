@@ -73,9 +73,12 @@ namespace Tests.Presenters
             }
         }
 
-        // The documents shared with the admin (both processes' CV, shared through the model as the sharing control does), as a sheet.
-        [Fact]
-        public void Shared_documents_list_the_person()
+        // The documents shared with the admin (both processes' CV, shared through the model as the sharing control does), as a sheet;
+        // asked with another user's id, still the signed-in admin's.
+        [Theory]
+        [InlineData("UsuarioId=1")]
+        [InlineData("UsuarioId=2")]
+        public void Shared_documents_list_the_person(string query)
         {
             using (SqlServerFixture.Keep("[ElrerioUser].[Usuario]", "id_usuario", 1, true))
             using (SecondPerson())
@@ -83,7 +86,7 @@ namespace Tests.Presenters
                 new DORBETRA.Elrerio.Model.ModelTracking().SaveShareDocuments("1", "1|CV|1", "1,9001", 2, DateTime.Now.AddDays(1), 1);
                 try
                 {
-                    string text = Run("Reportes/ghDocumentosCompartidos.ashx", "UsuarioId=1", null);
+                    string text = Run("Reportes/ghDocumentosCompartidos.ashx", query, null);
                     Assert.Contains("<td>Elena Torres Vega</td>", text);
                     Assert.Contains("<td>Mario Ruiz Soto</td>", text);
                 }

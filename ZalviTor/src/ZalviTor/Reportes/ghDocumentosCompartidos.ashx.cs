@@ -10,6 +10,7 @@ using System.IO;
 using System.Web.UI.HtmlControls;
 using DORBETRA.Olympus.Presenters.Reports;
 using DORBETRA.Olympus.Model;
+using ZalviTor.Common;
 
 namespace ZalviTor.Reportes
 {
@@ -27,7 +28,7 @@ namespace ZalviTor.Reportes
             int intUsuarioId = 0;
                         
             if (context.Request.QueryString["UsuarioId"] != null)
-                intUsuarioId = int.Parse(HttpUtility.HtmlEncode(context.Request.QueryString["UsuarioId"].ToString()));
+                intUsuarioId = CompanyConfiguration.CurrentIdentity.UserID;
 
             DORBETRA.Olympus.Presenters.Reports.CrystalReportsPresenter objCrystalReportsPresenter = new CrystalReportsPresenter();
             DataTable dtProcesos = objCrystalReportsPresenter.GetShareDocumentsList(intUsuarioId);
