@@ -102,6 +102,22 @@ namespace Tests.ElrerioDatabase
             Assert.Equal("Excepción: lost", ModelProcessWS.GenerateCodeMsgResult(99, "lost").Text);
         }
 
+        // The process web service's psychometric results of the seeded process, and the results its psychometric and competence
+        // reports check for, go to a client of the candidate's company; a client of another company (902) finds none of them.
+        [Fact]
+        public void Web_service_process_results_only_for_its_company()
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Indicadores_Psicometria]", "id_persona_proceso", 1))
+            {
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Indicadores_Psicometria] WHERE id_persona_proceso = 1");
+                SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Indicadores_Psicometria] (id_persona_proceso, rendimiento, clasificacion, color, rgb, fecha_registro) VALUES (1, 80, 'Alto', 'Verde', '00FF00', '2024-01-01')");
+                Assert.NotEmpty(ModelProcessWS.PsychometricResults(1, 1, 1));
+                Assert.Equal(new[] { true, true }, new[] { ModelProcessWS.PersonProcessIdContainsPsi(1, 1, 1), ModelProcessWS.PersonProcessIdContainsComp(1, 1, 1) });
+                Assert.Empty(ModelProcessWS.PsychometricResults(1, 902, 902));
+                Assert.Equal(new[] { false, false }, new[] { ModelProcessWS.PersonProcessIdContainsPsi(1, 902, 902), ModelProcessWS.PersonProcessIdContainsComp(1, 902, 902) });
+            }
+        }
+
         // The integral report of the web services (ReportController, as ProcessWS and MibelixWS call it) of both candidates, after
         // each answered the Cleaver exam: its cover gives the name and the age, as ghReporteIntegral's does. Before, the services'
         // check finds no finished psychometric test in the second process (they answer it without a report).

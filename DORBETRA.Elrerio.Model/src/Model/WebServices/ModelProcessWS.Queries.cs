@@ -71,16 +71,18 @@ namespace Model.WebServices
         }
 
         /// <summary>
-        /// Resultados por variable de las pruebas psicométricas del proceso
+        /// Resultados por variable de las pruebas psicométricas del proceso (solo de personas de la empresa o de su corporativo)
         /// </summary>
-        public static List<PsychometricResult> PsychometricResults(int personProcessId)
+        public static List<PsychometricResult> PsychometricResults(int personProcessId, int companyId, int corporativeId)
         {
             using (PyxoomDataContext context = new PyxoomDataContext())
             {
                 return (from R in context.Resultado_Examen_Persona_Proceso
                         join V in context.Var_Psicometricas on R.id_var_psicometrica equals V.id_var_psicometrica
                         join T in context.Prueba on V.id_prueba equals T.id_prueba
-                        where R.id_persona_proceso == personProcessId
+                        join PP in context.Persona_Proceso on R.id_persona_proceso equals PP.id_persona_proceso
+                        join P in context.Persona on PP.id_persona equals P.id_persona
+                        where R.id_persona_proceso == personProcessId && (P.id_empresa == companyId || P.id_empresa == corporativeId)
                         orderby T.id_prueba, V.posicionamiento
                         select new PsychometricResult { TestId = T.id_prueba, VarPsiId = V.id_var_psicometrica, TestCode = T.abreviatura, VarPsiCode = V.codigo, Value = R.valor ?? 0 }).ToList();
             }

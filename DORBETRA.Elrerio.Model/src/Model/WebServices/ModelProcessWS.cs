@@ -510,12 +510,18 @@ namespace Model.WebServices
         /// Metodo que valida si hay resultados PSI de ese proceso el candidato (solo sectores seleccionados por el cliente)
         /// </summary>
         /// <param name="personProcessId">ID de Proceso</param>
-        /// <returns>Regresa si hay resultados</returns>
-        public static bool PersonProcessIdContainsPsi(int personProcessId)
+        /// <param name="companyId">Empresa del usuario</param>
+        /// <param name="corporativeId">Corporativo de la empresa</param>
+        /// <returns>Regresa si hay resultados (false si la persona no es de la empresa ni de su corporativo)</returns>
+        public static bool PersonProcessIdContainsPsi(int personProcessId, int companyId, int corporativeId)
         {
             using (PyxoomDataContext context = new PyxoomDataContext())
             {
-                return context.Indicadores_Psicometria.Any(f => f.id_persona_proceso == personProcessId);
+                return (from IP in context.Indicadores_Psicometria
+                        join PP in context.Persona_Proceso on IP.id_persona_proceso equals PP.id_persona_proceso
+                        join P in context.Persona on PP.id_persona equals P.id_persona
+                        where IP.id_persona_proceso == personProcessId && (P.id_empresa == companyId || P.id_empresa == corporativeId)
+                        select IP).Any();
             }
         }
 
@@ -523,12 +529,18 @@ namespace Model.WebServices
         /// Metodo que valida si hay resultados de competencias y conductas (solo sectores seleccionados por el cliente) de ese proceso el candidato (solo sectores seleccionados por el cliente)
         /// </summary>
         /// <param name="personProcessId">ID de Proceso</param>
-        /// <returns>Regresa si hay resultados</returns>
-        public static bool PersonProcessIdContainsComp(int personProcessId)
+        /// <param name="companyId">Empresa del usuario</param>
+        /// <param name="corporativeId">Corporativo de la empresa</param>
+        /// <returns>Regresa si hay resultados (false si la persona no es de la empresa ni de su corporativo)</returns>
+        public static bool PersonProcessIdContainsComp(int personProcessId, int companyId, int corporativeId)
         {
             using (PyxoomDataContext context = new PyxoomDataContext())
             {
-                return context.Indicadores_Competencias.Any(f => f.id_persona_proceso == personProcessId);
+                return (from IC in context.Indicadores_Competencias
+                        join PP in context.Persona_Proceso on IC.id_persona_proceso equals PP.id_persona_proceso
+                        join P in context.Persona on PP.id_persona equals P.id_persona
+                        where IC.id_persona_proceso == personProcessId && (P.id_empresa == companyId || P.id_empresa == corporativeId)
+                        select IC).Any();
             }
         }
 

@@ -327,7 +327,9 @@ namespace DORBETRA.Elrerio.WebServices
 
                 if (ui != null)
                 {
-                    List<PsychometricResult> psiRes = ModelProcessWS.PsychometricResults(personProcessId);
+                    int corporativeId = GetCompanyCorporativeId(ui.CompanyId);
+
+                    List<PsychometricResult> psiRes = ModelProcessWS.PsychometricResults(personProcessId, ui.CompanyId, corporativeId);
 
                     foreach (PsychometricResult r in psiRes)
                         r.TestCode = GetTestAbbr(r.TestCode);
@@ -354,7 +356,7 @@ namespace DORBETRA.Elrerio.WebServices
                 {
                     int corporativeId = GetCompanyCorporativeId(ui.CompanyId);
 
-                    if (ModelProcessWS.PersonProcessIdContainsPsi(personProcessId))
+                    if (ModelProcessWS.PersonProcessIdContainsPsi(personProcessId, ui.CompanyId, corporativeId))
                     {
                         pr.Report = new ReportController().GetReportIntegralByPersonProcessId(corporativeId, personProcessId);
                         pr.Response = ResponseOK();
@@ -385,7 +387,7 @@ namespace DORBETRA.Elrerio.WebServices
                 {
                     int corporativeId = GetCompanyCorporativeId(ui.CompanyId);
 
-                    if (ModelProcessWS.PersonProcessIdContainsComp(personProcessId))
+                    if (ModelProcessWS.PersonProcessIdContainsComp(personProcessId, ui.CompanyId, corporativeId))
                     {
                         pr.Report = new ZalviTor.WebApi.Controllers.ReportController().GetReportCompetencesByPersonProcessId(corporativeId, personProcessId, isCompany);
                         pr.Response = ResponseOK();
