@@ -440,7 +440,7 @@ namespace DORBETRA.Elrerio.Helper.Models
             }
         }
 
-        public static ProcessResult PersonLinkedDocumentDrop(int documentId)
+        public static ProcessResult PersonLinkedDocumentDrop(int documentId, int companyId)
         {
             var result = new ProcessResult();
 
@@ -453,7 +453,7 @@ namespace DORBETRA.Elrerio.Helper.Models
                 }
                 else
                 {
-                    var docPerson = context.Documento_Vinculado_Persona.SingleOrDefault(f => f.id_documento == documentId);
+                    var docPerson = context.Documento_Vinculado_Persona.SingleOrDefault(f => f.id_documento == documentId && context.Persona.Any(p => p.id_persona == f.id_persona && p.id_empresa == companyId));
                     if (docPerson == null)
                     {
                         result.Msg = "El documento ya no existe";
@@ -469,13 +469,13 @@ namespace DORBETRA.Elrerio.Helper.Models
             return result;
         }
 
-        public static PersonLinkedDocument PersonLinkedDocumentIns(PersonLinkedDocument model, int languageId)
+        public static PersonLinkedDocument PersonLinkedDocumentIns(PersonLinkedDocument model, int languageId, int companyId)
         {
             using (var context = new Entities())
             {
-                // An active document with this id is updated in place. Otherwise a new row is
-                // prepared below.
-                var docPerson = context.Documento_Vinculado_Persona.SingleOrDefault(f => f.id_documento == model.DocumentId && f.bit_activo == true);
+                // An active document with this id, of a person of the caller's company, is updated
+                // in place. Otherwise a new row is prepared below.
+                var docPerson = context.Documento_Vinculado_Persona.SingleOrDefault(f => f.id_documento == model.DocumentId && f.bit_activo == true && context.Persona.Any(p => p.id_persona == f.id_persona && p.id_empresa == companyId));
                 if (docPerson == null)
                 {
                     docPerson = new Documento_Vinculado_Persona()
@@ -519,11 +519,11 @@ namespace DORBETRA.Elrerio.Helper.Models
             }
         }
 
-        public static byte[] PersonLinkedDocumentGetData(int documentId)
+        public static byte[] PersonLinkedDocumentGetData(int documentId, int companyId)
         {
             using (var context = new Entities())
             {
-                return context.Documento_Vinculado_Persona.Where(f => f.id_documento == documentId).Select(f => f.archivo_binario).SingleOrDefault();
+                return context.Documento_Vinculado_Persona.Where(f => f.id_documento == documentId && context.Persona.Any(p => p.id_persona == f.id_persona && p.id_empresa == companyId)).Select(f => f.archivo_binario).SingleOrDefault();
             }
         }
 

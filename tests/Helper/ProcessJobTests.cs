@@ -33,6 +33,7 @@ namespace Tests.Helper
         [InlineData("folder permission", "private 1,7; private none")]
         [InlineData("password recovery", "Success save share, new password delivered; Error send remember empty")]
         [InlineData("favourite", "True,True,True,True; 7:1,7:2,8:1,8:2; False")]
+        [InlineData("linked document", "3 bytes; no file, El documento ya no existe, 1,2,3 True")]
         public void Job_runs_with_its_items(string job, string shown)
         {
             int lastProcess = Convert.ToInt32(Sql("SELECT MAX(id_persona_proceso) FROM [ElrerioUser].[Persona_Proceso]").Rows[0][0]);
@@ -50,6 +51,8 @@ namespace Tests.Helper
             using (Keep("[ElrerioUser].[Notificacion_Documento]", "id_usuario", 7))
             using (Keep("[ElrerioUser].[Notificacion_Documento]", "id_usuario", 8))
             using (Keep("[ElrerioUser].[Persona_Usuario]", "id_persona_proceso", 1))
+            using (Keep("[ElrerioUser].[Documento_Vinculado_Persona]", "id_persona", 5))
+            using (Keep("[ElrerioUser].[Documento_Vinculado_Persona]", "id_persona", 7))
                 try
                 {
                     Assert.Equal(shown, CaptureTests.InHelper<ProcessJobs, string>(j => j.Run(job)));
@@ -210,6 +213,17 @@ namespace Tests.Helper
                     using (var context = new Entities())
                         return string.Join(",", saves) + "; " + string.Join(",", context.Persona_Usuario.Where(u => u.id_persona_proceso == 1 || u.id_persona_proceso == second).ToList()
                             .Select(u => u.id_usuario + ":" + (u.id_persona_proceso == 1 ? 1 : 2)).OrderBy(u => u)) + "; " + save(SignedIn<PersonController>(), 999);
+                case "linked document":   // the candidate's file downloaded; once the candidate is another company's (2), its download, drop and an upload over it
+                    Sql("INSERT INTO [ElrerioUser].[Documento_Vinculado_Persona] (id_documento_vinculado, id_persona, fecha_registro, nombre_archivo, archivo_binario, bit_activo) VALUES (1, 5, @p0, 'a.pdf', @p1, @p2)",
+                        DateTime.Today, new byte[] { 1, 2, 3 }, true);
+                    int doc = Convert.ToInt32(Sql("SELECT id_documento FROM [ElrerioUser].[Documento_Vinculado_Persona] WHERE id_persona = 5 AND nombre_archivo = 'a.pdf'").Rows[0][0]);
+                    Func<string> download = () => { try { return ((FileContentResult)SignedIn<PersonController>().downloadLinkedDocument(doc, "a.pdf")).FileContents.Length + " bytes"; } catch (ArgumentNullException) { return "no file"; } };
+                    string own = download();
+                    Sql("UPDATE [ElrerioUser].[Persona] SET id_empresa = 2 WHERE id_persona = 5");
+                    string other = download() + ", " + Msg(SignedIn<PersonController>().PersonLinkedDocumentDrop(doc));
+                    OnSite(SignedIn<PersonController>(), new Upload("b.pdf", new byte[] { 9 })).PersonLinkedDocumentIns(new PersonLinkedDocument { DocumentId = doc, PersonId = 7, LinkedDocumentId = 1 });
+                    var kept = Sql("SELECT archivo_binario, bit_activo FROM [ElrerioUser].[Documento_Vinculado_Persona] WHERE id_documento = @p0", doc).Rows;
+                    return own + "; " + other + ", " + (kept.Count == 1 ? string.Join(",", (byte[])kept[0][0]) + " " + kept[0][1] : "gone");
                 default:   // the Helper administrator's address; an address nobody has
                     var site = Path.Combine(Path.GetTempPath(), "helper" + Guid.NewGuid().ToString("N"));
                     try

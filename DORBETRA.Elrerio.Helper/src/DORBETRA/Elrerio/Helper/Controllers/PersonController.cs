@@ -279,7 +279,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                         model.FileData = ms.ToArray();
                     }
                 }
-                model = PersonModel.PersonLinkedDocumentIns(model, Identity.LanguageId);
+                model = PersonModel.PersonLinkedDocumentIns(model, Identity.LanguageId, Identity.CompanyId);
                 ViewBag.Success = true;
             }
             return PartialView("_PersonLinkedDocument", model);
@@ -288,14 +288,14 @@ namespace DORBETRA.Elrerio.Helper.Controllers
         [HttpPost]
         public JsonResult PersonLinkedDocumentDrop(int documentId)
         {
-            ProcessResult model = PersonModel.PersonLinkedDocumentDrop(documentId);
+            ProcessResult model = PersonModel.PersonLinkedDocumentDrop(documentId, Identity.CompanyId);
             return Json(model, JsonRequestBehavior.AllowGet);
         }
 
         public FileResult downloadLinkedDocument(int documentId, string name)
         {
             //objetos que necesecito para obtener el archivo
-            byte[] model = PersonModel.PersonLinkedDocumentGetData(documentId);
+            byte[] model = PersonModel.PersonLinkedDocumentGetData(documentId, Identity.CompanyId);
             return File(model, "application/octet-stream", name);
         }
 
