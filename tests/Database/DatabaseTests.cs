@@ -144,6 +144,16 @@ namespace Tests.ElrerioDatabase
             finally { SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Comentarios] WHERE [Comentario] = @p0", text); }
         }
 
+        // Credentials generated for a person: the login is the first name and the id, the password is not made of the name and the id.
+        [Fact]
+        public void Generated_password_is_not_the_name_and_id()
+        {
+            var rules = new GeneralBusinessComponent();
+            var account = rules.Generate_Login_and_Password(5, "Elena", "Torres", "12345678");
+            Assert.Equal("Elena5", rules.Decrypt(account[0]));
+            Assert.NotEqual("ETorres5", rules.Decrypt(account[1]));
+        }
+
         // The candidate's exams as one list, and the professional interview's sections (read in their order).
         [Fact]
         public void Exam_list_and_professional_interview_are_read()

@@ -27,6 +27,7 @@ namespace Tests.Helper
         [InlineData("person", "Elena Torres Vega, Analista de Recursos Humanos")]
         [InlineData("test report", "Elena Torres Vega Cleaver")]
         [InlineData("login", "candidato3")]
+        [InlineData("report credentials", "Elena5, not the name and id")]
         public void Job_shows_the_seed_candidate(string job, string shown)
         {
             Assert.Equal(shown, CaptureTests.InHelper<HelperJobs, string>(j => j.Run(job)));
@@ -63,6 +64,10 @@ namespace Tests.Helper
                         SqlServer.SqlServerFixture.Sql("UPDATE [ElrerioUser].[Usuario] SET login = @p0 WHERE id_usuario = 10", Encryption.Encrypt("candidato2"));
                         return Encryption.Decrypt(new BaseModel().GenerateUser("Candidato", 1));
                     }
+                case "report credentials":   // a person's login and password as the report component generates them
+                    var rules = new DORBETRA.Elrerio.Helper.Models.Reports.ReportsBusinessComponent();
+                    var account = rules.Generate_Login_and_Password(5, "Elena", "Torres", "12345678");
+                    return rules.Decrypt(account[0]) + (rules.Decrypt(account[1]) == "ETorres5" ? ", the name and id" : ", not the name and id");
                 default:
                     var info = JObject.FromObject(SignedIn<ReportController>().GetInformationGrid(1, "P1").Data)["person_info"];
                     return info["Name"] + " " + info["TestName"];

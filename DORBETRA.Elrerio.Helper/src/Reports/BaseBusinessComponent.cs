@@ -375,7 +375,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
 
             KEY = strKey;
             string strUsuario = Convert.ToString(primer_nombre) + Convert.ToString(id_persona),
-                    strPassword = Convert.ToString(primer_nombre).Substring(0, 1) + Convert.ToString(primer_apellido).Trim() + Convert.ToString(id_persona);
+                    strPassword = new BaseModel().GenerateRandomPassword(9);
 
             strUsuario = ((strUsuario == null) || (strUsuario == "")) ? null : Encrypt(strUsuario);
             strPassword = ((strPassword == null) || (strPassword == "")) ? null : Encrypt(strPassword);

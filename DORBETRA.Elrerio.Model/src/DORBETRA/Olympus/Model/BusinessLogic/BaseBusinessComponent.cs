@@ -349,7 +349,7 @@ namespace DORBETRA.Olympus.Model.BusinessLogic
             KEY = strKey;
             string login = primer_nombre + id_persona.ToString();
             login = login == null || login == "" ? null : Encrypt(login);
-            string password = primer_nombre.Substring(0, 1) + primer_apellido + id_persona.ToString();
+            string password = new ModelBase().GenerateRandomPassword(9);
             password = password == null || password == "" ? null : Encrypt(password);
             return new string[] { login, password };
         }
