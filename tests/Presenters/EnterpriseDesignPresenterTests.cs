@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Web.UI.WebControls;
 using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Presenters.EnterpriseDesign;
 using DORBETRA.Olympus.Presenters.Security;
@@ -222,6 +223,38 @@ namespace Tests.Presenters
             }
         }
     
+
+        // A technical course saved with a course type keeps it, and its row in the page's grid hands that type to the edit form
+        // (the row's click script), as it hands the position and the provider.
+        [Fact]
+        public void Technical_course_keeps_its_type_and_its_row_hands_it_to_the_edit_form()
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Tipo_Curso] (id_tipo_curso, nombre_tipo, bit_activo, id_empresa) VALUES (900, 'Taller', 1, 1)");
+            try
+            {
+                var page = new ViewProxy<IRegisterTechnicalCoursesView>();
+                page["CurrentCompanyConfiguration"] = Company();
+                page["JobPositionID"] = 1; page["CourseTypeId"] = 900;
+                page["Provider"] = "Capacita"; page["Sede"] = ""; page["Contact"] = ""; page["Link"] = "";
+                new RegisterTechnicalCoursesPresenter(page.View, true);
+                Assert.Equal(true, ((Delegate)page["SaveTehcnicalCourses"]).DynamicInvoke("Excel avanzado"));
+                page.Raise("GetTechnicalCoursesEvent");
+                var rows = ((DataTable)page["TechnicalCoursesBind"]).DefaultView;
+                rows.RowFilter = "nombre_curso = 'Excel avanzado'";
+                var row = new GridViewRow(0, 0, DataControlRowType.DataRow, DataControlRowState.Normal) { DataItem = rows[0] };
+                var label = new Label { ID = "lblCurso" };
+                row.Cells.Add(new TableCell());
+                row.Cells[0].Controls.Add(label);
+                typeof(DORBETRA.Olympus.Application.EnterpriseDesign.RegisterTechnicalCourses).GetMethod("gdvCourses_onRowDataBound", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(new DORBETRA.Olympus.Application.EnterpriseDesign.RegisterTechnicalCourses(), new object[] { null, new GridViewRowEventArgs(row) });
+                Assert.EndsWith(", 'Capacita', '', '', '', 900);", label.Attributes["onclick"]);
+            }
+            finally
+            {
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Curso_Tecnico] WHERE nombre_curso = 'Excel avanzado'");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Tipo_Curso] WHERE id_tipo_curso = 900");
+            }
+        }
 
         // The mail template page shows the new candidates' template; saved, it becomes the company's stored template text.
         [Fact]

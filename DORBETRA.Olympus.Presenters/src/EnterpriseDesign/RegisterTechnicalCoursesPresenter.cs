@@ -100,13 +100,13 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             _curso.nombre_curso = nameCourse;
             // The course name is also stored as its description.
             _curso.descripcion = nameCourse;
-            // Empty optional fields are stored as null rather than empty strings; the course type
-            // is always left null.
+            // Empty optional fields are stored as null rather than empty strings, and so is the
+            // course type when none is selected (0).
             _curso.proveedor = objView.Provider.Equals(string.Empty) ? null : objView.Provider;
             _curso.Sede = objView.Sede.Equals(string.Empty) ? null : objView.Sede;
             _curso.contacto = objView.Contact.Equals(string.Empty) ? null : objView.Contact;
             _curso.link = objView.Link.Equals(string.Empty) ? null : objView.Link;
-            _curso.id_tipo_curso = null;
+            _curso.id_tipo_curso = objView.CourseTypeId > 0 ? objView.CourseTypeId : (int?)null;
 
             return objModel.technicalCoursesInsUpd(_curso);
         }

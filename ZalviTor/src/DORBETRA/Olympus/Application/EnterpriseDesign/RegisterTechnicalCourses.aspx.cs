@@ -191,7 +191,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
                 string sede             = DataBinder.Eval(e.Row.DataItem, "sede").ToString();
                 string contacto         = DataBinder.Eval(e.Row.DataItem, "contacto").ToString();
                 string link             = DataBinder.Eval(e.Row.DataItem, "link").ToString();
-                int tipo                = 0;
+                int tipo                = DataBinder.Eval(e.Row.DataItem, "id_tipo_curso") as int? ?? 0;
 
                 Label lbl = (Label)e.Row.FindControl("lblCurso");
 
