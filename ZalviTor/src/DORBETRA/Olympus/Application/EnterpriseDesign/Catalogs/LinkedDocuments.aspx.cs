@@ -508,13 +508,13 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.Catalogs
 
         public byte[] AttachedDocument
         {
-            get { return this.afuDocument.FileBytes; }
+            get { return this.FileBytes; }
             set { this.FileBytes = value; }
         }
 
         public string FileName
         {
-            get { return this.afuDocument.FileName; }
+            get { return this.FileNameVal; }
             set { this.FileNameVal = value; }
           }
 
