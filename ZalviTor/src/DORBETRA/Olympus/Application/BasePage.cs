@@ -375,7 +375,7 @@ namespace DORBETRA.Olympus.Application
 			}
 			set
 			{
-				AddSessionValue(CURRENT_USER, value);
+				((DorbetraIdentity)this.GetSessionValue(CURRENT_USER)).Id_Persona = value;
 			}
 		}
 
