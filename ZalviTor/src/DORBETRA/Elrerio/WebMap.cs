@@ -72,7 +72,8 @@ namespace DORBETRA.Elrerio
             objPresenter = new WebMapPresenter(this);
             
             // The provider is one instance shared by all requests. The lock keeps Clear and
-            // AddNode from different users' requests from interleaving.
+            // AddNode from different users' requests from interleaving; the reads below take it
+            // too, so what a request reads is its own user's map.
             lock (this)
             {
                 if (HttpContext.Current.Session[USER_ID] != null)
@@ -163,6 +164,23 @@ namespace DORBETRA.Elrerio
         {
             // The map is rebuilt on every request for the root node.
             return this.BuildSiteMap();
+        }
+
+        // Each read rebuilds the map for the requesting user (BuildSiteMap) and looks it up under
+        // the same lock, so another user's request cannot clear and refill it in between.
+        public override SiteMapNodeCollection GetChildNodes(SiteMapNode node)
+        {
+            lock (this) { return base.GetChildNodes(node); }
+        }
+
+        public override SiteMapNode GetParentNode(SiteMapNode node)
+        {
+            lock (this) { return base.GetParentNode(node); }
+        }
+
+        public override SiteMapNode FindSiteMapNode(string rawUrl)
+        {
+            lock (this) { return base.FindSiteMapNode(rawUrl); }
         }
     }
 }
