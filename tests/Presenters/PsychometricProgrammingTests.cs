@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Web.UI;
 using DORBETRA.Elrerio.Model;
+using DORBETRA.Olympus.Application.Resources.UIControls;
 using DORBETRA.Olympus.Presenters.ProcessTracking;
 using DORBETRA.Olympus.Views.ProcessTracking.Interfaces;
 using SecurityManager.Security;
@@ -164,6 +167,28 @@ namespace Tests.Presenters
             Assert.Equal(new object[] { true, true, false, 2, false, true }, new[] { "IsOpenedProcess", "IsActiveVacancy", "IsHiredCandidate", "OrganizationalLevelID", "IsBilingue", "EnableInteractiveAccess" }.Select(v => page[v]));
             Assert.Equal(new[] { "P1" }, Tests((DataTable)page["AssignedTestsBind"]));
             Assert.Single((Dictionary<string, string>)page["AdditionalTestsBind"]);
+        }
+
+        // A retake from the history (the page's retake button) of the test whose exam the schedule already holds (process 1's
+        // Cleaver, exam 1) says it exists; one without a test or an exam says nothing.
+        [Fact]
+        public void Retake_of_a_scheduled_exam_says_it_exists()
+        {
+            using (InteractivePresenterTests.Request())
+            {
+                var page = new ZalviTor.ProcessTracking.CandidatesManagement.Candidate_Personal_Information();
+                var control = new PsychometricProgrammingControl();
+                var scripts = new ScriptManager();   // the master page's
+                page.Controls.Add(scripts);
+                page.Controls.Add(control);
+                typeof(ScriptManager).GetMethod("OnInit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scripts, new object[] { EventArgs.Empty });
+                typeof(PsychometricProgrammingControl).GetField("objPresenter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, new PsychometricProgrammingControlPresenter(control));
+                control.TestScheduleSource = new ModelTracking().GetLoadTest(1, 1);
+                control.RetakeTests(0, 0);
+                Assert.False(page.ClientScript.IsClientScriptBlockRegistered(page.GetType(), "scrShowMessageInUpdatePanel"));
+                control.RetakeTests(Convert.ToInt32(control.TestScheduleSource.Rows[0]["id_prueba"]), 1);
+                Assert.True(page.ClientScript.IsClientScriptBlockRegistered(page.GetType(), "scrShowMessageInUpdatePanel"));
+            }
         }
 
         // The competence model counts only where it has competences for the level of the process's position (level 2); the

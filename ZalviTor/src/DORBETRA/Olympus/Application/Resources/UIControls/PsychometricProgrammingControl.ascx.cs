@@ -752,10 +752,10 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
                         CurrentPage.ExecuteScriptInUpdatePanel("alert('Prueba Reutilizada, recuerde guardar los cambios para confirmar esta acción');");
                     }
                 }
-            }
-            else
-            {
-                CurrentPage.ExecuteScriptInUpdatePanel("alert('La prueba que deseas agregar ya existe. Verifique su información.');");
+                else
+                {
+                    CurrentPage.ExecuteScriptInUpdatePanel("alert('La prueba que deseas agregar ya existe. Verifique su información.');");
+                }
             }
         }
 
