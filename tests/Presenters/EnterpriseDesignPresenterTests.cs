@@ -5,7 +5,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Web.UI;
 using System.Web.UI.WebControls;
+using DORBETRA.Olympus.Application.EnterpriseDesign.TalentManagement;
 using DORBETRA.Olympus.Presenters;
 using DORBETRA.Olympus.Presenters.EnterpriseDesign;
 using DORBETRA.Olympus.Presenters.Security;
@@ -142,6 +145,31 @@ namespace Tests.Presenters
             page["CurrentCompanyConfiguration"] = Company();
             new JobPositionPresenter(page.View, false).Initialize();
             Assert.Equal(true, page["ShowPsiPanel"]);
+        }
+
+        // The courses page's first load keeps company 1's organizational and development levels in its hidden fields; a course's
+        // row then lists each organizational level once, and each of them each development level once.
+        [Fact]
+        public void Course_row_lists_each_level_once()
+        {
+            var view = new ViewProxy<IRegisterCoursesView>();
+            view["CurrentCompanyConfiguration"] = Company();
+            foreach (var name in new[] { "CourseCode", "CourseName", "CourseDescription", "CourseProvider", "CourseContact", "CourseLink", "Sede" })
+                view[name] = "";
+            new RegisterCoursesPresenter(view.View, false).Initialize();
+            var page = new RegisterCourses();
+            foreach (var name in new[] { "hdnCurrentOrgLevels", "hdnCurrentDevLevels" })
+                typeof(RegisterCourses).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, new HiddenField());
+            page.OrganizationalLevelsData = (string)view["OrganizationalLevelsData"];
+            page.DevelopmentLevelsData = (string)view["DevelopmentLevelsData"];
+            var item = new RepeaterItem(0, ListItemType.Item);
+            var levels = new Repeater { ID = "repLevels", ItemTemplate = new CompiledTemplateBuilder(c => c.Controls.Add(new Repeater { ID = "repDevelopmentLevels" })) };
+            levels.ItemDataBound += (s, e) => typeof(RegisterCourses).GetMethod("repLevels_ItemDataBound", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { s, e });
+            item.Controls.Add(levels);
+            typeof(RegisterCourses).GetMethod("repCourses_ItemDataBound", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, new RepeaterItemEventArgs(item) });
+            var model = new ModelTalentManagement();
+            Assert.Equal(model.GetOrganizationalLevelsActives(1).Count, levels.Items.Count);
+            Assert.All(levels.Items.Cast<RepeaterItem>(), l => Assert.Equal(model.GetDevelopmentLevels(1).Count, ((Repeater)l.FindControl("repDevelopmentLevels")).Items.Count));
         }
 
         // Opening an event lists its recruiters (vacancy 1: person 2) by the names the people list gives them.

@@ -402,7 +402,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.TalentManagement
 
                 if (repLevels != null)
                 {
-                    repLevels.DataSource = this.OrganizationalLevelsData;
+                    repLevels.DataSource = this.OrganizationalLevelsData.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     repLevels.DataBind();
                 }
             }
@@ -420,7 +420,7 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign.TalentManagement
 
                 if (repDevlopmentLevels != null)
                 {
-                    repDevlopmentLevels.DataSource = this.DevelopmentLevelsData;
+                    repDevlopmentLevels.DataSource = this.DevelopmentLevelsData.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     repDevlopmentLevels.DataBind();
                 }
             }
