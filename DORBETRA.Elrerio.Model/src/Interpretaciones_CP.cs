@@ -32,11 +32,7 @@ namespace DORBETRA.Elrerio.Model
 		}
     #endregion		
 		
-		/// <summary>
-		/// No member is marked IsPrimaryKey, so LINQ to SQL allows queries of this type but refuses
-		/// inserts, updates and deletes through SubmitChanges.
-		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id_interpretacion", AutoSync=AutoSync.Always, DbType="Int NOT NULL IDENTITY", IsDbGenerated=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id_interpretacion", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int id_interpretacion
 		{
 			get

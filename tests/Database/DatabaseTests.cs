@@ -130,6 +130,26 @@ namespace Tests.ElrerioDatabase
             Assert.Equal(new[] { "LID|2.2", "TEQ|1.5" }, dt.Rows.Cast<DataRow>().Select(r => r["code"] + "|" + ((decimal)r["promedio"]).ToString("0.#", System.Globalization.CultureInfo.InvariantCulture)).ToArray());
         }
 
+        // An interpretation range of the CP test is written, changed and deleted through the data context, which the CP
+        // interpretations report still reads.
+        [Fact]
+        public void Interpretation_range_is_written_changed_and_deleted()
+        {
+            using (var context = new ElrerioDataContext())
+            {
+                var range = new Interpretaciones_CP { clasificacion = 'A', rango_inferior = 1, rango_superior = 2, id_texto = 1, id_baremo = 1 };
+                context.Interpretaciones_CP.InsertOnSubmit(range);
+                context.SubmitChanges();
+                range.rango_superior = 3;
+                context.SubmitChanges();
+                Assert.Equal(3m, SqlServerFixture.Sql("SELECT rango_superior FROM [ElrerioUser].[Interpretaciones_CP] WHERE id_interpretacion = @p0", range.id_interpretacion).Rows[0][0]);
+                context.Interpretaciones_CP.DeleteOnSubmit(range);
+                context.SubmitChanges();
+                Assert.Empty(SqlServerFixture.Sql("SELECT * FROM [ElrerioUser].[Interpretaciones_CP] WHERE id_interpretacion = @p0", range.id_interpretacion).Rows);
+            }
+            Assert.NotNull(new ModelReports().GetInterpretacionesCP(1, 1, "es-MX"));
+        }
+
         // A comment saved through the procedure that also lists them.
         [Fact]
         public void Comment_is_saved()
