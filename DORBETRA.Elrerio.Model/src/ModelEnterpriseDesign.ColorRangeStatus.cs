@@ -44,8 +44,9 @@ namespace DORBETRA.Elrerio.Model
                                 P.nombre_parametro == "WMlErNVjCknOxEkkPzli9w=="
                                select PE).SingleOrDefault();
                 // The range count is stored encrypted as text; for example, a range of 5 is saved
-                // as Encrypt("5").
-                rangeCountParameter.valor = Encrypt(range.ToString());
+                // as Encrypt("5"). A company with no row for the parameter keeps none.
+                if (rangeCountParameter != null)
+                    rangeCountParameter.valor = Encrypt(range.ToString());
                 // These ids are read before deactivation because afterwards the same filter would
                 // find nothing. They are used later to close the detail history of the range sets
                 // being switched off.

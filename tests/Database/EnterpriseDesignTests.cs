@@ -131,6 +131,25 @@ namespace Tests.ElrerioDatabase
             }
         }
 
+        // A colour range count chosen by a company without its range count parameter still switches on its range set of that
+        // count.
+        [Fact]
+        public void Color_range_count_is_switched_for_a_company_without_its_parameter()
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Empresa] (id_empresa, nombre, id_texto_inicio_instrucciones) VALUES (902, 'Otra empresa', '')");
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Rango_Color] (id_rango_color, id_empresa, num_rangos, bit_tope, bit_activo, bit_psicometria, bit_default) VALUES (902, 902, 4, @p0, @p0, @p1, @p0)", false, true);
+            try
+            {
+                new ModelEnterpriseDesign().UpdateStatusRangebyCompany(902, 4, true, false);
+                Assert.Equal(true, SqlServerFixture.Sql("SELECT bit_activo FROM [ElrerioUser].[Rango_Color] WHERE id_rango_color = 902").Rows[0][0]);
+            }
+            finally
+            {
+                foreach (var table in new[] { "Historia_Rango_Color", "Rango_Color", "Empresa" })
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_empresa = @p0", 902);
+            }
+        }
+
         // A login and password given for the seed candidate's process become the candidate's account, and the process, with
         // an interactive test pending, is among those to mail.
         [Fact]
