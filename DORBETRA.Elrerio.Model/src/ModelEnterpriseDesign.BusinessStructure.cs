@@ -32,8 +32,8 @@ namespace DORBETRA.Elrerio.Model
                                  nombre_estructura = EUA.nombre_estructura,
                                  idpadre = EUA.id_estructura_negocio_padre,
                                  padre = UA.nombre_estructura,
-                                 fecha_creacion = string.Format("mmm dd,yyyy", EUA.fecha_modificacion),
-                                 fecha_modificacion = string.Format("mmm dd,yyyy", EUA.fecha_modificacion)
+                                 fecha_creacion = string.Format("{0:MMM dd,yyyy}", EUA.fecha_modificacion),
+                                 fecha_modificacion = string.Format("{0:MMM dd,yyyy}", EUA.fecha_modificacion)
                              }).AsDataTable();
             }
 
@@ -66,8 +66,8 @@ namespace DORBETRA.Elrerio.Model
                                  nombre_estructura = EUA.nombre_estructura,
                                  idpadre = EUA.id_estructura_negocio_padre,
                                  padre = UA.nombre_estructura,
-                                 fecha_creacion = string.Format("mmm dd,yyyy", EUA.fecha_modificacion),
-                                 fecha_modificacion = string.Format("mmm dd,yyyy", EUA.fecha_modificacion)
+                                 fecha_creacion = string.Format("{0:MMM dd,yyyy}", EUA.fecha_modificacion),
+                                 fecha_modificacion = string.Format("{0:MMM dd,yyyy}", EUA.fecha_modificacion)
                              }).AsDataTable();
             }
 

@@ -150,6 +150,15 @@ namespace Tests.ElrerioDatabase
             }
         }
 
+        // The business structure catalog shows each unit's date (the seed's unit 1, modified on 2024-01-01).
+        [Fact]
+        public void Business_structure_units_show_their_date()
+        {
+            DataRow row = new ModelEnterpriseDesign().GetBusinessStructureElementTreeView(1).Rows.Cast<DataRow>().Single(r => (int)r["id_estructura_negocio"] == 1);
+            string date = new System.DateTime(2024, 1, 1).ToString("MMM dd,yyyy");
+            Assert.Equal(new object[] { date, date }, new[] { row["fecha_creacion"], row["fecha_modificacion"] });
+        }
+
         // A login and password given for the seed candidate's process become the candidate's account, and the process, with
         // an interactive test pending, is among those to mail.
         [Fact]
