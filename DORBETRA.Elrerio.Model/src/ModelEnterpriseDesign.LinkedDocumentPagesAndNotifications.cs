@@ -37,9 +37,10 @@ namespace DORBETRA.Elrerio.Model
                                                           DV.id_tipo_documento
                                                       }).ToList();
 
-                // Only rows whose id is nonzero are counted, and this filter runs in memory. If no
-                // rows qualify, the result is 0.
-                var linkedDocumentIDs = linkedDocuments.Where(DV => DV.id_documento_vinculado != 0).Select(DV => DV.id_documento_vinculado).ToList();
+                // Only rows whose id is nonzero and whose name and code contain the ones given
+                // (ignoring case) are counted, and this filter runs in memory. If no rows qualify,
+                // the result is 0.
+                var linkedDocumentIDs = linkedDocuments.Where(DV => DV.id_documento_vinculado != 0 && (DV.nombre_documento ?? "").ToUpper().Contains(name.ToUpper()) && (DV.codigo ?? "").ToUpper().Contains(linkedDocumentCode.ToUpper())).Select(DV => DV.id_documento_vinculado).ToList();
 
 
                 return linkedDocumentIDs.Count;
@@ -76,9 +77,10 @@ namespace DORBETRA.Elrerio.Model
                                                      editable = LinkedDocumentIsEditable(DV.id_documento_vinculado)
                                                  }).ToList();
 
-                // CurrentPage is 1-based. For example, page 3 with 20 rows per page skips 40 rows
-                // and takes the next 20. A page past the end gives an empty table.
-                var LinkedDocumentsList_page = ListaDocumentosVinculados.Where(DV => DV.id_documento_vinculado != 0).Select(DV => new
+                // The rows are filtered as GetLinkedDocumentsTotalOfPages counts them. CurrentPage
+                // is 1-based. For example, page 3 with 20 rows per page skips 40 rows and takes the
+                // next 20. A page past the end gives an empty table.
+                var LinkedDocumentsList_page = ListaDocumentosVinculados.Where(DV => DV.id_documento_vinculado != 0 && (DV.nombre_documento ?? "").ToUpper().Contains(name.ToUpper()) && (DV.codigo ?? "").ToUpper().Contains(linkedDocumentCode.ToUpper())).Select(DV => new
                 {
                     DV.id_documento_vinculado,
                     DV.codigo,

@@ -261,7 +261,7 @@ namespace Tests.Presenters
         }
 
         // A linked document of one's own is saved (its name as a new text) and listed in the linked documents group; the same
-        // code again is found as existing, as the page checks before saving.
+        // code again is found as existing, as the page checks before saving; a search by part of its code lists it alone.
         [Fact]
         public void Linked_document_is_saved_and_its_code_found_again()
         {
@@ -279,6 +279,9 @@ namespace Tests.Presenters
                 page.Raise("SearchLinkedDocument");
                 DataRow saved = ((DataTable)page["LinkedDocumentsBind"]).Rows.Cast<DataRow>().Single(r => (string)r["codigo"] == "INE");
                 Assert.Equal(new object[] { "Identificación oficial", 1 }, new[] { saved["nombre_documento"], saved["id_tipo_documento"] });
+                page["LinkedCode"] = "in";
+                page.Raise("SearchLinkedDocument");
+                Assert.Equal(new object[] { "INE" }, ((DataTable)page["LinkedDocumentsBind"]).Rows.Cast<DataRow>().Select(r => r["codigo"]));
             }
             finally
             {
