@@ -23,9 +23,9 @@ namespace DORBETRA.Elrerio.Model
                                    where ppv.id_persona_proceso == personProcess
                                    select new { Reportes = (ppv.ENT_reporte == true ? "EC," + ppv.ENT_reporte + "|" : string.Empty) + (ppv.ENP_reporte == true ? "EP," + ppv.ENP_reporte + "|" : string.Empty) };
 
-                // If the view has no row for this process, FirstOrDefault yields null and reading
-                // Reportes throws. Distinct reduces duplicate view rows to one flag string.
-                string reportFlags = enteReportes.Distinct().FirstOrDefault().Reportes;
+                // If the view has no row for this process, the flags are empty. Distinct reduces
+                // duplicate view rows to one flag string.
+                string reportFlags = (enteReportes.Distinct().FirstOrDefault() ?? new { Reportes = string.Empty }).Reportes;
 
                 DataTable dt = new DataTable();
                 dt.Columns.Add("codigoPrueba");
@@ -115,7 +115,7 @@ namespace DORBETRA.Elrerio.Model
                                    where ppv.id_persona_proceso == personProcess
                                    select new { Reportes = (ppv.COMP_reporte == true ? "RE," + ppv.COMP_reporte + "|" : string.Empty) };
 
-                string reportFlags = enteReportes.Distinct().FirstOrDefault().Reportes;
+                string reportFlags = (enteReportes.Distinct().FirstOrDefault() ?? new { Reportes = string.Empty }).Reportes;
 
                 DataTable dt = new DataTable();
                 dt.Columns.Add("codigoPrueba");
