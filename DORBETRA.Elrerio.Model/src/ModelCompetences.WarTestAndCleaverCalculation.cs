@@ -45,8 +45,9 @@ namespace DORBETRA.Elrerio.Model
                                        // configured range with an equivalence row, a Rangos_Prueba
                                        // row and a Prueba row. A join on a null id_rango_prueba
                                        // finds no match, so .Value is read only on joined rows.
-                                       // peso_prorrateado and resultado_variable are 0.0 in every
-                                       // row, and the rule mapping below reads both.
+                                       // peso_prorrateado is 0.0 in every row and resultado_variable
+                                       // is the person's range (0 when null); the rule mapping below
+                                       // reads both.
                                        id_var_competencia = q.Q6.id_var_competencia,
                                        id_tipo_prueba = q.PRU.id_tipo_prueba,
                                        id_prueba = q.PRU.id_prueba,
@@ -61,7 +62,7 @@ namespace DORBETRA.Elrerio.Model
                                        peso = q.Q6.peso,
                                        id_rango_prueba = q.Q6.id_rango_prueba.Value,
                                        peso_prorrateado = 0.0,
-                                       resultado_variable = 0.0
+                                       resultado_variable = (double)(q.Q6.rango_persona ?? 0)
                                    };
 
             // Declaracion de variable para ids de competencias
