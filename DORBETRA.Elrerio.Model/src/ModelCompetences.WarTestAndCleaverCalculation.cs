@@ -75,9 +75,10 @@ namespace DORBETRA.Elrerio.Model
             foreach (var competenceID in competenceIDs)
             {
                 // QuestionCalcRule is a deferred query, so this runs a new database query for each
-                // competence. Each id comes from that same query, so the list has at least one
-                // row, which RULE[0] depends on.
-                List<Model.ConfiguracionCompetencias> RULE = (from DATA in QuestionCalcRule
+                // competence; the rules are built from its rows in memory, as LINQ to SQL builds no
+                // entity inside a query. Each id comes from that same query, so the list has at
+                // least one row, which RULE[0] depends on.
+                List<Model.ConfiguracionCompetencias> RULE = (from DATA in QuestionCalcRule.AsEnumerable()
                                                               where DATA.id_var_competencia == competenceID
                                                               select new Model.ConfiguracionCompetencias
                                                               {

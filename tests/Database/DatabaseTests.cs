@@ -189,6 +189,27 @@ namespace Tests.ElrerioDatabase
             Assert.Equal(new[] { 1, 2 }, new ModelInterview().GetCompetencesByPersonProcess(1, 1).Rows.Cast<DataRow>().Select(r => (int)r["id_var_competencia"]).OrderBy(i => i).ToArray());
         }
 
+        // A competence measured with WarTest is the person's range of its rule, when it is the competence range, times the
+        // rule's weight (range 3, weight 0.25: 0.75).
+        [Fact]
+        public void WarTest_competence_is_the_persons_range_weighed()
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Rangos_Prueba] (id_rango_prueba, id_prueba) VALUES (901, 1)");
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Rango_Cleaver_Equivalente_Comp] (id_configuracion_comp, id_var_competencia, id_var_psicometrica_sobre, id_var_psicometrica_entre, id_rango_prueba, rango_comp, id_empresa) VALUES (1, 1, 1, 2, 901, 3, 1)");
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[ConfiguracionCompetencias] (id_var_competencia, id_var_psicometrica1, id_var_psicometrica, id_prueba, id_rango_prueba, valorPresion1, valorPresion2, rango_persona, minimoZona1, maximoZona1, minimoZona2, maximoZona2, peso) VALUES (1, 1, 1, 1, 901, 0, 0, 3, 0, 0, 0, 0, 0.25)");
+            try
+            {
+                var model = new ModelCompetences();
+                model.CalculateCompetencesResult();
+                Assert.Equal(0.75m, model.CompetenceWorTestOrMTOI.Single().valor);
+            }
+            finally
+            {
+                foreach (var table in new[] { "ConfiguracionCompetencias", "Rango_Cleaver_Equivalente_Comp", "Rangos_Prueba" })
+                    SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[" + table + "] WHERE id_rango_prueba = 901");
+            }
+        }
+
         // Nationalities are text ids, named in the user's language.
         [Theory]
         [InlineData(1, "Mexicana")]
