@@ -260,6 +260,21 @@ namespace Tests.Presenters
             }
         }
 
+        // The MMPI section control's first load: the candidate's name and the questions of the exam's
+        // questionnaire, one row per offered answer (4 questions, true or false).
+        [Fact]
+        public void MMPI_section_shows_the_exam_questions_on_first_load()
+        {
+            using (Candidate(7, out long exam))
+            {
+                var page = new ViewProxy<IMMPICaptureTaskView>();
+                page["CandidateID"] = Process; page["CompanyID"] = 1; page["LanguageID"] = 1; page["ExamID"] = exam;
+                new MMPICaptureTaskPresenter(page.View).InitializeView();
+                Assert.NotEmpty(((string)page["CandidateName"]).Trim());
+                Assert.Equal(8, ((DataTable)page["QuestionsAnswersMMPI"]).Rows.Count);
+            }
+        }
+
         // The MMPI exam page (the candidate's) counts the questions its exam's questionnaire still has to answer: 4 at first.
         [Fact]
         public void MMPI_exam_page_counts_the_questions_to_answer()

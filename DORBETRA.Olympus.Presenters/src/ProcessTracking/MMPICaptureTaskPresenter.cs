@@ -44,7 +44,7 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     ' ' + dtCandidatePerson.Rows[0]["apellido_paterno"].ToString() +
                     ' ' + dtCandidatePerson.Rows[0]["apellido_materno"].ToString();
 
-            DataTable dtQuestionnaire = null;
+            DataTable dtQuestionnaire = this.objModel.GetExam(this.objMMPICaptureView.ExamID, this.objMMPICaptureView.CandidateID);
             if (dtQuestionnaire.Rows.Count > 0)
             {
                 // A null interactive flag leaves the tabs enabled.
