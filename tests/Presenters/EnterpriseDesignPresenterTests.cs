@@ -189,7 +189,8 @@ namespace Tests.Presenters
     
 
         // The load from file, as its page runs it, of two candidates into the event of the owner "admin" (person 1), whose
-        // recruiter id (900 here) is no person id: both saved, each process with its history row under that recruiter.
+        // recruiter id (900 here) is no person id: both saved, each process with its history row under that recruiter; the second
+        // can't be renamed to the first's login.
         [Fact]
         public void Load_from_file_saves_two_candidates_with_their_history()
         {
@@ -208,6 +209,10 @@ namespace Tests.Presenters
                         CompanyNameToEvent = "Vacante de analista", JobPositionCode = "PUE1", UserOwner = "admin" }, days));
                 Assert.Equal(2, SqlServerFixture.Sql("SELECT h.id_historia_persona_proceso FROM [PyxoomUser].[Historia_Persona_Proceso] h JOIN [ElrerioUser].[Persona_Proceso] pp " +
                     "ON pp.id_persona_proceso = h.id_persona_proceso WHERE pp.id_persona > @p0 AND h.id_reclutador = 900", lastPerson).Rows.Count);
+                // the second renamed to the first's login, with a password of its own: the login is taken
+                Assert.Equal("User login not available", ((Delegate)page["UpdUserCA"]).DynamicInvoke(new UsersRegistration { OldUserName = "carga.dos", OldPassword = "Clave2024!",
+                    UserName = "carga.uno", Password = "Otra2024!", FirstName = "Ana", FirstLastName = "Ruiz", Birthday = "01/01/1990", Gender = "F", Email = "carga.dos@example.com",
+                    PersonalIdentifier = "carga.dos" }));
             }
             finally   // the candidates, their accounts, processes, exams and history, and the recruiter removed
             {

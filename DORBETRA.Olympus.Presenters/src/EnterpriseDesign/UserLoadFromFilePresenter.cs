@@ -146,7 +146,7 @@ namespace DORBETRA.Olympus.Presenters.EnterpriseDesign
             {
                 if ((userToUpd.OldUserName != userToUpd.UserName) || (userToUpd.OldPassword != userToUpd.Password))
                 {
-                    if (objModel.GetUserIdByLoginPwd(userToUpd.UserName, userToUpd.Password) > 0)
+                    if (userToUpd.OldUserName != userToUpd.UserName && new ModelTracking().ExistUserName(userToUpd.UserName, objView.CurrentCompanyConfiguration.CompanyID))
                         return "User login not available";
                     objModel.UpdUserPwsByUserId(intIdUser, userToUpd.UserName, userToUpd.Password);
                 }
