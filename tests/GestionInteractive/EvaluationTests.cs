@@ -5,6 +5,7 @@ using System.Web.Mvc;
 using DORBETRA.Elrerio.GestionInteractive.Classes;
 using DORBETRA.Elrerio.GestionInteractive.Classes.ViewModel;
 using DORBETRA.Elrerio.GestionInteractive.Controllers;
+using DORBETRA.Elrerio.GestionInteractive.Models.Evaluation;
 using DORBETRA.Elrerio.GestionInteractive.Models.Reports;
 using Newtonsoft.Json;
 using Xunit;
@@ -28,6 +29,19 @@ namespace Tests.GestionInteractive
             var list = (List<ExamItem>)((ViewResult)new SignedIn().TestList()).Model;
 
             Assert.Equal(new[] { "P1 Cleaver" }, list.Select(e => e.Abbreviatura + " " + e.Name));
+        }
+
+        // The test list's shared reports: those the Helper shared with the candidate (its share list's report ids), by code and name.
+        [Fact]
+        public void Test_list_gives_the_reports_shared_with_the_candidate()
+        {
+            using (SqlServer.SqlServerFixture.Keep("[ElrerioUser].[Resultado_Compartido_Persona]", "id_persona", 5))
+            {
+                SqlServer.SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Resultado_Compartido_Persona] WHERE id_persona = 5");
+                SqlServer.SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Resultado_Compartido_Persona] (id_documento_vinculado, id_persona, fecha_registro) VALUES (1, 5, '2024-01-02'), (2, 5, '2024-01-02')");
+                var reports = (List<SharedResult>)((ViewResult)new SignedIn().TestList()).ViewData["Reports"];
+                Assert.Equal(new[] { "1 INT Reporte integral", "2 COMPI Reporte de competencias" }, reports.OrderBy(r => r.LinkDocumentId).Select(r => r.LinkDocumentId + " " + r.Code + " " + r.Name));
+            }
         }
 
         // Answering: the test's questions, one "more" and one "less" answer per question saved, the exam closed and its yield in

@@ -210,19 +210,19 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Evaluation
             {
                 List<SharedResult> list = new List<SharedResult>();
                 // Results are matched through the person, so every shared result of that person is
-                // returned, not only those tied to this process. Distinct runs in the database on
-                // IsShared alone, so at most two items come back: one true and one false.
+                // returned, not only those tied to this process, each with its shared report's code,
+                // name and type (the report's id is the result's id_documento_vinculado, as the Helper saves it).
                 IQueryable<SharedResult> result = context.Resultado_Compartido_Persona.Join(context.Persona_Proceso,
                                                         rcp => rcp.id_persona,
                                                         pp => pp.id_persona,
-                                                        (rcp, pp) => new { rcp, pp }).Where(j => j.pp.id_persona_proceso == personProcessId).Select(j => new SharedResult { IsShared = j.rcp.id_resultado_compartido > 0 && j.rcp.id_resultado_compartido != null ? true : false }).Distinct();
+                                                        (rcp, pp) => new { rcp, pp }).Where(j => j.pp.id_persona_proceso == personProcessId).Join(context.Reporte_Compartido, j => j.rcp.id_documento_vinculado, rc => rc.id_reporte_compartido, (j, rc) => new { j.rcp, rc })
+                                                        .Select(j => new SharedResult { Code = j.rc.codigo, LinkDocumentId = j.rcp.id_documento_vinculado, Name = j.rc.nombre_documento, TypeDocument = j.rc.id_tipo_documento, IsShared = j.rcp.id_resultado_compartido > 0 && j.rcp.id_resultado_compartido != null ? true : false }).Distinct();
 
                 list = result.ToList();
 
                 foreach (SharedResult rsShared in list)
                 {
-                    // Name is never set by the projection above, so each item reaches Decrypt with
-                    // its default value.
+                    // A name stored in clear comes back from Decrypt as it is.
                     rsShared.Name = Encryption.Decrypt(rsShared.Name);
                 }
 
