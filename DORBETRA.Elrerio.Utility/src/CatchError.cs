@@ -52,14 +52,12 @@ namespace DORBETRA.Elrerio.Utility
                 msg.Append(nested.StackTrace + Environment.NewLine + Environment.NewLine);
                 nested = nested.InnerException;
             }
-            // This runs outside the try below, so a failure to check or create the source reaches
-            // the caller instead of the text-file fallback.
-            if (!EventLog.SourceExists("PyxoomHelper"))
-                EventLog.CreateEventSource("PyxoomHelper", "Pyxoom");
 
 
             try
             {
+                if (!EventLog.SourceExists("PyxoomHelper"))
+                    EventLog.CreateEventSource("PyxoomHelper", "Pyxoom");
                 EventLog myLog = new EventLog { Source = "PyxoomHelper" };
                 myLog.WriteEntry(msg.ToString(), EventLogEntryType.Error);
 

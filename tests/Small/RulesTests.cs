@@ -1,4 +1,5 @@
 using System.Linq;
+using DORBETRA.Elrerio.Utility;
 using DORBETRA.Elrerio.Utility.Enums;
 using DORBETRA.Elrerio.Utility.jqGridPager;
 using JaltaNor;
@@ -31,6 +32,26 @@ namespace Tests.Small
             grid.Filters["Item1"] = "2";
             var rows = new[] { System.Tuple.Create((int?)1, "a"), System.Tuple.Create((int?)2, "b"), System.Tuple.Create((int?)null, "c") }.AsQueryable();
             Assert.Equal(new[] { "b" }, grid.ApplyFilter(rows).Select(r => r.Item2).ToArray());
+        }
+
+        // An error logged where the event source can't be made (here the event log's store is a file): it goes to the error text
+        // file, and the caller goes on.
+        [Fact]
+        public void LogExceptions_falls_back_to_the_text_file_when_the_event_source_cannot_be_made()
+        {
+            string store = System.IO.Path.GetTempFileName(), file = @"C:\PyxoomError\PHErrors.txt.txt";
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file.Replace('\\', System.IO.Path.DirectorySeparatorChar)));   // the folder as this system reads the path
+            System.Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + store);
+            try
+            {
+                CatchError.LogExceptions(new System.InvalidOperationException("Sin origen de eventos " + store));
+                Assert.Contains("Sin origen de eventos " + store, System.IO.File.ReadAllText(file));
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+                System.IO.File.Delete(store);
+            }
         }
 
         [Fact]
