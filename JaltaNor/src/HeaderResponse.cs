@@ -15,10 +15,10 @@ namespace JaltaNor
         private string _responseDescription;
 
         /// <summary>
-        /// Typed as a string: this fits the sample where reasons is empty text, but it cannot take
-        /// the array form in the failure sample.
+        /// Typed as an object: it takes both the empty text of the success sample and the array
+        /// of reasons of the failure sample.
         /// </summary>
-        private string _reasons;
+        private object _reasons;
 
         private string _responseTime;
 
@@ -48,7 +48,7 @@ namespace JaltaNor
         }
        
 
-        public string reasons
+        public object reasons
         {
             get { return this._reasons; }
             set { this._reasons = value; }

@@ -57,8 +57,9 @@ namespace JaltaNor {
     }
 
     /// <summary>
-    /// The business response
+    /// The business response (a failed login gives it as empty text, read as none)
     /// </summary>
+    [System.ComponentModel.TypeConverter(typeof(BusinessResponseConverter))]
     public class BusinessResponse
     {
         private DomaintItemsResult domaintItemsResult;
@@ -72,6 +73,16 @@ namespace JaltaNor {
             get { return this.domaintItemsResult; }
             set { this.domaintItemsResult = value; }
         }
+    }
+
+    /// <summary>
+    /// Reads a business response given as text (the failed login's empty text) as no business response.
+    /// </summary>
+    public class BusinessResponseConverter : System.ComponentModel.TypeConverter
+    {
+        public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Type sourceType) { return sourceType == typeof(string); }
+
+        public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) { return null; }
     }
 
     /// <summary>

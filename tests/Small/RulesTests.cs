@@ -63,5 +63,31 @@ namespace Tests.Small
             Assert.False(autentication.ItWasInformationSentCorrectly);
             Assert.Equal(2, autentication.Errors.Count);
         }
+
+        // A failed login as the service answers it (its failure sample: the reasons a list, the business response empty text):
+        // no login, and the answer read, with its response code.
+        [Fact]
+        public void Login_fails_and_reads_the_services_failure_answer()
+        {
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start(); string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/"; free.Stop();
+            using (var service = new System.Net.HttpListener { Prefixes = { url } })
+            {
+                service.Start();
+                service.BeginGetContext(call =>
+                {
+                    var context = service.EndGetContext(call);
+                    var answer = System.Text.Encoding.UTF8.GetBytes("{ \"ValidateUserCredentialsResponse\":{ \"headerResponse\":{ \"operationCode\":\"0\", \"responseCode\":\"RE\", " +
+                        "\"reasons\":[ { \"reasonId\":\"00\", \"description\":\"Error in ValidateUserPassword\" } ], \"responseTime\":\"0\" }, \"businessResponse\":\"\" } }");
+                    context.Response.OutputStream.Write(answer, 0, answer.Length);
+                    context.Response.Close();
+                }, null);
+                var autentication = new Autentication(new UserRequest { headerRequest = new HeaderRequest(), businessRequest = new BusinessRequest() }, url, EnumMethod.POST);
+                Assert.False(autentication.Login("user", "pwd"));
+                Assert.True(autentication.ItWasInformationSentCorrectly);
+                Assert.Empty(autentication.Errors);
+                Assert.Equal("RE", autentication.UserResponse.ValidateUserCredentialsResponse.headerResponse.responseCode);
+            }
+        }
     }
 }
