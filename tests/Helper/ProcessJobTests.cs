@@ -8,7 +8,9 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using DORBETRA.Elrerio.Helper.Classes.Entitys;
+using DORBETRA.Elrerio.Helper.Classes.ViewModels;
 using DORBETRA.Elrerio.Helper.Controllers;
+using DORBETRA.Elrerio.Helper.Enums;
 using DORBETRA.Elrerio.Helper.Models;
 using DORBETRA.Elrerio.Helper.ViewModels;
 using DORBETRA.Elrerio.Utility;
@@ -34,10 +36,12 @@ namespace Tests.Helper
         [InlineData("password recovery", "Success save share, new password delivered; Error send remember empty")]
         [InlineData("favourite", "True,True,True,True; 7:1,7:2,8:1,8:2; False")]
         [InlineData("linked document", "3 bytes; no file, El documento ya no existe, 1,2,3 True")]
+        [InlineData("registration link", "Success save share, True token; False no token")]
         public void Job_runs_with_its_items(string job, string shown)
         {
             int lastProcess = Convert.ToInt32(Sql("SELECT MAX(id_persona_proceso) FROM [ElrerioUser].[Persona_Proceso]").Rows[0][0]);
             int lastExam = Convert.ToInt32(Sql("SELECT MAX(id_examen_persona) FROM [ElrerioUser].[Examen_persona]").Rows[0][0]);
+            int lastPerson = Convert.ToInt32(Sql("SELECT MAX(id_persona) FROM [ElrerioUser].[Persona]").Rows[0][0]);
             using (Keep("[ElrerioUser].[Resultado_Compartido_Persona]", "id_persona", 5))
             using (KeepExam())
             using (Keep("[ElrerioUser].[Persona_Proceso]", "id_persona_proceso", 1, true))
@@ -66,6 +70,12 @@ namespace Tests.Helper
                         Sql("DELETE FROM " + table + " WHERE id_persona_proceso > @p0", lastProcess);
                     Sql("DELETE FROM [ElrerioUser].[Examen_persona] WHERE id_examen_persona > @p0", lastExam);
                     Sql("DELETE FROM [ElrerioUser].[Persona_Proceso] WHERE id_persona_proceso > @p0", lastProcess);
+                    const string users = "(SELECT id_usuario FROM [ElrerioUser].[Usuario] WHERE id_persona > @p0)";
+                    foreach (var table in new[] { "[ElrerioUser].[Codigos_Guids] WHERE id_usuario IN " + users, "[ElrerioUser].[Usuario_Roles] WHERE id_usuario IN " + users,
+                        "[ElrerioUser].[Historia_Usuario] WHERE id_usuario IN " + users, "[ElrerioUser].[Usuario]",
+                        "[ElrerioUser].[Historia_Persona]", "[ElrerioUser].[PersonaEncriptada]", "[ElrerioUser].[Persona]" })
+                        Sql("DELETE FROM " + table + (table.Contains(" WHERE ") ? "" : " WHERE id_persona > @p0"), lastPerson);
+                    Sql("DELETE FROM [ElrerioUser].[ShortURL] WHERE guid_url = 'liga'");
                 }
         }
     }
@@ -90,10 +100,17 @@ namespace Tests.Helper
         }
         class Request : HttpRequestBase { public HttpFileCollectionBase Posted; public override HttpFileCollectionBase Files => Posted; }
         class Server : HttpServerUtilityBase { public override string MapPath(string path) => Path.Combine(Root, path.TrimStart('~', '/')); }
+        class State : HttpSessionStateBase
+        {
+            readonly Dictionary<string, object> items = new Dictionary<string, object>();
+            public override object this[string name] { get => items.TryGetValue(name, out var item) ? item : null; set => items[name] = value; }
+        }
         class Web : HttpContextBase
         {
             public readonly Request Posted = new Request();
+            readonly State state = new State();
             public override HttpRequestBase Request => Posted;
+            public override HttpSessionStateBase Session => state;
             public override HttpServerUtilityBase Server => new Server();
         }
 
@@ -224,6 +241,13 @@ namespace Tests.Helper
                     OnSite(SignedIn<PersonController>(), new Upload("b.pdf", new byte[] { 9 })).PersonLinkedDocumentIns(new PersonLinkedDocument { DocumentId = doc, PersonId = 7, LinkedDocumentId = 1 });
                     var kept = Sql("SELECT archivo_binario, bit_activo FROM [ElrerioUser].[Documento_Vinculado_Persona] WHERE id_documento = @p0", doc).Rows;
                     return own + "; " + other + ", " + (kept.Count == 1 ? string.Join(",", (byte[])kept[0][0]) + " " + kept[0][1] : "gone");
+                case "registration link":   // a candidate registered through a vacancy's registration link goes on to the tests; another caller, for that candidate
+                    Sql("INSERT INTO [ElrerioUser].[ShortURL] (nombre, guid_url, id_vacante, id_puesto, id_lenguaje, id_empresa, id_usuario) VALUES ('Liga', 'liga', 1, 1, 1, 1, 7)");
+                    var link = OnSite(new HomeController());
+                    var registered = (ShortUrlResult)link.SavePersonalInformation(new VM_CandidateShortUrl { Notas = "liga", CompanyId = 1, NameFirst = "Luis", LastNameFirst = "Liga",
+                        Email = "luis@example.com", BirthdayStr = "15/03/1992", Gender = GenderEnum.Male, itisVacancy = true, VacancyId = "1", txtfolders = "1", JobPositionId = 1, SelectedTestsProgram = "1,false|" }).Data;
+                    Func<HomeController, string> token = home => { var url = (ShortUrlResult)home.goCandidatetoInteractive(1, registered.Id, 1).Data; return url.IsSuccess + (url.Url.Contains("?EsGuid=") ? " token" : " no token"); };
+                    return registered.Url + ", " + token(link) + "; " + token(OnSite(new HomeController()));
                 default:   // the Helper administrator's address; an address nobody has
                     var site = Path.Combine(Path.GetTempPath(), "helper" + Guid.NewGuid().ToString("N"));
                     try

@@ -602,6 +602,8 @@ namespace DORBETRA.Elrerio.Helper.Controllers
             ViewBag.Registered = 0;
             try
             {
+                // Only for the process this caller registered through the link (SavePersonalInformation).
+                if (!processId.Equals(Session["ShortUrlProcessId"])) throw new UnauthorizedAccessException();
                 string token = ProcessModel.GetTokenShortUrl(processId, companyId, languageId);
 
                 var processResult = new ShortUrlResult
@@ -746,6 +748,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                         url.Url = LngElrerioHelper.SuccessSaveShare;
                         url.IsSuccess = true;
                         url.Id = (int)processId;
+                        Session["ShortUrlProcessId"] = url.Id;
                 }
                 return Json(url);
             }
