@@ -527,11 +527,11 @@ namespace DORBETRA.Elrerio.Helper.Models
             }
         }
 
-        internal static void UpdatePersonPhoto(int personId, byte[] data)
+        internal static void UpdatePersonPhoto(int personId, byte[] data, int companyId)
         {
             using (var context = new Entities())
             {
-                var person= context.Persona.Single(f => f.id_persona == personId);
+                var person= context.Persona.Single(f => f.id_persona == personId && f.id_empresa == companyId);
                 person.fotografia = data;
                 context.SaveChanges();
                 // The history update runs after the save so it sees the new photo.

@@ -31,7 +31,7 @@ namespace Tests.Helper
         [InlineData("competences", "Success calculate partial, 2 results; Error calculate one")]
         [InlineData("new process", "Success new process: P1 retaken, process 1 closed; Success new process: P1 new; Error new process")]
         [InlineData("interviews", "Bruno Martínez Ruiz,Carla Hernández Soto; 2 assigned; 3 dropped; 0")]
-        [InlineData("photo", "png stored; gif stored; pdf left")]
+        [InlineData("photo", "png stored; gif stored; pdf left; another company's png left")]
         [InlineData("folder permission", "private 1,7; private none")]
         [InlineData("password recovery", "Success save share, new password delivered; Error send remember empty")]
         [InlineData("favourite", "True,True,True,True; 7:1,7:2,8:1,8:2; False")]
@@ -199,7 +199,7 @@ namespace Tests.Helper
                                  where e.id_persona == 3 select c.id_entrevista_competencia).Single();
                     return string.Join(",", interviewers.Select(i => i.FullName)) + "; " + assigned + " assigned; "
                         + SignedIn<PersonController>().PersonInterviewCompetenceDrop(third).Data + " dropped; " + SignedIn<PersonController>().PersonInterviewCompetenceDrop(999999).Data;
-                case "photo":   // a PNG and a GIF portrait; a PDF, which the upload leaves out
+                case "photo":   // a PNG and a GIF portrait; a PDF, which the upload leaves out; a PNG once the candidate is another company's (2)
                     var shown = new List<string>();
                     foreach (var file in new[] { new Upload("Retrato.PNG", Picture(ImageFormat.Png)), new Upload("retrato.gif", Picture(ImageFormat.Gif)), new Upload("retrato.pdf", new byte[] { 37, 80, 68, 70 }) })
                     {
@@ -210,6 +210,10 @@ namespace Tests.Helper
                         shown.Add(src == "data:image/gif;base64," + Convert.ToBase64String(after ?? new byte[0]) && !(before ?? new byte[0]).SequenceEqual(after) ? ext + " stored"
                             : src == "" && (before ?? new byte[0]).SequenceEqual(after ?? new byte[0]) ? ext + " left" : ext + ": " + src);
                     }
+                    Sql("UPDATE [ElrerioUser].[Persona] SET id_empresa = 2 WHERE id_persona = 5");
+                    var theirs = Photo();
+                    try { OnSite(SignedIn<PersonController>(), new Upload("retrato.png", Picture(ImageFormat.Png))).UpdateProfilePhoto(5); } catch (InvalidOperationException) { }
+                    shown.Add(theirs.SequenceEqual(Photo()) ? "another company's png left" : "another company's png stored");
                     return string.Join("; ", shown);
                 case "folder permission":   // the vacancy private to two recruiters; private with none chosen
                     var folder = SignedIn<FolderController>();

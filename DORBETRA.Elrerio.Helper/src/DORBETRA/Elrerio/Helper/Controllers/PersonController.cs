@@ -160,7 +160,7 @@ namespace DORBETRA.Elrerio.Helper.Controllers
 
             if (imageData.Length > 0)
             {
-                PersonModel.UpdatePersonPhoto( personId, imageData);
+                PersonModel.UpdatePersonPhoto( personId, imageData, Identity.CompanyId);
                 string imageBase64Data = Convert.ToBase64String(imageData);
                 ImageSrc = Url.Content(string.Format("data:image/gif;base64,{0}", imageBase64Data));
             }
