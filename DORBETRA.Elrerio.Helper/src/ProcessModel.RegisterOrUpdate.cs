@@ -127,11 +127,9 @@ namespace DORBETRA.Elrerio.Helper.Models
                             RegisterOrUpdateLanguages(context, model.PersonId, model.LanguagesProgram);
                         }
 
-                        // Commit comes only after every step has succeeded; each helper calls
-                        // SaveChanges, so all of those writes are held in this one transaction and
-                        // undone together by the rollback below.
-                        transaction.Commit();
-
+                        // Commit comes only after every step has succeeded, the procedure below
+                        // included; each helper calls SaveChanges, so all of those writes are held
+                        // in this one transaction and undone together by the rollback below.
                         var getPersonEncrypt = (from P in context.Persona
                                                 join PP in context.Persona_Proceso
                                                 on P.id_persona equals PP.id_persona
@@ -151,9 +149,10 @@ namespace DORBETRA.Elrerio.Helper.Models
 
                         // The stored procedure receives the names and birth date in plain text
                         // together with the decrypted key, so the values read back from Persona
-                        // are decrypted first; it runs after the commit, outside the transaction,
-                        // and a failure here is rethrown although the rows stay committed.
+                        // are decrypted first; it runs in the transaction, so a failure here undoes
+                        // the rows too.
                         context.PersonaEncriptadaInsUpd(getPersonEncrypt.id_persona, getPersonEncrypt.primer_nombre, getPersonEncrypt.apellido_paterno, getPersonEncrypt.apellido_materno, getPersonEncrypt.fecha_nacimiento, SQLKeyCode);
+                        transaction.Commit();
                         return model.PersonProcessId;
                     }
                     catch (Exception)

@@ -37,6 +37,7 @@ namespace Tests.Helper
         [InlineData("favourite", "True,True,True,True; 7:1,7:2,8:1,8:2; False")]
         [InlineData("linked document", "3 bytes; no file, El documento ya no existe, 1,2,3 True")]
         [InlineData("registration link", "Success save share, True token; False no token")]
+        [InlineData("registration without the key", "EntityCommandExecutionException, 0 kept")]
         public void Job_runs_with_its_items(string job, string shown)
         {
             int lastProcess = Convert.ToInt32(Sql("SELECT MAX(id_persona_proceso) FROM [ElrerioUser].[Persona_Proceso]").Rows[0][0]);
@@ -252,6 +253,11 @@ namespace Tests.Helper
                         Email = "luis@example.com", BirthdayStr = "15/03/1992", Gender = GenderEnum.Male, itisVacancy = true, VacancyId = "1", txtfolders = "1", JobPositionId = 1, SelectedTestsProgram = "1,false|" }).Data;
                     Func<HomeController, string> token = home => { var url = (ShortUrlResult)home.goCandidatetoInteractive(1, registered.Id, 1).Data; return url.IsSuccess + (url.Url.Contains("?EsGuid=") ? " token" : " no token"); };
                     return registered.Url + ", " + token(link) + "; " + token(OnSite(new HomeController()));
+                case "registration without the key":   // a candidate saved while the people key setting (SQLKeyCode) is empty: the procedure's error, nothing kept
+                    var unsaved = new VM_Candidate { NameFirst = "Mario", LastNameFirst = "Sinclave", Email = "mario@example.com", BirthdayStr = "15/03/1992", Gender = GenderEnum.Male, itisVacancy = true, VacancyId = "1", JobPositionId = 1 };
+                    string error = "saved";
+                    try { ProcessModel.RegisterOrUpdate(unsaved, 1, 7, ""); } catch (Exception e) { error = e.GetType().Name; }
+                    return error + ", " + Sql("SELECT id_persona FROM [ElrerioUser].[Persona] WHERE correo_electronico = 'mario@example.com'").Rows.Count + " kept";
                 default:   // the Helper administrator's address; an address nobody has
                     var site = Path.Combine(Path.GetTempPath(), "helper" + Guid.NewGuid().ToString("N"));
                     try
