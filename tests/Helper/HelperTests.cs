@@ -4,11 +4,13 @@ using System.Linq;
 using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Optimization;
 using System.Web.Routing;
 using DORBETRA.Elrerio.Helper.Controllers;
 using DORBETRA.Elrerio.Helper.Enums;
 using DORBETRA.Elrerio.Helper.Models.Reports;
 using DORBETRA.Elrerio.Language;
+using DORBETRA.Elrerio.Utility.Enums;
 using Xunit;
 
 namespace Tests.Helper
@@ -28,6 +30,17 @@ namespace Tests.Helper
             Assert.IsType<ViewResult>(controller.Login(null));
 
             Assert.Contains(controller.ModelState[string.Empty].Errors, e => e.ErrorMessage == LngGeneral.PadLockServiceNotFound);
+        }
+
+        // The pace plugin's stylesheet and script are two bundles, each under its own name.
+        [Fact]
+        public void Pace_style_and_script_are_two_bundles()
+        {
+            var bundles = new BundleCollection();
+            DORBETRA.Elrerio.Helper.BundleConfig.RegisterBundles(bundles);
+
+            Assert.IsType<ScriptBundle>(bundles.GetBundleFor(BundleProps.pace));
+            Assert.Equal("~/Content/Plugins/pace/pace-theme-corner-indicator.css", Assert.IsType<StyleBundle>(bundles.GetBundleFor(BundleProps.csspace)).Files.Single());
         }
 
         // Age in years for the reports: one less until this year's birthday has come.

@@ -27,5 +27,6 @@ namespace DORBETRA.Elrerio.Utility.Enums
         public static string login = folder + "login";
         public static string logger = folder + "logger";
         public static string pace = folder + "pace";
+        public static string csspace = folder + "csspace";
     }
 }

@@ -165,7 +165,7 @@ namespace DORBETRA.Elrerio.Helper {
 
 			/*PACE*/
 			bundles.Add(
-			   new StyleBundle(BundleProps.pace)
+			   new StyleBundle(BundleProps.csspace)
 				   .Include("~/Content/Plugins/pace/pace-theme-corner-indicator.css")
 			   );
 			bundles.Add(
