@@ -40,13 +40,21 @@ namespace DORBETRA.Elrerio.Model
                 // Only rows whose id is nonzero and whose name and code contain the ones given
                 // (ignoring case) are counted, and this filter runs in memory. If no rows qualify,
                 // the result is 0.
-                var linkedDocumentIDs = linkedDocuments.Where(DV => DV.id_documento_vinculado != 0 && (DV.nombre_documento ?? "").ToUpper().Contains(name.ToUpper()) && (DV.codigo ?? "").ToUpper().Contains(linkedDocumentCode.ToUpper())).Select(DV => DV.id_documento_vinculado).ToList();
+                var linkedDocumentIDs = linkedDocuments.Where(DV => DV.id_documento_vinculado != 0 && LinkedDocumentMatches(DV.nombre_documento, DV.codigo, name, linkedDocumentCode)).Select(DV => DV.id_documento_vinculado).ToList();
 
 
                 return linkedDocumentIDs.Count;
 
 
             }
+        }
+        /// <summary>
+        /// Whether a document's name and code contain the name and code searched for (ignoring case); the count and the
+        /// page of linked documents filter with it alike.
+        /// </summary>
+        private static bool LinkedDocumentMatches(string documentName, string code, string name, string linkedDocumentCode)
+        {
+            return (documentName ?? "").ToUpper().Contains(name.ToUpper()) && (code ?? "").ToUpper().Contains(linkedDocumentCode.ToUpper());
         }
         /// <summary>
         /// Método que lista los documentos vinculados por pagina.
@@ -80,7 +88,7 @@ namespace DORBETRA.Elrerio.Model
                 // The rows are filtered as GetLinkedDocumentsTotalOfPages counts them. CurrentPage
                 // is 1-based. For example, page 3 with 20 rows per page skips 40 rows and takes the
                 // next 20. A page past the end gives an empty table.
-                var LinkedDocumentsList_page = ListaDocumentosVinculados.Where(DV => DV.id_documento_vinculado != 0 && (DV.nombre_documento ?? "").ToUpper().Contains(name.ToUpper()) && (DV.codigo ?? "").ToUpper().Contains(linkedDocumentCode.ToUpper())).Select(DV => new
+                var LinkedDocumentsList_page = ListaDocumentosVinculados.Where(DV => DV.id_documento_vinculado != 0 && LinkedDocumentMatches(DV.nombre_documento, DV.codigo, name, linkedDocumentCode)).Select(DV => new
                 {
                     DV.id_documento_vinculado,
                     DV.codigo,
