@@ -868,11 +868,12 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
         }
 
         /// <summary>
-        /// Each competence with the development level of the process (saved recommendations).
+        /// Each competence with the development level of the process (saved recommendations), its
+        /// profile range and its value.
         /// </summary>
         public DataTable GetEvaluateCompetencesByLevelDes(int personProcessID, int companyID, string culture)
         {
-            var table = NewTable("id_var_competencia:int", "competencia", "definicion", "id_nivel_desarrollo:int", "nivelDesarrollo");
+            var table = NewTable("id_var_competencia:int", "competencia", "definicion", "id_nivel_desarrollo:int", "nivelDesarrollo", "rango_perfil:decimal", "valor:decimal");
             int languageId = getIdioma(culture);
             using (Entities context = new Entities())
             {
@@ -883,7 +884,7 @@ namespace DORBETRA.Elrerio.Helper.Models.Reports
                 foreach (var c in CompetenceResults(context, personProcessID, languageId))
                 {
                     var l = levels.FirstOrDefault(x => x.id_var_competencia == c.CompetenceId);
-                    table.Rows.Add(c.CompetenceId, c.Competence, c.Definition, l == null ? 0 : l.id_nivel_desarrollo, l == null ? null : (Text(context, l.id_texto, languageId) ?? l.nombre_nivel_desarrollo));
+                    table.Rows.Add(c.CompetenceId, c.Competence, c.Definition, l == null ? 0 : l.id_nivel_desarrollo, l == null ? null : (Text(context, l.id_texto, languageId) ?? l.nombre_nivel_desarrollo), c.Profile, c.Value);
                 }
             }
             return table;
