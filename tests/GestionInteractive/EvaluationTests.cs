@@ -86,5 +86,17 @@ namespace Tests.GestionInteractive
 
             Assert.Contains("persona_nombre=Elena Torres |", pdf);
         }
+
+        // A competence of the process with a development program of the company: the report lists the program.
+        [Fact]
+        public void Evaluation_report_lists_the_development_program()
+        {
+            using (SqlServer.SqlServerFixture.Keep("[ElrerioUser].[Curso]", "id_curso", 900))
+            using (SqlServer.SqlServerFixture.Keep("[ElrerioUser].[Resultado_Curso_Persona_Proceso]", "id_persona_proceso", 1))
+            {
+                Presenters.ReportHandlerTests.DevelopmentProgram();
+                Assert.Contains("cursoNombre=Mentoring", Encoding.UTF8.GetString(ReportEvaluateHandler.GenerateReport(1, 1, "crEvaluate.rpt")));
+            }
+        }
     }
 }

@@ -98,6 +98,37 @@ namespace Tests.Presenters
             }
         }
 
+        // The evaluation report of process 1, whose first competence has a development program of the company, lists that
+        // program (main site and Helper).
+        [Theory]
+        [InlineData("Reportes/ghEvaluate.ashx")]
+        [InlineData("Content/Reports/ghEvaluate.ashx")]
+        public void Evaluation_report_lists_the_development_program(string page)
+        {
+            using (SqlServerFixture.Keep("[ElrerioUser].[Curso]", "id_curso", 900))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Resultado_Curso_Persona_Proceso]", "id_persona_proceso", 1))
+            {
+                DevelopmentProgram();
+                string text = page.StartsWith("Content/") ? Helper.CaptureTests.InHelper<HelperHandler, string>(h => h.Run(page, "PP=1&formato=pdf"))
+                    : Run(page, "PP=1&formato=pdf", null);
+                Assert.Contains("cursoNombre=Mentoring", Regex.Replace(text, "\\) '\n\\(", ""));
+            }
+        }
+
+        // A handler of the Helper, run in the Helper's application domain (its settings and its model alone).
+        public class HelperHandler : MarshalByRefObject
+        {
+            public string Run(string page, string query) => ReportHandlerTests.Run(page, query, null);
+        }
+
+        // Company 1's program 900 given to process 1's first competence.
+        internal static void DevelopmentProgram()
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Curso] (id_curso, id_empresa, nombre_curso, bit_programa, fecha_registro) VALUES (900, 1, 'Mentoring', 1, @p0)", DateTime.Now);
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Resultado_Curso_Persona_Proceso] (id_persona_proceso, id_curso, id_var_competencia, id_nivel_organizacional, id_nivel_desarrollo, fecha_registro) " +
+                "VALUES (1, 900, 1, 2, 1, @p0)", DateTime.Now);
+        }
+
         // A linked document's template downloads as its file.
         [Fact]
         public void Template_downloads_its_file()

@@ -277,9 +277,23 @@ namespace DORBETRA.Elrerio.GestionInteractive.Models.Reports
                 validateRow.puestoPersona = perfilName;
                 dsCourses.dtValidate.AdddtValidateRow(validateRow);
 
-                // The program list is fetched but never copied into dtPrograms; that data set only
-                // carries the validate row.
+                // The competences with a program go to the programs data set, as the courses above.
                 DataTable dtProgramList = evaluateModel.GetEvaluatePrograms(personProcess, companyId);
+                foreach (DataRow row in dtProgramList.Rows)
+                {
+                    if (row.Field<bool>("conCurso"))
+                    {
+                        var programRow = dtPrograms.dtCourses.NewdtCoursesRow();
+                        programRow.nivelDesarrolloNombre = row.Field<string>("nombre_nivel_desarrollo");
+                        programRow.competenciaNombre = row.Field<string>("competencia");
+                        programRow.cursoNombre = row.Field<string>("nombre_curso");
+                        programRow.proveedor = row.Field<string>("proveedor");
+                        programRow.sede = row.Field<string>("Sede");
+                        programRow.liga = row.Field<string>("link");
+                        programRow.valor = row.Field<decimal>("valor");
+                        dtPrograms.dtCourses.AdddtCoursesRow(programRow);
+                    }
+                }
 
                 // Flag para subreporte
                 var validateRow_1 = dtPrograms.dtValidate.NewdtValidateRow();

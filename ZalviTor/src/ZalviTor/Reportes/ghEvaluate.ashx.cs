@@ -335,6 +335,21 @@ namespace ZalviTor.Reportes
 
                 // PROGRAMAS
                 DataTable programs = presenter.GetEvaluatePrograms(personsProcessId, companyId);
+                foreach (DataRow item in programs.Rows)
+                {
+                    if (item.Field<bool>("conCurso"))
+                    {
+                        CrystalReports.DataSets.dsCourses.dtCoursesRow drProgram = dsPrograms.dtCourses.NewdtCoursesRow();
+                        drProgram.nivelDesarrolloNombre = item.Field<string>("nombre_nivel_desarrollo");
+                        drProgram.competenciaNombre = item.Field<string>("competencia");
+                        drProgram.cursoNombre = item.Field<string>("nombre_curso");
+                        drProgram.proveedor = item.Field<string>("proveedor");
+                        drProgram.sede = item.Field<string>("Sede");
+                        drProgram.liga = item.Field<string>("link");
+                        drProgram.valor = item.Field<decimal>("valor");
+                        dsPrograms.dtCourses.AdddtCoursesRow(drProgram);
+                    }
+                }
 
                 CrystalReports.DataSets.dsCourses.dtValidateRow drValidateProgram = dsPrograms.dtValidate.NewdtValidateRow();
                 drValidateProgram.esCurso = false;

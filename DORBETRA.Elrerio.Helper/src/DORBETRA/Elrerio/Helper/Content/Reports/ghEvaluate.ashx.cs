@@ -351,6 +351,22 @@ namespace DORBETRA.Elrerio.Helper.Content.Reports
                 dsCourses.dtValidate.AdddtValidateRow(rowvalidate);
 
                 DataTable programas = presenter.GetEvaluatePrograms(procesos, companyId, culture);
+                foreach (DataRow program in programas.Rows)
+                {
+                    if (program.Field<bool>("conCurso"))
+                    {
+                        var rowProgram = dsProgramas.dtCourses.NewdtCoursesRow();
+                        rowProgram.nivelDesarrolloNombre = program.Field<string>("nombre_nivel_desarrollo");
+                        rowProgram.competenciaNombre = program.Field<string>("competencia");
+                        rowProgram.cursoNombre = program.Field<string>("nombre_curso");
+                        rowProgram.proveedor = program.Field<string>("proveedor");
+                        rowProgram.sede = program.Field<string>("Sede");
+                        rowProgram.liga = program.Field<string>("link");
+                        rowProgram.valor = program.Field<decimal>("valor");
+                        rowProgram.language = language;
+                        dsProgramas.dtCourses.AdddtCoursesRow(rowProgram);
+                    }
+                }
 
 
 
