@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
@@ -62,6 +64,36 @@ namespace Tests.Helper
         public void Gender_is_stored_as_its_letter(GenderEnum gender, string letter)
         {
             Assert.Equal(letter, gender.ToLetter());
+        }
+
+        // A script's call whose action throws while custom errors are on gets the message with an error status, in the Helper
+        // and in GestionInteractive.
+        [Theory]
+        [InlineData(typeof(BaseController))]
+        [InlineData(typeof(DORBETRA.Elrerio.GestionInteractive.Controllers.BaseController))]
+        public void Failed_script_call_answers_with_an_error_status(Type controller)
+        {
+            var site = new ScriptSite();
+            var failure = new ExceptionContext { HttpContext = site, Exception = new InvalidOperationException("Sin datos") };
+            controller.GetMethod("OnException", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Activator.CreateInstance(controller), new object[] { failure });
+
+            Assert.Equal("Sin datos", ((JsonResult)failure.Result).Data);
+            Assert.Equal(500, site.Response.StatusCode);
+        }
+
+        class ScriptSite : HttpContextBase
+        {
+            readonly HttpResponseBase response = new Answer();
+            public override bool IsCustomErrorEnabled => true;
+            public override HttpRequestBase Request => new Call();
+            public override HttpResponseBase Response => response;
+            class Call : HttpRequestBase { public override NameValueCollection Headers => new NameValueCollection { { "X-Requested-With", "XMLHttpRequest" } }; }
+            class Answer : HttpResponseBase
+            {
+                public override int StatusCode { get; set; } = 200;
+                public override bool TrySkipIisCustomErrors { get; set; }
+                public override void Clear() { }
+            }
         }
     }
 }

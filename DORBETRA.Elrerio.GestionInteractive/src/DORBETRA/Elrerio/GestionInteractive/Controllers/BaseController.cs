@@ -84,9 +84,12 @@ namespace DORBETRA.Elrerio.GestionInteractive.Controllers
                     JsonRequestBehavior = JsonRequestBehavior.AllowGet
                 };
                 // Marking the exception handled and clearing the response keeps the error page and
-                // any partial output out of the JSON reply.
+                // any partial output out of the JSON reply, which goes with an error status so the
+                // script's call fails.
                 filterContext.ExceptionHandled = true;
                 filterContext.HttpContext.Response.Clear();
+                filterContext.HttpContext.Response.StatusCode = 500;
+                filterContext.HttpContext.Response.TrySkipIisCustomErrors = true;
             }
             else
                 base.OnException(filterContext);

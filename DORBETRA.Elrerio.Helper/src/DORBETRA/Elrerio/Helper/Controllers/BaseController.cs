@@ -64,8 +64,10 @@ namespace DORBETRA.Elrerio.Helper.Controllers
                 };
                 filterContext.ExceptionHandled = true;
                 // Output already written for the failed action is discarded so only the error text
-                // is sent.
+                // is sent, with an error status so the script's call fails.
                 filterContext.HttpContext.Response.Clear();
+                filterContext.HttpContext.Response.StatusCode = 500;
+                filterContext.HttpContext.Response.TrySkipIisCustomErrors = true;
             }
             else
             {
