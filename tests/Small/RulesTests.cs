@@ -30,6 +30,7 @@ namespace Tests.Small
         {
             var grid = new GridFilterModel { Search = true };
             grid.Filters["Item1"] = "2";
+            grid.Filters["__RequestVerificationToken"] = "x";   // posted beside the search, no column of the rows
             var rows = new[] { System.Tuple.Create((int?)1, "a"), System.Tuple.Create((int?)2, "b"), System.Tuple.Create((int?)null, "c") }.AsQueryable();
             Assert.Equal(new[] { "b" }, grid.ApplyFilter(rows).Select(r => r.Item2).ToArray());
         }

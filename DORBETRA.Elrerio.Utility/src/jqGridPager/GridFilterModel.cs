@@ -230,7 +230,8 @@ namespace DORBETRA.Elrerio.Utility.jqGridPager
             var parameter = Expression.Parameter(typeof(TParameter), "p");
             Expression body = Expression.Constant(true);
 
-            foreach (var filter in Filters)
+            // Posted keys that name no property of the row (a token, other post data) filter nothing.
+            foreach (var filter in Filters.Where(f => typeof(TParameter).GetProperty(f.Key) != null))
             {
                 var filterName = filter.Key;
                 var filterValue = filter.Value;
