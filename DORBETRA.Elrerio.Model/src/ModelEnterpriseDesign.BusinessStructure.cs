@@ -76,8 +76,8 @@ namespace DORBETRA.Elrerio.Model
 
         /// <summary>
         /// Returns false and deletes nothing while the unit has child units in this company, is
-        /// flagged default, or has any company assigned to it; returns true only after the delete
-        /// is submitted.
+        /// flagged default, has any company assigned to it, or is not a unit of this company;
+        /// returns true only after the delete is submitted.
         /// </summary>
         public bool DeleteBussinessStructureElement(int CompanyID, int AUEID)
         {
@@ -113,6 +113,8 @@ namespace DORBETRA.Elrerio.Model
                             && e.id_empresa == CompanyID
                             && e.bit_Default == false
                            select e).SingleOrDefault();
+                if (element == null)
+                    return false;
 
                 context.Estructura_Negocio.DeleteOnSubmit(element);
                 // Nothing reaches the database until this call; DeleteOnSubmit only queues the

@@ -159,6 +159,22 @@ namespace Tests.ElrerioDatabase
             Assert.Equal(new object[] { date, date }, new[] { row["fecha_creacion"], row["fecha_modificacion"] });
         }
 
+        // A unit of the business structure with nothing under it is not deleted for another company, and is for its own.
+        [Fact]
+        public void Business_structure_unit_is_deleted_only_for_its_company()
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Estructura_Negocio] (id_estructura_negocio, id_empresa, nombre_estructura, fecha_modificacion, bit_Default) VALUES (900, 1, 'Ventas', '2024-01-01', 0)");
+            try
+            {
+                Assert.False(new ModelEnterpriseDesign().DeleteBussinessStructureElement(2, 900));
+                Assert.True(new ModelEnterpriseDesign().DeleteBussinessStructureElement(1, 900));
+            }
+            finally
+            {
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Estructura_Negocio] WHERE id_estructura_negocio = 900");
+            }
+        }
+
         // A login and password given for the seed candidate's process become the candidate's account, and the process, with
         // an interactive test pending, is among those to mail.
         [Fact]
