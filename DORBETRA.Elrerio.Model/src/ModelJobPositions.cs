@@ -955,7 +955,7 @@ namespace DORBETRA.Elrerio.Model
             {
                 // Get the job position by identity
                 Puesto_Temporal jp = (jobPosTempId == 0) ? new Puesto_Temporal()
-                    : ElrerioUser.Puesto_Temporal.SingleOrDefault(f => f.estatus == "PEN" && f.id_puesto_temporal == jobPosTempId);
+                    : ElrerioUser.Puesto_Temporal.SingleOrDefault(f => f.estatus == "PEN" && f.id_puesto_temporal == jobPosTempId) ?? new Puesto_Temporal();
                 // Validating jobposition identity exists in DB
                 if (jp.id_puesto_temporal > 0)
                 {
@@ -982,9 +982,9 @@ namespace DORBETRA.Elrerio.Model
                 }
                 // Change status
                 jp.id_usuario_actualiza = userId;
-                // When jobPosTempId is 0, jp is a new entity never attached to the context, so
-                // this status is not written by SubmitChanges. The lookup also matches only rows
-                // still in "PEN", so the history row above keeps the old status.
+                // When jobPosTempId is 0, or the row is no longer in "PEN", jp is a new entity never
+                // attached to the context, so this status is not written by SubmitChanges. The
+                // history row above keeps the old status.
                 jp.estatus = status;
                 // Do the changes
                 ElrerioUser.SubmitChanges();

@@ -175,6 +175,26 @@ namespace Tests.ElrerioDatabase
             }
         }
 
+        // Cancelling a temporary job position that is no longer pending (cancelled already) leaves it and its history as they are.
+        [Fact]
+        public void Temporary_job_position_no_longer_pending_is_left_as_it_is()
+        {
+            SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Puesto_Temporal_Estatus] (estatus, nombre) VALUES ('CAN', 'Cancelado')");
+            SqlServerFixture.Sql("INSERT INTO [PyxoomUser].[Puesto_Temporal] (id_puesto_temporal, id_empresa_crea, id_usuario_actualiza, codigo, nombre, descripcion, id_nivel_organizacional, " +
+                "perfilPSI, perfilCOMP, perfilQuest, estatus, fecha) VALUES (900, 1, 1, 'TMP1', 'Temporal', 'Temporal', 2, '', '', '', 'CAN', '2024-01-01')");
+            try
+            {
+                ModelJobPositions.JPsPendingEstatusUpd(1, 900, "CAN");
+                Assert.Equal("CAN", SqlServerFixture.Sql("SELECT estatus FROM [PyxoomUser].[Puesto_Temporal] WHERE id_puesto_temporal = 900").Rows[0][0]);
+                Assert.Empty(SqlServerFixture.Sql("SELECT id_historia_puesto_temporal FROM [ElrerioUser].[Historia_Puesto_Temporal] WHERE id_puesto_temporal = 900").Rows);
+            }
+            finally
+            {
+                SqlServerFixture.Sql("DELETE FROM [PyxoomUser].[Puesto_Temporal] WHERE id_puesto_temporal = 900");
+                SqlServerFixture.Sql("DELETE FROM [ElrerioUser].[Puesto_Temporal_Estatus] WHERE estatus = 'CAN'");
+            }
+        }
+
         // A login and password given for the seed candidate's process become the candidate's account, and the process, with
         // an interactive test pending, is among those to mail.
         [Fact]
