@@ -203,14 +203,18 @@ namespace Tests.Presenters
                 }
         }
 
-        // Terman (P6): each section's task saves the first answers, the page scores them.
+        // Terman (P6), a test with no auto-save time (the page saves every 10 minutes): each section's task saves the first
+        // answers, the page scores them.
         [Fact]
         public void Terman_capture_is_saved_and_scored()
         {
             using (Candidate(6, out long exam))
+            using (SqlServerFixture.Keep("[ElrerioUser].[Prueba]", "id_prueba", 6, true))
             {
+                SqlServerFixture.Sql("UPDATE [ElrerioUser].[Prueba] SET tiempo_autoguardado = NULL WHERE id_prueba = 6");
                 var page = Page<ITermanCaptureView>(exam, null);
                 new TermanCapturePresenter(page.View).InitializeView();
+                Assert.Equal(10, page["AutoSaveMiutes"]);
                 foreach (DataRow section in ((DataTable)((object[])page["QuestionsAnswersTerman"])[1]).Rows)
                 {
                     var task = Page<ITermanCaptureTasksView>(exam, a => new[] { Answer(6, a[0], 1), "A" });

@@ -84,9 +84,8 @@ namespace DORBETRA.Olympus.Presenters.ProcessTracking
                     if (dtbTest.Rows.Count > 0)
                     {
                         this.objTermanCaptureView.TestTitle = dtbTest.Rows[0]["nombre_estudio"].ToString();
-                        // No null fallback here, unlike the interactive pages, so a null auto-save
-                        // time throws.
-                        this.objTermanCaptureView.AutoSaveMiutes = (int)dtbTest.Rows[0]["tiempo_autoguardado"];
+                        // A test with no auto-save time takes 10 minutes, as the interactive pages do.
+                        this.objTermanCaptureView.AutoSaveMiutes = dtbTest.Rows[0]["tiempo_autoguardado"] == DBNull.Value ? 10 : (int)dtbTest.Rows[0]["tiempo_autoguardado"];
                     }
                 }
             }
