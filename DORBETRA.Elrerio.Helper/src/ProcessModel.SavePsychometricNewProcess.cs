@@ -45,11 +45,11 @@ namespace DORBETRA.Elrerio.Helper.Models
                         select new TestsProfile
                         {
                             // An attempt id above zero takes its details from the retaken test;
-                            // otherwise they come from the job profile. With no match, the
-                            // DefaultIfEmpty left join yields null, and reading that member
-                            // throws.
-                            abreviatura = t.id_examen_persona > 0 ? r.abreviatura : p.abreviatura,
-                            cleaverOp = t.id_examen_persona > 0 ? r.cleaverOp : p.cleaverOp,
+                            // otherwise they come from the job profile, and a test outside the
+                            // profile (no row from the left join) has none, so its regular
+                            // questionnaire is scheduled.
+                            abreviatura = t.id_examen_persona > 0 ? r.abreviatura : p == null ? null : p.abreviatura,
+                            cleaverOp = t.id_examen_persona > 0 ? r.cleaverOp : p == null ? null : p.cleaverOp,
                             completada = t.id_examen_persona > 0, 
                             id_examen_persona = t.id_examen_persona,
                             id_prueba = t.id_prueba,

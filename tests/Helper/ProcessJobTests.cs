@@ -29,7 +29,7 @@ namespace Tests.Helper
         [InlineData("share", "INT,COMPI shared; Error not tests")]
         [InlineData("reminder", "Success save share, delivered; Success save share, delivered; Error send remember empty")]
         [InlineData("competences", "Success calculate partial, 2 results; Error calculate one")]
-        [InlineData("new process", "Success new process: P1 retaken, process 1 closed; Success new process: P1 new; Error new process")]
+        [InlineData("new process", "Success new process: P1 retaken, process 1 closed; Success new process: P1 new; Error new process; Success new process: P2 new")]
         [InlineData("interviews", "Bruno Martínez Ruiz,Carla Hernández Soto; 2 assigned; 3 dropped; 0")]
         [InlineData("photo", "png stored; gif stored; pdf left; another company's png left")]
         [InlineData("folder permission", "private 1,7; private none")]
@@ -176,7 +176,8 @@ namespace Tests.Helper
                     int results;
                     using (var context = new Entities()) results = context.Resultado_Competencia_Persona_Proceso.Count(r => r.id_persona_proceso == 1);
                     return calculated + ", " + results + " results; " + Msg(SignedIn<ProcessController>().CalculateCompetences("999|"));
-                case "new process":   // a new process retaking the open P1 exam, that process moved to the position again; a process that does not exist
+                case "new process":   // a new process retaking the open P1 exam, that process moved to the position again; a process that does not exist;
+                                      // a new process with a test outside the position's profile (P2)
                     string created = Msg(SignedIn<ProcessController>().CreateNewProcess(1, 1, "1,1,1|", false));
                     int copy, moved;
                     using (var context = new Entities()) copy = context.Persona_Proceso.Max(p => p.id_persona_proceso);
@@ -187,7 +188,8 @@ namespace Tests.Helper
                     using (var context = new Entities()) moved = context.Persona_Proceso.Max(p => p.id_persona_proceso);
                     var fresh = ProcessModel.GetTestsActual(moved).Single();
                     return created + ": " + retaken.abreviatura + (retaken.retaked && retaken.id_examen_persona == 1 ? " retaken, " : " new, ") + closed + "; "
-                        + move + ": " + fresh.abreviatura + (fresh.retaked ? " retaken" : " new") + "; " + Msg(SignedIn<ProcessController>().CreateNewProcess(999, 1, "1,1,1|", false));
+                        + move + ": " + fresh.abreviatura + (fresh.retaked ? " retaken" : " new") + "; " + Msg(SignedIn<ProcessController>().CreateNewProcess(999, 1, "1,1,1|", false)) + "; "
+                        + Msg(SignedIn<ProcessController>().CreateNewProcess(1, 1, "2,0,1|", false)) + ": " + ProcessModel.GetTestsActual(Convert.ToInt32(Sql("SELECT MAX(id_persona_proceso) FROM [ElrerioUser].[Persona_Proceso]").Rows[0][0])).Single().abreviatura + " new";
                 case "interviews":   // two interviewers of the vacancy, with both competences and with one; the latter's competence dropped, then an unknown one
                     SqlServer.SqlServerFixture.Sql("INSERT INTO [ElrerioUser].[Entrevistador] (id_persona, id_vacante) VALUES (2, 1), (3, 1)");
                     var interviewers = (List<InterviewerItem>)SignedIn<PersonController>().GetInterviewers(1).Data;
