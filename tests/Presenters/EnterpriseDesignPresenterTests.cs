@@ -228,6 +228,28 @@ namespace Tests.Presenters
             }
         }
 
+        // The load page's example file, read as its upload reads a file (.csv, fields split on commas), gives users to create
+        // with their login, e-mail and owner in place.
+        [Fact]
+        public void Load_from_file_example_reads_as_users_to_create()
+        {
+            var output = new StringWriter();
+            var response = new System.Web.HttpResponse(output);
+            using (InteractivePresenterTests.Request())
+            {
+                System.Web.HttpContext.Current = new System.Web.HttpContext(new System.Web.HttpRequest("", "http://127.0.0.1/", ""), response);
+                var page = new DORBETRA.Olympus.Application.EnterpriseDesign.UserLoadFromFile();
+                typeof(Page).GetMethod("SetContext", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { System.Web.HttpContext.Current });   // as Mono's request sets it
+                page.GetType().GetMethod("CreateExampleFile_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, null });
+                var users = output.ToString().Split('\n').Select((line, i) =>
+                    (UsersRegistration)page.GetType().GetMethod("ReformatValuesUser", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { line.Split(','), i + 1 })).ToList();
+
+                Assert.Equal(new[] { "usuarioA", "usuarioB", "usuarioC", "usuarioD" }, users.Select(u => u.UserName));
+                Assert.All(users, u => Assert.Equal(new[] { "", "", u.UserName + "@cliente.example", "admin" }, new[] { u.OldUserName, u.OldPassword, u.Email, u.UserOwner }));
+                Assert.EndsWith(".csv", response.Headers["content-disposition"]);
+            }
+        }
+
         // The general settings page's first load hands it the company's parameters it reads by name; a welcome message saved in
         // Spanish is what the page reads back.
         [Fact]

@@ -209,14 +209,14 @@ namespace DORBETRA.Olympus.Application.EnterpriseDesign
         protected void CreateExampleFile_Click(object sender, ImageClickEventArgs e)
         {
             StringBuilder stbExampleUserFile = new StringBuilder();
-            stbExampleUserFile.Append("usuarioA\tusuarioA\tusuarioA\tusuarioA\tusuarioA\tusuarioA\t10/10/1980\tM\tusuarioA@cliente.example\t8100000000\tEvento Mayo 2012\t1\t\tadmin");
+            stbExampleUserFile.Append(",,usuarioA,usuarioA,usuarioA,usuarioA,usuarioA,usuarioA,10/10/1980,M,usuarioA@cliente.example,8100000000,Evento Mayo 2012,1,,admin,");
             stbExampleUserFile.Append("\n");
-            stbExampleUserFile.Append("usuarioB\tusuarioB\tusuarioB\t\tusuarioB\tusuarioB\t10/10/1980\tF\tusuarioB@cliente.example\t8100000000\tEvento Mayo 2012\t1\tDirección de Administración\tadmin");
+            stbExampleUserFile.Append(",,usuarioB,usuarioB,usuarioB,,usuarioB,usuarioB,10/10/1980,F,usuarioB@cliente.example,8100000000,Evento Mayo 2012,1,Dirección de Administración,admin,");
             stbExampleUserFile.Append("\n");
-            stbExampleUserFile.Append("usuarioC\tusuarioC\tusuarioC\t\tusuarioC\t\t10/10/1980\tM\tusuarioC@cliente.example\t8100000000\tEvento Mayo 2012\t1\t\tadmin");
+            stbExampleUserFile.Append(",,usuarioC,usuarioC,usuarioC,,usuarioC,,10/10/1980,M,usuarioC@cliente.example,8100000000,Evento Mayo 2012,1,,admin,");
             stbExampleUserFile.Append("\n");
-            stbExampleUserFile.Append("usuarioD\tusuarioD\tusuarioD\t\tusuarioD\t\t10/10/1980\tM\tusuarioD@cliente.example\t8100000000\tEvento Mayo 2012\t1\tDirección de Administración\tadmin");
-            Response.AddHeader("content-disposition", "attachment; filename=Example.xls");
+            stbExampleUserFile.Append(",,usuarioD,usuarioD,usuarioD,,usuarioD,,10/10/1980,M,usuarioD@cliente.example,8100000000,Evento Mayo 2012,1,Dirección de Administración,admin,");
+            Response.AddHeader("content-disposition", "attachment; filename=Example.csv");
             Response.ContentEncoding = Encoding.Default;
             Response.Charset = "UTF-8";
             Response.Write(stbExampleUserFile.ToString());
