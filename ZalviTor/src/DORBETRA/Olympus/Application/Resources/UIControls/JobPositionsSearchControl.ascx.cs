@@ -513,12 +513,15 @@ namespace DORBETRA.Olympus.Application.Resources.UIControls
           // ProccesRegisterJobs saves them in file order.
           while (jobPositionRegisterStack.Count > 0)
             fileOrderJobs.Push(jobPositionRegisterStack.Pop());
-          // Assigned only after the whole file parses. If any line throws, the previously cached
-          // upload is kept.
+          // Assigned only after the whole file parses.
           this.AttachedDocument = fileOrderJobs;
         }
-        catch (Exception)
+        catch (Exception exc)
         {
+          // A line that can't be read leaves no rows to process, not an earlier upload's, and
+          // says why.
+          this.AttachedDocument = new Stack<JobPositionRegister>();
+          ((BasePage) this.Page).ShowMessage(exc.Message);
         }
       }
       catch (Exception)
